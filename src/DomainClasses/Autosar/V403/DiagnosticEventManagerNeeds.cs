@@ -1,0 +1,325 @@
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   using System;
+   using System.Collections;
+   using System.Collections.Generic;
+   using System.Xml;
+   using torneTec.DomainClasses;
+   using torneTec.DomainClasses.Collections;
+   using torneTec.DomainClasses.Autosar;
+   using torneTec.DomainClasses.Autosar.Collections;
+   using torneTec.DomainClasses.Autosar.Foundation;
+   using torneTec.DomainClasses.Autosar.Foundation.Collections;
+
+   /// <summary>
+   /// Needs record for the event manager. Its fields, checks and XML layout match
+   /// DiagnosticCommunicationManagerNeeds, so a change to one should be made to both.
+   /// </summary>
+   public class DiagnosticEventManagerNeeds : AutosarIdentifiableObject, IDiagnosticCapabilityElement, IBswServiceDependency_ServiceNeed, IBswModuleDependency_ServiceItem, ISwcServiceDependency_ServiceNeed
+   {
+      /// <summary>
+      /// Created on first read of Audiences, so a fresh instance holds null here and the getter
+      /// never returns null.
+      /// </summary>
+      private IList<DiagnosticAudienceEnum> _audiences;
+      private String _diagRequirement;
+      private String _securityAccessLevel;
+   
+      
+      public DiagnosticEventManagerNeeds()
+      {
+      }
+      
+      public DiagnosticEventManagerNeeds(IAutosarObjectBase parent) : base(parent)
+      {
+      }
+        
+      public DiagnosticEventManagerNeeds(String shortName) : base(shortName)
+      {
+      }
+           
+      /// <summary>
+      /// 'Audiences' represents the attribute 'audiences'.
+      /// </summary>
+      public IList<DiagnosticAudienceEnum> Audiences
+      {
+         get
+         {
+            if(_audiences == null)
+            {
+              _audiences = new List<DiagnosticAudienceEnum>();
+            }
+            return _audiences;
+         }
+      }
+      
+      /// <summary>
+      /// 'DiagRequirement' represents the attribute 'diag-requirement'.
+      /// </summary>
+      public String DiagRequirement
+      {
+         get
+         {
+            return _diagRequirement;
+         }
+         set
+         {
+           // The facet check runs before the field is set, so a rejected value throws and leaves
+           // the old value in place.
+           if(DomainClassHelpers.CheckDiagRequirementIdStringFacets(value) == false)
+           {
+              throw new AutosarArgumentOutOfRangeException("The value for property " + this.ElementPath + ".DiagRequirement is invalid or out of range.");
+           }
+           _diagRequirement = value;
+         }
+      }
+      
+      /// <summary>
+      /// 'SecurityAccessLevel' represents the attribute 'security-access-level'.
+      /// </summary>
+      public String SecurityAccessLevel
+      {
+         get
+         {
+            return _securityAccessLevel;
+         }
+         set
+         {
+           // The level is stored as a string but must pass the positive-integer facet check; for
+           // example "3" is accepted and "0" is not.
+           if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
+           {
+              throw new AutosarArgumentOutOfRangeException("The value for property " + this.ElementPath + ".SecurityAccessLevel is invalid or out of range.");
+           }
+           _securityAccessLevel = value;
+         }
+      }
+      
+      /// <summary>
+      /// Visits this node, then its children one level deeper while the level is below MaxLevel;
+      /// the level is restored before returning.
+      /// </summary>
+      public override void AcceptVisitor(IVisitor visitor)
+      {
+         visitor.Visit(this);
+         visitor.CurrentLevel += 1;         
+         if(visitor.CurrentLevel < visitor.MaxLevel && LongName != null)
+         {
+            LongName.AcceptVisitor(visitor);
+         }   
+         if(visitor.CurrentLevel < visitor.MaxLevel && Desc != null)
+         {
+            Desc.AcceptVisitor(visitor);
+         }   
+         if(visitor.CurrentLevel < visitor.MaxLevel && AdminData != null)
+         {
+            AdminData.AcceptVisitor(visitor);
+         }   
+         if(visitor.CurrentLevel < visitor.MaxLevel && Introduction != null)
+         {
+            Introduction.AcceptVisitor(visitor);
+         }   
+         if(visitor.CurrentLevel < visitor.MaxLevel && Annotations.Count > 0)
+         {
+            Annotations.AcceptVisitor(visitor);
+         }   
+         visitor.CurrentLevel -= 1;
+      }
+      
+      public override void WriteAsXml(XmlWriter xmlWriter)
+      {
+         // The base writes the inherited elements first; the order below must match the order in
+         // which ReadFromXml expects them.
+         base.WriteAsXml(xmlWriter);
+         // Child property Audiences of type List<DiagnosticAudienceEnum>
+         if(Audiences.Count > 0)
+         {
+           xmlWriter.WriteStartElement("AUDIENCES", XmlFormatHelpers.NamespaceUrl);
+           IEnumerator AudiencesEnum = Audiences.GetEnumerator();
+           while(AudiencesEnum.MoveNext())
+           {
+             DiagnosticAudienceEnum AudiencesElement = (DiagnosticAudienceEnum)AudiencesEnum.Current;
+             xmlWriter.WriteStartElement("AUDIENCE", XmlFormatHelpers.NamespaceUrl);
+             // Underscores in enum names become hyphens in the XML; reading swaps them back.
+             xmlWriter.WriteString(AudiencesElement.ToString().Replace("_", "-"));
+             xmlWriter.WriteEndElement();
+           }
+           xmlWriter.WriteEndElement();
+         }
+         // Child property DiagRequirement of type String
+         if(_diagRequirement != null)
+         {
+           xmlWriter.WriteStartElement("DIAG-REQUIREMENT", XmlFormatHelpers.NamespaceUrl);
+           xmlWriter.WriteString(this.DiagRequirement);
+           xmlWriter.WriteEndElement();
+         }
+         // Child property SecurityAccessLevel of type String
+         if(_securityAccessLevel != null)
+         {
+           xmlWriter.WriteStartElement("SECURITY-ACCESS-LEVEL", XmlFormatHelpers.NamespaceUrl);
+           xmlWriter.WriteString(this.SecurityAccessLevel);
+           xmlWriter.WriteEndElement();
+         }
+      }
+      
+      /// <summary>
+      /// Optional children are read in a fixed order; an element out of that order is not consumed
+      /// and ends in the final EndElement error.
+      /// </summary>
+      public override void ReadFromXml(XmlReader xmlReader)
+      {
+         while(xmlReader.MoveToNextAttribute()) 
+         { 
+            if(xmlReader.LocalName == "S")
+            {
+               S = xmlReader.ReadContentAsString();
+            }
+            else if(xmlReader.LocalName == "T")
+            {
+               T = xmlReader.ReadContentAsString();
+            }            
+            else if(xmlReader.LocalName == "UUID")
+            {
+               Uuid = xmlReader.ReadContentAsString();
+            }
+         }
+         // Moves back from the attributes to the element, so IsEmptyElement refers to the element
+         // itself.
+         xmlReader.MoveToElement();
+         if(xmlReader.IsEmptyElement)
+         {
+            return;
+         }
+         xmlReader.Read();
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-NAME")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               // An EndElement is allowed so that an element with no text still reads as an empty
+               // string.
+               if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+               }
+               ShortName =  xmlReader.ReadContentAsString();
+            }
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "LONG-NAME")
+         {
+            LongName = new MultilanguageLongName();
+            LongName.ReadFromXml(xmlReader);
+            // The child reader stops on its closing tag; this Read moves on to the next sibling.
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DESC")
+         {
+            Desc = new MultiLanguageOverviewParagraph();
+            Desc.ReadFromXml(xmlReader);
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "CATEGORY")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+               }
+               Category =  xmlReader.ReadContentAsString();
+            }
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA")
+         {
+            AdminData = new AdminData();
+            AdminData.ReadFromXml(xmlReader);
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "INTRODUCTION")
+         {
+            Introduction = new DocumentationBlock();
+            Introduction.ReadFromXml(xmlReader);
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATIONS")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               while(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATION")
+               {
+                  // The annotation is added before it is read, so it is in the list even if
+                  // reading it fails partway.
+                  Annotation annotatio = new Annotation(this);
+                  Annotations.Add(annotatio);
+                  annotatio.ReadFromXml(xmlReader);
+                  xmlReader.Read();
+               }
+               if(xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "ANNOTATIONS")
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
+               }
+            }
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCES")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE") 
+               {
+                  xmlReader.Read();
+                  // An unknown audience name makes Enum.Parse throw; the Read after it steps over
+                  // the end tag of AUDIENCE.
+                  DiagnosticAudienceEnum AudiencesElement = (DiagnosticAudienceEnum)Enum.Parse(typeof(DiagnosticAudienceEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                  Audiences.Add(AudiencesElement);
+                  xmlReader.Read();
+               }
+               
+               if(xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "AUDIENCES")
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'AUDIENCES'.");
+               }
+            }
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DIAG-REQUIREMENT")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+               }
+               // Set through the property, so text from the file gets the facet check and can
+               // throw on a bad value.
+               DiagRequirement =  xmlReader.ReadContentAsString();
+            }
+            xmlReader.Read();
+         }
+	 if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SECURITY-ACCESS-LEVEL")
+         {
+            if (!xmlReader.IsEmptyElement)
+            {
+               xmlReader.Read();
+               if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+               {
+                  XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+               }
+               SecurityAccessLevel =  xmlReader.ReadContentAsString();
+            }
+            xmlReader.Read();
+         }
+         // The reader has to end on this element's closing tag; the caller steps past it.
+         if(xmlReader.NodeType != XmlNodeType.EndElement)
+         {
+            XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+         }
+      }   
+   }
+}

@@ -1,0 +1,19 @@
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    /// <summary>
+    /// Atomic component type. Internal behaviors are a collection, and the symbol properties are
+    /// optional.
+    /// </summary>
+    public interface IAtomicSwComponentType : ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, System.IComparable
+    {
+        ISwcInternalBehaviorCollection InternalBehaviors
+        {
+            get;
+        }
+        SymbolProps SymbolProps
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Numerator or denominator of a rational formula, held as an ordered collection of
+   /// coefficients.
+   /// </summary>
+   public interface ICompuNominatorDenominator : IAutosarObject
+   {
+// Attributes
+// Child entities
+      INumericalValueVariationPointCollection Vs {get;}
+// Constraints
+   }
+}

@@ -1,0 +1,28 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// One scale of a conversion, bounded by lower and upper limits, with an optional inverse
+   /// constant.
+   /// </summary>
+   public interface ICompuScale : IAutosarObject
+   {
+// Attributes
+// Child entities
+      string ShortLabel {get; set;}
+      string Symbol {get; set;}
+      MultiLanguageOverviewParagraph Desc {get; set;}
+      string Mask {get; set;}
+      Limit LowerLimit {get; set;}
+      Limit UpperLimit {get; set;}
+      /// <summary>
+      /// Constant used when converting back from the physical value for this scale.
+      /// </summary>
+      CompuConst CompuInverseValue {get; set;}
+      VariationPoint VariationPoint {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Scale contents given as one constant rather than as a formula.
+   /// </summary>
+   public interface ICompuScaleConstantContents : IAutosarObject
+   {
+// Attributes
+// Child entities
+      CompuConst CompuConst {get; set;}
+// Constraints
+   }
+}

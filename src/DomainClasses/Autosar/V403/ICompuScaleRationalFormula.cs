@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Scale contents given as a rational formula built from numerator and denominator coefficients.
+   /// </summary>
+   public interface ICompuScaleRationalFormula : IAutosarObject
+   {
+// Attributes
+// Child entities
+      CompuRationalCoeffs CompuRationalCoeffs {get; set;}
+// Constraints
+   }
+}

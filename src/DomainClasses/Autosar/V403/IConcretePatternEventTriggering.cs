@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Event triggering that repeats a fixed pattern of offsets within each pattern length.
+   /// </summary>
+   public interface IConcretePatternEventTriggering : IEventTriggeringConstraint
+   {
+// Attributes
+// Child entities
+      IMultidimensionalTimeCollection Offsets {get;}
+      MultidimensionalTime PatternLength {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,21 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Condition expressed as a formula, with an optional binding time.
+   /// </summary>
+   public interface IConditionByFormula : IAutosarObject
+   {
+// Attributes
+// Child entities
+      BindingTimeEnum BindingTime {get; set;}
+      /// <summary>
+      /// False means no binding time is present, whatever BindingTime holds.
+      /// </summary>
+      bool HasBindingTime {get; set;}
+// Constraints
+   }
+}

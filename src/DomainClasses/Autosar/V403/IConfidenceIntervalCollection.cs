@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Ordered collection of confidence intervals; AddNew takes no short name, so entries are
+   /// identified by position.
+   /// </summary>
+   public interface IConfidenceIntervalCollection : IAutosarObjectCollection<ConfidenceInterval>
+   {
+      void Add(ConfidenceInterval item);
+      ConfidenceInterval AddNew();
+      void Insert(int index, ConfidenceInterval item);
+   }
+}

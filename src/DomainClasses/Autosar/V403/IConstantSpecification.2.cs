@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Packageable constant whose value is held in a single value specification.
+   /// </summary>
+   public interface IConstantSpecification : IPackageableElement
+   {
+// Attributes
+// Child entities
+      IConstantSpecification_ValueSpec ValueSpec {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Pairs one constant on the application side with one on the implementation side.
+   /// </summary>
+   public interface IConstantSpecificationMapping : IAutosarObject
+   {
+// Attributes
+// Child entities
+      ConstantSpecificationObjectRef ApplConstantRef {get;}
+      ConstantSpecificationObjectRef ImplConstantRef {get;}
+// Constraints
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Ordered collection of constant mappings, with entries added unnamed and identified by
+   /// position.
+   /// </summary>
+   public interface IConstantSpecificationMappingCollection : IAutosarObjectCollection<ConstantSpecificationMapping>
+   {
+      void Add(ConstantSpecificationMapping item);
+      ConstantSpecificationMapping AddNew();
+      void Insert(int index, ConstantSpecificationMapping item);
+   }
+}

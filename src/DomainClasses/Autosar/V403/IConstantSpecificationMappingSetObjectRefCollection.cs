@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Ordered collection of references to constant mapping sets, where AddNew creates an empty
+   /// reference entry.
+   /// </summary>
+   public interface IConstantSpecificationMappingSetObjectRefCollection : IAutosarObjectCollection<ConstantSpecificationMappingSetObjectRef>
+   {
+      void Add(ConstantSpecificationMappingSetObjectRef item);
+      ConstantSpecificationMappingSetObjectRef AddNew();
+      void Insert(int index, ConstantSpecificationMappingSetObjectRef item);
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Needs of a crypto service, with the maximum key length held as an unparsed string.
+   /// </summary>
+   public interface ICryptoServiceNeeds : IIdentifiable
+   {
+// Attributes
+// Child entities
+      string MaximumKeyLength {get; set;}
+// Constraints
+   }
+}

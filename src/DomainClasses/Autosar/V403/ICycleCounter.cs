@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Cycle counter, with its property held as an unparsed string.
+   /// </summary>
+   public interface ICycleCounter : IAutosarObject
+   {
+// Attributes
+// Child entities
+      string CycleCounterProperty {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Ordered collection of constraint rules, with entries added unnamed and identified by
+   /// position.
+   /// </summary>
+   public interface IDataConstrRuleCollection : IAutosarObjectCollection<DataConstrRule>
+   {
+      void Add(DataConstrRule item);
+      DataConstrRule AddNew();
+      void Insert(int index, DataConstrRule item);
+   }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Base for data mappings, carrying an introduction and a variation point.
+   /// </summary>
+   public interface IDataMapping : IAutosarObject
+   {
+// Attributes
+// Child entities
+      DocumentationBlock Introduction {get; set;}
+      VariationPoint VariationPoint {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Identifiable data prototype whose properties are held in SwDataDefProps.
+   /// </summary>
+   public interface IDataPrototype : IIdentifiable
+   {
+// Attributes
+// Child entities
+      SwDataDefProps SwDataDefProps {get; set;}
+// Constraints
+   }
+}

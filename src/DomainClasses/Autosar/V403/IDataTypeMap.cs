@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Pairs one application data type with one implementation data type.
+   /// </summary>
+   public interface IDataTypeMap : IAutosarObject
+   {
+// Attributes
+// Child entities
+      ApplicationDataTypeObjectRef ApplicationDataTypeRef {get;}
+      ImplementationDataTypeObjectRef ImplementationDataTypeRef {get;}
+// Constraints
+   }
+}

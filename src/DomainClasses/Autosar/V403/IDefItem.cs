@@ -1,0 +1,19 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Definition entry made of a help entry, a definition text and a variation point.
+   /// </summary>
+   public interface IDefItem : IPaginateable, IDocumentViewSelectable
+   {
+// Attributes
+// Child entities
+      string HelpEntry {get; set;}
+      DocumentationBlock Def {get; set;}
+      VariationPoint VariationPoint {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// List of definition items, with an optional variation point.
+   /// </summary>
+   public interface IDefList : IPaginateable, IDocumentViewSelectable
+   {
+// Attributes
+// Child entities
+      IDefItemCollection DefItems {get;}
+      VariationPoint VariationPoint {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Connector linking an inner port instance to an outer port.
+   /// </summary>
+   public interface IDelegationSwConnector : ISwConnector
+   {
+// Attributes
+// Child entities
+      IDelegationSwConnector_InnerPortIref InnerPortIref {get; set;}
+      PortPrototypeObjectRef OuterPortRef {get;}
+// Constraints
+   }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Ordered collection of references to artifact dependencies, where AddNew creates an empty
+   /// reference entry.
+   /// </summary>
+   public interface IDependencyOnArtifactObjectRefCollection : IAutosarObjectCollection<DependencyOnArtifactObjectRef>
+   {
+      void Add(DependencyOnArtifactObjectRef item);
+      DependencyOnArtifactObjectRef AddNew();
+      void Insert(int index, DependencyOnArtifactObjectRef item);
+   }
+}

@@ -1,0 +1,18 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.V403.Schema;
+using torneTec.DomainClasses.Autosar.V403.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+   /// <summary>
+   /// Base for elements that carry a description and an introduction.
+   /// </summary>
+   public interface IDescribable : IAutosarObject
+   {
+// Attributes
+// Child entities
+      MultiLanguageOverviewParagraph Desc {get; set;}
+      DocumentationBlock Introduction {get; set;}
+// Constraints
+   }
+}

@@ -1,0 +1,19 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.ProjectManager;
+
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+	// Start of user code IFlexrayNmEcu
+	
+	// End of user code
+	public interface IFlexrayNmEcu : IAutosarObject
+	{
+		/// <summary>
+		/// These are stored as text and are not parsed here.
+		/// </summary>
+		string NmHwVoteEnabled {get; set;}
+		string NmMainFunctionAcrossFrCycle {get; set;}
+		string NmRepeatMessageBitEnable {get; set;}
+	}
+}

@@ -1,0 +1,20 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.ProjectManager;
+
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+	// Start of user code IGateway
+	
+	// End of user code
+	public interface IGateway : IPackageableElement
+	{
+		/// <summary>
+		/// The three mapping collections are owned by the gateway; the ECU is only referenced.
+		/// </summary>
+		EcuInstanceObjectRef EcuRef{get;}
+		IFrameMappingCollection FrameMappings{get;}
+		IIPduMappingCollection IPduMappings{get;}
+		IISignalMappingCollection SignalMappings{get;}
+	}
+}

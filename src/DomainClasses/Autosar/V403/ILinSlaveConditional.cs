@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+using torneTec.Runtime.InteropServices;
+using torneTec.Runtime.InteropServices.BaseTypes;
+using torneTec.DomainClasses.Autosar;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+	// Interfaces
+
+	public interface ILinSlaveConditional : ILinSlaveContent 
+	{
+		#region Attribute Variables
+
+		/// <summary>
+		/// VariationPoint marks this slave content as one conditional variant among those held in
+		/// the LinSlave variant collection.
+		/// </summary>
+		VariationPoint VariationPoint {get;set;}
+		#endregion attributes
+	}
+
+}

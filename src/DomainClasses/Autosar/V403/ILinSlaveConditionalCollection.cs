@@ -1,0 +1,36 @@
+using System;
+using System.Xml.Serialization;
+using torneTec.Runtime.InteropServices;
+using torneTec.Runtime.InteropServices.BaseTypes;
+using torneTec.DomainClasses.Autosar;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+	/// <summary>
+	/// Ordered collection of slave variants; the Insert position decides where each item stands in
+	/// the sequence.
+	/// </summary>
+	public interface ILinSlaveConditionalCollection : IAutosarObjectCollection<LinSlaveConditional>
+	{
+		#region Attribute Variables
+
+		#endregion attributes
+
+        #region Methods
+
+        void Add(LinSlaveConditional item);
+
+		/// <summary>
+		/// AddNew takes no short name, because the conditional items in this collection are not
+		/// looked up by name.
+		/// </summary>
+		LinSlaveConditional AddNew();
+
+		void Insert(int index, LinSlaveConditional item);
+
+		#endregion Methods
+
+	}
+
+}

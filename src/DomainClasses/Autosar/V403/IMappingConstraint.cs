@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+using torneTec.Runtime.InteropServices;
+using torneTec.Runtime.InteropServices.BaseTypes;
+using torneTec.DomainClasses.Autosar;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+	// Interfaces
+
+	public interface IMappingConstraint : IAutosarObject 
+	{
+		#region Attribute Variables
+
+		/// <summary>
+		/// Introduction holds the descriptive text for the constraint.
+		/// </summary>
+		DocumentationBlock Introduction {get;set;}
+
+		VariationPoint VariationPoint {get;set;}
+		#endregion attributes
+	}
+
+}

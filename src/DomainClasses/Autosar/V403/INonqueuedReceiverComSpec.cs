@@ -1,0 +1,69 @@
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    using System;
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// Non-queued receive options; optional values pair with Has flags so that absent stays
+    /// distinct from zero.
+    /// </summary>
+    public interface INonqueuedReceiverComSpec : IReceiverComSpec, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable
+    {
+        /// <summary>
+        /// Alive timeout, taken as set only when HasAliveTimeout is true.
+        /// </summary>
+        double AliveTimeout
+        {
+            get;
+            set;
+        }
+
+        bool HasAliveTimeout
+        {
+            get;
+            set;
+        }
+
+        string EnableUpdate
+        {
+            get;
+            set;
+        }
+
+        torneTec.DomainClasses.Autosar.V403.DataFilter Filter
+        {
+            get;
+            set;
+        }
+
+        string HandleNeverReceived
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Timeout handling, taken as set only when HasHandleTimeoutType is true.
+        /// </summary>
+        torneTec.DomainClasses.Autosar.V403.HandleTimeoutEnum HandleTimeoutType
+        {
+            get;
+            set;
+        }
+
+        bool HasHandleTimeoutType
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// The initial value is typed by an interface, so any of its value variants fits.
+        /// </summary>
+        torneTec.DomainClasses.Autosar.V403.INonqueuedReceiverComSpec_InitValue InitValue
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Xml.Serialization;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+  /// <summary>
+  /// Represents an adapter class for IPortInterfaceMappingSet.
+  /// </summary>
+  public interface IPortInterfaceMappingSet : IPackageableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable
+  {
+
+    #region Properties
+
+      /// <summary>
+      /// Manages the XML element PortInterfaceMappings.
+      /// </summary>
+      IPortInterfaceMappingSet_PortInterfaceMappingsCollection PortInterfaceMappings { get; }
+
+    #endregion
+
+  }
+}

@@ -1,0 +1,12 @@
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// Labelled group of values.
+    /// </summary>
+    public interface IValueGroup : IAutosarObject
+    {
+        MultilanguageLongName Label { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace torneTec.DomainClasses.Autosar.V403 {
+    using System;
+    using torneTec.DomainClasses.Autosar.Foundation;
+    /// <summary>
+    /// This class describes the heap usage of an executable entity in the worst case. Possible references to executable entities are inherited from HeapUsage.
+    /// </summary>
+    public interface IWorstCaseHeapUsage : IHeapUsage, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable {
+        
+        /// <summary>
+        /// MemoryConsumption in Bytes
+        ///
+        /// This element contains a positive floating point number describing the memory consumed through execution of the referenced runnable entity.
+        /// </summary>
+        string MemoryConsumption { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+ /// <summary>
+ /// Adds no members; the subtype only selects the element it is read and written as.
+ /// </summary>
+ public class NumericalValueMinObject : NumericalValueObject, IPrmCharNumericalContents_ChoiceItem, IPrmChar_ChoiceItem
+ {
+  // Generic CTORS
+  public NumericalValueMinObject()
+  {
+  }
+
+  public NumericalValueMinObject(IAutosarObjectBase parent)
+   : base(parent)
+  {
+  }
+ }
+}

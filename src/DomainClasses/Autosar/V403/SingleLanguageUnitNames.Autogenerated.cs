@@ -1,0 +1,75 @@
+using System.Xml;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    /// <summary>
+    /// Unit name in a single language, used as one choice item; its text content is the value.
+    /// </summary>
+    public class SingleLanguageUnitNames : AutosarObject, IPrmChar_ChoiceItem
+    {
+        private string _value;
+
+        public SingleLanguageUnitNames()
+        {
+        }
+
+        public SingleLanguageUnitNames(IAutosarObjectBase parent) : base(parent)
+        {
+        }
+
+        public string Value
+        {
+            get { return _value; }
+            set
+            {
+                _value = value;
+            }
+        }
+
+        /// <summary>
+        /// Writes only the text content; the surrounding element is written by the caller.
+        /// </summary>
+        public override void WriteAsXml(XmlWriter xmlWriter)
+        {
+            base.WriteAsXml(xmlWriter);
+            xmlWriter.WriteString(Value);
+        }
+
+        public override void ReadFromXml(XmlReader xmlReader)
+        {
+            // Attributes other than S and T are ignored.
+            while (xmlReader.MoveToNextAttribute())
+            {
+                if (xmlReader.LocalName == "S")
+                {
+                    S = xmlReader.ReadContentAsString();
+                }
+                else if (xmlReader.LocalName == "T")
+                {
+                    T = xmlReader.ReadContentAsString();
+                }
+            }
+            xmlReader.MoveToElement();
+            // A self-closing element leaves Value unchanged.
+            if (xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+            //// Skip start tag
+            xmlReader.Read();
+            //// value
+            if (xmlReader.NodeType == XmlNodeType.Text &&
+                !xmlReader.IsEmptyElement)
+            {
+                Value = xmlReader.ReadContentAsString();
+            }
+            // After reading the text the reader must be on the end tag; any nested element is
+            // reported here.
+            if (xmlReader.NodeType != XmlNodeType.EndElement)
+            {
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            }
+        }
+    }
+}
