@@ -132,7 +132,7 @@ namespace torneTec.TargetLink.ARImpExp
             return null;
         }
 
-        internal AutosarPackageInfo FindPackageOfSwcImplementation(torneTec.DomainClasses.Autosar.V4xx.IArPackage package, torneTec.DomainClasses.Autosar.V4xx.ISwcImplementation autosarSwcImplementation)
+        internal AutosarPackageInfo FindPackageOfSwcImplementation(torneTec.DomainClasses.Autosar.V403.IArPackage package, torneTec.DomainClasses.Autosar.V403.ISwcImplementation autosarSwcImplementation)
         {
             AutosarPackageInfo resultPackageInfo = null;
             foreach (AutosarPackageInfo packageInfo in autosarPackageDictionary.Values)
@@ -156,7 +156,7 @@ namespace torneTec.TargetLink.ARImpExp
             {
                 // The root element is assumed to be a 4.x document; another type makes the cast
                 // yield null and the loop throw.
-                foreach (torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject package in (((XmlDocument.RootElement) as torneTec.DomainClasses.Autosar.V4xx.IAutosar)).ArPackages)
+                foreach (torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject package in (((XmlDocument.RootElement) as torneTec.DomainClasses.Autosar.V403.IAutosar)).ArPackages)
                 {
                     // Packages already known are kept, so analysing twice does not duplicate
                     // entries, but their subtrees are still re-scanned.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp
 {
@@ -103,12 +103,12 @@ namespace torneTec.TargetLink.ARImpExp
             return null;
         }
 
-        internal AutosarPackageInfo SearchDeepForPackageOfSwcImplementation(torneTec.DomainClasses.Autosar.V4xx.IArPackage package, torneTec.DomainClasses.Autosar.V4xx.ISwcImplementation autosarSwcImplementation)
+        internal AutosarPackageInfo SearchDeepForPackageOfSwcImplementation(torneTec.DomainClasses.Autosar.V403.IArPackage package, torneTec.DomainClasses.Autosar.V403.ISwcImplementation autosarSwcImplementation)
         {
             // A package matches only if its path and name agree and it directly holds the given
             // SWC implementation among its elements.
             if (this.PackageObject.ElementPath == ((torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject) package).ElementPath
-                && this.Name == ((torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject) package).ShortName && package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISwcImplementation>().Contains(autosarSwcImplementation))
+                && this.Name == ((torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject) package).ShortName && package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwcImplementation>().Contains(autosarSwcImplementation))
             {
                 return this;
             }
@@ -130,7 +130,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         internal void AnalyzePackagesRecursively()
         {
-            System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IArPackage> packages = (this.PackageObject as torneTec.DomainClasses.Autosar.V4xx.IArPackage).ArPackages;
+            System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V403.IArPackage> packages = (this.PackageObject as torneTec.DomainClasses.Autosar.V403.IArPackage).ArPackages;
             foreach (torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject package in packages.Cast<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>())
             {
                 // Existing entries are reused, keeping one wrapper per short name.

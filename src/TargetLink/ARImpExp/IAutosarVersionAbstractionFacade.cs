@@ -3,9 +3,7 @@ using System;
 namespace torneTec.TargetLink.ARImpExp
 {
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.UnitElements;
-  using torneTec.DomainClasses.Autosar.V4xx;
-  using torneTec.TargetLink.ARImpExp.AutosarElements;
+  using torneTec.DomainClasses.Autosar.V403;
 
   /// <summary>
   /// Defines an interface providing basic functionality with support for both AUTOSAR schema versions.

@@ -1,4 +1,3 @@
-using torneTec.Runtime.InteropServices.Automation.DSDD;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403

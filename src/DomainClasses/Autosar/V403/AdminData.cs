@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.Runtime.InteropServices;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -1,6 +1,5 @@
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.Runtime.InteropServices;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -1,9 +1,6 @@
-using torneTec.Runtime.Utility;
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml.Schema;
-using torneTec.Runtime.Collection;
 using System.Xml;
-using torneTec.Runtime.InteropServices;
 using System.Xml.XPath;
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -2,7 +2,6 @@ using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
 
-using torneTec.DomainClasses.Autosar.V403.Adapters;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 

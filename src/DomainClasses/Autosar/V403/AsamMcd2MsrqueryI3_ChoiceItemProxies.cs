@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Ecuc;
-using torneTec.DomainClasses.Autosar.Primitive;
 namespace torneTec.DomainClasses.Autosar.V403
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Xml;
 
-using torneTec.DomainClasses.Autosar.V403.Adapters;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 

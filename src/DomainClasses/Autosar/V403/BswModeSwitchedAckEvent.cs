@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections;
-using torneTec.DomainClasses.Autosar.Serializer;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 

@@ -1,7 +1,4 @@
-using torneTec.Runtime.InteropServices;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Autosar.V403.Core;
-using torneTec.DomainClasses.Autosar.V403.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
-using torneTec.Runtime.InteropServices.Automation.DSDD;
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml.Serialization;
 using System.Security.Permissions;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Lifetime;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

@@ -6,9 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Xml;
     using System.ComponentModel;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.Runtime.Undo;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.Utility;
 
     /// <summary>
     /// <para>This element groups a number of packageable elements. It is used in table data of the m2 section.</para>

@@ -4,9 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Linq;
     using System.Xml;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.Runtime.Undo;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.Utility;
 
     /// <summary>
     /// <para>No description available.</para>

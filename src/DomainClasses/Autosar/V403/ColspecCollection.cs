@@ -1,9 +1,6 @@
 namespace torneTec.DomainClasses.Autosar.V403
 {
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.Runtime.Undo;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.Utility;
 
     /// <summary>
     /// The collection for elements of type <see cref="IColspec"/>.

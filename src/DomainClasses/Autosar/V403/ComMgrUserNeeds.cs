@@ -5,9 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Xml;
     using System.ComponentModel;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.Runtime.Undo;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.Utility;
 
     /// <summary>
     /// The description of the communication manager requirement of a SW-C or a BSW module.<para><code>//  &lt;V-ELEM-GROUP-DESCRIPTION name="ComMgrUserNeeds">

@@ -4,9 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Linq;
     using System.Xml;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.Runtime.Undo;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.Utility;
 
     /// <summary>
     /// <para>This element represents a Signal path and the SW-C owned signal and/or operation invocations which participate in the Signal Path.</para>

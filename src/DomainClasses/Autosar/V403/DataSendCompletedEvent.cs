@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml;
-using torneTec.DomainClasses.Common;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

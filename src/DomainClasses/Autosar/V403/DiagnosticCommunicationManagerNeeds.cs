@@ -5,11 +5,8 @@ namespace torneTec.DomainClasses.Autosar.V403
    using System.Collections.Generic;
    using System.Xml;
    using torneTec.DomainClasses;
-   using torneTec.DomainClasses.Collections;
    using torneTec.DomainClasses.Autosar;
-   using torneTec.DomainClasses.Autosar.Collections;
    using torneTec.DomainClasses.Autosar.Foundation;
-   using torneTec.DomainClasses.Autosar.Foundation.Collections;
 
    /// <summary>
    /// Needs record for the communication manager: holds target audiences, a diagnostic requirement

@@ -1,7 +1,5 @@
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.SystemConfiguration;
-using torneTec.DomainClasses.Autosar.V403.SWC;
 
 namespace torneTec.DomainClasses.Autosar.V403 {
 	public class EcuTiming : AutosarIdentifiableObject, IEcuTiming {

@@ -1,7 +1,5 @@
 using System;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Autml;
-using torneTec.DomainClasses.Autosar.Autml.Impl;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403

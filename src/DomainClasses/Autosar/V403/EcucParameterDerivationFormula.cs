@@ -1,6 +1,4 @@
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Autml;
-using torneTec.DomainClasses.Autosar.Autml.Impl;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403

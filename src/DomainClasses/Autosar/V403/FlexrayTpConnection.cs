@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
 	#region Usings
     using torneTec.DomainClasses.Autosar.Foundation;
-    using System;
     #endregion
 	
 	#region Class FlexrayTpConnection

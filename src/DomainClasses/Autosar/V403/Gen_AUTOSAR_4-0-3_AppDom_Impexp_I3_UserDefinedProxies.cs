@@ -1,4 +1,3 @@
-using torneTec.DomainClasses.Autosar.Primitive;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.Schema;
-using torneTec.DomainClasses.Autosar.V403.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

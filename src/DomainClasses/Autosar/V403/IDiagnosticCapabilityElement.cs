@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.Schema;
-using torneTec.DomainClasses.Autosar.V403.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

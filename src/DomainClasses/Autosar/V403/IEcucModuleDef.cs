@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 
     using System.Collections.Generic;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.Foundation.Ebnf.Validation;
 
     #endregion
 

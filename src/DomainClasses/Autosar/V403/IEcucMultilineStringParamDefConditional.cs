@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     #region Using Directives
 
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.Foundation.Ebnf.Validation;
 
     #endregion
 

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.ProjectManager;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

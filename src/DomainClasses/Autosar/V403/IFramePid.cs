@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.ProjectManager;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

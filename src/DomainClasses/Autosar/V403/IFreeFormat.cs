@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.ProjectManager;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using torneTec.Runtime.InteropServices;
-using torneTec.Runtime.InteropServices.BaseTypes;
 using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;
 

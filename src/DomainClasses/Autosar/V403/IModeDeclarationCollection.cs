@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using torneTec.Runtime.InteropServices;
-using torneTec.Runtime.InteropServices.BaseTypes;
 using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;
 

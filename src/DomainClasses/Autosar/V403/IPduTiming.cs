@@ -2,7 +2,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Interfaces;
 
 
 namespace torneTec.DomainClasses.Autosar.V403

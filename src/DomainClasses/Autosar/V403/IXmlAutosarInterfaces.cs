@@ -1,8 +1,5 @@
-using torneTec.DomainClasses.Autosar.Support;
 using torneTec.DomainClasses.Autosar.Foundation;
-using DsDdExternal;
 using torneTec.DomainClasses.Autosar.V403;
-using Autosar.XAS;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Collections;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Meta;
-using torneTec.DomainClasses.Autosar.Xml2OA;
 namespace torneTec.DomainClasses.Autosar.V403
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Single;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

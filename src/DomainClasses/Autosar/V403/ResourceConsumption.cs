@@ -2,7 +2,6 @@ using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Single;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

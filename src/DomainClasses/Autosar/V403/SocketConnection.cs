@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   using System.Xml;
 
   using torneTec.DomainClasses.Autosar.Foundation;
-  using AutosarTypes;
 
   #endregion
 

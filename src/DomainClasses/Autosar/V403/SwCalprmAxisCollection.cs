@@ -1,6 +1,5 @@
 namespace torneTec.DomainClasses.Autosar.V403
 {
-    using torneTec.DomainClasses.Autosar.CodeFactory;
     using torneTec.DomainClasses.Autosar.Foundation;
 
 #pragma warning disable 618

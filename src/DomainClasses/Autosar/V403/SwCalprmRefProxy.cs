@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Linq;
     using System.Xml;
 
-    using torneTec.DomainClasses.Autosar.CodeFactory;
     using torneTec.DomainClasses.Autosar.Foundation;
 
 #pragma warning disable 618

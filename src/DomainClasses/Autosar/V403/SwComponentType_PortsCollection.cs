@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.Primitive;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -5,8 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
 	#region Referenced namespaces
 
-		using System;
-		using System.Collections.Generic;
 		using System.Xml;
 
 		using torneTec.DomainClasses.Autosar.Foundation;

@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Helpers;
-using torneTec.DomainClasses.Autosar.V403.Commons;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

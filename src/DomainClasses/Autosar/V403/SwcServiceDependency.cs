@@ -3,14 +3,6 @@ using System.Xml;
 using System.ComponentModel;
 using torneTec.DomainClasses;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.AdaptiveApplicationSoftwareComponent;
-using torneTec.DomainClasses.Autosar.V403.AdaptiveApplicationSoftwareComponent.Arxml;
-using torneTec.DomainClasses.Autosar.V403.AdaptivePlatformApplicationsHealthMonitoring;
-using torneTec.DomainClasses.Autosar.V403.AdaptivePlatformApplicationsHealthMonitoring.Arxml;
-using torneTec.DomainClasses.Autosar.V403.PhysicalDimension;
-using torneTec.DomainClasses.Autosar.V403.PhysicalDimension.Arxml;
-using torneTec.DomainClasses.Autosar.V403.SwComponentDeployment;
-using torneTec.DomainClasses.Autosar.V403.SwComponentDeployment.Arxml;
 namespace torneTec.DomainClasses.Autosar.V403 {
   /// <summary>
   /// Each typed needs property on this interface is a typed view onto ServiceNeeds, and only one

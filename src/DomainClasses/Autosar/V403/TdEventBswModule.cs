@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System;
     using System.Linq;
     using System.Xml;
-    using torneTec.DomainClasses.Autosar.Foundation;
 
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Constants;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Constants;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Constraints;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Constraints;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V403.VariationPointProxyHelperClasses;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {

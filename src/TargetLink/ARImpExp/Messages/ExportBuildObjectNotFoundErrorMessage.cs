@@ -1,4 +1,3 @@
-using torneTec.TargetLink.ARImpExp.Logging;
 
 namespace torneTec.TargetLink.ARImpExp.Messages { 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using torneTec.TargetLink.ARImpExp.Logging;
 
 namespace torneTec.TargetLink.ARImpExp.Messages { 
     /// <summary>

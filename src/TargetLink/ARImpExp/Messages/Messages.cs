@@ -2,13 +2,8 @@ using System;
 using System.Linq;
 using System.Resources;
 using torneTec.TargetLink;
-using torneTec.TargetLink.ARImpExp.Interfaces;
-using torneTec.TargetLink.CG;
 using torneTec.TargetLink.DDAPI;
 using Si=torneTec.TargetLink.Interfaces;
-using torneTec.TargetLink.Studio;
-using torneTec.TargetLink.Interfaces;
-using torneTec.TargetLink.Collections.Generic;
 
 
 namespace torneTec.TargetLink.ARImpExp.Messages

@@ -1,7 +1,5 @@
 namespace torneTec.TargetLink.ARImpExp.Messages
 {
-  using torneTec.DomainClasses.Autosar.Foundation.ImplementationDataTypes;
-  using torneTec.DomainClasses.Autosar.Foundation.UnitElements;
 
   using SWCFoundation = torneTec.DomainClasses.Autosar.Foundation.SoftwareComponents;
   using torneTec.DomainClasses.Autosar.Foundation;

@@ -1,4 +1,4 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink;
 using torneTec.TargetLink.ARImpExp.Transformation.AR40X;
 using TL_DD=torneTec.TargetLink.DDAPI;
@@ -136,7 +136,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
 			ISwCalprmAxis autosarSwCalprmAxis = autosarSwCalprmAxisSet.SwCalprmAxis.AddNew();
 			autosarSwCalprmAxis.SwAxisIndex = axisIndex.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-			ISwAxisIndividual autosarSwAxisIndividual = (autosarSwCalprmAxis as torneTec.DomainClasses.Autosar.V4xx.Implementation.SwCalprmAxis).CreateChoiceItemAsSwAxisIndividual();
+			ISwAxisIndividual autosarSwAxisIndividual = (autosarSwCalprmAxis as torneTec.DomainClasses.Autosar.V403.SwCalprmAxis).CreateChoiceItemAsSwAxisIndividual();
 
 			IAutosarVariableRef autosarSwVariableRef = autosarSwAxisIndividual.SwVariableRefs.AddNewAutosarVariableRef();
 			// A known receiver port needs an instance reference through that port; without one the
@@ -244,7 +244,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
 			autosarSwCalprmAxis.SwAxisIndex = axisIndex.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			// The cast gives null if AddNew returns another implementation type, and the call then
 			// throws.
-			ISwAxisGrouped autosarSwAxisGrouped = (autosarSwCalprmAxis as torneTec.DomainClasses.Autosar.V4xx.Implementation.SwCalprmAxis).CreateChoiceItemAsSwAxisGrouped();
+			ISwAxisGrouped autosarSwAxisGrouped = (autosarSwCalprmAxis as torneTec.DomainClasses.Autosar.V403.SwCalprmAxis).CreateChoiceItemAsSwAxisGrouped();
 			autosarSwAxisGrouped.SwAxisIndex = axisIndex.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			IAutosarParameterRef autosarSwParameterRef = autosarSwAxisGrouped.CreateArParameter();
 

@@ -2,7 +2,6 @@ using System;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.TargetLink.Framework;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation
 {

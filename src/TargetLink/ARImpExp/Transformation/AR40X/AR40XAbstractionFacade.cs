@@ -1,6 +1,6 @@
 using torneTec.DomainClasses;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Transformation;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

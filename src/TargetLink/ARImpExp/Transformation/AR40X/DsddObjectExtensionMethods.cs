@@ -5,7 +5,7 @@ using System.IO;
 using System.Globalization;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

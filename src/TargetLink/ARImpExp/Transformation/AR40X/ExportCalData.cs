@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using torneTec.DomainClasses.Autosar.Foundation.Validation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Text;
 using torneTec.TargetLink.DDAPI;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -9,7 +9,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using System.Globalization;
   using System.Linq;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.V4xx;
+  using torneTec.DomainClasses.Autosar.V403;
 
   internal partial class ExportDemandingServer
   {

@@ -1,20 +1,13 @@
 using System;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 using dsdd = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.Editor;
-using torneTec.TargetLink.Editor.AutosarMapping;
 using torneTec.TargetLink.ARImpExp;
-using torneTec.TargetLink.Editor.Utilities;
-using torneTec.TargetLink.Editor.AutosarMapping.ValueConversionMethods;
-using torneTec.TargetLink.ARImpExp.Transformation.Utility;
 using torneTec.TargetLink.ARImpExp.Transformation.AR40X;
 using torneTec.TargetLink.ARImpExp.Transformation;
-using torneTec.TargetLink.Editor.AutosarMapping.SWCAccessElement;
-using torneTec.Runtime.InteropServices;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

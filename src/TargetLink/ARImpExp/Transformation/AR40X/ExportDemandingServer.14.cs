@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using DDAPIVariable = torneTec.TargetLink.DDAPI.Variable;
 

@@ -1,7 +1,5 @@
-using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using System;
 using System.Collections.Generic;
 using torneTec.TargetLink.DDAPI;

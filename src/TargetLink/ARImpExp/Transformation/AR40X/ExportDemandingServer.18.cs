@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.DDAPI;
 

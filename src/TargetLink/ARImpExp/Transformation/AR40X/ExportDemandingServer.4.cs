@@ -1,6 +1,6 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
-    using DomainClasses.Autosar.V4xx;
+    using DomainClasses.Autosar.V403;
     using TargetLink.ARImpExp.Messages;
     using DDAPI = torneTec.TargetLink.DDAPI;
 

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.ErrorHandling;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using Assembly = global::System.Reflection.Assembly;

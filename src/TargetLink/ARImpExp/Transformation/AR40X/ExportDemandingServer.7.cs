@@ -1,9 +1,9 @@
 using DEV = torneTec.TargetLink.DDAPI;
-using AR = torneTec.DomainClasses.Autosar.V4xx;
-using IMPLTN = torneTec.DomainClasses.Autosar.V4xx.Implementation;
+using AR = torneTec.DomainClasses.Autosar.V403;
+using IMPLTN = torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using torneTec.TargetLink.DDAPI;
-using AR4 = torneTec.DomainClasses.Autosar.V4xx;
+using AR4 = torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
 

@@ -2,14 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp;
-using torneTec.TargetLink.ARImpExp.Diag;
-using torneTec.TargetLink.ARImpExp.CollectionExtensions;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.CollectionExtensions.DDAPI;
-using torneTec.TargetLink.ARImpExp.Helper;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

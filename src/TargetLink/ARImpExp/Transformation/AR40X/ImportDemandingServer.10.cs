@@ -1,16 +1,16 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X {
     using System.Text;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.V4xx;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.TargetLink.DDAPI;
     using ApplicationDataType = torneTec.TargetLink.DDAPI.ApplicationDataType;
     using ErrorCodes = torneTec.TargetLink.DDAPI.ErrorCodes;
-    using IApplicationArrayDataType = torneTec.DomainClasses.Autosar.V4xx.IApplicationArrayDataType;
-    using IApplicationPrimitiveDataType = torneTec.DomainClasses.Autosar.V4xx.IApplicationPrimitiveDataType;
+    using IApplicationArrayDataType = torneTec.DomainClasses.Autosar.V403.IApplicationArrayDataType;
+    using IApplicationPrimitiveDataType = torneTec.DomainClasses.Autosar.V403.IApplicationPrimitiveDataType;
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IAutosarReferrableObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject;
-    using IBackgroundEvent = torneTec.DomainClasses.Autosar.V4xx.IBackgroundEvent;
+    using IBackgroundEvent = torneTec.DomainClasses.Autosar.V403.IBackgroundEvent;
     using RteEvent = torneTec.TargetLink.DDAPI.RteEvent;
 
 

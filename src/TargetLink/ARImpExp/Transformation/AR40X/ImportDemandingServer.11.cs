@@ -1,6 +1,6 @@
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using DD = torneTec.TargetLink.DDAPI;
 

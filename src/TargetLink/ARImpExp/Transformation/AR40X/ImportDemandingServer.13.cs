@@ -3,7 +3,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System;
     using System.Text;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.V4xx;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.TargetLink.DDAPI;

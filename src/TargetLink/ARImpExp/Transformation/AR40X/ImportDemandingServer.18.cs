@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.ARImpExp.Messages;
 

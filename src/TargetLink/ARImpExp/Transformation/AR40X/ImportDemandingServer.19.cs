@@ -6,7 +6,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System.Text;
 
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.V4xx;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Transformation;
     using torneTec.TargetLink.DDAPI;
 

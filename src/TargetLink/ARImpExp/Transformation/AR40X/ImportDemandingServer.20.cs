@@ -1,23 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using torneTec.DomainClasses.Autosar.DataProtection;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Traceability;
-using torneTec.DomainClasses.Autosar.Foundation.Traceability.Traceable;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.CodeCheck;
-using torneTec.TargetLink.ARImpExp.DataTypeMapping;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Modeling;
-using torneTec.TargetLink.ARImpExp.Restoring;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.AnnotationsToData;
-using torneTec.TargetLink.ARImpExp.Utilities;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Properties;
 using System.Text;
 using System.IO;
-using System.Collections.Generic;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

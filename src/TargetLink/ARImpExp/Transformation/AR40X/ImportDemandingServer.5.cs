@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using V4xx = torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.Core;
+using V4xx = torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using System;

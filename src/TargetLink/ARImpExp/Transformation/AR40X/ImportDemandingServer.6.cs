@@ -1,7 +1,7 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.V4xx;
+  using torneTec.DomainClasses.Autosar.V403;
   using torneTec.TargetLink;
   using torneTec.TargetLink.ARImpExp;
   using torneTec.TargetLink.ARImpExp.Messages;

@@ -24,7 +24,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of Executable type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal Executable CreateExecutable(DomainClasses.Autosar.V4xx.IExecutable srcObj, uint parentHandle)
+        internal Executable CreateExecutable(DomainClasses.Autosar.V403.IExecutable srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             Executable executable = null;
@@ -124,7 +124,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>Executable</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal Executable GetExecutable(DomainClasses.Autosar.V4xx.IExecutable srcObj)
+        internal Executable GetExecutable(DomainClasses.Autosar.V403.IExecutable srcObj)
         {
             Executable dest = null;
             DDObject destObj;
@@ -146,7 +146,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of SwSystemconst type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal SwSystemconst CreateSwSystemconst(DomainClasses.Autosar.V4xx.ISwSystemconst srcObj, uint parentHandle)
+        internal SwSystemconst CreateSwSystemconst(DomainClasses.Autosar.V403.ISwSystemconst srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             SwSystemconst swSystemconst = null;
@@ -230,7 +230,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>SwSystemconst</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal SwSystemconst GetSwSystemconst(DomainClasses.Autosar.V4xx.ISwSystemconst srcObj)
+        internal SwSystemconst GetSwSystemconst(DomainClasses.Autosar.V403.ISwSystemconst srcObj)
         {
             SwSystemconst dest = null;
             DDObject destObj;
@@ -250,7 +250,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of SwSystemconstantValueSet type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal SwSystemconstantValueSet CreateSwSystemconstantValueSet(DomainClasses.Autosar.V4xx.ISwSystemconstantValueSet srcObj, uint parentHandle)
+        internal SwSystemconstantValueSet CreateSwSystemconstantValueSet(DomainClasses.Autosar.V403.ISwSystemconstantValueSet srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             SwSystemconstantValueSet swSystemconstantValueSet = null;
@@ -331,7 +331,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>SwSystemconstantValueSet</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal SwSystemconstantValueSet GetSwSystemconstantValueSet(DomainClasses.Autosar.V4xx.ISwSystemconstantValueSet srcObj)
+        internal SwSystemconstantValueSet GetSwSystemconstantValueSet(DomainClasses.Autosar.V403.ISwSystemconstantValueSet srcObj)
         {
             SwSystemconstantValueSet dest = null;
             DDObject destObj;
@@ -351,7 +351,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of PredefinedVariant type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal PredefinedVariant CreatePredefinedVariant(DomainClasses.Autosar.V4xx.IPredefinedVariant srcObj, uint parentHandle)
+        internal PredefinedVariant CreatePredefinedVariant(DomainClasses.Autosar.V403.IPredefinedVariant srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             PredefinedVariant predefinedVariant = null;
@@ -428,7 +428,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>PredefinedVariant</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal PredefinedVariant GetPredefinedVariant(DomainClasses.Autosar.V4xx.IPredefinedVariant srcObj)
+        internal PredefinedVariant GetPredefinedVariant(DomainClasses.Autosar.V403.IPredefinedVariant srcObj)
         {
             PredefinedVariant dest = null;
             DDObject destObj;
@@ -448,7 +448,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of EvaluatedVariantSet type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal EvaluatedVariantSet CreateEvaluatedVariantSet(DomainClasses.Autosar.V4xx.IEvaluatedVariantSet srcObj, uint parentHandle)
+        internal EvaluatedVariantSet CreateEvaluatedVariantSet(DomainClasses.Autosar.V403.IEvaluatedVariantSet srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             EvaluatedVariantSet evaluatedVariantSet = null;
@@ -525,7 +525,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>EvaluatedVariantSet</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal EvaluatedVariantSet GetEvaluatedVariantSet(DomainClasses.Autosar.V4xx.IEvaluatedVariantSet srcObj)
+        internal EvaluatedVariantSet GetEvaluatedVariantSet(DomainClasses.Autosar.V403.IEvaluatedVariantSet srcObj)
         {
             EvaluatedVariantSet dest = null;
             DDObject destObj;
@@ -545,7 +545,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of VariationPointProxy type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal VariationPointProxy CreateVariationPointProxy(DomainClasses.Autosar.V4xx.IVariationPointProxy srcObj, uint parentHandle)
+        internal VariationPointProxy CreateVariationPointProxy(DomainClasses.Autosar.V403.IVariationPointProxy srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             VariationPointProxy variationPointProxy = null;
@@ -622,7 +622,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>VariationPointProxy</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal VariationPointProxy GetVariationPointProxy(DomainClasses.Autosar.V4xx.IVariationPointProxy srcObj)
+        internal VariationPointProxy GetVariationPointProxy(DomainClasses.Autosar.V403.IVariationPointProxy srcObj)
         {
             VariationPointProxy dest = null;
             DDObject destObj;
@@ -642,7 +642,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of InternalTriggeringPoint type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal InternalTriggeringPoint CreateInternalTriggeringPoint(DomainClasses.Autosar.V4xx.IInternalTriggeringPoint srcObj, uint parentHandle)
+        internal InternalTriggeringPoint CreateInternalTriggeringPoint(DomainClasses.Autosar.V403.IInternalTriggeringPoint srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             InternalTriggeringPoint internalTriggeringPoint = null;
@@ -719,7 +719,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>InternalTriggeringPoint</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal InternalTriggeringPoint GetInternalTriggeringPoint(DomainClasses.Autosar.V4xx.IInternalTriggeringPoint srcObj)
+        internal InternalTriggeringPoint GetInternalTriggeringPoint(DomainClasses.Autosar.V403.IInternalTriggeringPoint srcObj)
         {
             InternalTriggeringPoint dest = null;
             DDObject destObj;
@@ -739,7 +739,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of SoftwareComponent type, if creation is successful. Else it returns null.
         ///</returns>  
-        internal SoftwareComponent CreateSoftwareComponent(DomainClasses.Autosar.V4xx.ISensorActuatorSwComponentType srcObj, uint parentHandle)
+        internal SoftwareComponent CreateSoftwareComponent(DomainClasses.Autosar.V403.ISensorActuatorSwComponentType srcObj, uint parentHandle)
         {
             ushort retVal = 0;
             SoftwareComponent SoftwareComponent = null;
@@ -817,7 +817,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ///<returns>
         ///Returns an object of type <c>SoftwareComponent</c>, if a mapped object has been found. Else it returns null.
         ///</returns>  
-        internal SoftwareComponent GetSoftwareComponent(DomainClasses.Autosar.V4xx.ISensorActuatorSwComponentType srcObj)
+        internal SoftwareComponent GetSoftwareComponent(DomainClasses.Autosar.V403.ISensorActuatorSwComponentType srcObj)
         {
             SoftwareComponent dest = null;
             DDObject destObj;

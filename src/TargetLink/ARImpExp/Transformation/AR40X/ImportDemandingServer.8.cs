@@ -10,14 +10,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IAutosarReferrableObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject;
 
-    using IApplicationSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IApplicationSwComponentType;
-    using IServiceSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IServiceSwComponentType;
-    using IEcuAbstractionSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IEcuAbstractionSwComponentType;
-    using IComplexDeviceDriverSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IComplexDeviceDriverSwComponentType;
-    using IServiceProxySwComponentType = torneTec.DomainClasses.Autosar.V4xx.IServiceProxySwComponentType;
-    using IAdaptiveApplicationSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IAdaptiveApplicationSwComponentType;
-    using ICompositionSwComponentType = torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType;
-    using IParameterSwComponentType = torneTec.DomainClasses.Autosar.V4xx.IParameterSwComponentType;
+    using IApplicationSwComponentType = torneTec.DomainClasses.Autosar.V403.IApplicationSwComponentType;
+    using IServiceSwComponentType = torneTec.DomainClasses.Autosar.V403.IServiceSwComponentType;
+    using IEcuAbstractionSwComponentType = torneTec.DomainClasses.Autosar.V403.IEcuAbstractionSwComponentType;
+    using IComplexDeviceDriverSwComponentType = torneTec.DomainClasses.Autosar.V403.IComplexDeviceDriverSwComponentType;
+    using IServiceProxySwComponentType = torneTec.DomainClasses.Autosar.V403.IServiceProxySwComponentType;
+    using IAdaptiveApplicationSwComponentType = torneTec.DomainClasses.Autosar.V403.IAdaptiveApplicationSwComponentType;
+    using ICompositionSwComponentType = torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType;
+    using IParameterSwComponentType = torneTec.DomainClasses.Autosar.V403.IParameterSwComponentType;
 
     internal partial class ImportDemandingServer
     {

@@ -3,12 +3,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System;
     using System.Text;
 
-    using torneTec.TargetLink.ARImpExp.ApplicationProtocol;
-    using torneTec.TargetLink.ARImpExp.DomainModel;
 
     using DDModel = torneTec.TargetLink.DDAPI;
     using DFD = torneTec.DomainClasses.Autosar.Foundation;
-    using V4 = torneTec.DomainClasses.Autosar.V4xx;
+    using V4 = torneTec.DomainClasses.Autosar.V403;
 
     internal partial class ImportDemandingServer
     {

@@ -148,7 +148,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// parentHandle, following the import strategy. It returns null on failure; on success the
         /// object is registered for GetSenderReceiverInterface.
         /// </summary>
-        internal SenderReceiverInterface CreateSenderReceiverInterface(torneTec.DomainClasses.Autosar.V4xx.ISenderReceiverInterface srcObj, uint parentHandle)
+        internal SenderReceiverInterface CreateSenderReceiverInterface(torneTec.DomainClasses.Autosar.V403.ISenderReceiverInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             SenderReceiverInterface newDDObj = null;
@@ -256,7 +256,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Returns the DD object registered for srcObj only if it is a SenderReceiverInterface.
         /// Otherwise, or for null input, it returns null.
         /// </summary>
-        internal SenderReceiverInterface GetSenderReceiverInterface(torneTec.DomainClasses.Autosar.V4xx.ISenderReceiverInterface srcObj)
+        internal SenderReceiverInterface GetSenderReceiverInterface(torneTec.DomainClasses.Autosar.V403.ISenderReceiverInterface srcObj)
         {
             SenderReceiverInterface result = null;
             DDObject newObj;
@@ -272,7 +272,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Same create, replace or keep rules as CreateSenderReceiverInterface, applied to NV data
         /// interfaces.
         /// </summary>
-        internal NvDataInterface CreateNvDataInterface(torneTec.DomainClasses.Autosar.V4xx.INvDataInterface srcObj, uint parentHandle)
+        internal NvDataInterface CreateNvDataInterface(torneTec.DomainClasses.Autosar.V403.INvDataInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             NvDataInterface newDDObj = null;
@@ -360,7 +360,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Null for null input, for an unregistered element, or for a mapping of another type.
         /// </summary>
-        internal NvDataInterface GetNvDataInterface(torneTec.DomainClasses.Autosar.V4xx.INvDataInterface srcObj)
+        internal NvDataInterface GetNvDataInterface(torneTec.DomainClasses.Autosar.V403.INvDataInterface srcObj)
         {
             NvDataInterface result = null;
             DDObject newObj;
@@ -376,7 +376,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Same create, replace or keep rules as the other Create* methods, applied to
         /// client-server interfaces.
         /// </summary>
-        internal ClientServerInterface CreateClientServerInterface(torneTec.DomainClasses.Autosar.V4xx.IClientServerInterface srcObj, uint parentHandle)
+        internal ClientServerInterface CreateClientServerInterface(torneTec.DomainClasses.Autosar.V403.IClientServerInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             ClientServerInterface newDDObj = null;
@@ -461,7 +461,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Null for null input, for an unregistered element, or for a mapping of another type.
         /// </summary>
-        internal ClientServerInterface GetClientServerInterface(torneTec.DomainClasses.Autosar.V4xx.IClientServerInterface srcObj)
+        internal ClientServerInterface GetClientServerInterface(torneTec.DomainClasses.Autosar.V403.IClientServerInterface srcObj)
         {
             // try to find 
             ClientServerInterface result = null;
@@ -478,7 +478,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Same create, replace or keep rules as the other Create* methods, applied to mode-switch
         /// interfaces.
         /// </summary>
-        internal ModeSwitchInterface CreateModeSwitchInterface(torneTec.DomainClasses.Autosar.V4xx.IModeSwitchInterface srcObj, uint parentHandle)
+        internal ModeSwitchInterface CreateModeSwitchInterface(torneTec.DomainClasses.Autosar.V403.IModeSwitchInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             ModeSwitchInterface newDDObj = null;
@@ -563,7 +563,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Null for null input, for an unregistered element, or for a mapping of another type.
         /// </summary>
-        internal ModeSwitchInterface GetModeSwitchInterface(torneTec.DomainClasses.Autosar.V4xx.IModeSwitchInterface srcObj)
+        internal ModeSwitchInterface GetModeSwitchInterface(torneTec.DomainClasses.Autosar.V403.IModeSwitchInterface srcObj)
         {
 		    ModeSwitchInterface result = null;
             DDObject newObj;
@@ -579,7 +579,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// An AUTOSAR parameter interface becomes a DD CalPrmInterface. The generated default name
         /// still uses "ParameterInterface".
         /// </summary>
-        internal CalPrmInterface CreateCalPrmInterface(torneTec.DomainClasses.Autosar.V4xx.IParameterInterface srcObj, uint parentHandle)
+        internal CalPrmInterface CreateCalPrmInterface(torneTec.DomainClasses.Autosar.V403.IParameterInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             CalPrmInterface newDDObj = null;
@@ -665,7 +665,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Null for null input, for an unregistered element, or for a mapping that is not a
         /// CalPrmInterface.
         /// </summary>
-        internal CalPrmInterface GetCalPrmInterface(torneTec.DomainClasses.Autosar.V4xx.IParameterInterface srcObj)
+        internal CalPrmInterface GetCalPrmInterface(torneTec.DomainClasses.Autosar.V403.IParameterInterface srcObj)
         {
 		    CalPrmInterface result = null;
             DDObject newObj;
@@ -681,7 +681,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Same create, replace or keep rules as the other Create* methods, applied to service
         /// interfaces.
         /// </summary>
-        internal ServiceInterface CreateServiceInterface(torneTec.DomainClasses.Autosar.V4xx.IServiceInterface srcObj, uint parentHandle)
+        internal ServiceInterface CreateServiceInterface(torneTec.DomainClasses.Autosar.V403.IServiceInterface srcObj, uint parentHandle)
         {
             ushort localErrorCode = System.Convert.ToUInt16(0);
             ServiceInterface newDDObj = null;
@@ -766,7 +766,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Null for null input, for an unregistered element, or for a mapping of another type.
         /// </summary>
-        internal ServiceInterface GetServiceInterface(torneTec.DomainClasses.Autosar.V4xx.IServiceInterface srcObj)
+        internal ServiceInterface GetServiceInterface(torneTec.DomainClasses.Autosar.V403.IServiceInterface srcObj)
         {
 		    ServiceInterface result = null;
             DDObject newObj;

@@ -1,9 +1,7 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Utility;
-using torneTec.TargetLink.ARImpExp.Utility.Extensions;
 using System;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

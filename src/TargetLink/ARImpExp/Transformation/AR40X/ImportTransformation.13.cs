@@ -5,11 +5,9 @@ using System.Linq;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
   using DDAPI;
-  using torneTec.DomainClasses.Autosar.Core;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.V4xx;
+  using torneTec.DomainClasses.Autosar.V403;
   using torneTec.TargetLink.ARImpExp.Messages;
-  using torneTec.TargetLink.ARImpExp.Workset;
 
   using DataTypeMappingSet = DDAPI.DataTypeMappingSet;
 

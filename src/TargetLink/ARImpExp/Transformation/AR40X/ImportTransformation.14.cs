@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 
 using torneTec.TargetLink.ARImpExp.Messages;
-using V4 = torneTec.DomainClasses.Autosar.V4xx;
+using V4 = torneTec.DomainClasses.Autosar.V403;
 using dd = torneTec.TargetLink.DDAPI;
 using fnd = torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.TargetLink.ARImpExp.Settings;
 using torneTec.TargetLink.DDAPI;
-using torneTec.DomainClasses.Core;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

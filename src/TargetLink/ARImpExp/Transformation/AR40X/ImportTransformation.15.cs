@@ -3,7 +3,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using System;
   using System.Collections.Generic;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.V4xx;
+  using torneTec.DomainClasses.Autosar.V403;
   using torneTec.TargetLink.ARImpExp.Messages;
 
   /// <summary>
@@ -18,7 +18,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// values and admin data. API options are translated after the com specs exist so they can
     /// match them.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.ReceiverPort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.ReceiverPort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -149,7 +149,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Imports a required port into a client port. The steps match the receiver variant, except
     /// that no simulation values are translated.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.ClientPort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.ClientPort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -227,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Imports a required port into a calibration parameter port. The steps match the client
     /// variant.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.RequireCalPrmPort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.RequireCalPrmPort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -303,7 +303,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Imports a required port into a mode receiver port. The steps match the client variant.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.ModeReceiverPort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.ModeReceiverPort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -380,7 +380,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Imports a required port into an NV receiver port. The steps match the receiver variant,
     /// including simulation values after the com specs.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.NvReceiverPort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.NvReceiverPort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -460,7 +460,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Imports a required port into a service port. It has no optional-connection flag or com spec
     /// handling here; other port properties come from MIP_TranslatePortPrototypeProps.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.ServiceRequirePort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.ServiceRequirePort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 
@@ -488,7 +488,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Imports a required port into a persistency port. The interface reference is resolved before
     /// the com spec translation.
     /// </summary>
-    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V4xx.IRPortPrototype srcObj, DDAPI.PersistencyRequirePort destObj)
+    internal void AR2DD_RPortPrototype(DomainClasses.Autosar.V403.IRPortPrototype srcObj, DDAPI.PersistencyRequirePort destObj)
     {
       TranslateIdentifiable(srcObj, destObj);
 

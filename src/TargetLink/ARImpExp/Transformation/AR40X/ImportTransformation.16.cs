@@ -1,13 +1,12 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.ARImpExp.Transformation;
-using torneTec.TargetLink.ARImpExp.Validation;
 using torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
-    using AR = torneTec.DomainClasses.Autosar.V4xx;
+    using AR = torneTec.DomainClasses.Autosar.V403;
 
     /// <summary>
     /// Imports a model based on V4 of the AUTOSAR standard.

@@ -1,4 +1,4 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.DDAPI;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

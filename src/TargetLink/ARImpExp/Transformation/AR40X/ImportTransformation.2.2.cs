@@ -1,11 +1,7 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     using torneTec.TargetLink.DDAPI;
-    using torneTec.TargetLink.ARImpExp.Transformation.AR40X.MappingModel;
-    using DS.TL.MappingLibrary.TransformationModel;
-    using torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.TargetLink.ARImpExp.Tools;
-	using torneTec.TargetLink.ARImpExp.Reporter;
+    using torneTec.DomainClasses.Autosar.V403;
 
     partial class ImportTransformation 
     {        

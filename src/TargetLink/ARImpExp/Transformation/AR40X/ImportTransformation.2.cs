@@ -2,10 +2,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     using System;
     using torneTec.TargetLink.DDAPI;
-    using torneTec.DomainClasses.Autosar.V4xx;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using IDomainClass40X = torneTec.DomainClasses.Autosar.V4xx.IIdentifiable;
+    using IDomainClass40X = torneTec.DomainClasses.Autosar.V403.IIdentifiable;
 
     /// <summary>
     /// Default implementation of AUTOSAR 4.0/4.1/4.2 transformation.
@@ -46,7 +46,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: Arguments to TL property: Arguments
-            // AR type: 1-n ArgumentDataPrototype target DomainClasses.Autosar.V4xx.IArgumentDataPrototype
+            // AR type: 1-n ArgumentDataPrototype target DomainClasses.Autosar.V403.IArgumentDataPrototype
             //
             if (srcObj.Arguments.Count > 0)
             {
@@ -103,7 +103,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: PossibleErrorRefs to TL property: PossibleErrorRefs
-            // AR type: 0-n PossibleErrorRef target DomainClasses.Autosar.V4xx.IApplicationError
+            // AR type: 0-n PossibleErrorRef target DomainClasses.Autosar.V403.IApplicationError
             // TL type: Hashed Object Reference
             //
             if (srcObj.PossibleErrorRefs.Count > 0)
@@ -171,7 +171,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: PossibleApErrorRef to TL property: PossibleApErrorRef
-            // AR type: 0-n PossibleApErrorRef target DomainClasses.Autosar.V4xx.IApApplicationError
+            // AR type: 0-n PossibleApErrorRef target DomainClasses.Autosar.V403.IApApplicationError
             // TL type: Hashed Object Reference
             //
             if(srcObj.PossibleApErrorRefs.Count > 0)
@@ -228,7 +228,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: PossibleApErrorSetRef to TL property: PossibleApErrorSetRef
-            // AR type: 0-n PossibleApErrorSetRef target DomainClasses.Autosar.V4xx.IApApplicationErrorSet
+            // AR type: 0-n PossibleApErrorSetRef target DomainClasses.Autosar.V403.IApApplicationErrorSet
             // TL type: Hashed Object Reference
             //
             if (srcObj.PossibleApErrorSetRefs.Count > 0)
@@ -459,7 +459,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: ModeGroupRef to TL property: ModeElementRef
-            // AR type: ModeGroup target DomainClasses.Autosar.V4xx.IModeDeclarationGroupPrototype
+            // AR type: ModeGroup target DomainClasses.Autosar.V403.IModeDeclarationGroupPrototype
             // TL type: Hashed Object Reference
             //
             if (srcObj.ModeGroupRef.TryGetTarget(
@@ -602,7 +602,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: DataElementRef to TL property: DataElementRef
-            // AR type: DataElemtRef target DomainClasses.Autosar.V4xx.IVariableDataPrototype
+            // AR type: DataElemtRef target DomainClasses.Autosar.V403.IVariableDataPrototype
             // TL type: Hashed Object Reference
             //
             if (srcObj.DataElementRef.TryGetTarget(
@@ -628,7 +628,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: ConstantValueRef to TL property: ConstantValueRef
-            // AR type: ConstantValueRef target DomainClasses.Autosar.V4xx.IModeDeclaration / IValueSpecification
+            // AR type: ConstantValueRef target DomainClasses.Autosar.V403.IModeDeclaration / IValueSpecification
             // TL type: Hashed Object Reference
             //
             MIP_TranslateConstantReference(srcObj, destObj);
@@ -760,7 +760,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: DataElementRef to TL property: DataElementRef
-            // AR type: DataElemtRef target DomainClasses.Autosar.V4xx.IVariableDataPrototype
+            // AR type: DataElemtRef target DomainClasses.Autosar.V403.IVariableDataPrototype
             // TL type: Hashed Object Reference
             //
             if (srcObj.DataElementRef.TryGetTarget(
@@ -826,7 +826,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: OperationRef to TL property: OperationRef
-            // AR type: OperationRef target DomainClasses.Autosar.V4xx.IClientServerOperation
+            // AR type: OperationRef target DomainClasses.Autosar.V403.IClientServerOperation
             // TL type: Hashed Object Reference
             //
             if (srcObj.OperationRef.TryGetTarget(
@@ -897,7 +897,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: OperationRef to TL property: OperationRef
-            // AR type: OperationRef target DomainClasses.Autosar.V4xx.IClientServerOperation
+            // AR type: OperationRef target DomainClasses.Autosar.V403.IClientServerOperation
             // TL type: Hashed Object Reference
             //
             if (srcObj.OperationRef.TryGetTarget(
@@ -969,7 +969,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //
             // Translating AR property: ModeGropRef to ModeElementRef
-            // AR type: ModeGroupRef target DomainClasses.Autosar.V4xx.IModeDeclarationGroupPrototype
+            // AR type: ModeGroupRef target DomainClasses.Autosar.V403.IModeDeclarationGroupPrototype
             // TL type: Hashed Object Reference
             //
             if (srcObj.ModeGroupRef.TryGetTarget(

@@ -3,10 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Generic;
-using torneTec.TargetLink.ARImpExp.Transformation.Generic;
-using torneTec.TargetLink.ARImpExp.ProviderInterface;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using System.Threading;
 using System.Globalization;

@@ -15,7 +15,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Writes the admin data of the source object as an AUTOSAR property of the destination object.
         /// </summary>
-        internal void TranslateAdminData(torneTec.DomainClasses.Autosar.V4xx.IIdentifiable srcObj, torneTec.TargetLink.DDAPI.DDObject destObj)
+        internal void TranslateAdminData(torneTec.DomainClasses.Autosar.V403.IIdentifiable srcObj, torneTec.TargetLink.DDAPI.DDObject destObj)
         {
             string adminData = String.Empty;
             if (srcObj.AdminData != null)
@@ -76,7 +76,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// </summary>
         /// <param name="srcObj"></param>
         /// <param name="destObj"></param>
-        internal void TranslateAdminData(torneTec.DomainClasses.Autosar.V4xx.IDescribable srcObj, torneTec.TargetLink.DDAPI.DDObject destObj)
+        internal void TranslateAdminData(torneTec.DomainClasses.Autosar.V403.IDescribable srcObj, torneTec.TargetLink.DDAPI.DDObject destObj)
         {
             string adminData = String.Empty;
             if (srcObj.AdminData != null)
@@ -139,14 +139,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// PackageIterator
         /// </summary>
-        private IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IArPackage> PackageIterator(torneTec.DomainClasses.Autosar.V4xx.IArPackageCollection packages)
+        private IEnumerable<torneTec.DomainClasses.Autosar.V403.IArPackage> PackageIterator(torneTec.DomainClasses.Autosar.V403.IArPackageCollection packages)
         {
             // Depth-first pre-order: each package is yielded before its subpackages, and the tree
             // is walked again on every call.
-            foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in packages)
+            foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in packages)
             {
                 yield return package;
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage subPackage in this.PackageIterator(package.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage subPackage in this.PackageIterator(package.ArPackages))
                 {
                     yield return subPackage;
                 }
@@ -156,7 +156,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Import PhysicalDimensions
         /// </summary>
-        internal void ImportPhysicalDimensions (torneTec.DomainClasses.Autosar.V4xx.IArPackage package)
+        internal void ImportPhysicalDimensions (torneTec.DomainClasses.Autosar.V403.IArPackage package)
         {
             ushort ret = 0;
             torneTec.TargetLink.DDAPI.Config cfg = DDServer.GetServer().Dictionary.GetConfig(ref ret);
@@ -164,10 +164,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             torneTec.TargetLink.DDAPI.DDObject units = cfg.GetUnits(ref ret);
             if (units == null) return;
             
-            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IPhysicalDimension>().Count.ToString() + " PhysicalDimensions of package " + package.ShortName);
+            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IPhysicalDimension>().Count.ToString() + " PhysicalDimensions of package " + package.ShortName);
             
             #region Foreach implementation
-            foreach (torneTec.DomainClasses.Autosar.V4xx.IPhysicalDimension physicalDimension in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IPhysicalDimension>())
+            foreach (torneTec.DomainClasses.Autosar.V403.IPhysicalDimension physicalDimension in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IPhysicalDimension>())
             {
                 // The NoDimension element is never imported as a unit.
                 if (physicalDimension.ShortName == "NoDimension")
@@ -195,13 +195,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // The closing count is the total number of physical dimensions, including a skipped
             // NoDimension and any element whose unit could not be created.
-            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IPhysicalDimension>().Count.ToString() + " PhysicalDimensions of package " + package.ShortName);
+            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IPhysicalDimension>().Count.ToString() + " PhysicalDimensions of package " + package.ShortName);
         }
 
         /// <summary>
         /// Import Units
         /// </summary>
-        internal void ImportUnits(torneTec.DomainClasses.Autosar.V4xx.IArPackage package)
+        internal void ImportUnits(torneTec.DomainClasses.Autosar.V403.IArPackage package)
         {
             ushort ret = 0;
             torneTec.TargetLink.DDAPI.Config cfg = DDServer.GetServer().Dictionary.GetConfig(ref ret);
@@ -209,10 +209,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             torneTec.TargetLink.DDAPI.DDObject units = cfg.GetUnits(ref ret);
             if (units == null) return;
 
-            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IUnit>().Count.ToString() + " Units of package " + package.ShortName);
+            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IUnit>().Count.ToString() + " Units of package " + package.ShortName);
 
             #region Foreach implementation
-            foreach (torneTec.DomainClasses.Autosar.V4xx.IUnit unit in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IUnit>())
+            foreach (torneTec.DomainClasses.Autosar.V403.IUnit unit in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IUnit>())
             {
                 // The NoUnit element is never imported.
                 if (unit.ShortName == "NoUnit")
@@ -235,21 +235,21 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             #endregion
 
-            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IUnit>().Count.ToString() + " Units of package " + package.ShortName);
+            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IUnit>().Count.ToString() + " Units of package " + package.ShortName);
         }
 
         /// <summary>
         /// Import Scalings
         /// </summary>
-        private void ImportScalings(torneTec.DomainClasses.Autosar.V4xx.IArPackage package)
+        private void ImportScalings(torneTec.DomainClasses.Autosar.V403.IArPackage package)
         {
             torneTec.TargetLink.DDAPI.ScalingGroup sg = null;
 
-            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompuMethod>().Count.ToString() + " CompuMethods of package " + package.ShortName);
+            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompuMethod>().Count.ToString() + " CompuMethods of package " + package.ShortName);
 
             #region Foreach implementation
-            torneTec.DomainClasses.Autosar.V4xx.ICompuMethod bool_compu = null;
-            foreach (torneTec.DomainClasses.Autosar.V4xx.ICompuMethod compuMethod in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompuMethod>())
+            torneTec.DomainClasses.Autosar.V403.ICompuMethod bool_compu = null;
+            foreach (torneTec.DomainClasses.Autosar.V403.ICompuMethod compuMethod in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompuMethod>())
             {
                 // Matched by full element path, so a CompuMethod named boolean in any other
                 // package is imported like any other one.
@@ -277,19 +277,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // because removing it inside the foreach would modify the collection being enumerated.
             // After removal it is absent from every later pass that reads this package's
             // CompuMethods.
-            if (bool_compu != null) package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompuMethod>().Remove(bool_compu);
+            if (bool_compu != null) package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompuMethod>().Remove(bool_compu);
             #endregion
 
             // This count is taken after the boolean CompuMethod was removed and after auto-created
             // ones were skipped, so it can differ from the count traced at the start.
-            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompuMethod>().Count.ToString() + " CompuMethods of package " + package.ShortName);
+            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompuMethod>().Count.ToString() + " CompuMethods of package " + package.ShortName);
         }
 
         public bool RunImportTransformation(torneTec.DomainClasses.Autosar.Foundation.IAutosarRootElement autosarRoot, torneTec.TargetLink.DDAPI.DDRoot dataDictionaryRoot)
         {
             bool result = true;
             ushort ret = 0;
-            torneTec.DomainClasses.Autosar.V4xx.IAutosar autosar = autosarRoot as torneTec.DomainClasses.Autosar.V4xx.IAutosar;
+            torneTec.DomainClasses.Autosar.V403.IAutosar autosar = autosarRoot as torneTec.DomainClasses.Autosar.V403.IAutosar;
 
             // The list is reset on every run, so nothing carries over from an earlier import.
             existingVariablesBeforeImport = new List<string>();
@@ -346,32 +346,32 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // everything of one kind exists before the next kind is processed. Physical
                 // dimensions come before units, units before scalings, and scalings before the
                 // data types that use them.
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportPhysicalDimensions(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportUnits(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportScalings(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwAddrMethods(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwRecordLayouts(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwAxisTypes(package);
                 }
@@ -382,9 +382,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 ImportClassicAutosarPlatformTypes(autosar);
                 RegisterTargetLinkBaseTypes();
 
-                List<torneTec.DomainClasses.Autosar.V4xx.ISwBaseType> ClassicPlatformTypes = new List<torneTec.DomainClasses.Autosar.V4xx.ISwBaseType>();
-                List<torneTec.DomainClasses.Autosar.V4xx.ISwBaseType> NonClassicPlatformTypes = new List<torneTec.DomainClasses.Autosar.V4xx.ISwBaseType>();
-                List<torneTec.DomainClasses.Autosar.V4xx.IStdCppImplementationDataType> StdCppImplementationDataType = new List<torneTec.DomainClasses.Autosar.V4xx.IStdCppImplementationDataType>();
+                List<torneTec.DomainClasses.Autosar.V403.ISwBaseType> ClassicPlatformTypes = new List<torneTec.DomainClasses.Autosar.V403.ISwBaseType>();
+                List<torneTec.DomainClasses.Autosar.V403.ISwBaseType> NonClassicPlatformTypes = new List<torneTec.DomainClasses.Autosar.V403.ISwBaseType>();
+                List<torneTec.DomainClasses.Autosar.V403.IStdCppImplementationDataType> StdCppImplementationDataType = new List<torneTec.DomainClasses.Autosar.V403.IStdCppImplementationDataType>();
 
                 // Collect the BaseTypes and the StdCppImplementationDataTypes of all ArPackages
                 foreach (var package in PackageIterator(autosar.ArPackages))
@@ -397,7 +397,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // linear search, so this pass is quadratic in the number of base types.
                 foreach (var package in PackageIterator(autosar.ArPackages))
                 {
-                    foreach (torneTec.DomainClasses.Autosar.V4xx.ISwBaseType basetye in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISwBaseType>())
+                    foreach (torneTec.DomainClasses.Autosar.V403.ISwBaseType basetye in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwBaseType>())
                     {
                         if (NonClassicPlatformTypes.Contains(basetye) || ClassicPlatformTypes.Contains(basetye))
                             continue;
@@ -420,13 +420,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // Mode declaration groups are imported only when the import is not adaptive.
                 if (!Options.GetOptions().IsImportAdaptive)
                 {
-                    foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                    foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                     {
                         ImportModeDeclarationGroups(package);
                     }
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportDataTypeMappingSets(package);
                 }
@@ -434,67 +434,67 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // in.
                 this.ImportDemandingServer.CheckDataTypeMaps();
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportApApplicationErrorDomains(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportApApplicationErrors(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportApApplicationErrorSets(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportVariables(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportInterfaces(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportPortInterfaceToDataTypeMappings(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportServiceInterfacePedigrees(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwSystemconsts(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwSystemconstantValueSets(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportPredefinedVariants(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportPredefinedVariantIncludedVariants(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportEvaluatedVariantSets(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSoftwareComponents(package);
                 }
@@ -502,12 +502,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // Unsupported components are handled before compositions, whose prototypes may
                 // refer to any component type.
                 ImportNotSupportedSoftwareComponents(autosar);
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportCompositionSoftwareComponents(package);
                 }
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportExecutables(package);
                 }
@@ -516,7 +516,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // software components and executables have been imported.
                 ImportApplicationDataTypes_SwCalprmAxisTypeProps(autosar);
 
-                foreach (torneTec.DomainClasses.Autosar.V4xx.IArPackage package in PackageIterator(autosar.ArPackages))
+                foreach (torneTec.DomainClasses.Autosar.V403.IArPackage package in PackageIterator(autosar.ArPackages))
                 {
                     ImportSwcImplementation(package);
                 }
@@ -587,17 +587,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Check if CompuMethod is an automatically created CompuMethod.
         /// </summary>
-        internal bool CheckIfCompuMethodIsAutoCreated(torneTec.DomainClasses.Autosar.V4xx.ICompuMethod currentCompuMethod)
+        internal bool CheckIfCompuMethodIsAutoCreated(torneTec.DomainClasses.Autosar.V403.ICompuMethod currentCompuMethod)
         {
             // Returns true only when an Sdg with the given Gid holds an Sd with the given Gid
             // whose value is exactly the lowercase "true"; "True" does not match.
             if (currentCompuMethod.AdminData != null && currentCompuMethod.AdminData.Sdgs != null && currentCompuMethod.AdminData.Sdgs.Count > 0)
             {
-                foreach (torneTec.DomainClasses.Autosar.V4xx.ISdg sdg in currentCompuMethod.AdminData.Sdgs)
+                foreach (torneTec.DomainClasses.Autosar.V403.ISdg sdg in currentCompuMethod.AdminData.Sdgs)
                 {
                     if (sdg.Gid == @"edve:taggedStringValue")
                     {
-                        foreach (torneTec.DomainClasses.Autosar.V4xx.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISd>())
+                        foreach (torneTec.DomainClasses.Autosar.V403.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISd>())
                         {
                             if (sd.Gid == @"AutoCreatedCompuMethod")
                             {
@@ -614,16 +614,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Check if ApplicationPrimitvieDataType is an automatically created ApplicationDataType.
         /// </summary>
-        internal bool CheckIfApplicationPrimitiveDataTypeIsAutoCreated(torneTec.DomainClasses.Autosar.V4xx.IApplicationPrimitiveDataType currentApplicationPrimitiveDataType)
+        internal bool CheckIfApplicationPrimitiveDataTypeIsAutoCreated(torneTec.DomainClasses.Autosar.V403.IApplicationPrimitiveDataType currentApplicationPrimitiveDataType)
         {
             // Same rule as for CompuMethods, with the Sd Gid AutoCreatedApplicationDataType.
             if (currentApplicationPrimitiveDataType.AdminData != null && currentApplicationPrimitiveDataType.AdminData.Sdgs != null && currentApplicationPrimitiveDataType.AdminData.Sdgs.Count > 0)
             {
-                foreach (torneTec.DomainClasses.Autosar.V4xx.ISdg sdg in currentApplicationPrimitiveDataType.AdminData.Sdgs)
+                foreach (torneTec.DomainClasses.Autosar.V403.ISdg sdg in currentApplicationPrimitiveDataType.AdminData.Sdgs)
                 {
                     if (sdg.Gid == @"edve:taggedStringValue")
                     {
-                        foreach (torneTec.DomainClasses.Autosar.V4xx.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISd>())
+                        foreach (torneTec.DomainClasses.Autosar.V403.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISd>())
                         {
                             if (sd.Gid == @"AutoCreatedApplicationDataType")
                             {
@@ -637,16 +637,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             return false;
         }
 
-        internal bool CheckIfDataTypeMappingSetIsAutoCreated(torneTec.DomainClasses.Autosar.V4xx.IDataTypeMappingSet currentDataTypeMappingSet)
+        internal bool CheckIfDataTypeMappingSetIsAutoCreated(torneTec.DomainClasses.Autosar.V403.IDataTypeMappingSet currentDataTypeMappingSet)
         {
             // Same rule, with the Sd Gid AutoCreatedDataTypeMappingSet.
             if (currentDataTypeMappingSet.AdminData != null && currentDataTypeMappingSet.AdminData.Sdgs != null && currentDataTypeMappingSet.AdminData.Sdgs.Count > 0)
             {
-                foreach (torneTec.DomainClasses.Autosar.V4xx.ISdg sdg in currentDataTypeMappingSet.AdminData.Sdgs)
+                foreach (torneTec.DomainClasses.Autosar.V403.ISdg sdg in currentDataTypeMappingSet.AdminData.Sdgs)
                 {
                     if (sdg.Gid == @"edve:taggedStringValue")
                     {
-                        foreach (torneTec.DomainClasses.Autosar.V4xx.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISd>())
+                        foreach (torneTec.DomainClasses.Autosar.V403.ISd sd in sdg.ChoiceItems.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISd>())
                         {
                             if (sd.Gid == @"AutoCreatedDataTypeMappingSet")
                             {
@@ -663,13 +663,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Import CompositionSwComponent
         /// </summary>
-        private void ImportCompositionSoftwareComponents(torneTec.DomainClasses.Autosar.V4xx.IArPackage package)
+        private void ImportCompositionSoftwareComponents(torneTec.DomainClasses.Autosar.V403.IArPackage package)
         {
-            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType>().Count.ToString() + " CompositionSwComponentTypes of package " + package.ShortName);
+            Diagnostic.Service.Trace("Importing " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType>().Count.ToString() + " CompositionSwComponentTypes of package " + package.ShortName);
 
-            if (package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType>().Count > 0)
+            if (package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType>().Count > 0)
             {
-                foreach (torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType CompSWType in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType>())
+                foreach (torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType CompSWType in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType>())
                 {
                     Diagnostic.Service.Trace("Importing CompositionSwComponentType " + CompSWType.ShortName + " of package " + package.ShortName);
 
@@ -684,7 +684,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
 
-            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType>().Count.ToString() + " CompositionSwComponentTypes of package " + package.ShortName);
+            Diagnostic.Service.Trace("Imported  " + package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ICompositionSwComponentType>().Count.ToString() + " CompositionSwComponentTypes of package " + package.ShortName);
         }
        
     }

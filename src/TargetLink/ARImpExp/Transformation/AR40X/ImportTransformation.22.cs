@@ -1,9 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.TlProductVersionProvider;
 using torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.Exception;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Messages.Core;
 using torneTec.TargetLink.DDAPI;
 
 using torneTec.DomainClasses.Autosar;

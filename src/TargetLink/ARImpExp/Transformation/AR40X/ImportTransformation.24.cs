@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.DataAccessLayer;
-using torneTec.TargetLink.ARImpExp.DataAccessLayer.AR40X;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.Unit;
 using torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -5,23 +5,11 @@ using System.Diagnostics;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.DDAPI;
 using DSDDAPI = torneTec.TargetLink.DDAPI;
-using DS.TL.ProductVersionProvider;
 using torneTec.TargetLink.ARImpExp.Messages;
 using TI = torneTec.TargetLink.Interfaces;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.MappingRules;
-using torneTec.TargetLink.ARImpExp.Services;
-using torneTec.TargetLink.ARImpExp.Model.ECU_EXTRACT_AR40X;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.ReMappingRules;
-using torneTec.TargetLink.ARImpExp.Services.AR40X;
 using System.Numerics;
-using torneTec.TargetLink.ARImpExp.SAC512TA010;
-using torneTec.TargetLink.ExpressionEvaluation;
-using torneTec.TargetLink.ExpressionEvaluation.Tokenizing;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.ModuleVersionHandler;
-using torneTec.TargetLink.ARImpExp.Autosar.AR40X;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.Model;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

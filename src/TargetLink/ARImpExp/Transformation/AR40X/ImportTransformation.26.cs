@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Messages = torneTec.TargetLink.ARImpExp.Messages;
 using DsddAPI = torneTec.TargetLink.DDAPI;
-using AUTOSAR = torneTec.DomainClasses.Autosar.V4xx;
+using AUTOSAR = torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

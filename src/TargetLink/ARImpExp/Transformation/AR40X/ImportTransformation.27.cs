@@ -1,15 +1,9 @@
 using System;
 using System.Linq;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.Public;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Utilities;
-using torneTec.TargetLink.ARImpExp.Utilities.Compatibility;
-using torneTec.TargetLink.ARImpExp.Utilities.Graph;
-using torneTec.TargetLink.ARImpExp.Utilities.Token;
-using torneTec.Utilities;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -2,12 +2,9 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.RuntimeErrors;
-using torneTec.TargetLink.ARImpExp.Validation;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.Editing;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -28,11 +25,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             if (srcObj.PortPrototypeProps.RPortPrototypeProps.HasSearchIntention)
             {
-                if (srcObj.PortPrototypeProps.RPortPrototypeProps.SearchIntention == DomainClasses.Autosar.V4xx.SearchIntentionEnum.MANDATORY)
+                if (srcObj.PortPrototypeProps.RPortPrototypeProps.SearchIntention == DomainClasses.Autosar.V403.SearchIntentionEnum.MANDATORY)
                 {
                     destObj.SetSearchIntention(TargetLink.DDAPI.SearchIntentionEnum.MANDATORY);
                 }
-                else if (srcObj.PortPrototypeProps.RPortPrototypeProps.SearchIntention == DomainClasses.Autosar.V4xx.SearchIntentionEnum.OPTIONAL)
+                else if (srcObj.PortPrototypeProps.RPortPrototypeProps.SearchIntention == DomainClasses.Autosar.V403.SearchIntentionEnum.OPTIONAL)
                 {
                     destObj.SetSearchIntention(TargetLink.DDAPI.SearchIntentionEnum.OPTIONAL);
                 }

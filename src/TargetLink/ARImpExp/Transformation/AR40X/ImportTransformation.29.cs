@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using DDAPI = torneTec.TargetLink.DDAPI;
-using AR = torneTec.DomainClasses.Autosar.V4xx;
+using AR = torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using torneTec.DomainClasses.Autosar;
 using System.Collections;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Bsw;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
-using torneTec.DomainClasses.Autosar.ClassicPlatform;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.RuntimeBase.Reporting;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using System;

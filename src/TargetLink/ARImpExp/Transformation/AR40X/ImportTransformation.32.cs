@@ -3,7 +3,7 @@ using System.Linq;
 using System.Diagnostics;
 using torneTec.TargetLink.DDAPI;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using dAutosar = torneTec.DomainClasses.Autosar;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 using TL = torneTec.TargetLink;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -454,7 +454,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// </summary>
     private static void ExtractMinMaxFromDataConstrPhysicalOnly(
       torneTec.TargetLink.DDAPI.DDObject dsddObject,  // for error reporting only!
-      torneTec.DomainClasses.Autosar.V4xx.IDataConstr autosarDataConstr,
+      torneTec.DomainClasses.Autosar.V403.IDataConstr autosarDataConstr,
       out double? effPhysUpper,
       out double? effPhysLower
       )
@@ -464,8 +464,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       effPhysUpper = null;
       effPhysLower = null;
 
-      Func<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule, torneTec.DomainClasses.Autosar.V4xx.IPhysConstrs> get_phys_constrs =
-        (torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) =>
+      Func<torneTec.DomainClasses.Autosar.V403.IDataConstrRule, torneTec.DomainClasses.Autosar.V403.IPhysConstrs> get_phys_constrs =
+        (torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) =>
         {
           return r.PhysConstrs;
         };
@@ -473,7 +473,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
       // Rules without PHYS-CONSTRS are skipped. Only the first rule that has them is used, and
       // later rules are ignored even if they differ.
-      foreach (torneTec.DomainClasses.Autosar.V4xx.IPhysConstrs phys_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) => { return r.PhysConstrs != null; })).Select(get_phys_constrs)))
+      foreach (torneTec.DomainClasses.Autosar.V403.IPhysConstrs phys_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V403.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) => { return r.PhysConstrs != null; })).Select(get_phys_constrs)))
       {
         // Physical limits are already physical, so the identity function is applied.
         ExtractEffectiveLimits(dsddObject, 
@@ -507,7 +507,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     private static void ExtractMinMaxFromDataConstrPreferInternal(
       torneTec.TargetLink.DDAPI.DDObject dsddObject, // for error reporting only!
       string adtShortName,  // for error reporting only!
-      torneTec.DomainClasses.Autosar.V4xx.IDataConstr autosarDataConstr,
+      torneTec.DomainClasses.Autosar.V403.IDataConstr autosarDataConstr,
       out double? effPhysUpper,
       out double? effPhysLower,
       torneTec.TargetLink.ARImpExp.Transformation.AR40X.ImportTransformation.LinearFunction? internalToPhysicalScaling,
@@ -518,15 +518,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       effPhysUpper = null;
       effPhysLower = null;
 
-      Func<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule, torneTec.DomainClasses.Autosar.V4xx.IInternalConstrs> get_internal_constrs =
-       (torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) =>
+      Func<torneTec.DomainClasses.Autosar.V403.IDataConstrRule, torneTec.DomainClasses.Autosar.V403.IInternalConstrs> get_internal_constrs =
+       (torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) =>
        {
          return r.InternalConstrs;
        };
 
       // INTERNAL-CONSTRS take priority. The first rule that has them decides the result, and the
       // return below skips the PHYS-CONSTRS pass entirely.
-      foreach (torneTec.DomainClasses.Autosar.V4xx.IInternalConstrs internal_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) => { return r.InternalConstrs != null; })).Select(get_internal_constrs)))
+      foreach (torneTec.DomainClasses.Autosar.V403.IInternalConstrs internal_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V403.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) => { return r.InternalConstrs != null; })).Select(get_internal_constrs)))
       {
         // A missing scaling is replaced by the identity. Because the method returns after the
         // first rule, the warning is submitted at most once per call.
@@ -555,15 +555,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         return; // only consider the first rule found
       }
 
-      Func<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule, torneTec.DomainClasses.Autosar.V4xx.IPhysConstrs> get_phys_constrs =
-        (torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) =>
+      Func<torneTec.DomainClasses.Autosar.V403.IDataConstrRule, torneTec.DomainClasses.Autosar.V403.IPhysConstrs> get_phys_constrs =
+        (torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) =>
         {
           return r.PhysConstrs;
         };
 
       // This fallback runs only when no rule had INTERNAL-CONSTRS. It uses the first rule with
       // PHYS-CONSTRS, with the identity function.
-      foreach (torneTec.DomainClasses.Autosar.V4xx.IPhysConstrs phys_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V4xx.IDataConstrRule r) => { return r.PhysConstrs != null; })).Select(get_phys_constrs)))
+      foreach (torneTec.DomainClasses.Autosar.V403.IPhysConstrs phys_constr in ((autosarDataConstr.DataConstrRules.Cast<torneTec.DomainClasses.Autosar.V403.IDataConstrRule>().Where((torneTec.DomainClasses.Autosar.V403.IDataConstrRule r) => { return r.PhysConstrs != null; })).Select(get_phys_constrs)))
       {
         ExtractEffectiveLimits(dsddObject,
           "PHYS-CONSTRS",
@@ -577,8 +577,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       }
     }
 
-    private static torneTec.DomainClasses.Autosar.V4xx.IImplementationDataType ResolveTypedefChainElement(
-      torneTec.DomainClasses.Autosar.V4xx.IImplementationDataTypeElement autosarImplementationDataTypeElement,
+    private static torneTec.DomainClasses.Autosar.V403.IImplementationDataType ResolveTypedefChainElement(
+      torneTec.DomainClasses.Autosar.V403.IImplementationDataTypeElement autosarImplementationDataTypeElement,
       torneTec.TargetLink.DDAPI.DDObject destObj,
       bool resolveArray
       )

@@ -1,11 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
 using System.Linq;
-using torneTec.TargetLink.Utilities.Logging;
 using DDPresentation = torneTec.TargetLink.ModelTypes.DisplayPresentation;
 using DSDDDocument = torneTec.TargetLink.DDAPI.Document;
 

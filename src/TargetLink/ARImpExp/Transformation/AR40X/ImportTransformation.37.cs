@@ -5,11 +5,8 @@ using System.Linq;
 
 #region References
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Loader;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.SystemManager;
-using DS.TL.ProductVersionProviderNet;
 
 using IAutosarDocument = torneTec.DomainClasses.IAutosarDocument;
 #endregion

@@ -1,7 +1,6 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
-    using torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.Runtime.Utility;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.DDAPI;
     using System;
 

@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Extension;
 using torneTec.TargetLink.ARImpExp.Exceptions;
-using torneTec.TargetLink.ARImpExp.Common;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.ClassExtensions;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.ClassExtensions.Export;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.ClassExtensions.Import;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.UtilityServer;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -1,22 +1,18 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Exceptions;
-using torneTec.TargetLink.ARImpExp.InitValueEnumConversion;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.BaseCore_PropertyApplication;
 using torneTec.TargetLink.DDAPI;
-using Diagnostic;
 using System;
 using System.IO;
 
 using VerificationState_FATDSDD = torneTec.TargetLink.ARImpExp.VerificationState;
 using VerificationState_FATEcuC = torneTec.DomainClasses.Autosar.FromApplicationToTaskMapping.VerificationState;
-using ProdAdmDataStore = torneTec.DomainClasses.Autosar.V4xx.ProdAdmDataStore;
+using ProdAdmDataStore = torneTec.DomainClasses.Autosar.V403.ProdAdmDataStore;
 using RefDescription_PerOctet = torneTec.TargetLink.ARImpExp.PerOctetAccess.RefDescription_PerOctet;
 using RefDescription_PerInstTempl = torneTec.TargetLink.ARImpExp.PerInstanceMemAccess.RefDescription_PerInstTempl;
 using System.Linq;
-using torneTec.TargetLink.ARImpExp.LocationGroupHandling;
 using ReadOnlyDllAttribute = torneTec.TargetLink.ARImpExp.PerInstanceMemAccess.ReadOnlyDllAttribute;
-using IIdentifiable = torneTec.DomainClasses.Autosar.V4xx.IIdentifiable;
+using IIdentifiable = torneTec.DomainClasses.Autosar.V403.IIdentifiable;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

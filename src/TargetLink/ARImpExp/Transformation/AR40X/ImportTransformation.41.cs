@@ -1,13 +1,11 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Subsets;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Domain;
 using TL = torneTec.TargetLink;
-using VariableAccessScopeEnum = torneTec.DomainClasses.Autosar.V4xx.VariableAccessScopeEnum;
-using DataTransformationErrorHandlingEnum = torneTec.DomainClasses.Autosar.V4xx.DataTransformationErrorHandlingEnum;
-using SupportBufferLockingEnum = torneTec.DomainClasses.Autosar.V4xx.SupportBufferLockingEnum;
-using DataTransformationStatusForwardingEnum = torneTec.DomainClasses.Autosar.V4xx.DataTransformationStatusForwardingEnum;
+using VariableAccessScopeEnum = torneTec.DomainClasses.Autosar.V403.VariableAccessScopeEnum;
+using DataTransformationErrorHandlingEnum = torneTec.DomainClasses.Autosar.V403.DataTransformationErrorHandlingEnum;
+using SupportBufferLockingEnum = torneTec.DomainClasses.Autosar.V403.SupportBufferLockingEnum;
+using DataTransformationStatusForwardingEnum = torneTec.DomainClasses.Autosar.V403.DataTransformationStatusForwardingEnum;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X {
     /// <summary>

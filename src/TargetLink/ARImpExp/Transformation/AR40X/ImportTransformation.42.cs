@@ -3,14 +3,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System;
     using System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.DomainCommon.Logging;
-    using torneTec.Runtime.Utility;
-    using torneTec.TargetLink.ARImpExp.Internal.Common;
-    using torneTec.TargetLink.ARImpExp.Internal.Common.Utilities;
-    using torneTec.TargetLink.ARImpExp.Internal.Import;
+    using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
-    using torneTec.TargetLink.ARImpExp.Transformation.Import;
     using torneTec.TargetLink.DDAPI;
 
     /// <summary>

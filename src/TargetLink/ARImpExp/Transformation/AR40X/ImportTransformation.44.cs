@@ -1,11 +1,9 @@
-using torneTec.TargetLink.ARImpExp.CommonUtils.ExtensionMethods;
 using System;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using System.Linq;
 using torneTec.TargetLink.ARImpExp.Messages;
 using System.IO;
-using torneTec.TargetLink.ARImpExp.Transformation.Utils.Model;
 using System.Xml;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -5,17 +5,13 @@ using System.Linq.Expressions;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-using torneTec.DomainClasses.Autosar.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
-using AUTOSAR = torneTec.DomainClasses.Autosar.V4xx;
+using AUTOSAR = torneTec.DomainClasses.Autosar.V403;
 
 using DD = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec;
-using AUTOSAR.Extensions;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.Mip.MipElements;
 using Microsoft.VisualBasic;
-using torneTec.TargetLink.ARImpExp.Resources;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -1,8 +1,5 @@
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.AR46X;
-using torneTec.TargetLink.ARImpExp.Transformation.Utils;
-using torneTec.DomainClasses.Autosar.Services;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using System;
 using System.Collections.Generic;

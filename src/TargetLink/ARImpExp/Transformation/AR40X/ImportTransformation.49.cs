@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -66,7 +66,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             // A limit without an interval type is treated as closed. Infinite
                             // limits are silently ignored, and any other type such as open is
                             // reported and not imported.
-                            if (!compuScale.LowerLimit.HasIntervalType || compuScale.LowerLimit.IntervalType == torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.CLOSED)
+                            if (!compuScale.LowerLimit.HasIntervalType || compuScale.LowerLimit.IntervalType == torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.CLOSED)
                             {
                                 // Infinite or NaN bound values are skipped, so that side of the
                                 // range stays unset and a warning about an incomplete range
@@ -80,7 +80,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     }
                                 }
                             }
-                            else if (compuScale.LowerLimit.IntervalType != torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.INFINITE)
+                            else if (compuScale.LowerLimit.IntervalType != torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.INFINITE)
                             {
                                 new ImportCompuMethodLimitIntervalInvalidErrorMessage(destObj, srcObj.ShortName, compuScale.LowerLimit.IntervalType.ToString(), "lower", "LinearMin").Submit();
                             }
@@ -88,7 +88,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         if (compuScale.UpperLimit != null)
                         {
-                            if (!compuScale.UpperLimit.HasIntervalType || compuScale.UpperLimit.IntervalType == torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.CLOSED)
+                            if (!compuScale.UpperLimit.HasIntervalType || compuScale.UpperLimit.IntervalType == torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.CLOSED)
                             {
                                 if (!IsValueInfOrNan(compuScale.UpperLimit.ValueAsString))
                                 {
@@ -99,7 +99,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     }
                                 }
                             }
-                            else if (compuScale.UpperLimit.IntervalType != torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.INFINITE)
+                            else if (compuScale.UpperLimit.IntervalType != torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.INFINITE)
                             {
                                 new ImportCompuMethodLimitIntervalInvalidErrorMessage(destObj, srcObj.ShortName, compuScale.UpperLimit.IntervalType.ToString(), "upper", "LinearMax").Submit();
                             }
@@ -149,7 +149,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
                         if (compuScale.LowerLimit != null)
                         {
-                            if (!compuScale.LowerLimit.HasIntervalType || compuScale.LowerLimit.IntervalType == torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.CLOSED)
+                            if (!compuScale.LowerLimit.HasIntervalType || compuScale.LowerLimit.IntervalType == torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.CLOSED)
                             {
                                 if (!IsValueInfOrNan(compuScale.LowerLimit.ValueAsString))
                                 {
@@ -160,14 +160,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     }
                                 }
                             }
-                            else if (compuScale.LowerLimit.IntervalType != torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.INFINITE)
+                            else if (compuScale.LowerLimit.IntervalType != torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.INFINITE)
                             {
                                 new ImportCompuMethodLimitIntervalInvalidErrorMessage(destObj, srcObj.ShortName, compuScale.LowerLimit.IntervalType.ToString(), "lower", "LinearMin").Submit();
                             }
                         }
                         if (compuScale.UpperLimit != null)
                         {
-                            if (!compuScale.UpperLimit.HasIntervalType || compuScale.UpperLimit.IntervalType == torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.CLOSED)
+                            if (!compuScale.UpperLimit.HasIntervalType || compuScale.UpperLimit.IntervalType == torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.CLOSED)
                             {
                                 if (!IsValueInfOrNan(compuScale.UpperLimit.ValueAsString))
                                 {
@@ -178,7 +178,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     }
                                 }
                             }
-                            else if (compuScale.UpperLimit.IntervalType != torneTec.DomainClasses.Autosar.V4xx.IntervalTypeEnum.INFINITE)
+                            else if (compuScale.UpperLimit.IntervalType != torneTec.DomainClasses.Autosar.V403.IntervalTypeEnum.INFINITE)
                             {
                                 new ImportCompuMethodLimitIntervalInvalidErrorMessage(destObj, srcObj.ShortName, compuScale.UpperLimit.IntervalType.ToString(), "upper", "LinearMax").Submit();
                             }

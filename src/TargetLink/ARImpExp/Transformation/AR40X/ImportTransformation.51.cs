@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Autosar.Utils.DdToolsExtensions;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ToolsExtensions;
 
 using ApplicationDataType = torneTec.TargetLink.DDAPI.ApplicationDataType;
 using DDObject = torneTec.TargetLink.DDAPI.DDObject;

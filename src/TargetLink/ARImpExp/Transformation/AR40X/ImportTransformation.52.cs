@@ -1,4 +1,4 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using System;
@@ -286,13 +286,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             switch (srcObj.UpdateStrategy)
             {
-                case torneTec.DomainClasses.Autosar.V4xx.PersistencyElementLevelUpdateStrategyEnum.ImmediateInRamBlock:
+                case torneTec.DomainClasses.Autosar.V403.PersistencyElementLevelUpdateStrategyEnum.ImmediateInRamBlock:
                     return destObj_SetUpdateStrategy(torneTec.TargetLink.DDAPI.PersistencyElementLevelUpdateStrategyEnum.ImmediateInRamBlock) == 0;
 
-                case torneTec.DomainClasses.Autosar.V4xx.PersistencyElementLevelUpdateStrategyEnum.DelayedInRamBlock:
+                case torneTec.DomainClasses.Autosar.V403.PersistencyElementLevelUpdateStrategyEnum.DelayedInRamBlock:
                     return destObj_SetUpdateStrategy(torneTec.TargetLink.DDAPI.PersistencyElementLevelUpdateStrategyEnum.DelayedInRamBlock) == 0;
 
-                case torneTec.DomainClasses.Autosar.V4xx.PersistencyElementLevelUpdateStrategyEnum.Traditional40:
+                case torneTec.DomainClasses.Autosar.V403.PersistencyElementLevelUpdateStrategyEnum.Traditional40:
                     return destObj_SetUpdateStrategy(torneTec.TargetLink.DDAPI.PersistencyElementLevelUpdateStrategyEnum.Traditional40) == 0;
 
                 // Unknown strategies fall back to DelayedInRamBlock without any message.

@@ -1,23 +1,11 @@
-using torneTec.TargetLink.ARImpExp.Extensions.ModelTransformation;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Extensions.ModelTransformation.NVRamAndSWC;
-using torneTec.TargetLink.ARImpExp.LegacyConfig;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.AutosarTransformation;
-using torneTec.TargetLink.ARImpExp.TransformationProject;
-using torneTec.DomainClasses.Autosar.Common;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.DataElement;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.DataType;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.Runnable;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.Service;
-using torneTec.Runtime.Utility;
+using torneTec.DomainClasses.Autosar.V403;
 using System;
 using System.Linq;
 using MessageId = torneTec.TargetLink.ARImpExp.Messages.MessageId;
 using TL = torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Messages.ARImportConsistencyCheckMessage;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -122,11 +110,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             switch (dataDefProps.DisplayPresentation)
             {
-                case torneTec.DomainClasses.Autosar.V4xx.DisplayPresentationEnum.PRESENTATION_CONTINUOUS:
+                case torneTec.DomainClasses.Autosar.V403.DisplayPresentationEnum.PRESENTATION_CONTINUOUS:
                     // A setter return of 0 counts as success; any other code makes the translation
                     // report false.
                     return destObjSetDisplayPresentation.Invoke(TL.DisplayPresentationEnum.DisplayPresentationEnumContinuous) == 0;
-                case torneTec.DomainClasses.Autosar.V4xx.DisplayPresentationEnum.PRESENTATION_DISCRETE:
+                case torneTec.DomainClasses.Autosar.V403.DisplayPresentationEnum.PRESENTATION_DISCRETE:
                     return destObjSetDisplayPresentation.Invoke(TL.DisplayPresentationEnum.DisplayPresentationEnumDiscrete) == 0;
                 // Values other than continuous and discrete are ignored without a message, and the
                 // result is false.

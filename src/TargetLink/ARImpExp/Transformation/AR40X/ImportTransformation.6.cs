@@ -1,5 +1,5 @@
-using torneTec.DomainClasses.Autosar.V4xx;
-using Ar = torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
+using Ar = torneTec.DomainClasses.Autosar.V403;
 
 using torneTec.TargetLink.DDAPI;
 using dd = torneTec.TargetLink.DDAPI;
@@ -18,7 +18,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// set only when present and resolvable, so a failed part leaves its target unset instead
         /// of stopping the import.
         /// </summary>
-        internal void AR2DD_SynchronousServerCallPoint(torneTec.DomainClasses.Autosar.V4xx.ISynchronousServerCallPoint srcObj, DDAPI.SynchronousServerCallPoint destObj)
+        internal void AR2DD_SynchronousServerCallPoint(torneTec.DomainClasses.Autosar.V403.ISynchronousServerCallPoint srcObj, DDAPI.SynchronousServerCallPoint destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
 
@@ -111,7 +111,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// which is not transferred; the port is resolved before the operation here, but the two
         /// are independent, so their order only changes the order of the error messages.
         /// </summary>
-        internal void AR2DD_AsynchronousServerCallPoint(torneTec.DomainClasses.Autosar.V4xx.IAsynchronousServerCallPoint srcObj, DDAPI.AsynchronousServerCallPoint destObj)
+        internal void AR2DD_AsynchronousServerCallPoint(torneTec.DomainClasses.Autosar.V403.IAsynchronousServerCallPoint srcObj, DDAPI.AsynchronousServerCallPoint destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
 
@@ -173,7 +173,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Copies a data filter; every setting is optional and is set only when the source string
         /// is non-empty and parses to the target type.
         /// </summary>
-        internal void AR2DD_DataFilter(torneTec.DomainClasses.Autosar.V4xx.IDataFilter srcObj, DDAPI.DataFilter destObj)
+        internal void AR2DD_DataFilter(torneTec.DomainClasses.Autosar.V403.IDataFilter srcObj, DDAPI.DataFilter destObj)
         {
             if (srcObj.HasDataFilterType == true)
             {

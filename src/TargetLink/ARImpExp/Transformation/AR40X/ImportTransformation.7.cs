@@ -4,7 +4,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using System.Linq;
 
   using torneTec.DomainClasses.Autosar.Foundation;
-  using AR = torneTec.DomainClasses.Autosar.V4xx;
+  using AR = torneTec.DomainClasses.Autosar.V403;
   using DD = torneTec.TargetLink.DDAPI;
   using AR2DDHelpers = torneTec.TargetLink.ARImpExp.Messages.AR2DDHelpers;
 
@@ -16,7 +16,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IIncludedDataTypeSet" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IIncludedDataTypeSet" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.IncludedDataTypeSet" />
     /// instance.</param>
@@ -40,7 +40,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Converts the given srcObj to the given destObj.
     /// </summary>
     /// <param name="srcObj">
-    /// The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ICompositeNetworkRepresentation"/> instance.
+    /// The AR <see cref="torneTec.DomainClasses.Autosar.V403.ICompositeNetworkRepresentation"/> instance.
     /// </param>
     /// <param name="destObj">
     /// The DD <see cref="torneTec.TargetLink.DDAPI.NetworkRepresentation"/> instance.
@@ -52,7 +52,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IExecutableEntityActivationReason" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IExecutableEntityActivationReason" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.ActivationReason" />
     /// instance.</param>
@@ -81,7 +81,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Converts the given srcObj to the given destObj.
     /// </summary>
     /// <param name="srcObj">
-    /// The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IField"/> 
+    /// The AR <see cref="torneTec.DomainClasses.Autosar.V403.IField"/> 
     /// instance.
     /// </param>
     /// <param name="destObj">
@@ -129,7 +129,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Converts the given srcObj to the given destObj.
     /// </summary>
     /// <param name="srcObj">
-    /// The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IPersistencyDataElement"/>
+    /// The AR <see cref="torneTec.DomainClasses.Autosar.V403.IPersistencyDataElement"/>
     /// instance.
     /// </param>
     /// <param name="destObj">
@@ -151,7 +151,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IEndToEndTransformationComSpecProps" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IEndToEndTransformationComSpecProps" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.EndToEndTransformationComSpec" />
     /// instance.</param>
@@ -251,7 +251,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IUserDefinedTransformationComSpecProps" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IUserDefinedTransformationComSpecProps" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.UserDefinedTransformationComSpec" />
     /// instance.</param>
@@ -263,7 +263,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwAddrMethod" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwAddrMethod" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwAddrMethod" />
     /// instance.</param>
@@ -295,7 +295,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwRecordLayout" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwRecordLayout" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwRecordLayout" />
     /// instance.</param>
@@ -311,7 +311,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwRecordLayoutGroup" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwRecordLayoutGroup" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwRecordLayoutElement" />
     /// instance.</param>
@@ -464,7 +464,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwRecordLayoutV" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwRecordLayoutV" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwRecordLayoutContent" />
     /// instance.</param>
@@ -484,7 +484,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IPortInterfaceToDataTypeMapping" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IPortInterfaceToDataTypeMapping" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.PortInterfaceToDataTypeMapping" />
     /// instance.</param>
@@ -566,7 +566,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ICppImplementationDataTypeElement" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ICppImplementationDataTypeElement" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.TypedefComponent" />
     /// instance.</param>
@@ -580,7 +580,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IApApplicationErrorDomain" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IApApplicationErrorDomain" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.ApApplicationErrorDomain" />
     /// instance.</param>
@@ -605,7 +605,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IApApplicationErrorSet" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IApApplicationErrorSet" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.ApApplicationErrorSet" />
     /// instance.</param>
@@ -681,7 +681,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.IApApplicationError" />
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.IApApplicationError" />
     /// instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.ApApplicationError" />
     /// instance.</param>
@@ -689,7 +689,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     {
       TranslateIdentifiable(srcObj, destObj);
 
-      torneTec.DomainClasses.Autosar.V4xx.IApApplicationErrorDomain arErrorDomain;
+      torneTec.DomainClasses.Autosar.V403.IApApplicationErrorDomain arErrorDomain;
       int errorCodeVal;
       // Error codes are signed 32-bit values; text that does not parse leaves the error code
       // unset.
@@ -734,7 +734,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// <summary>
     /// Converts the given srcObj to the given destObj.
     /// </summary>
-    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwAxisType"/> instance.</param>
+    /// <param name="srcObj">The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwAxisType"/> instance.</param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwAxisType"/> instance.</param>
     internal void AR2DD_SwAxisType(AR.ISwAxisType srcObj, DD.SwAxisType destObj)
     {
@@ -785,7 +785,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Converts the given srcObj to the given destObj.
     /// </summary>
     /// <param name="srcObj">
-    /// The AR <see cref="torneTec.DomainClasses.Autosar.V4xx.ISwGenericAxisParamType" /> instance.
+    /// The AR <see cref="torneTec.DomainClasses.Autosar.V403.ISwGenericAxisParamType" /> instance.
     /// </param>
     /// <param name="destObj">The DD <see cref="torneTec.TargetLink.DDAPI.SwGenericAxisParamType" /> instance.
     /// </param>

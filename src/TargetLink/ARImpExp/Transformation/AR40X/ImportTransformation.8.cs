@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using Messages = torneTec.TargetLink.ARImpExp.Messages;
 using DD = torneTec.TargetLink.DDAPI;
 

@@ -1,5 +1,5 @@
 using torneTec.TargetLink.DDAPI;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

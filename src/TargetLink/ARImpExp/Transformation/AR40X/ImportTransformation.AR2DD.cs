@@ -1,9 +1,7 @@
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Extensions;
 using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Resources;
-using ARMM = torneTec.DomainClasses.Autosar.V4xx;
+using ARMM = torneTec.DomainClasses.Autosar.V403;
 using TlDataClass = torneTec.TargetLink.DataClass;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

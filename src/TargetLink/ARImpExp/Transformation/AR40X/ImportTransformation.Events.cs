@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Autosar = torneTec.DomainClasses.Autosar.V4xx;
+using Autosar = torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -16,7 +16,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_BackgroundEvent(Autosar.IBackgroundEvent srcObj, DD.RteEvent destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.IBackgroundEvent -> torneTec.TargetLink.DDAPI.RteEvent
+            // torneTec.DomainClasses.Autosar.V403.IBackgroundEvent -> torneTec.TargetLink.DDAPI.RteEvent
             TranslateIdentifiable(srcObj, destObj);
             MIP_SetEventKind(srcObj, destObj);
 
@@ -140,7 +140,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_InitEvent(Autosar.IInitEvent srcObj, DD.RteEvent destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.IInitEvent -> torneTec.TargetLink.DDAPI.RteEvent
+            // torneTec.DomainClasses.Autosar.V403.IInitEvent -> torneTec.TargetLink.DDAPI.RteEvent
             TranslateIdentifiable(srcObj, destObj);
             MIP_SetEventKind(srcObj, destObj);
 
@@ -201,7 +201,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_TransformerHardErrorEvent(Autosar.ITransformerHardErrorEvent srcObj, DD.RteEvent destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.ITransformerHardErrorEvent -> torneTec.TargetLink.DDAPI.RteEvent
+            // torneTec.DomainClasses.Autosar.V403.ITransformerHardErrorEvent -> torneTec.TargetLink.DDAPI.RteEvent
             TranslateIdentifiable(srcObj, destObj);
             MIP_SetEventKind(srcObj, destObj);
 
@@ -379,7 +379,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_OsTaskExecutionEvent(Autosar.IOsTaskExecutionEvent srcObj, DD.RteEvent destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.IOsTaskExecutionEvent -> torneTec.TargetLink.DDAPI.RteEvent
+            // torneTec.DomainClasses.Autosar.V403.IOsTaskExecutionEvent -> torneTec.TargetLink.DDAPI.RteEvent
             TranslateIdentifiable(srcObj, destObj);
             MIP_SetEventKind(srcObj, destObj);
 
@@ -483,7 +483,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_InternalTriggerOccurredEvent(Autosar.IInternalTriggerOccurredEvent srcObj, DD.RteEvent destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.IInternalTriggerOccurredEvent -> torneTec.TargetLink.DDAPI.RteEvent
+            // torneTec.DomainClasses.Autosar.V403.IInternalTriggerOccurredEvent -> torneTec.TargetLink.DDAPI.RteEvent
             TranslateIdentifiable(srcObj, destObj);
             MIP_SetEventKind(srcObj, destObj);
 

@@ -1,4 +1,4 @@
-using Autosar = torneTec.DomainClasses.Autosar.V4xx;
+using Autosar = torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -12,7 +12,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// </summary>
 		internal void AR2DD_ApplicationPrimitiveDataType(Autosar.IApplicationPrimitiveDataType srcObj, DD.ApplicationDataType destObj)
 		{
-            // torneTec.DomainClasses.Autosar.V4xx.IApplicationPrimitiveDataType -> torneTec.TargetLink.DDAPI.ApplicationDataType
+            // torneTec.DomainClasses.Autosar.V403.IApplicationPrimitiveDataType -> torneTec.TargetLink.DDAPI.ApplicationDataType
             TranslateIdentifiable(srcObj, destObj);
 
             MIP_TranslateApplicationDataType(srcObj, destObj);

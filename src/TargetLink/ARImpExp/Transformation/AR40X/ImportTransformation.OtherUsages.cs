@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using torneTec.TargetLink.DDAPI;
-using SOp = torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx;
+using SOp = torneTec.DomainClasses.Autosar.V403;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

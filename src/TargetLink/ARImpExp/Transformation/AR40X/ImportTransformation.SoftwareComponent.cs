@@ -1,6 +1,5 @@
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.ARImpExp.Manager;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -2,10 +2,8 @@ using System.Linq;
 using System.Collections.Generic;
 using TargetLinkCMD = torneTec.TargetLink.DDAPI.TargetLink;
 using torneTec.TargetLink.DDAPI;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp;
-using torneTec.TargetLink.ARImpExp.Transformation.AR30X;
-using torneTec.TargetLink.ARImpExp.Transformation.AR30X.ConstantServer;
 using IEnumerable = System.Collections.IEnumerable;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -18,9 +16,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region DomainClasses import
 
         /// <summary>
-        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V4xx.SenderReceiverInterface"/>
+        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V403.SenderReceiverInterface"/>
         /// </summary>
-        internal void AR2DD_SenderReceiverInterface(torneTec.DomainClasses.Autosar.V4xx.ISenderReceiverInterface srcObj, torneTec.TargetLink.DDAPI.SenderReceiverInterface destObj)
+        internal void AR2DD_SenderReceiverInterface(torneTec.DomainClasses.Autosar.V403.ISenderReceiverInterface srcObj, torneTec.TargetLink.DDAPI.SenderReceiverInterface destObj)
         {
             // The identity is copied first and the admin data last. Every translator in this file
             // follows that order so the children are created under an already named interface.
@@ -95,9 +93,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V4xx.NvDataInterface"/>
+        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V403.NvDataInterface"/>
         /// </summary>
-        internal void AR2DD_NvDataInterface(torneTec.DomainClasses.Autosar.V4xx.INvDataInterface srcObj, torneTec.TargetLink.DDAPI.NvDataInterface destObj)
+        internal void AR2DD_NvDataInterface(torneTec.DomainClasses.Autosar.V403.INvDataInterface srcObj, torneTec.TargetLink.DDAPI.NvDataInterface destObj)
         {
             // Same order as the other interfaces: identity first, then the child elements, then
             // admin data.
@@ -150,9 +148,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V4xx.ClientServerInterface"/>
+        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V403.ClientServerInterface"/>
         /// </summary>
-        internal void AR2DD_ClientServerInterface(torneTec.DomainClasses.Autosar.V4xx.IClientServerInterface srcObj, torneTec.TargetLink.DDAPI.ClientServerInterface destObj)
+        internal void AR2DD_ClientServerInterface(torneTec.DomainClasses.Autosar.V403.IClientServerInterface srcObj, torneTec.TargetLink.DDAPI.ClientServerInterface destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
 
@@ -246,9 +244,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V4xx.ModeSwitchInterface"/>
+        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V403.ModeSwitchInterface"/>
         /// </summary>
-        internal void AR2DD_ModeSwitchInterface(torneTec.DomainClasses.Autosar.V4xx.IModeSwitchInterface srcObj, torneTec.TargetLink.DDAPI.ModeSwitchInterface destObj)
+        internal void AR2DD_ModeSwitchInterface(torneTec.DomainClasses.Autosar.V403.IModeSwitchInterface srcObj, torneTec.TargetLink.DDAPI.ModeSwitchInterface destObj)
         {
             // A mode switch interface carries no child list of its own here. Its mode group is
             // handled by MIP_TranslateModeElement after the service flags.
@@ -277,9 +275,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V4xx.ParameterInterface"/>
+        /// Translate an <see cref="torneTec.DomainClasses.Autosar.V403.ParameterInterface"/>
         /// </summary>
-        internal void AR2DD_ParameterInterface(torneTec.DomainClasses.Autosar.V4xx.IParameterInterface srcObj, torneTec.TargetLink.DDAPI.CalPrmInterface destObj)
+        internal void AR2DD_ParameterInterface(torneTec.DomainClasses.Autosar.V403.IParameterInterface srcObj, torneTec.TargetLink.DDAPI.CalPrmInterface destObj)
         {
             // A parameter interface maps onto the data dictionary's calibration parameter
             // interface. Each parameter becomes a CalPrm element.
@@ -341,7 +339,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Translates a service interface. It imports version numbers, then events, fields, methods
         /// and triggers, then the namespace, then admin data.
         /// </summary>
-        internal void AR2DD_ServiceInterface(torneTec.DomainClasses.Autosar.V4xx.IServiceInterface srcObj, torneTec.TargetLink.DDAPI.ServiceInterface destObj)
+        internal void AR2DD_ServiceInterface(torneTec.DomainClasses.Autosar.V403.IServiceInterface srcObj, torneTec.TargetLink.DDAPI.ServiceInterface destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
 

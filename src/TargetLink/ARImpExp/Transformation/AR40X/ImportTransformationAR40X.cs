@@ -2,19 +2,16 @@ using System;
 using System.Linq;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.ParameterObjects;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 using SYM = torneTec.TargetLink.DDAPI.SymbolicIndexRules.SymbolicIndexRuleEnum;
 using SYM_KEY = torneTec.TargetLink.DDAPI.SymbolicIndexRules.SymbolicIndexRulePropertyKeyEnum;
 using TL_KEY = torneTec.TargetLink.ARImpExp.Transformation.TargetLinkProperty.ApplicationData.ApplicationDataEnumPropertyKey;
-using IR = torneTec.DomainClasses.Autosar.V4xx.SoftwareArchitecture.InternalBehavior.RunnableEntityInvokeRequest;
+using IR = torneTec.DomainClasses.Autosar.V403.SoftwareArchitecture.InternalBehavior.RunnableEntityInvokeRequest;
 using EK = torneTec.TargetLink.DDAPI.EventKindEnum;
 using BR = torneTec.DomainClasses.Autosar.Foundation.BaseReferences;
 using torneTec.TargetLink.ARImpExp.Messages;
 using Messages = torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.TargetLink.ARImpExp.Transformation.TargetLinkProperty.ApplicationData;
-using torneTec.DomainClasses.Autosar.V4xx.ApplicationLayer.AbstractSpecificityDataTypes;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

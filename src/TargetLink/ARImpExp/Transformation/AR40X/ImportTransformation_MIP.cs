@@ -4,11 +4,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System.Collections.Generic;
     using System.Linq;
     using DDAPI = torneTec.TargetLink.DDAPI;
-    using V4xx = torneTec.DomainClasses.Autosar.V4xx;
+    using V4xx = torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
-    using torneTec.TargetLink.Properties;
-    using torneTec.TargetLink.LibraryAccess;
-    using torneTec.TargetLink.ARImpExp.Common;
 
     internal partial class ImportTransformation : IImportTransformation
     {
@@ -16,7 +13,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Fills destObj from an ARRAY or STRUCTURE implementation data type. Every error is
         /// reported as a message and ends the method early, which can leave destObj partly filled.
         /// </summary>
-        internal void MIP_TranslateImplementationDataTypeElementOfPrototype(torneTec.DomainClasses.Autosar.V4xx.IImplementationDataTypeElement srcObj, DDAPI.Typedef destObj)
+        internal void MIP_TranslateImplementationDataTypeElementOfPrototype(torneTec.DomainClasses.Autosar.V403.IImplementationDataTypeElement srcObj, DDAPI.Typedef destObj)
         {
             ushort result = 0;
 

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
 
-using ArArrayImplPolicyEnum = torneTec.DomainClasses.Autosar.V4xx.ArrayImplPolicyEnum;
+using ArArrayImplPolicyEnum = torneTec.DomainClasses.Autosar.V403.ArrayImplPolicyEnum;
 using DdArrayImplPolicyEnum = torneTec.TargetLink.DDAPI.ArrayImplPolicyEnum;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -1,18 +1,14 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.TargetLink.ARImpExp.Common.Foundation;
-    using torneTec.TargetLink.ARImpExp.Common.TransformationGrammars.Grammar;
-    using torneTec.TargetLink.ARImpExp.Common.TransformationGrammars.Grammar.Import;
     using torneTec.TargetLink.ARImpExp.Messages;
-    using torneTec.TargetLink.ARImpExp.Transformation.AR40X.TransitionFunctions;
     using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
     using DD = TargetLink.DDAPI;
-    using AR = DomainClasses.Autosar.V4xx;
-    using ARPP = DomainClasses.Autosar.V4xx.PropertyProfiles;
+    using AR = DomainClasses.Autosar.V403;
+    using ARPP = DomainClasses.Autosar.V403.PropertyProfiles;
     using Diagnostic = ARTrace.Diagnostic;
     using System.Collections;
 

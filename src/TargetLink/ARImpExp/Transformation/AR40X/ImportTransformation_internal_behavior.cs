@@ -16,7 +16,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// admin data and termination/restart data are translated last.
     /// </summary>
     internal void AR2DD_SwcInternalBehavior(
-	    torneTec.DomainClasses.Autosar.V4xx.ISwcInternalBehavior srcObj,
+	    torneTec.DomainClasses.Autosar.V403.ISwcInternalBehavior srcObj,
 	    torneTec.TargetLink.DDAPI.SoftwareComponent destObj)
     {
 
@@ -289,7 +289,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           // Events are imported one kind at a time, filtered from the source list by interface
           // type. Only the kinds iterated below are imported by this method, and the dictionary
           // order follows this kind order, not the source order.
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataWriteCompletedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataWriteCompletedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             // The server decides the concrete dictionary object for the event. A null result skips
@@ -304,7 +304,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataWriteCompletedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataWriteCompletedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -318,7 +318,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataSendCompletedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataSendCompletedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -331,7 +331,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataSendCompletedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataSendCompletedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -343,7 +343,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataReceivedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceivedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -356,7 +356,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataReceivedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceivedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -368,7 +368,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataReceiveErrorEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceiveErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -381,7 +381,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IDataReceiveErrorEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceiveErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -393,7 +393,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IAsynchronousServerCallReturnsEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IAsynchronousServerCallReturnsEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -406,7 +406,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IAsynchronousServerCallReturnsEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IAsynchronousServerCallReturnsEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -420,7 +420,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           ushort ci = 0;
           // Events that refer to operations are imported after all runnables exist, so the
           // runnables they start are already in the dictionary.
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IOperationInvokedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOperationInvokedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -433,7 +433,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IOperationInvokedEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOperationInvokedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -447,7 +447,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           ushort ci = 0;
           // Mode-switch events follow the data and operation events. This section keeps the same
           // pattern of one creation per source element.
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISwcModeSwitchEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwcModeSwitchEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -460,7 +460,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ISwcModeSwitchEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwcModeSwitchEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -472,7 +472,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IModeSwitchedAckEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -485,7 +485,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IModeSwitchedAckEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -499,7 +499,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           ushort ci = 0;
           // Timing, background and init events come after the port-related events. The order of
           // these passes decides their order in the container.
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ITimingEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITimingEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -512,7 +512,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ITimingEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITimingEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -524,7 +524,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IBackgroundEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IBackgroundEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -537,7 +537,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IBackgroundEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IBackgroundEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -549,7 +549,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IInitEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInitEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -562,7 +562,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IInitEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInitEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -574,7 +574,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ITransformerHardErrorEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITransformerHardErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -587,7 +587,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.ITransformerHardErrorEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITransformerHardErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -602,7 +602,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           // OS task execution and internal trigger events are the last kinds handled. Internal
           // triggers are imported after the runnables, so the runnables they refer to already
           // exist.
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IOsTaskExecutionEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOsTaskExecutionEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -615,7 +615,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IOsTaskExecutionEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOsTaskExecutionEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)
@@ -627,7 +627,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
         {
           ushort ci = 0;
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IInternalTriggerOccurredEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInternalTriggerOccurredEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
             destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
@@ -640,7 +640,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V4xx.IInternalTriggerOccurredEvent>())
+          foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInternalTriggerOccurredEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
             if(destChild != null)

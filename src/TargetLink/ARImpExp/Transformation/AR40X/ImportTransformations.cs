@@ -1,11 +1,5 @@
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.TargetLink.ARImpExp.Core;
-using torneTec.TargetLink.ARImpExp.Core.ProxyWrapperObjects;
-using torneTec.TargetLink.ARImpExp.Core.Utility;
-using torneTec.TargetLink.ARImpExp.TLTransformation;
-using torneTec.TargetLink.ARImpExp.Transformation.AR40X.MappingProxies;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
-using torneTec.TargetLink.UtilityClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,21 +1,14 @@
-using torneTec.DomainClasses.Autosar.Foundation.ImplementationDataTypes;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using SWCFoundation = torneTec.DomainClasses.Autosar.Foundation.SoftwareComponents;
-using SWC = torneTec.DomainClasses.Autosar.V4xx.SoftwareComponents;
+using SWC = torneTec.DomainClasses.Autosar.V403.SoftwareComponents;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
-  using torneTec.TargetLink.ARImpExp.AutosarElements;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.PortInterfaces;
-  using torneTec.DomainClasses.Autosar.V4xx;
-  using DomainClasses.Autosar.Foundation.UnitElements;
+  using torneTec.DomainClasses.Autosar.V403;
   using System.Resources;
-  using DomainClasses.Autosar.Foundation.BehaviorElements;
   using System.Runtime.CompilerServices;
-  using torneTec.DomainClasses.Autosar.Foundation.Common;
-  using torneTec.DomainClasses.Autosar.Foundation.BehaviorElements.BehaviorVariableData;
 
   /// <summary>
   /// Kinds of variable held in an internal behavior; Unspecified is the default value of the enum,

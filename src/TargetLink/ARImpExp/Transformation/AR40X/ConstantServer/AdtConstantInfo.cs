@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Linq;
 using dDObject = torneTec.TargetLink.DDAPI.DDObject;
-using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using ErrorCodes = torneTec.TargetLink.DDAPI.ErrorCodes;
 

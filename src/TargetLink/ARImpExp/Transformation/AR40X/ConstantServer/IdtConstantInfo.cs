@@ -3,9 +3,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
   using System.Collections.Generic;
   using System.Text;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.V4xx;
+  using torneTec.DomainClasses.Autosar.V403;
   using torneTec.TargetLink.ARImpExp.Messages;
-  using torneTec.TargetLink.ARImpExp.Tracing;
   using torneTec.TargetLink.DDAPI;
 
   internal class IdtConstantInfo : ConstantInfo

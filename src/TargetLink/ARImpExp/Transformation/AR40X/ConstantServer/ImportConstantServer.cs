@@ -4,9 +4,7 @@ using System.Linq;
 using System.Diagnostics;
 using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
-using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation;
-using DS.TL.ProductVersionProviderNet;
+using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
