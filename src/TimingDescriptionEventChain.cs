@@ -2,7 +2,7 @@ using torneTec.DomainClasses.Autosar.Foundation;using TimingDescriptionEventChai
 	/// <summary>
 	/// Diese Klasse repraesentiert ein TIMING-DESCRIPTION-EVENT-CHAIN. 
 	/// </summary>
-	public class TimingDescriptionEventChain : AutosarIdentifiableObject, ITimingDescriptionEventChain {
+	public class TimingDescriptionEventChain : AutosarIdentifiableObject, ITimingDescriptionEventChain, ITimingExtension_TimingDescription {
 		#region Members
 		private VariationPoint _variationPoint = default(VariationPoint);
 		private TimingDescriptionEventObjectRef _stimulusRef = default(TimingDescriptionEventObjectRef);

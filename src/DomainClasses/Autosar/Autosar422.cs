@@ -756,14 +756,6 @@ namespace torneTec.DomainClasses.Autosar
 			}
 		}
 
-		public interface IApplicationCompositeDataTypeSubElementRef : ISubElementRef, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
-		{
-			ApplicationCompositeElementInPortInterfaceInstanceRef ApplicationCompositeElementIref
-			{
-				get; set;
-			}
-		}
-
 		public interface IApplicationCompositeElementDataPrototype : IDataPrototype, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
 		{
 			ApplicationDataTypeObjectRef TypeTref
@@ -772,7 +764,7 @@ namespace torneTec.DomainClasses.Autosar
 			}
 		}
 
-		public interface IApplicationCompositeElementDataPrototypeObjectRefCollection : IAutosarObjectCollection<ApplicationCompositeElementDataPrototypeObjectRef>, IAutosarObjectBase, IEnumerable
+		public partial interface IApplicationCompositeElementDataPrototypeObjectRefCollection : IAutosarObjectCollection<ApplicationCompositeElementDataPrototypeObjectRef>, IAutosarObjectBase, IEnumerable
 		{
 			void Add(ApplicationCompositeElementDataPrototypeObjectRef item);
 
@@ -781,35 +773,8 @@ namespace torneTec.DomainClasses.Autosar
 			void Insert(int index, ApplicationCompositeElementDataPrototypeObjectRef item);
 		}
 
-		public interface IApplicationCompositeElementInPortInterfaceInstanceRef : IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
+		public partial interface IApplicationEntry : IScheduleTableEntry, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
 		{
-			AutosarDataPrototypeObjectRef RootDataPrototypeRef
-			{
-				get;
-			}
-
-			/// <summary>
-			/// The context prototypes lead from RootDataPrototypeRef down to
-			/// TargetDataPrototypeRef. An empty collection means the target is addressed directly
-			/// under the root.
-			/// </summary>
-			IApplicationCompositeElementDataPrototypeObjectRefCollection ContextDataPrototypeRefs
-			{
-				get;
-			}
-
-			ApplicationCompositeElementDataPrototypeObjectRef TargetDataPrototypeRef
-			{
-				get;
-			}
-		}
-
-		public interface IApplicationEntry : IScheduleTableEntry, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
-		{
-			LinFrameTriggeringObjectRef FrameTriggeringRef
-			{
-				get;
-			}
 		}
 
 		public interface IApplicationError : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable

@@ -577,7 +577,7 @@ namespace torneTec.DomainClasses.Autosar
                     // The item is added to the collection before it is read. If reading throws
                     // partway, the partly filled item stays in Annotations. The same holds for
                     // every collection section below.
-                    IAnnotation item = new Annotation(this);
+                    Annotation item = new Annotation(this);
                     Annotations.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -656,7 +656,7 @@ namespace torneTec.DomainClasses.Autosar
                     {
                       break;
                     }
-                    IEcuMapping item = new EcuMapping(this);
+                    EcuMapping item = new EcuMapping(this);
                     EcuResourceMappings.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -728,7 +728,7 @@ namespace torneTec.DomainClasses.Autosar
                     {
                       break;
                     }
-                    IPncMapping item = new PncMapping(this);
+                    PncMapping item = new PncMapping(this);
                     PncMappings.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -757,7 +757,7 @@ namespace torneTec.DomainClasses.Autosar
                     {
                       break;
                     }
-                    IEcuResourceEstimation item = new EcuResourceEstimation(this);
+                    EcuResourceEstimation item = new EcuResourceEstimation(this);
                     ResourceEstimations.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -836,7 +836,7 @@ namespace torneTec.DomainClasses.Autosar
                     {
                       break;
                     }
-                    ISwcToImplMapping item = new SwcToImplMapping(this);
+                    SwcToImplMapping item = new SwcToImplMapping(this);
                     SwImplMappings.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -865,7 +865,7 @@ namespace torneTec.DomainClasses.Autosar
                     {
                       break;
                     }
-                    ISwcToEcuMapping item = new SwcToEcuMapping(this);
+                    SwcToEcuMapping item = new SwcToEcuMapping(this);
                     SwMappings.Add(item);
                     item.ReadFromXml(xmlReader);
                     xmlReader.Read();

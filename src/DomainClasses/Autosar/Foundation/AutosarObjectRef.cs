@@ -113,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
 					{
 						torneTec.DomainClasses.Autosar.V403.ReferenceBase refBase = null;
 						var arPackage = elem as torneTec.DomainClasses.Autosar.V403.ArPackage;
-						foreach ( var item in arPackage.ReferenceBases )
+						foreach ( torneTec.DomainClasses.Autosar.V403.ReferenceBase item in arPackage.ReferenceBases )
 						{
 							// An exact label match wins at once; otherwise the last default base
 							// seen in the list is used.

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Wrapper class for the AUTOSAR model element TABSOLUTE_TOLERANCE.
     /// </summary>
-    public partial class AbsoluteTolerance : AutosarObject, IAbsoluteTolerance
+    public partial class AbsoluteTolerance : AutosarObject, IAbsoluteTolerance, ITimeRangeType_Tolerance
     {
         #region Fields
 

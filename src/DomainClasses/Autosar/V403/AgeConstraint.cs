@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Wrapper class for the AUTOSAR model element TAGE_CONSTRAINT.
     /// </summary>
-    public partial class AgeConstraint : AutosarIdentifiableObject, IAgeConstraint
+    public partial class AgeConstraint : AutosarIdentifiableObject, IAgeConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
 	{
         #region Fields
 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <remarks>
     /// <para>This class is generated from the AUTOSAR meta-model.</para>
     /// </remarks>
-    public class AliasNameAssignmentCollection : torneTec.DomainClasses.Autosar.Foundation.AutosarObjectCollection<AliasNameAssignment>, IAliasNameAssignmentCollection
+    public class AliasNameAssignmentCollection : torneTec.DomainClasses.Autosar.Foundation.AutosarObjectCollection<AliasNameAssignment>, IAliasNameAssignmentCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
     {
         #region Constructors
 

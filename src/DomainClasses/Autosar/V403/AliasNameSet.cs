@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// 	<para>Tags: atp.Status=draft</para>
     /// 	<para>This class is generated from the AUTOSAR meta-model.</para>
     /// </remarks>
-    public class AliasNameSet : AutosarIdentifiableObject, IAliasNameSet
+    public class AliasNameSet : AutosarIdentifiableObject, IAliasNameSet, IArPackage_Element
     {
         #region Attributes
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Analyzed time of an ExecutableEntity.
    /// </summary>
-   public class AnalyzedExecutionTime : AutosarIdentifiableObject, IAnalyzedExecutionTime 
+   public class AnalyzedExecutionTime : AutosarIdentifiableObject, IAnalyzedExecutionTime, IResourceConsumption_ExecutionTime 
    {
       /// <summary>
       /// The reference fields start null and are created on first read of their property, so a

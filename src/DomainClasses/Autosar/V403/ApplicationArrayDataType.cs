@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>Implementation of the AUTOSAR element ApplicationArrayDataType.</summary>
   public class ApplicationArrayDataType :
 		AutosarIdentifiableObject, 
-		IApplicationArrayDataType
+		IApplicationArrayDataType, IArPackage_Element
 	{
 		private string _shortNamePattern;
 		private VariationPoint _variationPoint;

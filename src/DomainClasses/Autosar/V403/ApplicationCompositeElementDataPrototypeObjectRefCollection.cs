@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
 /// <para>Types for role object reference used in class ApplicationCompositeElementInPortInterfaceInstanceRef.</para>
 /// </summary>
-    public interface IApplicationCompositeElementDataPrototypeObjectRefCollection : IAutosarObjectCollection<ApplicationCompositeElementDataPrototypeObjectRef>
+    public partial interface IApplicationCompositeElementDataPrototypeObjectRefCollection : IAutosarObjectCollection<ApplicationCompositeElementDataPrototypeObjectRef>
     {
     }
 

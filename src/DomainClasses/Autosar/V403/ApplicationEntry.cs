@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// <para>As opposed to the diagnostic entry no unconditional frame has to be sent by the slave in response to this entry.</para>
 /// <para>This element is used if the XML namespace http://autosar.org/schema/r4.0 is used.</para>
 /// </summary>
-    public interface IApplicationEntry : IAutosarObject, ILinScheduleTable_TableEntry
+    public partial interface IApplicationEntry : IAutosarObject, ILinScheduleTable_TableEntry
     {
         /// <summary>
 /// <para>This represents a brief documentation of the frame sent by the LIN master.</para>

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// The class ApplicationValueSpecification represents.
     /// </summary>
-    public class ApplicationValueSpecification : AutosarObject, IApplicationValueSpecification
+    public class ApplicationValueSpecification : AutosarObject, IApplicationValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue
     {
         #region -- Construction and Destruction --
 

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Automatically generated class definition.
     /// </summary>
-    public class ArSystem : AutosarIdentifiableObject, IArSystem
+    public class ArSystem : AutosarIdentifiableObject, IArSystem, IArPackage_Element
     {
         /// <summary>
         /// Holds the single optional variation point; the setter makes this object its parent, so a

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// A timing constraint on one event reference, holding minimum and maximum distance lists and
   /// confidence intervals on top of the identifiable base data.
   /// </summary>
-  public class ArbitraryEventTriggering : AutosarIdentifiableObject, IArbitraryEventTriggering
+  public class ArbitraryEventTriggering : AutosarIdentifiableObject, IArbitraryEventTriggering, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
   {
     private ITraceableObjectRefCollection _traceRefs;
     private VariationPoint _variationPoint;

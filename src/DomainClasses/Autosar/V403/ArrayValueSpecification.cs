@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Array value specification: an optional short label, an optional variation point and an
     /// ordered list of mixed value elements.
     /// </summary>
-    public class ArrayValueSpecification : AutosarObject, IArrayValueSpecification
+    public class ArrayValueSpecification : AutosarObject, IArrayValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue
     {
         #region Fields
         

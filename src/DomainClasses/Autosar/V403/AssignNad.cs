@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// delay, a table position, a reference to the assigned controller and the new address value.
     /// </summary>
     public class AssignNad
-        : AutosarObject, IAssignNad
+        : AutosarObject, IAssignNad, ILinScheduleTable_TableEntry
     {
         private DocumentationBlock _introduction;
         private double _delay;

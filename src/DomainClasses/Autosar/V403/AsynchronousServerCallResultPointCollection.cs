@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Typed collection of result points; every add path sets the item's parent to this collection.
     /// </summary>
     public class AsynchronousServerCallResultPointCollection
-        : AutosarObjectCollection<AsynchronousServerCallResultPoint>, IAsynchronousServerCallResultPointCollection
+        : AutosarObjectCollection<AsynchronousServerCallResultPoint>, IAsynchronousServerCallResultPointCollection, ISortableCollection
     {
         #region CONSTRUCTION
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// An event raised when an asynchronous server call returns; its source is the result point
 	/// referenced by EventSourceRef.
 	/// </summary>
-	public class AsynchronousServerCallReturnsEvent: AutosarIdentifiableObject, IAsynchronousServerCallReturnsEvent 
+	public class AsynchronousServerCallReturnsEvent: AutosarIdentifiableObject, IAsynchronousServerCallReturnsEvent, ISwcInternalBehavior_Event 
 	{
 
 		#region Constructors

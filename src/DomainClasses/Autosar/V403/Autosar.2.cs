@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification="Code was generated.")]
    [DataObject(true)]
    [CategoryAttribute("3.EcucValue_Reference")]
-   public class EcucInstanceReferenceValue : AutosarObject, IEcucInstanceReferenceValue
+   public class EcucInstanceReferenceValue : AutosarObject, IEcucInstanceReferenceValue, IEcucContainerValue_ReferenceValue
    {
         #region Member variables
 
@@ -396,7 +396,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification="Code was generated.")]
    [DataObject(true)]
    [CategoryAttribute("1.General")]
-   public class EcucIntegerParamDef : AutosarIdentifiableObject, IEcucIntegerParamDef
+   public class EcucIntegerParamDef : AutosarIdentifiableObject, IEcucIntegerParamDef, IEcucParamConfContainerDef_Parameter
    {
         #region Member variables
 

@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Method for the visitor pattern. Calls parts of the visitor method you want to apply to the object.
     /// </summary>
     /// <param name="visitor">Reference to the visitor.</param>
-    public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor)
+    public override void AcceptVisitor(Foundation.IVisitor visitor)
     {
       // The visitor sees this object before its children. CurrentLevel is raised for the child
       // calls and restored afterwards.

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Identifiable container of blueprint mappings of three kinds, with an optional variation
     /// point.
     /// </summary>
-    public class BlueprintMappingSet : AutosarIdentifiableObject, IBlueprintMappingSet
+    public class BlueprintMappingSet : AutosarIdentifiableObject, IBlueprintMappingSet, IArPackage_Element
     {
         private VariationPoint _variationPoint;
 

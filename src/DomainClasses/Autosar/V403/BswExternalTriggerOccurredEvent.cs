@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// reference to the entity it starts, an optional variation point, and a trigger reference. It
     /// reads and writes itself as XML, and a level-limited visitor can walk it.
     /// </summary>
-    public class BswExternalTriggerOccurredEvent : AutosarIdentifiableObject, IBswExternalTriggerOccurredEvent
+    public class BswExternalTriggerOccurredEvent : AutosarIdentifiableObject, IBswExternalTriggerOccurredEvent, IBswInternalBehavior_Event
     {
         private IModeInBswModuleDescriptionInstanceRefCollection _disabledInModeIrefs;
         public IModeInBswModuleDescriptionInstanceRefCollection DisabledInModeIrefs

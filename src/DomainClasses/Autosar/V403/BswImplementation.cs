@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Basic software module implementation element. ReadFromXml expects children in the same fixed
 	/// order that WriteAsXml emits, so the two methods must be changed together.
 	/// </summary>
-	public class BswImplementation: AutosarIdentifiableObject, IBswImplementation
+	public class BswImplementation: AutosarIdentifiableObject, IBswImplementation, IArPackage_Element
 	{
 		public BswImplementation()
 			: base()

@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// and with each of its subclasses a different activation
   /// scenario is described.
   /// </remarks>
-  public class BswInternalBehaviorCollection : AutosarObjectCollection<BswInternalBehavior>, IBswInternalBehaviorCollection
+  public class BswInternalBehaviorCollection : AutosarObjectCollection<BswInternalBehavior>, IBswInternalBehaviorCollection, ISortableCollection
   {
   #region Public member functions
 

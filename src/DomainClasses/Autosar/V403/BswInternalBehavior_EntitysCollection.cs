@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// entities (i.e. <tt>BswSchedulableEntity</tt>,
   /// <tt>BswInterruptEntity</tt> and <tt>BswCalledEntity</tt>).
   /// </remarks>
-  public class BswInternalBehavior_EntitysCollection : AutosarObjectCollection<IBswInternalBehavior_Entity>, IBswInternalBehavior_EntitysCollection
+  public class BswInternalBehavior_EntitysCollection : AutosarObjectCollection<IBswInternalBehavior_Entity>, IBswInternalBehavior_EntitysCollection, ISortableCollection
   {
   #region Public member functions
 

@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <tt>externalTriggerOccurredEvent</tt> meta-attributes may be mapped to actual OS events in
   /// the runtime context of AUTOSAR BSW.
   /// </remarks>
-  public class BswInternalBehavior_EventsCollection : AutosarObjectCollection<IBswInternalBehavior_Event>, IBswInternalBehavior_EventsCollection
+  public class BswInternalBehavior_EventsCollection : AutosarObjectCollection<IBswInternalBehavior_Event>, IBswInternalBehavior_EventsCollection, ISortableCollection
   {
   #region Public member functions
 

@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// 
   /// Number of properties for multiple implementation: 0
   /// </remarks>
-  public class BswInternalTriggerOccurredEvent : AutosarIdentifiableObject, IBswInternalTriggerOccurredEvent
+  public class BswInternalTriggerOccurredEvent : AutosarIdentifiableObject, IBswInternalTriggerOccurredEvent, IBswInternalBehavior_Event
   {
     public BswInternalTriggerOccurredEvent()
       : base()

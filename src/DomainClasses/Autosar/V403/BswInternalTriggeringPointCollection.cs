@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <tt>BswInternalTriggeringPointDef </tt>within the context of the
   /// BSW implementation (MCAL, CDD, ECUAL, OS).
   /// </remarks>
-  public class BswInternalTriggeringPointCollection : AutosarObjectCollection<BswInternalTriggeringPoint>, IBswInternalTriggeringPointCollection
+  public class BswInternalTriggeringPointCollection : AutosarObjectCollection<BswInternalTriggeringPoint>, IBswInternalTriggeringPointCollection, ISortableCollection
   {
   #region Public member functions
 

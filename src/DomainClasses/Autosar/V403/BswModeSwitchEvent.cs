@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    ///    This <i>meta-class</i> represents the ability to active the associated RunnableEntity when a mode switch happens 
    ///    (in accordance with activation).
    /// </summary>
-   public class BswModeSwitchEvent : AutosarIdentifiableObject, IBswModeSwitchEvent
+   public class BswModeSwitchEvent : AutosarIdentifiableObject, IBswModeSwitchEvent, IBswInternalBehavior_Event
    {
       #region Constructors
       /// <summary>

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    ///    This meta class represents the ability to represent the event that a mode switch is acknowledged by a BSW module.
    /// </summary>
-   public class BswModeSwitchedAckEvent : AutosarIdentifiableObject, IBswModeSwitchedAckEvent
+   public class BswModeSwitchedAckEvent : AutosarIdentifiableObject, IBswModeSwitchedAckEvent, IBswInternalBehavior_Event
    {
       #region Constructors
       /// <summary>

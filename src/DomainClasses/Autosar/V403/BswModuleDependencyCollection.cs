@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// List of module dependencies, looked up by ShortName. Every entry added through Add, AddNew,
 	/// Insert or the name setter is linked back here as its parent.
 	/// </summary>
-	public class BswModuleDependencyCollection : AutosarObjectCollection<BswModuleDependency>, IBswModuleDependencyCollection
+	public class BswModuleDependencyCollection : AutosarObjectCollection<BswModuleDependency>, IBswModuleDependencyCollection, ISortableCollection
 	{
 		public BswModuleDependencyCollection() : base()
 		{

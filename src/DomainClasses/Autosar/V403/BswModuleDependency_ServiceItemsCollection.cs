@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// of any concrete needs kind. Every entry added through Add, AddNew, Insert or the name setter
 	/// gets its ParentElement set to this collection.
 	/// </summary>
-	public class BswModuleDependency_ServiceItemsCollection : AutosarObjectCollection<IBswModuleDependency_ServiceItem>, IBswModuleDependency_ServiceItemsCollection
+	public class BswModuleDependency_ServiceItemsCollection : AutosarObjectCollection<IBswModuleDependency_ServiceItem>, IBswModuleDependency_ServiceItemsCollection, ISortableCollection
 	{
 		/// <summary>
 		/// Each of these fields stays null until its property is first read, and is then built once

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// and module id values, plus the documentation, entry, callback, dependency, mode group,
     /// trigger and internal behavior collections, to the identifiable-object base.
     /// </summary>
-    public class BswModuleDescription : AutosarIdentifiableObject, IBswModuleDescription
+    public class BswModuleDescription : AutosarIdentifiableObject, IBswModuleDescription, IArPackage_Element
     {
         public BswModuleDescription()
             : base()

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class BswModuleEntry
         : AutosarIdentifiableObject
-        , IBswModuleEntry
+        , IBswModuleEntry, IArPackage_Element
     {
         #region Fields
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// behaviour. The three collections and the reference are created on demand, so reading them
     /// never gives null.
     /// </summary>
-    public class BswModuleTiming : AutosarIdentifiableObject, IBswModuleTiming, ITimingExtension
+    public class BswModuleTiming : AutosarIdentifiableObject, IBswModuleTiming, ITimingExtension, IArPackage_Element
     {
         #region Initialization
         public BswModuleTiming()

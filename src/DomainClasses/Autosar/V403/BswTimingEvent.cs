@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
     /// <summary>Class implementation corresponding to AUTOSAR meta type 'BswTimingEvent'</summary>
-    public class BswTimingEvent : AutosarIdentifiableObject, IBswTimingEvent {
+    public class BswTimingEvent : AutosarIdentifiableObject, IBswTimingEvent, IBswInternalBehavior_Event {
         /// <summary>Field implementation for associated property 'DisabledInModeIrefs'</summary>
         private IModeInBswModuleDescriptionInstanceRefCollection _disabledInModeIrefs;
         /// <summary>Field implementation for associated property 'StartsOnEventRef'</summary>

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// This is a burst-pattern timing constraint: occurrence bounds, minimum inter-arrival time, and
 /// pattern length, period and jitter for one referenced event.
 /// </summary>
-public class BurstPatternEventTriggering : AutosarIdentifiableObject, IBurstPatternEventTriggering
+public class BurstPatternEventTriggering : AutosarIdentifiableObject, IBurstPatternEventTriggering, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
 {
 private ITraceableObjectRefCollection _traceRefs;
 private VariationPoint _variationPoint = null;

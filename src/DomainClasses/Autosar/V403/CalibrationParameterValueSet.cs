@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     [Serializable, AutosarType(typeName = "CalibrationParameterValueSet", isAbstract = false, 
 isCollection = false, baseClass = typeof(AutosarIdentifiableObject))]
-    public class CalibrationParameterValueSet : AutosarIdentifiableObject, ICalibrationParameterValueSet
+    public class CalibrationParameterValueSet : AutosarIdentifiableObject, ICalibrationParameterValueSet, IArPackage_Element
     {
         #region Constructors
         public CalibrationParameterValueSet()

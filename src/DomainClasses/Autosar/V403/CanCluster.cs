@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// CAN cluster whose content lives in conditional variants, each variant carrying channels,
 	/// protocol and speed.
 	/// </summary>
-	public class CanCluster : AutosarIdentifiableObject, ICanCluster
+	public class CanCluster : AutosarIdentifiableObject, ICanCluster, IArPackage_Element
 	{
         #region Constructors
 

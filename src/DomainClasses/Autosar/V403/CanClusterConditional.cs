@@ -163,7 +163,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             if(this.PhysicalChannels.Count > 0)
 			{
 				xmlWriter.WriteStartElement("PHYSICAL-CHANNELS", XmlFormatHelpers.NamespaceUrl);
-				foreach (ICommunicationClusterContent_PhysicalChannels item in this.PhysicalChannels)
+				foreach (ICommunicationClusterContent_PhysicalChannel item in this.PhysicalChannels)
 				{
 					// Tested in this order; an item matching none of the five types is silently
 					// not written, while the wrapper still is.

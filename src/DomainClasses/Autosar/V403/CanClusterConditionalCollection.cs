@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Collection of cluster variants that keeps each variant's ParentElement pointing at this
 	/// collection.
 	/// </summary>
-	public class CanClusterConditionalCollection: AutosarObjectCollection<CanClusterConditional>, ICanClusterConditionalCollection
+	public class CanClusterConditionalCollection: AutosarObjectCollection<CanClusterConditional>, ICanClusterConditionalCollection, ISortableCollection
 	{
         /// <summary>
         /// Initializes a new instance of the CanClusterConditionalCollection class.

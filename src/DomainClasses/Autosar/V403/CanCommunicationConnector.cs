@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// until they are set, and a null value means the element is left out when the object is
     /// written.
     /// </summary>
-    public class CanCommunicationConnector : AutosarIdentifiableObject, ICanCommunicationConnector
+    public class CanCommunicationConnector : AutosarIdentifiableObject, ICanCommunicationConnector, IEcuInstance_Connector
     {
         #region Fields
         private CommunicationControllerObjectRef _commControllerRef;

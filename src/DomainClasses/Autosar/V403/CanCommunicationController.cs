@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// A CAN communication controller. Besides the identifiable-object data, its only content is a
     /// list of conditional variants.
     /// </summary>
-    public class CanCommunicationController : AutosarIdentifiableObject, ICanCommunicationController
+    public class CanCommunicationController : AutosarIdentifiableObject, ICanCommunicationController, IEcuInstance_CommController
     {
         #region Fields
         private ICanCommunicationControllerConditionalCollection _canCommunicationControllerVariants;

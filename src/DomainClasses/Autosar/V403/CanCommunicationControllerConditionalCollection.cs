@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Collection that keeps ParentElement of each member pointing at the collection itself.
 	/// </summary>
-	public class CanCommunicationControllerConditionalCollection : AutosarObjectCollection<CanCommunicationControllerConditional>, ICanCommunicationControllerConditionalCollection
+	public class CanCommunicationControllerConditionalCollection : AutosarObjectCollection<CanCommunicationControllerConditional>, ICanCommunicationControllerConditionalCollection, ISortableCollection
 	{
 		#region Constructors & Destructors
 

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public class CanControllerConfiguration :
 		AutosarObject,
-		ICanControllerConfiguration
+		ICanControllerConfiguration, IAbstractCanCommunicationControllerContent_CanControllerAttribute
 	{
 		#region Private fields
 

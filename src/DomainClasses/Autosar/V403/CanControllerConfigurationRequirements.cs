@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public class CanControllerConfigurationRequirements :
 		AutosarObject,
-		ICanControllerConfigurationRequirements
+		ICanControllerConfigurationRequirements, IAbstractCanCommunicationControllerContent_CanControllerAttribute
 	{
 		#region Private fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// 
     /// Tags: atp.Status=candidate atp.Status=candidate
     /// </summary>
-    public class CanNmCluster : AutosarIdentifiableObject, ICanNmCluster
+    public class CanNmCluster : AutosarIdentifiableObject, ICanNmCluster, INmConfig_NmCluster
     {
         private CommunicationClusterObjectRef _communicationClusterRef;
         private string _nmChannelId;

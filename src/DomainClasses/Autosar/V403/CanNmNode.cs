@@ -10,7 +10,7 @@ using torneTec.DomainClasses.Autosar.V403;
 namespace torneTec.DomainClasses.Autosar.V403
 {
 	[Serializable()]
-	public class CanNmNode : AutosarIdentifiableObject, ICanNmNode
+	public class CanNmNode : AutosarIdentifiableObject, ICanNmNode, INmCluster_NmNode
 	{
 		#region common contructors
 

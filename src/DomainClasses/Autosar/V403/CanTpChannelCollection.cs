@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Channel list with lookup by short name. Every item it takes in gets this list as parent.
     /// </summary>
-    public class CanTpChannelCollection : AutosarObjectCollection<CanTpChannel>, ICanTpChannelCollection
+    public class CanTpChannelCollection : AutosarObjectCollection<CanTpChannel>, ICanTpChannelCollection, ISortableCollection
     {
         #region Public members
         /// <summary>

@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     [System.CLSCompliant(false)]
     [AutosarMetaClass("MSR/MSR-Core/CanPackage", "4.0.3", "CAN-TP-CONFIG", VariantHandling.False, typeof(ICanTpConfig))]
     [DescriptionAttribute("The M2.MSRModel.CanPackage.CanTpConfig element represents a configuration of the CanTp protocol. There will be normally one instance of this  meta-class for each CanTp Cluster.")]
-    public partial class CanTpConfig : AutosarIdentifiableObject, ICanTpConfig
+    public partial class CanTpConfig : AutosarIdentifiableObject, ICanTpConfig, IArPackage_Element
     {
 
         #region Constructors
@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         #region Properties
 
         [AutosarRole("TP-ADDRESSS", "4.0.3", "4.0.3", "CAN-TP-ADDRESS")]
-        [AutosarEditor("Can",Category.Communication)]
+        [AutosarEditor("Can",V403.Category.Communication)]
         [ExpandableListEditor(EditorButtons.New | EditorButtons.Delete)]
         public ICanTpAddressCollection TpAddresss
         {
@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
         [AutosarRole("TP-CHANNELS", "4.0.3", "4.0.3", "CAN-TP-CHANNEL")]
-        [AutosarEditor("Can",Category.Communication)]
+        [AutosarEditor("Can",V403.Category.Communication)]
         [ExpandableListEditor(EditorButtons.New | EditorButtons.Delete)]
         public ICanTpChannelCollection TpChannels
         {
@@ -86,7 +86,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// defines all transport connections that are transmitted over the CanTp protocol.
         /// </summary>
         [AutosarRole("TP-CONNECTIONS", "4.0.3", "4.0.3", "CAN-TP-CONNECTION")]
-        [AutosarEditor("Can",Category.Communication)]
+        [AutosarEditor("Can",V403.Category.Communication)]
         [ExpandableListEditor(EditorButtons.New | EditorButtons.Delete)]
         public ICanTpConnectionCollection TpConnections
         {
@@ -101,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
         [AutosarRole("TP-ECUS", "4.0.3", "4.0.3", "CAN-TP-ECU")]
-        [AutosarEditor("Can",Category.Communication)]
+        [AutosarEditor("Can",V403.Category.Communication)]
         [ExpandableListEditor(EditorButtons.New | EditorButtons.Delete)]
         public ICanTpEcuCollection TpEcus
         {
@@ -116,7 +116,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
         [AutosarRole("TP-NODES", "4.0.3", "4.0.3", "CAN-TP-NODE")]
-        [AutosarEditor("Can",Category.Communication)]
+        [AutosarEditor("Can",V403.Category.Communication)]
         [ExpandableListEditor(EditorButtons.New | EditorButtons.Delete)]
         public ICanTpNodeCollection TpNodes
         {

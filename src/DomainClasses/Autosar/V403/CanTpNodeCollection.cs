@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Indeterminite list of nodes used by the CanTp.
     /// </para>
     /// </remarks>
-    public class CanTpNodeCollection : AutosarObjectCollection<CanTpNode>, ICanTpNodeCollection
+    public class CanTpNodeCollection : AutosarObjectCollection<CanTpNode>, ICanTpNodeCollection, ISortableCollection
     {
         #region Implementation
 

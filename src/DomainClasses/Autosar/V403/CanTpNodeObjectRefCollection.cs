@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Indeterminate number of CAN TP nodes.
     /// </para>
     /// </remarks>
-    public class CanTpNodeObjectRefCollection : AutosarObjectCollection<CanTpNodeObjectRef>, ICanTpNodeObjectRefCollection
+    public class CanTpNodeObjectRefCollection : AutosarObjectCollection<CanTpNodeObjectRef>, ICanTpNodeObjectRefCollection, ISortableCollection
     {
         #region Implementation
 

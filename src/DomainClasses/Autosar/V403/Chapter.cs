@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-	public class Chapter: AutosarIdentifiableObject
+	public class Chapter: AutosarIdentifiableObject, IChapterModel_ChoiceItem, IChapterOrMsrQuery_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem
 	 , IChapter, IDocumentViewSelectable
 
 	{

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class ClientServerArrayTypeMapping :
         AutosarObject,
-        IClientServerArrayTypeMapping
+        IClientServerArrayTypeMapping, IClientServerArrayElementMapping_ComplexTypeMapping, IClientServerRecordElementMapping_ComplexTypeMapping, IClientServerToSignalGroupMapping_CompositeTypeMapping
     {
         #region private field members
 

@@ -12,7 +12,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 /// 
 /// Tags: atp.recommendedPackage=ClientServerInterfaces 
 /// </summary>
-public partial class ClientServerInterface : AutosarIdentifiableObject, IClientServerInterface
+public partial class ClientServerInterface : AutosarIdentifiableObject, IClientServerInterface, IArPackage_Element
 {
 }
 }

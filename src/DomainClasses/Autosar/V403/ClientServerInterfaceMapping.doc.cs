@@ -13,7 +13,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 /// Tags: atp.Splitkey=operationMapping 
 /// Tags: atp.recommendedPackage=PortInterfaceMappingSets 
 /// </summary>
-public partial class ClientServerInterfaceMapping : AutosarIdentifiableObject, IClientServerInterfaceMapping
+public partial class ClientServerInterfaceMapping : AutosarIdentifiableObject, IClientServerInterfaceMapping, IPortInterfaceMappingSet_PortInterfaceMapping
 {
 }
 }

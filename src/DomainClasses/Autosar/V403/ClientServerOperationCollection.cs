@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A list of operations whose add and insert methods set each item's parent to this collection.
     /// </summary>
-    public class ClientServerOperationCollection : AutosarObjectCollection<ClientServerOperation>, IClientServerOperationCollection
+    public class ClientServerOperationCollection : AutosarObjectCollection<ClientServerOperation>, IClientServerOperationCollection, ISortableCollection
     {
         public ClientServerOperationCollection()
           :base()

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// A list of primitive type mappings whose add and insert methods set each item's parent to
     /// this collection.
     /// </summary>
-    public class ClientServerPrimitiveTypeMappingCollection : AutosarObjectCollection<ClientServerPrimitiveTypeMapping>, IClientServerPrimitiveTypeMappingCollection
+    public class ClientServerPrimitiveTypeMappingCollection : AutosarObjectCollection<ClientServerPrimitiveTypeMapping>, IClientServerPrimitiveTypeMappingCollection, ISortableCollection
     {
         public ClientServerPrimitiveTypeMappingCollection()
           :base()

@@ -291,7 +291,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     }
   }
 
-  public class ClientServerRecordTypeMapping : AutosarObject, IClientServerRecordTypeMapping
+  public class ClientServerRecordTypeMapping : AutosarObject, IClientServerRecordTypeMapping, IClientServerArrayElementMapping_ComplexTypeMapping, IClientServerRecordElementMapping_ComplexTypeMapping, IClientServerToSignalGroupMapping_CompositeTypeMapping
   {
     private ArgumentDataPrototypeObjectRef _argumentRef;
     private IClientServerRecordElementMappingCollection _recordElementMappings;

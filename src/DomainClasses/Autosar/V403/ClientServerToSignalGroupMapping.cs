@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     public class ClientServerToSignalGroupMapping : AutosarObject, IClientServerToSignalGroupMapping, ISystemMapping_DataMapping, IDataMapping, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
     {
         private DocumentationBlock _introduction;
-        private torneTec.DomainClasses.Autosar.Foundation.VariationPoint _variationPoint;
+        private torneTec.DomainClasses.Autosar.V403.VariationPoint _variationPoint;
         private ApplicationErrorMapping _applicationError;
         private ClientIdMapping _clientId;
         private IClientServerToSignalGroupMapping_CompositeTypeMappingsCollection _compositeTypeMappings;
@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-        public torneTec.DomainClasses.Autosar.Foundation.VariationPoint VariationPoint
+        public torneTec.DomainClasses.Autosar.V403.VariationPoint VariationPoint
         {
             get
             {
@@ -212,9 +212,9 @@ namespace torneTec.DomainClasses.Autosar.V403
             return this.Introduction;
         }
 
-        public torneTec.DomainClasses.Autosar.Foundation.VariationPoint AddNewVariationPoint()
+        public torneTec.DomainClasses.Autosar.V403.VariationPoint AddNewVariationPoint()
         {
-            this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+            this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
             return this.VariationPoint;
         }
 
@@ -446,7 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 }
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "VARIATION-POINT"))
                 {
-                    this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+                    this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
                     this.VariationPoint.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// atp.recommendedPackage= ComMgrUserNeeds
     /// //  &lt;/V-ELEM-GROUP-DESCRIPTION></code></para>
     /// </summary>
-    public class ComMgrUserNeeds : AutosarIdentifiableObject, IComMgrUserNeeds
+    public class ComMgrUserNeeds : AutosarIdentifiableObject, IComMgrUserNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
     {
         #region Fields
         /// <summary>

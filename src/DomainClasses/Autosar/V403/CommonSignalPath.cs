@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// <para>This element represents a Signal path and the SW-C owned signal and/or operation invocations which participate in the Signal Path.</para>
     /// </summary>
-    public class CommonSignalPath : AutosarObject, ICommonSignalPath
+    public class CommonSignalPath : AutosarObject, ICommonSignalPath, ISystemMapping_SignalPathConstraint
     {
         #region Fields
         /// <summary>

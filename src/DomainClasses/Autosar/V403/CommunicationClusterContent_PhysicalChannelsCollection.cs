@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Collection of CommunicationClusterContent_PhysicalChannel objects
   /// </summary>
-  public class CommunicationClusterContent_PhysicalChannelsCollection : AutosarObjectCollection<ICommunicationClusterContent_PhysicalChannel>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ICommunicationClusterContent_PhysicalChannel>, ICommunicationClusterContent_PhysicalChannelsCollection
+  public class CommunicationClusterContent_PhysicalChannelsCollection : AutosarObjectCollection<ICommunicationClusterContent_PhysicalChannel>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ICommunicationClusterContent_PhysicalChannel>, ICommunicationClusterContent_PhysicalChannelsCollection, ISortableCollection
   {
     #region Private fields
 
@@ -249,8 +249,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Sorts the items of the collection.
     /// </summary>
-    [PermissionSetAttribute(SecurityAction.InheritanceDemand, Name = "FullTrust")]
-    [PermissionSetAttribute(SecurityAction.LinkDemand, Name = "FullTrust")]
     void ISortableCollection.Sort()
     {
       // This explicit interface member forwards to the class's own Sort, so callers that hold only

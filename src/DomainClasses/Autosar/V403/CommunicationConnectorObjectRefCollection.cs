@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Collection of CommunicationConnectorObjectRef objects
   /// </summary>
-  public class CommunicationConnectorObjectRefCollection : AutosarObjectCollection<CommunicationConnectorObjectRef>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<CommunicationConnectorObjectRef>, ICommunicationConnectorObjectRefCollection
+  public class CommunicationConnectorObjectRefCollection : AutosarObjectCollection<CommunicationConnectorObjectRef>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<CommunicationConnectorObjectRef>, ICommunicationConnectorObjectRefCollection, ISortableCollection
   {
     #region Constructors
 
@@ -78,8 +78,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Sorts the items of the collection.
     /// </summary>
-    [PermissionSetAttribute(SecurityAction.InheritanceDemand, Name = "FullTrust")]
-    [PermissionSetAttribute(SecurityAction.LinkDemand, Name = "FullTrust")]
     void ISortableCollection.Sort()
     {
       // The explicit interface member forwards to the class's own Sort.

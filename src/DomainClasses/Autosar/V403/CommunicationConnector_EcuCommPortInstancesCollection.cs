@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Collection of CommunicationConnector_EcuCommPortInstance objects
   /// </summary>
-  public class CommunicationConnector_EcuCommPortInstancesCollection : AutosarObjectCollection<ICommunicationConnector_EcuCommPortInstance>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ICommunicationConnector_EcuCommPortInstance>, ICommunicationConnector_EcuCommPortInstancesCollection
+  public class CommunicationConnector_EcuCommPortInstancesCollection : AutosarObjectCollection<ICommunicationConnector_EcuCommPortInstance>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ICommunicationConnector_EcuCommPortInstance>, ICommunicationConnector_EcuCommPortInstancesCollection, ISortableCollection
   {
     #region Private fields
 
@@ -203,8 +203,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Sorts the items of the collection.
     /// </summary>
-    [PermissionSetAttribute(SecurityAction.InheritanceDemand, Name = "FullTrust")]
-    [PermissionSetAttribute(SecurityAction.LinkDemand, Name = "FullTrust")]
     void ISortableCollection.Sort()
     {
       this.Sort();

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// fixed order. The read order must match the write order, and both must follow the element
     /// order of the base object.
     /// </summary>
-    public class ComplexDeviceDriverSwComponentType : AutosarIdentifiableObject, IComplexDeviceDriverSwComponentType
+    public class ComplexDeviceDriverSwComponentType : AutosarIdentifiableObject, IComplexDeviceDriverSwComponentType, IArPackage_Element
     {
         
         /// <summary>

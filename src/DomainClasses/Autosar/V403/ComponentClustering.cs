@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Groups component instances in a system. It has no short name, so it is not looked up by name
     /// and reads only the S and T attributes.
     /// </summary>
-    public class ComponentClustering : AutosarObject, IComponentClustering
+    public class ComponentClustering : AutosarObject, IComponentClustering, ISystemMapping_MappingConstraint
     {
         
         private DocumentationBlock _introduction;

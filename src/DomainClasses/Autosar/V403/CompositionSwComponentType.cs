@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// and mapping references, and reads and writes them as schema XML child elements in one fixed
    /// order.
    /// </summary>
-   public class CompositionSwComponentType : AutosarIdentifiableObject, ICompositionSwComponentType
+   public class CompositionSwComponentType : AutosarIdentifiableObject, ICompositionSwComponentType, IArPackage_Element
     {
       #region Public Constructors
       public CompositionSwComponentType() : base()

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// COMPU-METHOD Class
     /// </summary>
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-    public class CompuMethod : AutosarIdentifiableObject, ICompuMethod
+    public class CompuMethod : AutosarIdentifiableObject, ICompuMethod, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private string _shortNamePattern = null;

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents AUTOSAR 4.0.3's CONCRETE-PATTERN-EVENT-TRIGGERING element.
     /// </summary>
-    public class ConcretePatternEventTriggering : AutosarIdentifiableObject, IConcretePatternEventTriggering
+    public class ConcretePatternEventTriggering : AutosarIdentifiableObject, IConcretePatternEventTriggering, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
     {
         /// <summary>
         /// The trace reference collection is created on first read of TraceRefs, so callers never

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents AUTOSAR 4.0.3's CONDITIONAL-CHANGE-NAD element.
     /// </summary>
-    public class ConditionalChangeNad : AutosarObject, IConditionalChangeNad
+    public class ConditionalChangeNad : AutosarObject, IConditionalChangeNad, ILinScheduleTable_TableEntry
     {
         private DocumentationBlock _introduction;
         /// <summary>

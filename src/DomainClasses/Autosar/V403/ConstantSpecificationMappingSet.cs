@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Element of a constant specification mapping set. It holds an optional variation point and a
     /// list of mappings, and it writes and reads them in a fixed element order.
     /// </summary>
-    public class ConstantSpecificationMappingSet: AutosarIdentifiableObject, IConstantSpecificationMappingSet
+    public class ConstantSpecificationMappingSet: AutosarIdentifiableObject, IConstantSpecificationMappingSet, IArPackage_Element
     {
         #region Constructors and Initialization
 

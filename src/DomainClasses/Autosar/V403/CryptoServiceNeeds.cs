@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Crypto service needs element. It holds only an optional maximum key length on top of the
     /// common identifiable parts.
     /// </summary>
-    public class CryptoServiceNeeds: AutosarIdentifiableObject, ICryptoServiceNeeds
+    public class CryptoServiceNeeds: AutosarIdentifiableObject, ICryptoServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
     {
         #region Constructors and Initialization
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// repetitions. If the CYCLE-REPETITION is omitted, a GLOBAL-TIME-REPETITION is assumed.
     /// </summary>
     
-    public class CycleCounter: AutosarObject, ICycleCounter
+    public class CycleCounter: AutosarObject, ICycleCounter, IFlexrayAbsolutelyScheduledTiming_CommunicationCycle, ITtcanAbsolutelyScheduledTiming_CommunicationCycle
     {
         #region Constructors and Initialization
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Represents an element 'DATA-DUMP-ENTRY' of the AUTOSAR Meta-model.
 	/// </summary>
-	public class DataDumpEntry : AutosarObject, IDataDumpEntry
+	public class DataDumpEntry : AutosarObject, IDataDumpEntry, ILinScheduleTable_TableEntry
 	{
 		#region Fields
 

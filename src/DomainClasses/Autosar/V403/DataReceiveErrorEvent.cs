@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// This is a class representing the meta-model 'DataReceiveErrorEvent' element.
     /// </summary>
-	public class DataReceiveErrorEvent : AutosarIdentifiableObject, IDataReceiveErrorEvent { 
+	public class DataReceiveErrorEvent : AutosarIdentifiableObject, IDataReceiveErrorEvent, ISwcInternalBehavior_Event { 
         #region Fields
 	
 		//Tags of subelements

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// This event is raised whenever new data is received. Partly due to verification reasons the writing and reading variation endpoint is modeled as separate RTEEvents. This is a class representing the meta-model 'DataReceivedEvent' element.
     /// </summary>
-	public class DataReceivedEvent : AutosarIdentifiableObject, IDataReceivedEvent { 
+	public class DataReceivedEvent : AutosarIdentifiableObject, IDataReceivedEvent, ISwcInternalBehavior_Event { 
         #region Fields
 	
 		//Tags of subelements

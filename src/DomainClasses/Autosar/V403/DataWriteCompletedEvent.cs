@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// DataWriteCompletedEvent .
     /// </summary>
-    public class DataWriteCompletedEvent : AutosarIdentifiableObject, IDataWriteCompletedEvent
+    public class DataWriteCompletedEvent : AutosarIdentifiableObject, IDataWriteCompletedEvent, ISwcInternalBehavior_Event
     {
         
         /// <summary>
@@ -231,14 +231,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             // DISABLED-MODE-IREFS.
             if (this.DisabledModeIrefs.Count > 0)
             {
-                xmlWriter.WriteStartElement("DISABLED-MODE-IREFS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DISABLED-MODE-IREFS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 System.Collections.IEnumerator enumerator = this.DisabledModeIrefs.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     // The cast assumes every entry is an RModeInAtomicSwcInstanceRef; any other
                     // type would throw InvalidCastException.
                     RModeInAtomicSwcInstanceRef val = (RModeInAtomicSwcInstanceRef)enumerator.Current;
-                    xmlWriter.WriteStartElement("DISABLED-MODE-IREF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("DISABLED-MODE-IREF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     val.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -250,7 +250,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // always supplies an object.
                 if (!string.IsNullOrEmpty(this.StartOnEventRef.TargetPath))
                 {
-                    xmlWriter.WriteStartElement("START-ON-EVENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("START-ON-EVENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.StartOnEventRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -259,7 +259,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // order-sensitive.
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -267,7 +267,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 if (!string.IsNullOrEmpty(this.EventSourceRef.TargetPath))
                 {
-                    xmlWriter.WriteStartElement("EVENT-SOURCE-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("EVENT-SOURCE-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.EventSourceRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// DcmIPdu .
     /// </summary>
-    public class DcmIPdu : AutosarIdentifiableObject, IDcmIPdu
+    public class DcmIPdu : AutosarIdentifiableObject, IDcmIPdu, IArPackage_Element
     {
         
         /// <summary>
@@ -215,21 +215,21 @@ namespace torneTec.DomainClasses.Autosar.V403
             base.WriteAsXml(xmlWriter);
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             // The backing field is tested directly so an unset Length writes no LENGTH element.
             if (this._length != null)
             {
-                xmlWriter.WriteStartElement("LENGTH", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("LENGTH", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Length);
                 xmlWriter.WriteEndElement();
             }
             // DIAG-PDU-TYPE is written only when set, which avoids the getter's exception.
             if (this.HasDiagPduType)
             {
-                xmlWriter.WriteStartElement("DIAG-PDU-TYPE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DIAG-PDU-TYPE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // Underscores become hyphens, the reverse of the parse in ReadFromXml.
                 xmlWriter.WriteString(this.DiagPduType.ToString().Replace("_", "-"));
                 xmlWriter.WriteEndElement();

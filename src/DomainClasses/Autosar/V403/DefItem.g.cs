@@ -4,7 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-    public class DefItem : AutosarReferrableObject, IDefItem
+    public class DefItem : AutosarReferrableObject, IDefItem, IReferrable
     {
         private string _si;
         private string _view;

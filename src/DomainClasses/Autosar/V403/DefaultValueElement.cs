@@ -99,13 +99,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             // omitted instead of written empty.
             if (this._elementByteValue != null)
             {
-                xmlWriter.WriteStartElement("ELEMENT-BYTE-VALUE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ELEMENT-BYTE-VALUE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.ElementByteValue);
                 xmlWriter.WriteEndElement();
             }
             if (this._elementPosition != null)
             {
-                xmlWriter.WriteStartElement("ELEMENT-POSITION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ELEMENT-POSITION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.ElementPosition);
                 xmlWriter.WriteEndElement();
             }

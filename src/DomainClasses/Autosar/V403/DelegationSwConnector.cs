@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Class DelegationSwConnector implements ECUC definition model element DelegationSwConnector.
   /// </summary>
-  public class DelegationSwConnector : AutosarIdentifiableObject, IDelegationSwConnector
+  public class DelegationSwConnector : AutosarIdentifiableObject, IDelegationSwConnector, ICompositionSwComponentType_Connector
   {
     /// <summary>
     /// Created on first read of MappingRef and never cleared, so the getter never returns null; an

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("M2M Generator V3.0.0", "3.0.0.7")]
 	[Serializable]
-	public class DiagnosticValueNeeds : AutosarIdentifiableObject, IDiagnosticValueNeeds
+	public class DiagnosticValueNeeds : AutosarIdentifiableObject, IDiagnosticValueNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
 	{
 		#region Fields
 		private IList<DiagnosticAudienceEnum> _audiences;

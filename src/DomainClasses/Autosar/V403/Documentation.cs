@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// "
   /// </summary>
   // C# class which represents the documentation of the elements in XML namespace "http://autosar.org/schema/r4.0", XML schema component name "documentation"
-  public class Documentation : AutosarIdentifiableObject, IDocumentation
+  public class Documentation : AutosarIdentifiableObject, IDocumentation, IArPackage_Element
   {
         /// <summary>
         /// VariationPoint and DocumentationContent are single children; their setters reparent the

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// A collection of internal helper objects and methods for domain classes
 	/// </summary>
-	internal class DomainClassHelpers
+	internal static class DomainClassHelpers
 	{
 		/// <summary>
 		/// Process-wide static switch: while it is set, every Check*Facets method returns true,
@@ -362,7 +362,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			return true;
 		}
 
-		internal static bool CheckAxisIndexTypeFacets(string value)
+		internal static bool CheckAxisIndexTypeFacets(this string value)
 		{
 			if (DisableFacetChecking == true)
 			{

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Representation for "ECU-ABSTRACTION-SW-COMPONENT-TYPE".
 	/// </summary>
-	public class EcuAbstractionSwComponentType : AutosarIdentifiableObject, IEcuAbstractionSwComponentType
+	public class EcuAbstractionSwComponentType : AutosarIdentifiableObject, IEcuAbstractionSwComponentType, IArPackage_Element
 	{
 		private VariationPoint _variationPoint;
 		private string _shortNamePattern;

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Defines the instantiation of an ECU in a specific system. This class represents a fixed subset of the class EcuInstance 4.0.3.
   /// </summary>
-  public class EcuInstance : AutosarIdentifiableObject, IEcuInstance
+  public class EcuInstance : AutosarIdentifiableObject, IEcuInstance, IArPackage_Element
   {
     #region Fields
     VariationPoint _variationPoint;

@@ -5,7 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 {
     // AUTOSAR 4.1.1, (IAUTOSAR_00014)
-    public class EcuInstanceObjectRefCollection : AutosarObjectCollection<EcuInstanceObjectRef>, IEcuInstanceObjectRefCollection, IAutosarObjectCollection<EcuInstanceObjectRef>
+    public class EcuInstanceObjectRefCollection : AutosarObjectCollection<EcuInstanceObjectRef>, IEcuInstanceObjectRefCollection, IAutosarObjectCollection<EcuInstanceObjectRef>, ISortableCollection
     {
 
 

@@ -6,7 +6,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 {
     // AUTOSAR 4.1.1 
-    public class EcuInstance_CommControllersCollection : AutosarObjectCollection<IEcuInstance_CommController>, IEcuInstance_CommControllersCollection, IAutosarObjectCollection<IEcuInstance_CommController>
+    public class EcuInstance_CommControllersCollection : AutosarObjectCollection<IEcuInstance_CommController>, IEcuInstance_CommControllersCollection, IAutosarObjectCollection<IEcuInstance_CommController>, ISortableCollection
     {
         /// <summary>
         /// Each controller kind has its own cached typed view; LIN uses separate master and slave

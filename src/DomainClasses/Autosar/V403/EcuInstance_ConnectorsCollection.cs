@@ -5,7 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 {
     // AUTOSAR 4.1.1 
-    public class EcuInstance_ConnectorsCollection : AutosarObjectCollection<IEcuInstance_Connector>, IEcuInstance_ConnectorsCollection, IAutosarObjectCollection<IEcuInstance_Connector>
+    public class EcuInstance_ConnectorsCollection : AutosarObjectCollection<IEcuInstance_Connector>, IEcuInstance_ConnectorsCollection, IAutosarObjectCollection<IEcuInstance_Connector>, ISortableCollection
     {
         /// <summary>
         /// Each typed view is created on first use and then cached, so every later call returns the

@@ -2,7 +2,7 @@ using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403 {
-	public class EcuTiming : AutosarIdentifiableObject, IEcuTiming {
+	public class EcuTiming : AutosarIdentifiableObject, IEcuTiming, IArPackage_Element {
 						
 		#region Fields
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A class representing the concept &quot;EcucAddInfoParamDef&quot;.
     /// </summary>
-    public class EcucAddInfoParamDef : AutosarIdentifiableObject, IEcucParamConfContainerDef_Parameter
+    public class EcucAddInfoParamDef : AutosarIdentifiableObject, IEcucParamConfContainerDef_Parameter, IEcucParameterDef
     {
         private EcucConditionSpecification _ecucCond;
         /// <summary>

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A class representing the concept &quot;EcucAddInfoParamValue&quot;.
     /// </summary>
-    public class EcucAddInfoParamValue : AutosarObject, IEcucAddInfoParamValue
+    public class EcucAddInfoParamValue : AutosarObject, IEcucAddInfoParamValue, IEcucContainerValue_ParameterValue
     {
         private string _index;
         private EcucParameterDefObjectRef _definitionRef;

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Defines a boolean parameter spec ElementType="parameter" ElementEnumType="BOOLEAN-PARAM-DEF".
     /// </summary>
-    public class EcucBooleanParamDef : AutosarIdentifiableObject, IEcucBooleanParamDef
+    public class EcucBooleanParamDef : AutosarIdentifiableObject, IEcucBooleanParamDef, IEcucParamConfContainerDef_Parameter
     {
         private EcucConditionSpecification _ecucCond;
         private PositiveIntegerValueVariationPoint _lowerMultiplicity;

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Defines a variation point for a choice container. When recursively resolving the definition reference chain from any variation of a parameter container, such a reference may indicate a choice point instead of a single instance of a container definition. The <i>EcucChoiceContainerDef</i> element defines such a choice point. The referenced container can be chosen based on individual rules using the super class <i>EcucContainerDef</i> (e.g. on variant requirements). <p/>It can be defined that not more than one container shall be chosen.<p/>The <i>EcucChoiceContainerDef</i> cannot be referenced directly by a parameter configuration container, instead the elements in <i>choices</i> shall be referenced.
   /// </summary>
-  public class EcucChoiceContainerDef : AutosarIdentifiableObject, IEcucChoiceContainerDef
+  public class EcucChoiceContainerDef : AutosarIdentifiableObject, IEcucChoiceContainerDef, IEcucModuleDef_Container, IEcucParamConfContainerDef_SubContainer
   {
 
     private EcucConditionSpecification _ecucCond;

@@ -222,7 +222,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // The value is kept as text but must pass the boolean facet check. Invalid text
                 // throws AutosarArgumentOutOfRangeException naming this element's path, and the
                 // old value is kept.
-                if (!DomainClasses.Autosar.DomainClassHelpers.CheckBooleanFacets(value))
+                if (!DomainClasses.Autosar.V403.DomainClassHelpers.CheckBooleanFacets(value))
 				{
 					throw new DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("The value for property " + this.ElementPath + ".RequiresIndex is invalid or out of range.");
 				}

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// Definition collection element: an optional variation point, an optional short-name pattern and a
 /// list of module references, on top of the identifiable base data.
 /// </summary>
-public interface IEcucDefinitionCollection:IAtpBlueprint,IArPackage_Element
+public partial interface IEcucDefinitionCollection:IAtpBlueprint,IArPackage_Element
 {
 	VariationPoint VariationPoint {get; set;}
 	string ShortNamePattern {get; set;}

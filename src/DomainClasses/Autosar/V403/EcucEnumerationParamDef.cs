@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Enumeration parameter definition; literals are its children, reached by short name through the
   /// indexer.
   /// </summary>
-  public class EcucEnumerationParamDef : AutosarIdentifiableObject, IEcucEnumerationParamDef
+  public class EcucEnumerationParamDef : AutosarIdentifiableObject, IEcucEnumerationParamDef, IEcucParamConfContainerDef_Parameter
   {
     #region private data members
 		
@@ -550,7 +550,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       
       if ( xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA" )
         {
-          AdminData = new torneTec.DomainClasses.Autosar.Foundation.AdminData();
+          AdminData = new torneTec.DomainClasses.Autosar.V403.AdminData();
           AdminData.ReadFromXml(xmlReader);
           xmlReader.Read();
         }
@@ -571,7 +571,7 @@ namespace torneTec.DomainClasses.Autosar.V403
               {
                 // Each annotation is added to the collection before its content is read, so it
                 // already sits under this parent while it parses.
-                Annotation newAnnotations = new torneTec.DomainClasses.Autosar.Foundation.Annotation(this);
+                Annotation newAnnotations = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
                 Annotations.Add(newAnnotations);
                 newAnnotations.ReadFromXml(xmlReader);
                 xmlReader.Read();

@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public class EcucFloatParamDef : 
 		AutosarIdentifiableObject,
-		IEcucFloatParamDef
+		IEcucFloatParamDef, IEcucParamConfContainerDef_Parameter
 	{
 		#region Class constructors
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// This element represents the definition of a containerelement of type function name in the variant.
     /// </summary>
     [Serializable()]
-    public class EcucFunctionNameDef : AutosarIdentifiableObject, IEcucFunctionNameDef
+    public class EcucFunctionNameDef : AutosarIdentifiableObject, IEcucFunctionNameDef, IEcucParamConfContainerDef_Parameter
     {
         /// <summary>
         /// The field order below follows the order in which WriteAsXml emits and ReadFromXml

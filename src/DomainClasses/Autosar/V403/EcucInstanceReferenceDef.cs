@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Represents the AUTOSAR ECUC-INSTANCE-REFERENCE-DEF element.
   /// </summary>
   [Serializable]
-  public class EcucInstanceReferenceDef : AutosarIdentifiableObject, IEcucInstanceReferenceDef
+  public class EcucInstanceReferenceDef : AutosarIdentifiableObject, IEcucInstanceReferenceDef, IEcucParamConfContainerDef_Reference
   {
     #region Private Fields
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// instance as parent, and XML reading and writing follow the same fixed element order, so a
     /// file written here reads back into the same properties.
     /// </summary>
-    public class EcucLinkerSymbolDef : AutosarIdentifiableObject, IEcucLinkerSymbolDef
+    public class EcucLinkerSymbolDef : AutosarIdentifiableObject, IEcucLinkerSymbolDef, IEcucParamConfContainerDef_Parameter
     {
 
         public EcucLinkerSymbolDef()

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// A configurable module definition. Its optional parts are either null or parented to this
     /// object, and its lists and reference are created on first access.
     /// </summary>
-    public class EcucModuleDef : AutosarIdentifiableObject, IEcucModuleDef {
+    public class EcucModuleDef : AutosarIdentifiableObject, IEcucModuleDef, IArPackage_Element {
         
         private VariationPoint _variationPoint;
         

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents the class EcucModuleConfigurationValues.
     /// </summary>
-    public class EcucModuleConfigurationValues : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IEcucModuleConfigurationValues
+    public class EcucModuleConfigurationValues : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IEcucModuleConfigurationValues, IArPackage_Element
     {
         /// <summary>
         /// Optional, and null when absent. The setter makes this object its parent.

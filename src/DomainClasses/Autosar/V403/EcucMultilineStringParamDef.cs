@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// <para>AUTOSAR element <c>EcucMultilineStringParamDef</c>.</para>
     /// </summary>
-    public class EcucMultilineStringParamDef : AutosarIdentifiableObject, IEcucMultilineStringParamDef
+    public class EcucMultilineStringParamDef : AutosarIdentifiableObject, IEcucMultilineStringParamDef, IEcucParamConfContainerDef_Parameter
     {
         
         /// <summary>
@@ -600,31 +600,31 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (EcucCond != null)
             {
                 // The wrapper element is written here; the child writes only its inner content.
-                xmlWriter.WriteStartElement("ECUC-COND", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ECUC-COND", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.EcucCond.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (LowerMultiplicity != null)
             {
-                xmlWriter.WriteStartElement("LOWER-MULTIPLICITY", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("LOWER-MULTIPLICITY", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.LowerMultiplicity.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (UpperMultiplicity != null)
             {
-                xmlWriter.WriteStartElement("UPPER-MULTIPLICITY", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("UPPER-MULTIPLICITY", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.UpperMultiplicity.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (UpperMultiplicityInfinite != null)
             {
-                xmlWriter.WriteStartElement("UPPER-MULTIPLICITY-INFINITE", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("UPPER-MULTIPLICITY-INFINITE", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.UpperMultiplicityInfinite.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (ConfigurationClassAffection != null)
             {
-                xmlWriter.WriteStartElement("CONFIGURATION-CLASS-AFFECTION", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("CONFIGURATION-CLASS-AFFECTION", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.ConfigurationClassAffection.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -632,13 +632,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             // back leaves the collection empty.
             if (ImplementationConfigClasses.Count > 0)
             {
-                xmlWriter.WriteStartElement("IMPLEMENTATION-CONFIG-CLASSES", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("IMPLEMENTATION-CONFIG-CLASSES", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // The cast in foreach assumes every item is an
                 // EcucImplementationConfigurationClass; any other type throws
                 // InvalidCastException.
                 foreach (EcucImplementationConfigurationClass item in ImplementationConfigClasses)
                 {
-                    xmlWriter.WriteStartElement("ECUC-IMPLEMENTATION-CONFIGURATION-CLASS", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("ECUC-IMPLEMENTATION-CONFIGURATION-CLASS", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -648,44 +648,44 @@ namespace torneTec.DomainClasses.Autosar.V403
             // value.
             if (this._origin != null)
             {
-                xmlWriter.WriteStartElement("ORIGIN", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ORIGIN", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Origin);
                 xmlWriter.WriteEndElement();
             }
             // Only non-null values are written. An empty string still produces an empty element.
             if (this._requiresIndex != null)
             {
-                xmlWriter.WriteStartElement("REQUIRES-INDEX", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("REQUIRES-INDEX", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.RequiresIndex);
                 xmlWriter.WriteEndElement();
             }
             if (Derivation != null)
             {
-                xmlWriter.WriteStartElement("DERIVATION", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DERIVATION", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.Derivation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this._symbolicNameValue != null)
             {
-                xmlWriter.WriteStartElement("SYMBOLIC-NAME-VALUE", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SYMBOLIC-NAME-VALUE", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.SymbolicNameValue);
                 xmlWriter.WriteEndElement();
             }
             if (this._withAuto != null)
             {
-                xmlWriter.WriteStartElement("WITH-AUTO", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("WITH-AUTO", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.WithAuto);
                 xmlWriter.WriteEndElement();
             }
             // An empty variants collection writes no wrapper element.
             if (EcucMultilineStringParamDefVariants.Count > 0)
             {
-                xmlWriter.WriteStartElement("ECUC-MULTILINE-STRING-PARAM-DEF-VARIANTS", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ECUC-MULTILINE-STRING-PARAM-DEF-VARIANTS", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // Items are written in collection order, and ReadFromXml appends them back in that
                 // same order.
                 foreach (EcucMultilineStringParamDefConditional item in EcucMultilineStringParamDefVariants)
                 {
-                    xmlWriter.WriteStartElement("ECUC-MULTILINE-STRING-PARAM-DEF-CONDITIONAL", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("ECUC-MULTILINE-STRING-PARAM-DEF-CONDITIONAL", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }

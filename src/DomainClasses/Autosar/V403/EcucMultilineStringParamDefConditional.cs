@@ -228,31 +228,31 @@ namespace torneTec.DomainClasses.Autosar.V403
             // written as empty elements.
             if (this._defaultValue != null)
             {
-                xmlWriter.WriteStartElement("DEFAULT-VALUE", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DEFAULT-VALUE", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.DefaultValue);
                 xmlWriter.WriteEndElement();
             }
             if (this._maxLength != null)
             {
-                xmlWriter.WriteStartElement("MAX-LENGTH", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("MAX-LENGTH", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.MaxLength);
                 xmlWriter.WriteEndElement();
             }
             if (this._minLength != null)
             {
-                xmlWriter.WriteStartElement("MIN-LENGTH", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("MIN-LENGTH", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.MinLength);
                 xmlWriter.WriteEndElement();
             }
             if (this._regularExpression != null)
             {
-                xmlWriter.WriteStartElement("REGULAR-EXPRESSION", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("REGULAR-EXPRESSION", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.RegularExpression);
                 xmlWriter.WriteEndElement();
             }
             if (VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", global::torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
 	/// <summary>AUTOSAR V403 domain class 'EcucNumericalParamValue'.</summary>
     public class EcucNumericalParamValue
-        : AutosarObject, IEcucNumericalParamValue
+        : AutosarObject, IEcucNumericalParamValue, IEcucContainerValue_ParameterValue
     {
         #region Construction and Destruction
 

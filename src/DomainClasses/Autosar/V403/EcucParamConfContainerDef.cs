@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// ParamConfContainer refines ContainerDef with parameter and configuration specific aspects.
     /// </summary>
-    public class EcucParamConfContainerDef : AutosarIdentifiableObject, IEcucParamConfContainerDef
+    public class EcucParamConfContainerDef : AutosarIdentifiableObject, IEcucParamConfContainerDef, IEcucModuleDef_Container, IEcucParamConfContainerDef_SubContainer
     {
         private EcucConditionSpecification _ecucCond;
         private PositiveIntegerValueVariationPoint _lowerMultiplicity;

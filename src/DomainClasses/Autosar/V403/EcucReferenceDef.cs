@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 	/// data and a destination container reference. Children keep a back-link to this object through
 	/// ParentElement.
 	/// </summary>
-	public class EcucReferenceDef : AutosarIdentifiableObject, IEcucReferenceDef {
+	public class EcucReferenceDef : AutosarIdentifiableObject, IEcucReferenceDef, IEcucParamConfContainerDef_Reference {
 		// variable declarations
 		private EcucConditionSpecification _ecucCond;
 		private PositiveIntegerValueVariationPoint _lowerMultiplicity;

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Configured value of a reference parameter: optional index, the definition it instantiates,
     /// and the referenced element.
     /// </summary>
-    public class EcucReferenceValue : AutosarObject, IEcucReferenceValue
+    public class EcucReferenceValue : AutosarObject, IEcucReferenceValue, IEcucContainerValue_ReferenceValue
     {
         #region Members
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Class ECUC-STRING-PARAM-DEF (EcucStringParamDef)
     /// </summary>
-    public class EcucStringParamDef : AutosarIdentifiableObject, IEcucStringParamDef
+    public class EcucStringParamDef : AutosarIdentifiableObject, IEcucStringParamDef, IEcucParamConfContainerDef_Parameter
     {
         #region fields
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Auto generated element class for DomainClasses
     /// </summary>
-    public class EcucSymbolicNameReferenceDef : AutosarIdentifiableObject, IEcucSymbolicNameReferenceDef
+    public class EcucSymbolicNameReferenceDef : AutosarIdentifiableObject, IEcucSymbolicNameReferenceDef, IEcucParamConfContainerDef_Reference
     {
 
         #region privat field declarations

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Auto generated element class for DomainClasses
     /// </summary>
-    public class EcucTextualParamValue : AutosarObject, IEcucTextualParamValue
+    public class EcucTextualParamValue : AutosarObject, IEcucTextualParamValue, IEcucContainerValue_ParameterValue
     {
 
         #region privat field declarations

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// ECUC-VALUE-COLLECTION:
     /// </summary>
-    public class EcucValueCollection : AutosarIdentifiableObject,IEcucValueCollection
+    public class EcucValueCollection : AutosarIdentifiableObject,IEcucValueCollection, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private SystemObjectRef _ecuExtractRef;

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// AUTOSAR object eEndToEndProtectionSet
     /// </summary>
     public class EndToEndProtectionSet
-            : AutosarIdentifiableObject, IEndToEndProtectionSet
+            : AutosarIdentifiableObject, IEndToEndProtectionSet, IArPackage_Element
     {
         /// <summary>
         /// Constructor.

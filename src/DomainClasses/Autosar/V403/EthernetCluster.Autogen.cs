@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// An Ethernet cluster with an optional variation point and a list of conditional variants.
 	/// </summary>
-	public class EthernetCluster : AutosarIdentifiableObject, IEthernetCluster
+	public class EthernetCluster : AutosarIdentifiableObject, IEthernetCluster, IArPackage_Element
 	{
 		private VariationPoint _variationPoint;
 		private IEthernetClusterConditionalCollection _ethernetClusterVariants;

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// This class implements a collection of the class <see cref="EthernetCommunicationControllerConditional">EthernetCommunicationControllerConditional</see>.
     /// </summary>
-    public class EthernetCommunicationControllerConditionalCollection: torneTec.DomainClasses.Autosar.Foundation.AutosarObjectCollection<EthernetCommunicationControllerConditional>, IEthernetCommunicationControllerConditionalCollection
+    public class EthernetCommunicationControllerConditionalCollection: torneTec.DomainClasses.Autosar.Foundation.AutosarObjectCollection<EthernetCommunicationControllerConditional>, IEthernetCommunicationControllerConditionalCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
     {
         #region Constructors
 

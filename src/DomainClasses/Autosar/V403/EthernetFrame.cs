@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// This class is a domain class of the AUTOSAR model. The class represents the
     /// AUTOSAR element ETHERNET-FRAME of version 4.0.3.
     /// </summary>
-    public class EthernetFrame: AutosarIdentifiableObject, IFrame
+    public class EthernetFrame: AutosarIdentifiableObject, IFrame, IArPackage_Element
     {
         #region Attributes
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// PDU triggerings it carries, each under an optional condition. Child collections are created
     /// on first access, so they are never null when read through their properties.
     /// </summary>
-    public class EthernetFrameTriggering : AutosarIdentifiableObject, IPhysicalChannel_FrameTriggering
+    public class EthernetFrameTriggering : AutosarIdentifiableObject, IPhysicalChannel_FrameTriggering, IFrameTriggering
     {
         private IFramePortObjectRefCollection _framePortRefs;
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// triggerings, plus optional variation data and socket adapter configuration. Collections are
     /// created on first access, so they are never null when read through their properties.
     /// </summary>
-    public class EthernetPhysicalChannel : AutosarIdentifiableObject, IEthernetPhysicalChannel
+    public class EthernetPhysicalChannel : AutosarIdentifiableObject, IEthernetPhysicalChannel, ICommunicationClusterContent_PhysicalChannel
     {
         private ICommunicationConnectorRefConditionalCollection _commConnectors;
 

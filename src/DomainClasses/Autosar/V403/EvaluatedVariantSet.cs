@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// atp.Status=candidate
    /// atp.Splitkey=EvaluatedVariantSet.shortName
    /// </summary>
-   public class EvaluatedVariantSet : AutosarIdentifiableObject, IEvaluatedVariantSet
+   public class EvaluatedVariantSet : AutosarIdentifiableObject, IEvaluatedVariantSet, IArPackage_Element
    {
       private VariationPoint _variationPoint;
       private string _approvalStatus;

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Collection class that provides access to ExclusiveArea elements.
    /// </summary>
-   public class ExclusiveAreaCollection : AutosarObjectCollection<ExclusiveArea>, IExclusiveAreaCollection
+   public class ExclusiveAreaCollection : AutosarObjectCollection<ExclusiveArea>, IExclusiveAreaCollection, ISortableCollection
    {
       /// <summary>
       /// Constructor of ExclusiveAreaCollection.

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Collection class that provides access to ExclusiveAreaObjectRef elements.
    /// </summary>
-   public class ExclusiveAreaObjectRefCollection : AutosarObjectCollection<ExclusiveAreaObjectRef>, IExclusiveAreaObjectRefCollection
+   public class ExclusiveAreaObjectRefCollection : AutosarObjectCollection<ExclusiveAreaObjectRef>, IExclusiveAreaObjectRefCollection, ISortableCollection
    {
       /// <summary>
       /// Constructor of ExclusiveAreaObjectRefCollection.

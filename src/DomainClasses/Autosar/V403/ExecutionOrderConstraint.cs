@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Implementation of <see cref="IExecutionOrderConstraint"/> substitutable type: <see cref="IAutosarReferrableObject"/>
     /// </summary>
-    public class ExecutionOrderConstraint : AutosarIdentifiableObject, IExecutionOrderConstraint
+    public class ExecutionOrderConstraint : AutosarIdentifiableObject, IExecutionOrderConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
     {
         private ITraceableObjectRefCollection _traceRefs;
         private VariationPoint _variationPoint;

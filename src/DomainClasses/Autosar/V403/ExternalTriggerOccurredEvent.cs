@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Form the XML file: xml:space="preserve" is eliminated while reading the XML file.
     /// Error messages are handled with the method XmlFormatHelpers::HandleXmlFormatError.
     /// </remarks>
-    public class ExternalTriggerOccurredEvent : AutosarIdentifiableObject, IExternalTriggerOccurredEvent
+    public class ExternalTriggerOccurredEvent : AutosarIdentifiableObject, IExternalTriggerOccurredEvent, ISwcInternalBehavior_Event
     {
         /// <summary>
         /// The value for the property DisabledModeIrefs.

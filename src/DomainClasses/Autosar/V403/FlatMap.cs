@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// The FlatMap is derived from the <see cref="AutosarIdentifiableObject"/> instead of the <see cref="ARElement"/>, compare with Chapter 10.3.7.1 (AUTOSAR 4.0.3).
     /// </summary>
-    public  class FlatMap : AutosarIdentifiableObject, IFlatMap
+    public  class FlatMap : AutosarIdentifiableObject, IFlatMap, IArPackage_Element
     {
     	
     	///<summary>

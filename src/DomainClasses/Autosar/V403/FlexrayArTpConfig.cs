@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Identifiable element holding one cluster reference plus three lazily created child
   /// collections: addresses, channels and nodes.
   /// </summary>
-  public class FlexrayArTpConfig : AutosarIdentifiableObject, IFlexrayArTpConfig
+  public class FlexrayArTpConfig : AutosarIdentifiableObject, IFlexrayArTpConfig, IArPackage_Element
   { 
 		
     /// <summary>

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// FlexrayCluster
   /// Based on: Autosar.V400.FlexrayCluster
   /// Base classes: AutosarIdentifiableObject, ArPackage_Element
-  public class FlexrayCluster : AutosarIdentifiableObject, IFlexrayCluster
+  public class FlexrayCluster : AutosarIdentifiableObject, IFlexrayCluster, IArPackage_Element
   {
     #region Member variables
 

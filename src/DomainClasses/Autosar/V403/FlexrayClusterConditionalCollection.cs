@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Collection of conditional variants that sets each added item's ParentElement to this
     /// collection, so items can walk up to their owner.
     /// </summary>
-    public class FlexrayClusterConditionalCollection : AutosarObjectCollection<FlexrayClusterConditional>, IFlexrayClusterConditionalCollection
+    public class FlexrayClusterConditionalCollection : AutosarObjectCollection<FlexrayClusterConditional>, IFlexrayClusterConditionalCollection, ISortableCollection
     {
 
         public FlexrayClusterConditionalCollection()

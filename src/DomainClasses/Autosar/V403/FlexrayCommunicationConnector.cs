@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Connector linking a controller reference and its frame, PDU and signal ports; read and write
     /// follow the same fixed element order.
     /// </summary>
-    public class FlexrayCommunicationConnector : AutosarIdentifiableObject, IFlexrayCommunicationConnector
+    public class FlexrayCommunicationConnector : AutosarIdentifiableObject, IFlexrayCommunicationConnector, IEcuInstance_Connector
     {
         private CommunicationControllerObjectRef _commControllerRef;
         private ICommunicationConnector_EcuCommPortInstancesCollection _ecuCommPortInstances;

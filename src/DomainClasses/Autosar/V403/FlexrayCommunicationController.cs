@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Communication controller whose settings are held as a list of conditional variants.
     /// </summary>
-    public class FlexrayCommunicationController : AutosarIdentifiableObject, IFlexrayCommunicationController
+    public class FlexrayCommunicationController : AutosarIdentifiableObject, IFlexrayCommunicationController, IEcuInstance_CommController
     {
         private IFlexrayCommunicationControllerConditionalCollection _flexrayCommunicationControllerVariants;
 

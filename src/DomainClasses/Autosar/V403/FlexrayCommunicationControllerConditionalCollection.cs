@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// Collection of FlexrayCommunicationControllerConditional items; every add path sets the
     /// item's ParentElement to this collection.
     /// </summary>
-    public class FlexrayCommunicationControllerConditionalCollection : AutosarObjectCollection<FlexrayCommunicationControllerConditional>, IFlexrayCommunicationControllerConditionalCollection {
+    public class FlexrayCommunicationControllerConditionalCollection : AutosarObjectCollection<FlexrayCommunicationControllerConditional>, IFlexrayCommunicationControllerConditionalCollection, ISortableCollection {
         
         public FlexrayCommunicationControllerConditionalCollection() : 
                 base() {

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// <summary>
     /// A bus frame with an optional variation point, a frame length and its PDU-to-frame mappings.
     /// </summary>
-    public class FlexrayFrame : AutosarIdentifiableObject, IFrame {
+    public class FlexrayFrame : AutosarIdentifiableObject, IFrame, IArPackage_Element {
         
         private VariationPoint _variationPoint;
 

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// that belong to Ecuinstances in the scope of the Diagnostics. This has to be
     /// supervised by the user.
     /// </summary>
-    public class FlexrayFrameTriggering: AutosarIdentifiableObject, IFlexrayFrameTriggering
+    public class FlexrayFrameTriggering: AutosarIdentifiableObject, IFlexrayFrameTriggering, IPhysicalChannel_FrameTriggering
     {
         private IFramePortObjectRefCollection _framePortRefs;
         private FrameObjectRef _frameRef;

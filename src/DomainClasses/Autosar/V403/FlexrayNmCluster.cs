@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// <summary>
     /// Configuration of a FlexRay network management cluster with its NM nodes.
     /// </summary>
-    public class FlexrayNmCluster : AutosarIdentifiableObject, IFlexrayNmCluster {
+    public class FlexrayNmCluster : AutosarIdentifiableObject, IFlexrayNmCluster, INmConfig_NmCluster {
         
         private CommunicationClusterObjectRef _communicationClusterRef;
         

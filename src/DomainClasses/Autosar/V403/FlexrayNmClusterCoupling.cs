@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// boolean-string options and an optional schedule variant. The XML reader expects child
     /// elements in the same order the writer emits them.
     /// </summary>
-    public class FlexrayNmClusterCoupling : AutosarObject, IFlexrayNmClusterCoupling 
+    public class FlexrayNmClusterCoupling : AutosarObject, IFlexrayNmClusterCoupling, INmConfig_NmClusterCoupling 
     { 
         #region constructors
 

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-    public class FlexrayNmClusterObjectRefCollection : AutosarObjectCollection<FlexrayNmClusterObjectRef>, IFlexrayNmClusterObjectRefCollection
+    public class FlexrayNmClusterObjectRefCollection : AutosarObjectCollection<FlexrayNmClusterObjectRef>, IFlexrayNmClusterObjectRefCollection, ISortableCollection
     {
         // Constructors
         public FlexrayNmClusterObjectRefCollection() : base() {}

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Per-ECU FlexRay NM options. Each option is a boolean string where null means absent, so it
     /// is not written.
     /// </summary>
-    public class FlexrayNmEcu : AutosarObject, IFlexrayNmEcu 
+    public class FlexrayNmEcu : AutosarObject, IFlexrayNmEcu, INmEcu_BusSpecificNmEcu 
     { 
         #region constructors
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Network-management node on a FlexRay bus. It keeps the values as strings that were checked
     /// on assignment, and it reads and writes its child elements in one fixed order.
     /// </summary>
-    public class FlexrayNmNode : AutosarIdentifiableObject, IFlexrayNmNode
+    public class FlexrayNmNode : AutosarIdentifiableObject, IFlexrayNmNode, INmCluster_NmNode
     {
         /// <summary>
         /// This is created on first read of ControllerRef, so the getter never returns null.

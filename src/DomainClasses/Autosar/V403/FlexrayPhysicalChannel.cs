@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	// This file contains an implementation of a model object (class) that represents the AUTOSAR model element FlexrayPhysicalChannel.
 	/// <summary><para>&lt;<see cref="FlexrayPhysicalChannel"/>&gt; represents a single Flexray physical channel. It holds the communication connectors, frame triggerings, signal triggerings and PDU triggerings carried by the channel, an optional variation point and an optional channel name.</para></summary>
 	public class FlexrayPhysicalChannel : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject,
-		torneTec.DomainClasses.Autosar.V403.IFlexrayPhysicalChannel
+		torneTec.DomainClasses.Autosar.V403.IFlexrayPhysicalChannel, ICommunicationClusterContent_PhysicalChannel
 	{
 		#region Public fields and properties
 
@@ -225,11 +225,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// An empty collection writes no wrapper element at all.
 			if (CommConnectors.Count > 0)
 			{
-				xmlWriter.WriteStartElement("COMM-CONNECTORS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("COMM-CONNECTORS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				IEnumerator enumerator = CommConnectors.GetEnumerator();
 				while (enumerator.MoveNext()) {
 					CommunicationConnectorRefConditional commConnector = (CommunicationConnectorRefConditional)enumerator.Current;
-					xmlWriter.WriteStartElement("COMMUNICATION-CONNECTOR-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+					xmlWriter.WriteStartElement("COMMUNICATION-CONNECTOR-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 					commConnector.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
@@ -238,29 +238,29 @@ namespace torneTec.DomainClasses.Autosar.V403
 			
 			if (FrameTriggerings.Count > 0)
 			{
-				xmlWriter.WriteStartElement("FRAME-TRIGGERINGS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("FRAME-TRIGGERINGS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				IEnumerator enumerator = FrameTriggerings.GetEnumerator();
 				while (enumerator.MoveNext()) {
 					// Only these four concrete types are written. An element of any other type in
 					// the collection is skipped without error.
 					if (enumerator.Current is CanFrameTriggering) {
 						CanFrameTriggering frameTriggering = (CanFrameTriggering)enumerator.Current;
-						xmlWriter.WriteStartElement("CAN-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+						xmlWriter.WriteStartElement("CAN-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 						frameTriggering.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					} else if (enumerator.Current is EthernetFrameTriggering) {
 						EthernetFrameTriggering frameTriggering = (EthernetFrameTriggering)enumerator.Current;
-						xmlWriter.WriteStartElement("ETHERNET-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+						xmlWriter.WriteStartElement("ETHERNET-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 						frameTriggering.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					} else if (enumerator.Current is FlexrayFrameTriggering) {
 						FlexrayFrameTriggering frameTriggering = (FlexrayFrameTriggering)enumerator.Current;
-						xmlWriter.WriteStartElement("FLEXRAY-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+						xmlWriter.WriteStartElement("FLEXRAY-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 						frameTriggering.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					} else if (enumerator.Current is LinFrameTriggering) {
 						LinFrameTriggering frameTriggering = (LinFrameTriggering)enumerator.Current;
-						xmlWriter.WriteStartElement("LIN-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+						xmlWriter.WriteStartElement("LIN-FRAME-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 						frameTriggering.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
@@ -270,11 +270,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 			
 			if (ISignalTriggerings.Count > 0)
 			{
-				xmlWriter.WriteStartElement("I-SIGNAL-TRIGGERINGS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("I-SIGNAL-TRIGGERINGS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				IEnumerator enumerator = ISignalTriggerings.GetEnumerator();
 				while (enumerator.MoveNext()) {
 					ISignalTriggering iSignalTriggerings = (ISignalTriggering)enumerator.Current;
-					xmlWriter.WriteStartElement("I-SIGNAL-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+					xmlWriter.WriteStartElement("I-SIGNAL-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 					iSignalTriggerings.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
@@ -283,11 +283,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 			
 			if (PduTriggerings.Count > 0)
 			{
-				xmlWriter.WriteStartElement("PDU-TRIGGERINGS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("PDU-TRIGGERINGS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				IEnumerator enumerator = PduTriggerings.GetEnumerator();
 				while (enumerator.MoveNext()) {
 					PduTriggering pduTriggerings = (PduTriggering)enumerator.Current;
-					xmlWriter.WriteStartElement("PDU-TRIGGERING", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+					xmlWriter.WriteStartElement("PDU-TRIGGERING", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 					pduTriggerings.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
@@ -296,13 +296,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 			
 			if (VariationPoint != null)
 			{
-				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				VariationPoint.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
 			
 			if (HasChannelName) {
-				xmlWriter.WriteStartElement("CHANNEL-NAME", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("CHANNEL-NAME", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				// Enum member names use underscores where the XML value uses hyphens. Each
 				// underscore is written as a hyphen, and the reader reverses this.
 				xmlWriter.WriteString(ChannelName.ToString().Replace("_", "-"));
@@ -347,7 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 					// this block steps past it, or past the empty element.
 					xmlReader.Read();
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.Text && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					ShortName = xmlReader.ReadContentAsString();
 				}
@@ -372,7 +372,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				if (!xmlReader.IsEmptyElement) {
 					xmlReader.Read();
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.Text && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					Category = xmlReader.ReadContentAsString();
 				}
@@ -401,7 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 						xmlReader.Read();
 					}
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "ANNOTATIONS") {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
 					}
 				}
 				xmlReader.Read();
@@ -421,7 +421,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 						xmlReader.Read();
 					}
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMM-CONNECTORS") {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMM-CONNECTORS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMM-CONNECTORS'.");
 					}
 				}
 				// This Read steps past the closing wrapper tag, or past the empty wrapper element.
@@ -459,7 +459,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 					}
 					
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "FRAME-TRIGGERINGS") {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'FRAME-TRIGGERINGS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'FRAME-TRIGGERINGS'.");
 					}
 				}
 				xmlReader.Read();
@@ -475,7 +475,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 						xmlReader.Read();
 					}
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "I-SIGNAL-TRIGGERINGS") {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'I-SIGNAL-TRIGGERINGS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'I-SIGNAL-TRIGGERINGS'.");
 					}
 				}
 				xmlReader.Read();
@@ -491,7 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 						xmlReader.Read();
 					}
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "PDU-TRIGGERINGS") {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'PDU-TRIGGERINGS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'PDU-TRIGGERINGS'.");
 					}
 				}
 				xmlReader.Read();
@@ -507,7 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				if (!xmlReader.IsEmptyElement) {
 					xmlReader.Read();
 					if (xmlReader.NodeType != System.Xml.XmlNodeType.Text && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) {
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					// Enum.Parse throws on a value that matches no FlexrayChannelName member, and
 					// it is case-sensitive. Hyphens are turned back into underscores here,
@@ -522,7 +522,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// unknown stops the chain of checks, so the reader is not on an end element and this
 			// reports a format error.
 			if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) {
-				torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+				torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
 		#endregion

@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// An element with child elements instead of a plain path is reported as a format error
 			// here.
 			if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) {
-				torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+				torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
 		#endregion

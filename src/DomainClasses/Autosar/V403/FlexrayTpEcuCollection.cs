@@ -5,14 +5,14 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Typed collection contract for FlexrayTpEcu items.
     /// </summary>
-    public interface IFlexrayTpEcuCollection : IAutosarObjectCollection<FlexrayTpEcu>
+    public partial interface IFlexrayTpEcuCollection : IAutosarObjectCollection<FlexrayTpEcu>
     {
     }
 
 	/// <summary>
 	/// Collection of FlexrayTpEcu that makes itself the parent of every item it accepts.
 	/// </summary>
-	public  class FlexrayTpEcuCollection : AutosarObjectCollection<FlexrayTpEcu>, IFlexrayTpEcuCollection
+	public  class FlexrayTpEcuCollection : AutosarObjectCollection<FlexrayTpEcu>, IFlexrayTpEcuCollection, ISortableCollection
 	{
 	
 		public FlexrayTpEcuCollection() : base ()

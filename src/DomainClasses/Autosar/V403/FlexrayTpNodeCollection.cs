@@ -6,12 +6,11 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Node collection that can also be indexed by short name.
     /// </summary>
-    public interface IFlexrayTpNodeCollection : IAutosarObjectCollection<FlexrayTpNode>, IReferrableCollection
+    public partial interface IFlexrayTpNodeCollection : IAutosarObjectCollection<FlexrayTpNode>, IReferrableCollection
     {
-        new FlexrayTpNode this[string shortName]{get;set;}
     }
 
-	public  class FlexrayTpNodeCollection : AutosarObjectCollection<FlexrayTpNode>, IFlexrayTpNodeCollection
+	public  class FlexrayTpNodeCollection : AutosarObjectCollection<FlexrayTpNode>, IFlexrayTpNodeCollection, ISortableCollection
 	{
 	
 		public FlexrayTpNodeCollection() : base ()

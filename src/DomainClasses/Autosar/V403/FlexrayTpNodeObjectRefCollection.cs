@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Collection of node references that parents each item to itself.
 	/// </summary>
-	public  class FlexrayTpNodeObjectRefCollection : AutosarObjectCollection<FlexrayTpNodeObjectRef>, IFlexrayTpNodeObjectRefCollection
+	public  class FlexrayTpNodeObjectRefCollection : AutosarObjectCollection<FlexrayTpNodeObjectRef>, IFlexrayTpNodeObjectRefCollection, ISortableCollection
 	{
 	
 		public FlexrayTpNodeObjectRefCollection() : base ()

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// This class represents a collection of <see cref="FramePortObjectRef"/> object.
     /// </summary>
     [Serializable]
-    public class FramePortObjectRefCollection : AutosarObjectCollection<FramePortObjectRef>, IFramePortObjectRefCollection
+    public class FramePortObjectRefCollection : AutosarObjectCollection<FramePortObjectRef>, IFramePortObjectRefCollection, ISortableCollection
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="FramePortObjectRefCollection"/> class.

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// This class represents the element 'FREE-FORMAT' in AUTOSAR XML schema version 403.
     /// </summary>
     [Serializable, AutosarXmlElement("FREE-FORMAT", 403, 2005, AllowedChildElements = new string[] { "INTRODUCTION", "DELAY", "POSITION-IN-TABLE", "BYTE-VALUES/BYTE-VALUE" }), AutosarAttribute("VT", "2.4.0", "2005")]
-    public class FreeFormat : AutosarObject, IFreeFormat
+    public class FreeFormat : AutosarObject, IFreeFormat, ILinScheduleTable_TableEntry
     {
         private DocumentationBlock _introduction;
         // The stored delay stays as it is while HasDelay is false, and only the flag controls

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// length, and round-trips both through the OPERATION-REF and QUEUE-LENGTH child elements, in
     /// that order.
     /// </summary>
-    public class ServerComSpec : AutosarObject, IServerComSpec 
+    public class ServerComSpec : AutosarObject, IServerComSpec, IPPortPrototype_ProvidedComSpec 
     {
         private ClientServerOperationObjectRef _operationRef;
         private string _queueLength;
@@ -162,7 +162,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// internal-behavior collections, plus optional variation-point and symbol-props children. It
     /// serialises them in one fixed element order, which reading expects as well.
     /// </summary>
-    public class ServiceProxySwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType 
+    public class ServiceProxySwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element 
     {
         private VariationPoint _variationPoint;
         private string _shortNamePattern;

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Object representation of AUTOSAR-XML element HwCategory.
 	/// </summary>
-	public class HwCategory : AutosarIdentifiableObject, IHwCategory
+	public class HwCategory : AutosarIdentifiableObject, IHwCategory, IArPackage_Element
 	{
 		#region Data members
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// HwElementConnectorCollection
     /// </summary>
-    public class HwElementConnectorCollection : AutosarObjectCollection<HwElementConnector>, IHwElementConnectorCollection
+    public class HwElementConnectorCollection : AutosarObjectCollection<HwElementConnector>, IHwElementConnectorCollection, ISortableCollection
     {
         /// <summary>
         /// Constructor

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// HwElementObjectRefCollection
     /// </summary>
-    public class HwElementObjectRefCollection : AutosarObjectCollection<HwElementObjectRef>, IHwElementObjectRefCollection
+    public class HwElementObjectRefCollection : AutosarObjectCollection<HwElementObjectRef>, IHwElementObjectRefCollection, ISortableCollection
     {
         /// <summary>
         /// Constructor

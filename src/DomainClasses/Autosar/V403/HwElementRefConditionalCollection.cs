@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// HwElementRefConditionalCollection
     /// </summary>
-    public class HwElementRefConditionalCollection : AutosarObjectCollection<HwElementRefConditional>, IHwElementRefConditionalCollection
+    public class HwElementRefConditionalCollection : AutosarObjectCollection<HwElementRefConditional>, IHwElementRefConditionalCollection, ISortableCollection
     {
         /// <summary>
         /// Constructor

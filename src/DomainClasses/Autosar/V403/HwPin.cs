@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Defines an ECU pin of a Hw module.
 	/// </summary>
-	public partial class HwPin : AutosarIdentifiableObject, IHwPin
+	public partial class HwPin : AutosarIdentifiableObject, IHwPin, IHwPinGroupContent_ChoiceItem
 	{
 
 		#region private members

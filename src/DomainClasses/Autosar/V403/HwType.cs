@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// This meta-class shall describe an abstract type of the hardware. This is typically a general category of the family of HardwareElements. This HardwareType shall act as a super-class for other, more concrete HardwareTypes.
   /// </summary>
-  public class HwType : AutosarIdentifiableObject, IHwDescriptionEntity
+  public class HwType : AutosarIdentifiableObject, IHwDescriptionEntity, IArPackage_Element
   {
 
     /// <summary>

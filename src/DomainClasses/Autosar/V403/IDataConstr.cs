@@ -5,11 +5,10 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Packageable data constraint made up of an ordered list of rules.
    /// </summary>
-   public interface IDataConstr : IPackageableElement, IAtpBlueprint
+   public partial interface IDataConstr : IPackageableElement, IAtpBlueprint
    {
 // Attributes
 // Child entities
-      IDataConstrRuleCollection DataConstrRules {get;}
 // Constraints
    }
 }

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <remarks><para>One out of <b><dfn title="dataconstr933_1" doc="dataconstr" alt="DataConstr" role="class">dataConstr</dfn> / <dfn title="dataconstr933_2" doc="dataconstr" alt="DataConstr" role="class">DataConstr</dfn></b> object.</para>
    /// </remarks>
    [AtpObjectBase]
-   public interface IDataConstr :IIdentifiable
+   public partial interface IDataConstr :IIdentifiable
    {
 
       /// <summary>Defines implicit variability of the data constraints.</summary>

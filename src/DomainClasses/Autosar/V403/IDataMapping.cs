@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Base for data mappings, carrying an introduction and a variation point.
    /// </summary>
-   public interface IDataMapping : IAutosarObject
+   public interface IDataMapping : IAutosarObject, ISystemMapping_DataMapping
    {
 // Attributes
 // Child entities

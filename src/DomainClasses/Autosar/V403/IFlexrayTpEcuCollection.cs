@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	// Start of user code IFlexrayTpEcuCollection
 	
 	// End of user code
-	public interface IFlexrayTpEcuCollection : IAutosarObjectCollection<FlexrayTpEcu>
+	public partial interface IFlexrayTpEcuCollection : IAutosarObjectCollection<FlexrayTpEcu>
 	{
 		/// <summary>
 		/// TP ECUs are unnamed, so entries are addressed by position.

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	// Start of user code IFlexrayTpNodeCollection
 	
 	// End of user code
-	public interface IFlexrayTpNodeCollection : IAutosarObjectCollection<FlexrayTpNode>
+	public partial interface IFlexrayTpNodeCollection : IAutosarObjectCollection<FlexrayTpNode>
 	{
 		/// <summary>
 		/// Keyed by short name because nodes are identifiable and are targets of node references.

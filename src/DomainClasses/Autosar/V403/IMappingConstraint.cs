@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
 	// Interfaces
 
-	public interface IMappingConstraint : IAutosarObject 
+	public interface IMappingConstraint : IAutosarObject, ISystemMapping_MappingConstraint
 	{
 		#region Attribute Variables
 

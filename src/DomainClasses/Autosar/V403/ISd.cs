@@ -5,7 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 {    
     /// <summary>
-    /// Gid is the only member and is stored as plain text.
+    /// Gid and the value are stored as plain text.
     /// </summary>
     public interface ISd : IAutosarObject
     {
@@ -13,6 +13,10 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Property Gid.  
         /// </summary>
 		string Gid { get; set; } 
+		/// <summary>
+		/// The text value of the element.
+		/// </summary>
+		string Value { get; set; }
 
     }
 }

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Signal definition. Its init value holds at most one of the value-specification kinds, and
     /// SystemSignalRef is never null.
     /// </summary>
-    public class ISignal : AutosarIdentifiableObject, IISignal
+    public class ISignal : AutosarIdentifiableObject, IISignal, IArPackage_Element
 	{
 		#region Attributes
 

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <item><description>ISignalGroup</description></item>
   /// </list></remarks>
   [System.CodeDom.Compiler.GeneratedCodeAttribute("YAT3_AUTOMATIONDESK", "3.0.27")]
-  public class ISignalGroup : AutosarIdentifiableObject, IISignalGroup
+  public class ISignalGroup : AutosarIdentifiableObject, IISignalGroup, IArPackage_Element
   {
     #region private fields
     

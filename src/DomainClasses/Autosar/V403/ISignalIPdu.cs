@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <item><description>ISignalIPdu</description></item>
   /// </list></remarks>
   [System.CodeDom.Compiler.GeneratedCodeAttribute("YAT3_AUTOMATIONDESK", "3.0.27")]
-  public class ISignalIPdu : AutosarIdentifiableObject, IISignalIPdu
+  public class ISignalIPdu : AutosarIdentifiableObject, IISignalIPdu, IArPackage_Element
   {
     #region private fields
     

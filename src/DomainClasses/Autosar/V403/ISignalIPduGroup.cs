@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Represents AUTOSAR element I-SIGNAL-I-PDU-GROUP.
   /// </summary>
-  public class ISignalIPduGroup : AutosarIdentifiableObject, IISignalIPduGroup
+  public class ISignalIPduGroup : AutosarIdentifiableObject, IISignalIPduGroup, IArPackage_Element
   {
     private VariationPoint _variationPoint;
     private CommunicationDirectionType _communicationDirection;

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// component.  The constraint may specify whether the signal is connected
     /// over network or within a single ECU
     /// </summary>
-    public partial interface ISignalPathConstraint : IAutosarObject, IComparable
+    public partial interface ISignalPathConstraint : IAutosarObject, IComparable, ISystemMapping_SignalPathConstraint
     {
         /// <summary>
         /// Getter/Setter for attribute introduction

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Implements the ISignalPort Element
 	/// </summary>
-	public class ISignalPort:AutosarIdentifiableObject,IISignalPort
+	public class ISignalPort:AutosarIdentifiableObject,IISignalPort, ICommunicationConnector_EcuCommPortInstance
 	{
 		#region Fields
 

@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Maps a blueprint port interface to a port interface derived from it, both held as references.
    /// </summary>
-   public class PortInterfaceBlueprintMapping : AutosarObject, IPortInterfaceBlueprintMapping
+   public class PortInterfaceBlueprintMapping : AutosarObject, IPortInterfaceBlueprintMapping, IBlueprintMappingSet_BlueprintMap
    {
       private PortInterfaceObjectRef _portInterfaceBlueprintRef;
       private PortInterfaceObjectRef _derivedPortInterfaceRef;
@@ -420,7 +420,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// A container that sums up all Port-interface mappings. 
    /// </summary>
-   public class PortInterfaceMappingSet : AutosarIdentifiableObject, IPortInterfaceMappingSet
+   public class PortInterfaceMappingSet : AutosarIdentifiableObject, IPortInterfaceMappingSet, IArPackage_Element
    {
       private VariationPoint _variationPoint;
       private IPortInterfaceMappingSet_PortInterfaceMappingsCollection _portInterfaceMappings;

@@ -162,9 +162,8 @@ IAutosarObjectCollection<EcucReferenceValue> EcucReferenceValues { get; }
     void Insert(int index, IEcucContainerValue_ReferenceValue item);
   }
 
-  public interface IEcucDefinitionCollection : IPackageableElement, IAtpBlueprint
+  public partial interface IEcucDefinitionCollection : IPackageableElement, IAtpBlueprint
   {
-    IEcucModuleDefObjectRefCollection ModuleRefs { get; }
   }
 
   /// <summary>
@@ -181,40 +180,6 @@ IAutosarObjectCollection<EcucReferenceValue> EcucReferenceValues { get; }
     /// </summary>
     BooleanValueVariationPoint UpperMultiplicityInfinite { get; set; }
 
-  }
-
-  public interface IEcucDerivationSpecification : IAutosarObject
-  {
-    /// <summary>
-    /// This has the same shape as the condition specification: a formula, a collection of queries
-    /// and an informal formula.
-    /// </summary>
-    EcucParameterDerivationFormula CalculationFormula { get; set; }
-    IEcucQueryCollection EcucQuerys { get; }
-    MlFormula InformalFormula { get; set; }
-
-  }
-
-  /// <summary>
-  ///  See: ECUConfigparam_TPS.pdf [A12.0] - 9.3.4.3.1 EcucEnumerationLiteralDef (Class) (TPS_ECUC_08097)
-  /// </summary>
-  public interface IEcucEnumerationLiteralDef : IIdentifiable
-  {
-    EcucConditionSpecification EcucCond { get; set; }
-    string Origin { get; set; }
-  }
-
-  /// <summary>
-  /// Literals are identifiable, so each is added under a short name and can be looked up by it.
-  /// </summary>
-  public interface IEcucEnumerationLiteralDefCollection
-       : IAutosarObjectCollection<EcucEnumerationLiteralDef>
-  {
-    EcucEnumerationLiteralDef this[string shortName] { get; set; }
-    void Add(EcucEnumerationLiteralDef item);
-    EcucEnumerationLiteralDef AddNew(
-            string shortName);
-    void Insert(int index, EcucEnumerationLiteralDef item);
   }
 
   /// <summary>

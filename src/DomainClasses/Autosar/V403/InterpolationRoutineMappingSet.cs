@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    ///<para>Package:<c>M2::AUTOSARTemplates::SystemTemplate::InterpolationRoutines</c></para>
    ///<para>Note: Do not modify the contents of this file, as it is automatically generated.</para>
    /// </summary>
-   public class InterpolationRoutineMappingSet : AutosarIdentifiableObject, IInterpolationRoutineMappingSet
+   public class InterpolationRoutineMappingSet : AutosarIdentifiableObject, IInterpolationRoutineMappingSet, IArPackage_Element
    {
       /// <summary>
       /// Optional single child; stays null until assigned, so every reader must check for null

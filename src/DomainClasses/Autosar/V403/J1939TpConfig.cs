@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Configuration for large-message transport: owns addresses, connections and nodes, plus an
     /// optional variation point and a cluster reference.
     /// </summary>
-    public class J1939TpConfig : AutosarIdentifiableObject, IJ1939TpConfig
+    public class J1939TpConfig : AutosarIdentifiableObject, IJ1939TpConfig, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private CommunicationClusterObjectRef _communicationClusterRef;

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// An ordered list of J1939 TP nodes. Each entry added through these methods gets the
     /// collection as its parent, and nodes can be looked up by short name.
     /// </summary>
-    public class J1939TpNodeCollection : AutosarObjectCollection<J1939TpNode>, IJ1939TpNodeCollection
+    public class J1939TpNodeCollection : AutosarObjectCollection<J1939TpNode>, IJ1939TpNodeCollection, ISortableCollection
     {
         #region Constructors
 

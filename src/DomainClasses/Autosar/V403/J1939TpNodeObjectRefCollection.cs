@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// An ordered list of references to J1939 TP nodes. It has no short-name indexer, because
     /// references carry no short name of their own.
     /// </summary>
-    public class J1939TpNodeObjectRefCollection : AutosarObjectCollection<J1939TpNodeObjectRef>, IJ1939TpNodeObjectRefCollection
+    public class J1939TpNodeObjectRefCollection : AutosarObjectCollection<J1939TpNodeObjectRef>, IJ1939TpNodeObjectRefCollection, ISortableCollection
     {
         #region Constructors
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// An ordered list of keywords that can be looked up by short name. Each entry added through
     /// these methods gets the collection as its parent.
     /// </summary>
-    public class KeywordCollection : AutosarObjectCollection<Keyword>, IKeywordCollection
+    public class KeywordCollection : AutosarObjectCollection<Keyword>, IKeywordCollection, ISortableCollection
     {
         #region Constructors
 

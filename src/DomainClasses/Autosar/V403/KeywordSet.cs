@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Concrete Domain Class for KeywordSet.
     /// </summary>
-    public class KeywordSet : AutosarIdentifiableObject, IKeywordSet
+    public class KeywordSet : AutosarIdentifiableObject, IKeywordSet, IArPackage_Element
     {
         #region Private Fields
 

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// in a fixed schema order, and the reader accepts each one at most once, in exactly that
     /// order.
     /// </summary>
-    public class LatencyTimingConstraint : AutosarIdentifiableObject, ILatencyTimingConstraint
+    public class LatencyTimingConstraint : AutosarIdentifiableObject, ILatencyTimingConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
     {
         private ITraceableObjectRefCollection _traceRefs;
         private VariationPoint _variationPoint;

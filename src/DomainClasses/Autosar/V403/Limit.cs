@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// the written string is kept as it was read. The class also provides numeric comparison for
     /// interval bounds.
     /// </summary>
-    public class Limit : AutosarObject, ILimit
+    public class Limit : AutosarObject, ILimit, IVariationPointProxy_ValueAcces
     {
         private BindingTimeEnum _bindingTime;
         private bool _hasBindingTime;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using ICloneable = torneTec.DomainClasses.Autosar.Foundation.ICloneable;
 using IComparable = System.IComparable;
 #pragma warning disable 1591
 
@@ -16,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V403
   {
     VariationPoint VariationPoint{ get; set; }
     VariationPoint AddNewVariationPoint();
-    ILinClusterConditionalCollection LinClusterVariants{ get; }
   }
 
   #endregion

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using ICloneable = torneTec.DomainClasses.Autosar.Foundation.ICloneable;
 using IComparable = System.IComparable;
 #pragma warning disable 1591
 
@@ -14,7 +13,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 
   public partial interface ILinClusterConditional : ICommunicationClusterContent
   {
-    VariationPoint VariationPoint{ get; set; }
     VariationPoint AddNewVariationPoint();
   }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using ICloneable = torneTec.DomainClasses.Autosar.Foundation.ICloneable;
 using IComparable = System.IComparable;
 #pragma warning disable 1591
 

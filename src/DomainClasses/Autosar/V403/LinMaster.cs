@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Data model class <c>LinMaster</c>.
     /// </summary>
-    public class LinMaster : AutosarIdentifiableObject, ILinMaster
+    public class LinMaster : AutosarIdentifiableObject, ILinMaster, IEcuInstance_CommController
     {
         /// <summary>
         /// Created on first read of LinMasterVariants and never reassigned, so every caller shares

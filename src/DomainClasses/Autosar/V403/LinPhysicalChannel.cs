@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents a communication connection between the communication entity and a cluster accessed over a specific LIN channel.
     /// </summary>
-    public class LinPhysicalChannel : AutosarIdentifiableObject, ILinPhysicalChannel
+    public class LinPhysicalChannel : AutosarIdentifiableObject, ILinPhysicalChannel, ICommunicationClusterContent_PhysicalChannel
     {
         #region Fields
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents a LIN slave node.
     /// </summary>
-    public class LinSlave : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.ILinSlave
+    public class LinSlave : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.ILinSlave, IEcuInstance_CommController
     {
         /// <summary>
         /// Stays null until LinSlaveVariants is first read, so a LinSlave with no variants never

@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// 
 	/// </summary>
 	[CLSCompliant(true)]
-	public class LinSporadicFrame : AutosarIdentifiableObject, ILinSporadicFrame
+	public class LinSporadicFrame : AutosarIdentifiableObject, ILinSporadicFrame, IArPackage_Element
 	{
 		#region Member Variables
 

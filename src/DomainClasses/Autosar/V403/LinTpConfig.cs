@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// 
 	/// </summary>
 	[CLSCompliant(true)]
-	public class LinTpConfig : AutosarIdentifiableObject, ILinTpConfig
+	public class LinTpConfig : AutosarIdentifiableObject, ILinTpConfig, IArPackage_Element
 	{
 		#region Member Variables
 

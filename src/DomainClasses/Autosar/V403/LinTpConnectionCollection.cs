@@ -4,7 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 { 
     /// <summary>Represents a collection of LinTpConnection objects.</summary>
-    public class LinTpConnectionCollection : AutosarObjectCollection<LinTpConnection>, ILinTpConnectionCollection 
+    public class LinTpConnectionCollection : AutosarObjectCollection<LinTpConnection>, ILinTpConnectionCollection, ISortableCollection 
     {
         /// <summary>Initializes a new instance of the <see cref="LinTpConnectionCollection" /> class.</summary>
         public LinTpConnectionCollection() {}

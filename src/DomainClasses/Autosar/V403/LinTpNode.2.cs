@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   
   
   [ComVisibleAttribute(true)]
-  public partial class LinTpNodeCollection : AutosarObjectCollection<LinTpNode>, ILinTpNodeCollection
+  public partial class LinTpNodeCollection : AutosarObjectCollection<LinTpNode>, ILinTpNodeCollection, ISortableCollection
   {
     
     public LinTpNodeCollection() : 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   
   
   [ComVisibleAttribute(true)]
-  public partial class LinTpNodeObjectRefCollection : AutosarObjectCollection<LinTpNodeObjectRef>, ILinTpNodeObjectRefCollection
+  public partial class LinTpNodeObjectRefCollection : AutosarObjectCollection<LinTpNodeObjectRef>, ILinTpNodeObjectRefCollection, ISortableCollection
   {
     
     public LinTpNodeObjectRefCollection() : 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   
   
   [ComVisibleAttribute(true)]
-  public partial class LinUnconditionalFrame : AutosarIdentifiableObject, IFrame
+  public partial class LinUnconditionalFrame : AutosarIdentifiableObject, IFrame, IArPackage_Element
   {
     
     private VariationPoint _variationPoint;

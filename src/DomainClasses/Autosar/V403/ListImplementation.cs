@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// List of similar items (e.g. continuous enumeration)
    /// </summary>
    [ComVisibleAttribute(true)]
-   public partial class List : AutosarObject, IList
+   public partial class List : AutosarObject, IList, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IDocumentationBlock_ChoiceItem, IEntry_ChoiceItem, IItem_ChoiceItem, ILabeledItem_ChoiceItem, INote_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopic1_ChoiceItem, ITopicContentOrMsrQuery_ChoiceItem, ITopicContent_ChoiceItem, ITraceableText_ChoiceItem
    {
       private string _si;
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Collection class for MemorySection
    /// </summary>
-   public class MemorySectionCollection : AutosarObjectCollection<MemorySection>, IMemorySectionCollection
+   public class MemorySectionCollection : AutosarObjectCollection<MemorySection>, IMemorySectionCollection, ISortableCollection
    {
       /// <summary>
       /// Constructor.

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// ModeDeclarationGroup (Element)
 	/// </summary>
-	public  class ModeDeclarationGroup: AutosarIdentifiableObject, IModeDeclarationGroup
+	public  class ModeDeclarationGroup: AutosarIdentifiableObject, IModeDeclarationGroup, IArPackage_Element
 	{
         /// <summary>
         /// Fields that stay null are left out of WriteAsXml. The reference and the collection are

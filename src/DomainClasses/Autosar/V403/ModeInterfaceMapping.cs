@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     [ComVisible(false)]
     public class ModeInterfaceMapping 
         : AutosarIdentifiableObject
-        , IModeInterfaceMapping
+        , IModeInterfaceMapping, IPortInterfaceMappingSet_PortInterfaceMapping
     {
         private ModeDeclarationGroupPrototypeMapping _modeMapping;
 

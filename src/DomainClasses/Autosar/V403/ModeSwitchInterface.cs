@@ -4,9 +4,9 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// This is the generated class for 'ModeSwitchInterface' from package 'torneTec'
    /// </summary>
    /// 
-   public class ModeSwitchInterface : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IModeSwitchInterface
+   public class ModeSwitchInterface : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IModeSwitchInterface, IArPackage_Element
    {
-      private torneTec.DomainClasses.Autosar.Foundation.VariationPoint _variationPoint;
+      private torneTec.DomainClasses.Autosar.V403.VariationPoint _variationPoint;
       private string _shortNamePattern;
       /// <summary>
       /// IsService is kept as text and checked against the boolean rules when set, so the text read
@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// <summary>
       /// Composition attribute
       /// </summary>
-      public torneTec.DomainClasses.Autosar.Foundation.VariationPoint VariationPoint
+      public torneTec.DomainClasses.Autosar.V403.VariationPoint VariationPoint
       {
          get
          {
@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          {
             // Every assignment, including the one from ReadFromXml, is checked. Text that fails
             // CheckBooleanFacets throws and the field is not changed.
-            if ((torneTec.DomainClasses.Autosar.Foundation.DomainClassHelpers.CheckBooleanFacets(value) == false))
+            if ((torneTec.DomainClasses.Autosar.V403.DomainClassHelpers.CheckBooleanFacets(value) == false))
             {
                throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("The value for property " + this.ElementPath + ".IsService is invalid or out of range.");
             }
@@ -158,9 +158,9 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// Adds a new sub element of type 'VariationPoint' to element 'ModeSwitchInterface'
       /// </summary>
       /// <returns>Created element instance.</returns>
-      public torneTec.DomainClasses.Autosar.Foundation.VariationPoint AddNewVariationPoint()
+      public torneTec.DomainClasses.Autosar.V403.VariationPoint AddNewVariationPoint()
       {
-         this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+         this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
          return this.VariationPoint;
       }
       /// <summary>
@@ -221,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          base.WriteAsXml(xmlWriter);
          if ((this.VariationPoint != null))
          {
-            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             this.VariationPoint.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
@@ -229,26 +229,26 @@ namespace torneTec.DomainClasses.Autosar.V403
          // element; only null is left out.
          if ((!(this._shortNamePattern == null)))
          {
-            xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             xmlWriter.WriteString(this.ShortNamePattern);
             xmlWriter.WriteEndElement();
          }
          if ((!(this._isService == null)))
          {
-            xmlWriter.WriteStartElement("IS-SERVICE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("IS-SERVICE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             xmlWriter.WriteString(this.IsService);
             xmlWriter.WriteEndElement();
          }
          if ((this.HasServiceKind == true))
          {
-            xmlWriter.WriteStartElement("SERVICE-KIND", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("SERVICE-KIND", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             // Enum member names use '_' where the file uses '-'; ReadFromXml reverses this change.
             xmlWriter.WriteString(this.ServiceKind.ToString().Replace("_", "-"));
             xmlWriter.WriteEndElement();
          }
          if ((this.ModeGroup != null))
          {
-            xmlWriter.WriteStartElement("MODE-GROUP", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("MODE-GROUP", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             this.ModeGroup.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
@@ -300,7 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                this.ShortName = xmlReader.ReadContentAsString();
                // read end node
@@ -310,7 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "LONG-NAME"))
          {
-            this.LongName = new torneTec.DomainClasses.Autosar.Foundation.MultilanguageLongName();
+            this.LongName = new torneTec.DomainClasses.Autosar.V403.MultilanguageLongName();
             this.LongName.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -318,7 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "DESC"))
          {
-            this.Desc = new torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph();
+            this.Desc = new torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph();
             this.Desc.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -333,7 +333,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                this.Category = xmlReader.ReadContentAsString();
                // read end node
@@ -344,7 +344,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "ADMIN-DATA"))
          {
-            this.AdminData = new torneTec.DomainClasses.Autosar.Foundation.AdminData();
+            this.AdminData = new torneTec.DomainClasses.Autosar.V403.AdminData();
             this.AdminData.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -353,7 +353,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "INTRODUCTION"))
          {
-            this.Introduction = new torneTec.DomainClasses.Autosar.Foundation.DocumentationBlock();
+            this.Introduction = new torneTec.DomainClasses.Autosar.V403.DocumentationBlock();
             this.Introduction.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -369,7 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                while ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                            && xmlReader.LocalName == "ANNOTATION"))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.Annotation item = new torneTec.DomainClasses.Autosar.Foundation.Annotation(this);
+                  torneTec.DomainClasses.Autosar.V403.Annotation item = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
                   this.Annotations.Add(item);
                   item.ReadFromXml(xmlReader);
                   xmlReader.Read();
@@ -377,7 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement 
                            || xmlReader.LocalName != "ANNOTATIONS"))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
                }
             }
             //read next node
@@ -387,7 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "VARIATION-POINT"))
          {
-            this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+            this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
             this.VariationPoint.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -403,7 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                // An empty SHORT-NAME-PATTERN element leaves the property null, so it is not
                // written back.
@@ -423,7 +423,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                // This goes through the IsService setter, so text that is not a valid boolean
                // throws while reading.
@@ -442,7 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                // Enum.Parse is case-sensitive here. Text that names no member throws
                // ArgumentException, not a format error.
@@ -465,7 +465,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          // required last end node
          if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
          {
-            torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       }
    }

@@ -4,16 +4,16 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// This is the generated class for 'ModeSwitchedAckEvent' from package 'torneTec'
    /// </summary>
    /// 
-   public class ModeSwitchedAckEvent : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent
+   public class ModeSwitchedAckEvent : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent, ISwcInternalBehavior_Event
    {
       /// <summary>
       /// Disabled-mode instance references; the collection is created on first access by
       /// DisabledModeIrefs, so the field stays null until something reads the property.
       /// </summary>
-      private torneTec.DomainClasses.Autosar.Foundation.IRModeInAtomicSwcInstanceRefCollection _disabledModeIrefs;
-      private torneTec.DomainClasses.Autosar.Foundation.RunnableEntityObjectRef _startOnEventRef;
-      private torneTec.DomainClasses.Autosar.Foundation.VariationPoint _variationPoint;
-      private torneTec.DomainClasses.Autosar.Foundation.ModeSwitchPointObjectRef _eventSourceRef;
+      private torneTec.DomainClasses.Autosar.V403.IRModeInAtomicSwcInstanceRefCollection _disabledModeIrefs;
+      private torneTec.DomainClasses.Autosar.V403.RunnableEntityObjectRef _startOnEventRef;
+      private torneTec.DomainClasses.Autosar.V403.VariationPoint _variationPoint;
+      private torneTec.DomainClasses.Autosar.V403.ModeSwitchPointObjectRef _eventSourceRef;
       /// <summary>
       /// Parameterless constructor, used by the reader path, which creates the object and then
       /// fills it through ReadFromXml.
@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       public ModeSwitchedAckEvent(string shortName) : 
               base(shortName) {
       }
-      public torneTec.DomainClasses.Autosar.Foundation.IRModeInAtomicSwcInstanceRefCollection DisabledModeIrefs 
+      public torneTec.DomainClasses.Autosar.V403.IRModeInAtomicSwcInstanceRefCollection DisabledModeIrefs 
       {
          get
          {
@@ -36,7 +36,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                // The collection gets this event as its owner, so items added through it belong to
                // this element.
-               this._disabledModeIrefs = new torneTec.DomainClasses.Autosar.Foundation.RModeInAtomicSwcInstanceRefCollection(this);
+               this._disabledModeIrefs = new torneTec.DomainClasses.Autosar.V403.RModeInAtomicSwcInstanceRefCollection(this);
             }
             return this._disabledModeIrefs;
          }
@@ -44,7 +44,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// <summary>
       /// Composition attribute
       /// </summary>
-      public torneTec.DomainClasses.Autosar.Foundation.RunnableEntityObjectRef StartOnEventRef
+      public torneTec.DomainClasses.Autosar.V403.RunnableEntityObjectRef StartOnEventRef
       {
          get
          {
@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                // ReadFromXml fills this reference in place instead of assigning a new one, so this
                // lazy creation must stay.
-               this._startOnEventRef = new torneTec.DomainClasses.Autosar.Foundation.RunnableEntityObjectRef(this);
+               this._startOnEventRef = new torneTec.DomainClasses.Autosar.V403.RunnableEntityObjectRef(this);
             }
             return this._startOnEventRef;
          }
@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// <summary>
       /// Composition attribute
       /// </summary>
-      public torneTec.DomainClasses.Autosar.Foundation.VariationPoint VariationPoint
+      public torneTec.DomainClasses.Autosar.V403.VariationPoint VariationPoint
       {
          get
          {
@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// <summary>
       /// Composition attribute
       /// </summary>
-      public torneTec.DomainClasses.Autosar.Foundation.ModeSwitchPointObjectRef EventSourceRef
+      public torneTec.DomainClasses.Autosar.V403.ModeSwitchPointObjectRef EventSourceRef
       {
          get
          {
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // and its null checks elsewhere always pass.
             if ((this._eventSourceRef == null))
             {
-               this._eventSourceRef = new torneTec.DomainClasses.Autosar.Foundation.ModeSwitchPointObjectRef(this);
+               this._eventSourceRef = new torneTec.DomainClasses.Autosar.V403.ModeSwitchPointObjectRef(this);
             }
             return this._eventSourceRef;
          }
@@ -100,11 +100,11 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// Adds a new sub element of type 'VariationPoint' to element 'ModeSwitchedAckEvent'
       /// </summary>
       /// <returns>Created element instance.</returns>
-      public torneTec.DomainClasses.Autosar.Foundation.VariationPoint AddNewVariationPoint()
+      public torneTec.DomainClasses.Autosar.V403.VariationPoint AddNewVariationPoint()
       {
          // Replaces any existing VariationPoint; the setter makes this object the parent of the
          // new one.
-         this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+         this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
          return this.VariationPoint;
       }
       public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor)
@@ -168,14 +168,14 @@ namespace torneTec.DomainClasses.Autosar.V403
          // An empty collection writes nothing at all, not an empty DISABLED-MODE-IREFS wrapper.
          if ((this.DisabledModeIrefs.Count > 0))
          {
-            xmlWriter.WriteStartElement("DISABLED-MODE-IREFS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("DISABLED-MODE-IREFS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             System.Collections.IEnumerator iterator = this.DisabledModeIrefs.GetEnumerator();
             while (iterator.MoveNext())
             {
                // The cast assumes every item in the collection is an RModeInAtomicSwcInstanceRef;
                // any other type throws InvalidCastException.
                RModeInAtomicSwcInstanceRef element = ((RModeInAtomicSwcInstanceRef)(iterator.Current));
-               xmlWriter.WriteStartElement("DISABLED-MODE-IREF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+               xmlWriter.WriteStartElement("DISABLED-MODE-IREF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                element.WriteAsXml(xmlWriter);
                xmlWriter.WriteEndElement();
             }
@@ -186,20 +186,20 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((!(this.StartOnEventRef == null) 
                      && !System.String.IsNullOrEmpty(this.StartOnEventRef.TargetPath)))
          {
-            xmlWriter.WriteStartElement("START-ON-EVENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("START-ON-EVENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             this.StartOnEventRef.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
          if ((this.VariationPoint != null))
          {
-            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             this.VariationPoint.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
          if ((!(this.EventSourceRef == null) 
                      && !System.String.IsNullOrEmpty(this.EventSourceRef.TargetPath)))
          {
-            xmlWriter.WriteStartElement("EVENT-SOURCE-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("EVENT-SOURCE-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             this.EventSourceRef.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
@@ -256,7 +256,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                // ReadContentAsString reads the text and leaves the reader on the end tag, which
                // the Read below then passes.
@@ -268,7 +268,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "LONG-NAME"))
          {
-            this.LongName = new torneTec.DomainClasses.Autosar.Foundation.MultilanguageLongName();
+            this.LongName = new torneTec.DomainClasses.Autosar.V403.MultilanguageLongName();
             // The child reader stops on the child's own end tag; the Read after it moves to the
             // next sibling. The same holds for every child block below.
             this.LongName.ReadFromXml(xmlReader);
@@ -278,7 +278,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "DESC"))
          {
-            this.Desc = new torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph();
+            this.Desc = new torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph();
             this.Desc.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -293,7 +293,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                this.Category = xmlReader.ReadContentAsString();
                // read end node
@@ -304,7 +304,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "ADMIN-DATA"))
          {
-            this.AdminData = new torneTec.DomainClasses.Autosar.Foundation.AdminData();
+            this.AdminData = new torneTec.DomainClasses.Autosar.V403.AdminData();
             this.AdminData.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -313,7 +313,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element 
                      && xmlReader.LocalName == "INTRODUCTION"))
          {
-            this.Introduction = new torneTec.DomainClasses.Autosar.Foundation.DocumentationBlock();
+            this.Introduction = new torneTec.DomainClasses.Autosar.V403.DocumentationBlock();
             this.Introduction.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -331,7 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                {
                   // The item is added before it is read, so it is already in the collection while
                   // it reads its own content.
-                  torneTec.DomainClasses.Autosar.Foundation.Annotation item = new torneTec.DomainClasses.Autosar.Foundation.Annotation(this);
+                  torneTec.DomainClasses.Autosar.V403.Annotation item = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
                   this.Annotations.Add(item);
                   item.ReadFromXml(xmlReader);
                   xmlReader.Read();
@@ -341,7 +341,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement 
                            || xmlReader.LocalName != "ANNOTATIONS"))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
                }
             }
             //read next node
@@ -370,7 +370,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement 
                            || xmlReader.LocalName != "DISABLED-MODE-IREFS"))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'DISABLED-MODE-IREFS\'.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'DISABLED-MODE-IREFS\'.");
                }
             }
             //read next node
@@ -392,7 +392,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          {
             // A new VariationPoint replaces any earlier one; the setter makes this event its
             // parent.
-            this.VariationPoint = new torneTec.DomainClasses.Autosar.Foundation.VariationPoint();
+            this.VariationPoint = new torneTec.DomainClasses.Autosar.V403.VariationPoint();
             this.VariationPoint.ReadFromXml(xmlReader);
             //read next node
             xmlReader.Read();
@@ -409,7 +409,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          // required last end node
          if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
          {
-            torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       }
    }

@@ -66,10 +66,10 @@ namespace torneTec.DomainClasses.Autosar.V403
          // When there is no value, the TIMEOUT element is left out entirely.
          if ((this.HasTimeout == true))
          {
-            xmlWriter.WriteStartElement("TIMEOUT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+            xmlWriter.WriteStartElement("TIMEOUT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
             // The value goes through Float64ToString, not ToString, so the number format does not
             // depend on the thread culture.
-            xmlWriter.WriteString(torneTec.DomainClasses.Autosar.Foundation.DomainClassHelpers.Float64ToString(this.Timeout));
+            xmlWriter.WriteString(torneTec.DomainClasses.Autosar.V403.DomainClassHelpers.Float64ToString(this.Timeout));
             xmlWriter.WriteEndElement();
          }
       }
@@ -116,7 +116,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                if ((xmlReader.NodeType != System.Xml.XmlNodeType.Text 
                            && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
                {
-                  torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                  torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                }
                // ReadContentAsDouble uses XML number rules, so culture does not matter. Text that
                // is not a number throws FormatException.
@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          // required last end node
          if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))
          {
-            torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       }
    }

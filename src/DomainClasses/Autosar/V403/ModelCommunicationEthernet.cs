@@ -218,7 +218,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // empty collection leaves no empty PHYSICAL-CHANNELS element.
             if (PhysicalChannels.Count > 0)
             {
-                xmlWriter.WriteStartElement("PHYSICAL-CHANNELS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("PHYSICAL-CHANNELS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 
                 IEnumerator containedElementsEnumerator = PhysicalChannels.GetEnumerator();
                 while (containedElementsEnumerator.MoveNext())
@@ -228,35 +228,35 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (containedElementsEnumerator.Current is CanPhysicalChannel)
                     {
                         CanPhysicalChannel containedElement = (CanPhysicalChannel)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("CAN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("CAN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is EthernetPhysicalChannel)
                     {
                         EthernetPhysicalChannel containedElement = (EthernetPhysicalChannel)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("ETHERNET-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("ETHERNET-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is FlexrayPhysicalChannel)
                     {
                         FlexrayPhysicalChannel containedElement = (FlexrayPhysicalChannel)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("FLEXRAY-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("FLEXRAY-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is LinPhysicalChannel)
                     {
                         LinPhysicalChannel containedElement = (LinPhysicalChannel)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("LIN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("LIN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is TtcanPhysicalChannel)
                     {
                         TtcanPhysicalChannel containedElement = (TtcanPhysicalChannel)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("TTCAN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("TTCAN-PHYSICAL-CHANNEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
@@ -267,28 +267,28 @@ namespace torneTec.DomainClasses.Autosar.V403
             // string is still written as an empty element.
             if (this._protocolName != null)
             {
-                xmlWriter.WriteStartElement("PROTOCOL-NAME", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("PROTOCOL-NAME", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(ProtocolName);
                 xmlWriter.WriteEndElement();
             }
 
             if (this._protocolVersion != null)
             {
-                xmlWriter.WriteStartElement("PROTOCOL-VERSION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("PROTOCOL-VERSION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(ProtocolVersion);
                 xmlWriter.WriteEndElement();
             }
 
             if (this._speed != null)
             {
-                xmlWriter.WriteStartElement("SPEED", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SPEED", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(Speed);
                 xmlWriter.WriteEndElement();
             }
 
             if (this._variationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this._variationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -491,7 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Collection that wraps <c>IEthernetClusterConditional</c> objects.
     /// </summary>
     ///
-    public partial class EthernetClusterConditionalCollection : AutosarObjectCollection<EthernetClusterConditional>, IEthernetClusterConditionalCollection
+    public partial class EthernetClusterConditionalCollection : AutosarObjectCollection<EthernetClusterConditional>, IEthernetClusterConditionalCollection, ISortableCollection
     {
         #region MetaModelMethods
 
@@ -572,7 +572,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     ///
     public partial class EthernetCommunicationConnector
-    : AutosarIdentifiableObject, IEcuInstance_Connector
+    : AutosarIdentifiableObject, IEcuInstance_Connector, ICommunicationConnector
     {
         /// <summary>
         /// Constructor.
@@ -769,13 +769,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             // produces no COMM-CONTROLLER-REF element at all.
             if (this.CommControllerRef != null && !string.IsNullOrEmpty(this.CommControllerRef.TargetPath))
             {
-                xmlWriter.WriteStartElement("COMM-CONTROLLER-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("COMM-CONTROLLER-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.CommControllerRef.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (EcuCommPortInstances.Count > 0)
             {
-                xmlWriter.WriteStartElement("ECU-COMM-PORT-INSTANCES", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ECU-COMM-PORT-INSTANCES", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 
                 IEnumerator containedElementsEnumerator = EcuCommPortInstances.GetEnumerator();
                 while (containedElementsEnumerator.MoveNext())
@@ -786,21 +786,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (containedElementsEnumerator.Current is FramePort)
                     {
                         FramePort containedElement = (FramePort)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("FRAME-PORT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("FRAME-PORT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is IPduPort)
                     {
                         IPduPort containedElement = (IPduPort)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("I-PDU-PORT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("I-PDU-PORT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (containedElementsEnumerator.Current is ISignalPort)
                     {
                         ISignalPort containedElement = (ISignalPort)containedElementsEnumerator.Current;
-                        xmlWriter.WriteStartElement("I-SIGNAL-PORT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("I-SIGNAL-PORT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                         containedElement.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
@@ -809,7 +809,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             if (this.HasPncGatewayType)
             {
-                xmlWriter.WriteStartElement("PNC-GATEWAY-TYPE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("PNC-GATEWAY-TYPE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // The enum name is written as is, with no underscore-to-hyphen mapping. The reader
                 // parses the same name back.
                 xmlWriter.WriteString(PncGatewayType.ToString());

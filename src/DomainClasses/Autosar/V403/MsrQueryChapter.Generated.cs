@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    // --- Document MSR-QUERY-CHAPTER ---
 
    [System.CodeDom.Compiler.GeneratedCodeAttribute("DomainClassGenerator", "1.0.0")]
-   public class MsrQueryChapter : AutosarObject, IMsrQueryChapter
+   public class MsrQueryChapter : AutosarObject, IMsrQueryChapter, IChapterModel_ChoiceItem, IChapterOrMsrQuery_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem
    {
       // NOTE: this constructor can only be used if this instance is later embedded in an ARXML document!
       public MsrQueryChapter()

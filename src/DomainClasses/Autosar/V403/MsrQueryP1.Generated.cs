@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    // --- Document MSR-QUERY-P-1 ---
 
    [System.CodeDom.Compiler.GeneratedCodeAttribute("DomainClassGenerator", "1.0.0")]
-   public class MsrQueryP1 : AutosarObject, IMsrQueryP1
+   public class MsrQueryP1 : AutosarObject, IMsrQueryP1, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopic1_ChoiceItem, ITopicContentOrMsrQuery_ChoiceItem
    {
       // NOTE: this constructor can only be used if this instance is later embedded in an ARXML document!
       public MsrQueryP1()

@@ -5,7 +5,7 @@ using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-    public partial class MsrQueryTopic1 : d.AutosarObject, IMsrQueryTopic1
+    public partial class MsrQueryTopic1 : d.AutosarObject, IMsrQueryTopic1, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopicOrMsrQuery_ChoiceItem
     {
         #region Constructors / Destructor
         /// <summary>

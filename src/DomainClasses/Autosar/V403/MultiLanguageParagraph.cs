@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-    public partial class MultiLanguageParagraph : d.AutosarObject, IMultiLanguageParagraph
+    public partial class MultiLanguageParagraph : d.AutosarObject, IMultiLanguageParagraph, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IDocumentationBlock_ChoiceItem, IEntry_ChoiceItem, IItem_ChoiceItem, ILabeledItem_ChoiceItem, INote_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopic1_ChoiceItem, ITopicContentOrMsrQuery_ChoiceItem, ITopicContent_ChoiceItem, ITraceableText_ChoiceItem
     {
         #region Constructors / Destructor
         /// <summary>

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <para>The MultiLanguageVerbatim is a text with no internal structure. The content of the text is generated into all specification documents in a way that it is not under the control of the respective formatter, e.g. in this case Interleaf. This means that features provided by, e.g. the Interleaf formatter would not be enabled, e.g. renumbering of tables or figures etc. Attributes then are provided to give the specification editor some degree of control nevertheless, e.g. to specify whether automatic page breaks are allowed. This object allows to specify multiply localized versions.</para>
     /// <para>Tags: atp.recommendedPackage=T-TopLevel-Vars</para>
     /// </summary>
-    public class MultiLanguageVerbatim : AutosarObject, IMultiLanguageVerbatim
+    public class MultiLanguageVerbatim : AutosarObject, IMultiLanguageVerbatim, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IDocumentationBlock_ChoiceItem, IEntry_ChoiceItem, IItem_ChoiceItem, ILabeledItem_ChoiceItem, INote_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopic1_ChoiceItem, ITopicContentOrMsrQuery_ChoiceItem, ITopicContent_ChoiceItem, ITraceableText_ChoiceItem
     {
         #region Private Member Fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <para>The specific subset of IPdus is modeled in WER [TPS_COMST_01149] according to this specification document.} [constr_1223]</para>
     /// <para>Tags: atp.Status=draft atp.recommendedPackage=Pdus</para>
     /// </summary>
-    public class MultiplexedIPdu : AutosarIdentifiableObject, IMultiplexedIPdu
+    public class MultiplexedIPdu : AutosarIdentifiableObject, IMultiplexedIPdu, IArPackage_Element
     {
         #region Private Member Fields
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
  /// A network protocol data unit with an optional variation point and a length kept as an integer
  /// string.
  /// </summary>
- public class NPdu : AutosarIdentifiableObject, IPdu
+ public class NPdu : AutosarIdentifiableObject, IPdu, IArPackage_Element
  {
   // Generic CTORS
   public NPdu()

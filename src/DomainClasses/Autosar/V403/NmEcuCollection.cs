@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// </summary>
    public class NmEcuCollection
    :
-   AutosarObjectCollection<NmEcu>, INmEcuCollection
+   AutosarObjectCollection<NmEcu>, INmEcuCollection, ISortableCollection
    {
       /// <summary>
       /// Constructor.

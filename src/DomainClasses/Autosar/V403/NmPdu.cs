@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Network-management PDU with its length, signal mappings, NM data and vote flags and unused
 	/// bit pattern, all held as schema-format strings.
 	/// </summary>
-	public class NmPdu : AutosarIdentifiableObject, INmPdu
+	public class NmPdu : AutosarIdentifiableObject, INmPdu, IArPackage_Element
 	{
 		#region Construction & Destruction
 

@@ -440,18 +440,18 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             // produces no element.
             if (((this.DataElementRef != null) 
                         && (string.IsNullOrEmpty(this.DataElementRef.TargetPath) == false))) {
-                xmlWriter.WriteStartElement("DATA-ELEMENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DATA-ELEMENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.DataElementRef.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (((this.ExternalReplacementRef != null) 
                         && (string.IsNullOrEmpty(this.ExternalReplacementRef.TargetPath) == false))) {
-                xmlWriter.WriteStartElement("EXTERNAL-REPLACEMENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("EXTERNAL-REPLACEMENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.ExternalReplacementRef.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if ((this.HasHandleOutOfRange == true)) {
-                xmlWriter.WriteStartElement("HANDLE-OUT-OF-RANGE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("HANDLE-OUT-OF-RANGE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // Only this enum has its underscores written as hyphens, so a member A_B is
                 // emitted as "A-B". The read side reverses this, so the two replacements must stay
                 // paired.
@@ -459,7 +459,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlWriter.WriteEndElement();
             }
             if ((this.HasHandleOutOfRangeStatus == true)) {
-                xmlWriter.WriteStartElement("HANDLE-OUT-OF-RANGE-STATUS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("HANDLE-OUT-OF-RANGE-STATUS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // Written with the plain member name, with no underscore mapping. The reader
                 // parses it the same way, so renaming a member breaks round-tripping of existing
                 // files.
@@ -467,22 +467,22 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlWriter.WriteEndElement();
             }
             if ((this.MaxDeltaCounterInit != null)) {
-                xmlWriter.WriteStartElement("MAX-DELTA-COUNTER-INIT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("MAX-DELTA-COUNTER-INIT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.MaxDeltaCounterInit.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if ((this.NetworkRepresentation != null)) {
-                xmlWriter.WriteStartElement("NETWORK-REPRESENTATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("NETWORK-REPRESENTATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.NetworkRepresentation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if ((this.UsesEndToEndProtection != null)) {
-                xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.UsesEndToEndProtection.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if ((this.HasAliveTimeout == true)) {
-                xmlWriter.WriteStartElement("ALIVE-TIMEOUT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ALIVE-TIMEOUT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 // Float64ToString is used so that the text can be read back by
                 // ReadContentAsDouble.
                 xmlWriter.WriteString(DomainClassHelpers.Float64ToString(this.AliveTimeout));
@@ -491,61 +491,61 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             // The field is tested rather than the property, although both give the same result
             // here.
             if ((this._enableUpdate != null)) {
-                xmlWriter.WriteStartElement("ENABLE-UPDATE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ENABLE-UPDATE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.EnableUpdate);
                 xmlWriter.WriteEndElement();
             }
             if ((this.Filter != null)) {
-                xmlWriter.WriteStartElement("FILTER", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("FILTER", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.Filter.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if ((this._handleNeverReceived != null)) {
-                xmlWriter.WriteStartElement("HANDLE-NEVER-RECEIVED", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("HANDLE-NEVER-RECEIVED", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.HandleNeverReceived);
                 xmlWriter.WriteEndElement();
             }
             if ((this.HasHandleTimeoutType == true)) {
-                xmlWriter.WriteStartElement("HANDLE-TIMEOUT-TYPE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("HANDLE-TIMEOUT-TYPE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.HandleTimeoutType.ToString());
                 xmlWriter.WriteEndElement();
             }
             // The wrapper element holds exactly one variant-named child element. The order of the
             // checks matters only for types that match more than one check.
             if ((this.InitValue != null)) {
-                xmlWriter.WriteStartElement("INIT-VALUE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("INIT-VALUE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 if ((this.InitValue is ApplicationValueSpecification)) {
-                    xmlWriter.WriteStartElement("APPLICATION-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("APPLICATION-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is ArrayValueSpecification)) {
-                    xmlWriter.WriteStartElement("ARRAY-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("ARRAY-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is ConstantReference)) {
-                    xmlWriter.WriteStartElement("CONSTANT-REFERENCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("CONSTANT-REFERENCE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is NumericalValueSpecification)) {
-                    xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is RecordValueSpecification)) {
-                    xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is ReferenceValueSpecification)) {
-                    xmlWriter.WriteStartElement("REFERENCE-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("REFERENCE-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.InitValue is TextValueSpecification)) {
-                    xmlWriter.WriteStartElement("TEXT-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TEXT-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -605,7 +605,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     // empty content. Enum.Parse throws on empty input.
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     // Hyphens in the XML text are mapped back to underscores before Enum.Parse,
                     // mirroring the write side. For example, "A-B" parses as the member A_B. Text
@@ -622,7 +622,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     this.HandleOutOfRangeStatus = ((HandleOutOfRangeStatusEnum)(System.Enum.Parse(typeof(HandleOutOfRangeStatusEnum), xmlReader.ReadContentAsString())));
                 }
@@ -652,7 +652,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     // ReadContentAsDouble uses XML number syntax and is culture independent,
                     // matching the Float64ToString output on the write side.
@@ -666,7 +666,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     // Assigned through the setter, so text that fails CheckBooleanFacets throws
                     // AutosarArgumentOutOfRangeException during reading.
@@ -686,7 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     // Goes through the same facet check as EnableUpdate, so invalid text throws
                     // here.
@@ -700,7 +700,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                     if (((xmlReader.NodeType != System.Xml.XmlNodeType.Text) 
                                 && (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement))) {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     this.HandleTimeoutType = ((HandleTimeoutEnum)(System.Enum.Parse(typeof(HandleTimeoutEnum), xmlReader.ReadContentAsString())));
                 }
@@ -757,14 +757,14 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 // or extra child lands here and is reported as a format error.
                 if (((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) 
                             || (xmlReader.LocalName != "INIT-VALUE"))) {
-                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'INIT-VALUE\'.");
+                    torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'INIT-VALUE\'.");
                 }
                 xmlReader.Read();
             }
             // The reader is expected to end on this element's own end tag. Unconsumed or
             // unrecognised children trigger the format error.
             if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)) {
-                torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
     }

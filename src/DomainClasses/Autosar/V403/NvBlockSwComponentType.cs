@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Represents the Autosar NvBlockSwComponentType element.
     /// </summary>
     [AutosarNamespaceInfo("AUTOSAR_00045", "NV-BLOCK-SW-COMPONENT-TYPE", "http://autosar.org/schema/r4.0", "4.0")]
-    public class NvBlockSwComponentType : AutosarIdentifiableObject, INvBlockSwComponentType
+    public class NvBlockSwComponentType : AutosarIdentifiableObject, INvBlockSwComponentType, IArPackage_Element
     {
         /// <summary>
         /// Optional children are null until they are set or read. The collections below are created

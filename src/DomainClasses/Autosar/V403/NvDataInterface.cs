@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <para>This element represents a port interface used in a non-volatile data exchange between two software-components
    /// (signature).</para></summary>
    /// <remarks>Package: M2::AUTOSARTemplates::SystemTemplate::PortInterface::NvDataInterface</remarks>
-   public class NvDataInterface : AutosarIdentifiableObject, INvDataInterface
+   public class NvDataInterface : AutosarIdentifiableObject, INvDataInterface, IArPackage_Element
    {
       #region Private Members
 

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// shall perform and that is not normally called during the Powertrain
     /// OBD supervision (especially the three service $40, $3E and $10).
     /// </summary>
-    public class ObdControlServiceNeeds : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IObdControlServiceNeeds
+    public class ObdControlServiceNeeds : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IObdControlServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
     {
         /// <summary>
         /// Stays null until the Audiences getter first runs, so a new object with no audiences
@@ -206,10 +206,10 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Audiences empty in the same way.
             if ((this.Audiences.Count > 0))
             {
-                xmlWriter.WriteStartElement("AUDIENCES", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("AUDIENCES", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 foreach (torneTec.DomainClasses.Autosar.V403.DiagnosticAudienceEnum _obj in this.Audiences)
                 {
-                    xmlWriter.WriteStartElement("AUDIENCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("AUDIENCE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     // Enum member names use underscores where the XML values use hyphens.
                     // ReadFromXml reverses this when parsing.
                     xmlWriter.WriteString(_obj.ToString().Replace("_", "-"));
@@ -223,21 +223,21 @@ namespace torneTec.DomainClasses.Autosar.V403
             // and then the element is left out.
             if ((this._diagRequirement != null))
             {
-                xmlWriter.WriteStartElement("DIAG-REQUIREMENT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DIAG-REQUIREMENT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.DiagRequirement);
                 xmlWriter.WriteEndElement();
             }
 
             if ((this._securityAccessLevel != null))
             {
-                xmlWriter.WriteStartElement("SECURITY-ACCESS-LEVEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SECURITY-ACCESS-LEVEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.SecurityAccessLevel);
                 xmlWriter.WriteEndElement();
             }
 
             if ((this._testId != null))
             {
-                xmlWriter.WriteStartElement("TEST-ID", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("TEST-ID", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.TestId);
                 xmlWriter.WriteEndElement();
             }
@@ -303,7 +303,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     // An empty element such as <SHORT-NAME></SHORT-NAME> puts the reader on the
@@ -343,7 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.Category = xmlReader.ReadContentAsString();
@@ -379,7 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     {
                         // Each annotation is added to the list before it reads its content, with
                         // this object already set as its parent.
-                        torneTec.DomainClasses.Autosar.V403.IAnnotation childObject = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
+                        torneTec.DomainClasses.Autosar.V403.Annotation childObject = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
                         this.Annotations.Add(childObject);
                         childObject.ReadFromXml(xmlReader);
                         xmlReader.Read();
@@ -388,7 +388,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "ANNOTATIONS")))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
                     }
                 }
 
@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "AUDIENCES")))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'AUDIENCES\'.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'AUDIENCES\'.");
                     }
                 }
 
@@ -433,7 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     // Goes through the property setter, so a value in the file that fails the
@@ -453,7 +453,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.SecurityAccessLevel = xmlReader.ReadContentAsString();
@@ -471,7 +471,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.TestId = xmlReader.ReadContentAsString();
@@ -484,7 +484,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // or misplaced child is reported here.
             if ((xmlReader.NodeType != XmlNodeType.EndElement))
             {
-                torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
     }

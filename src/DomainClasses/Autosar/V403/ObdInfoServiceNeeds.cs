@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// need OBD-INFO-SERVICE-NEEDS may be used for services such as $01,
     /// $03, $07, $09 or $0A (3 byte request message minimal size).
     /// </summary>
-    public class ObdInfoServiceNeeds : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IObdInfoServiceNeeds
+    public class ObdInfoServiceNeeds : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IObdInfoServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
     {
         /// <summary>
         /// Stays null until the Audiences getter first runs, so an object with no audiences
@@ -232,10 +232,10 @@ namespace torneTec.DomainClasses.Autosar.V403
             // empty in the same way.
             if ((this.Audiences.Count > 0))
             {
-                xmlWriter.WriteStartElement("AUDIENCES", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("AUDIENCES", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 foreach (torneTec.DomainClasses.Autosar.V403.DiagnosticAudienceEnum _obj in this.Audiences)
                 {
-                    xmlWriter.WriteStartElement("AUDIENCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("AUDIENCE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     // Underscores in enum names become hyphens in the XML, and ReadFromXml turns
                     // them back.
                     xmlWriter.WriteString(_obj.ToString().Replace("_", "-"));
@@ -247,14 +247,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             if ((this._diagRequirement != null))
             {
-                xmlWriter.WriteStartElement("DIAG-REQUIREMENT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DIAG-REQUIREMENT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.DiagRequirement);
                 xmlWriter.WriteEndElement();
             }
 
             if ((this._securityAccessLevel != null))
             {
-                xmlWriter.WriteStartElement("SECURITY-ACCESS-LEVEL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SECURITY-ACCESS-LEVEL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.SecurityAccessLevel);
                 xmlWriter.WriteEndElement();
             }
@@ -263,14 +263,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             // reader accepts the children only in that order.
             if ((this._dataLength != null))
             {
-                xmlWriter.WriteStartElement("DATA-LENGTH", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DATA-LENGTH", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.DataLength);
                 xmlWriter.WriteEndElement();
             }
 
             if ((this._infoType != null))
             {
-                xmlWriter.WriteStartElement("INFO-TYPE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("INFO-TYPE", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.InfoType);
                 xmlWriter.WriteEndElement();
             }
@@ -334,7 +334,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     // An empty element puts the reader on the EndElement, and ReadContentAsString
@@ -372,7 +372,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.Category = xmlReader.ReadContentAsString();
@@ -408,7 +408,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     {
                         // Each annotation is added to the list before it reads its content, with
                         // this object already set as its parent.
-                        torneTec.DomainClasses.Autosar.V403.IAnnotation childObject = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
+                        torneTec.DomainClasses.Autosar.V403.Annotation childObject = new torneTec.DomainClasses.Autosar.V403.Annotation(this);
                         this.Annotations.Add(childObject);
                         childObject.ReadFromXml(xmlReader);
                         xmlReader.Read();
@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "ANNOTATIONS")))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ANNOTATIONS\'.");
                     }
                 }
 
@@ -446,7 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "AUDIENCES")))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'AUDIENCES\'.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'AUDIENCES\'.");
                     }
                 }
 
@@ -462,7 +462,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.DiagRequirement = xmlReader.ReadContentAsString();
@@ -480,7 +480,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.SecurityAccessLevel = xmlReader.ReadContentAsString();
@@ -498,7 +498,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     // Goes through the property setter, so a value in the file that fails the
@@ -518,7 +518,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (((xmlReader.NodeType != XmlNodeType.Text) 
                                 && (xmlReader.NodeType != XmlNodeType.EndElement)))
                     {
-                        torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
 
                     this.InfoType = xmlReader.ReadContentAsString();
@@ -530,7 +530,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // After INFO-TYPE, the last known child, the reader must be on this element's end tag.
             if ((xmlReader.NodeType != XmlNodeType.EndElement))
             {
-                torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
     }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 	/// Service needs of one on-board emission monitor. The XML child order written by WriteAsXml is
 	/// the order ReadFromXml expects.
 	/// </summary>
-	public class ObdMonitorServiceNeeds : AutosarIdentifiableObject, IObdMonitorServiceNeeds {
+	public class ObdMonitorServiceNeeds : AutosarIdentifiableObject, IObdMonitorServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed {
 		
 		private System.Collections.Generic.IList<DiagnosticAudienceEnum> _audiences;
 		private string _diagRequirement;

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 	/// Service needs of one OBD parameter identifier. The XML child order written by WriteAsXml is
 	/// the order ReadFromXml expects.
 	/// </summary>
-	public class ObdPidServiceNeeds : AutosarIdentifiableObject, IObdPidServiceNeeds {
+	public class ObdPidServiceNeeds : AutosarIdentifiableObject, IObdPidServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed {
 		
 		private System.Collections.Generic.IList<DiagnosticAudienceEnum> _audiences;
 		private string _diagRequirement;

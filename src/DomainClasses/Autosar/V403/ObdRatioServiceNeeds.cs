@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// XML exchange format. Element order in WriteAsXml and ReadFromXml must match, because the
   /// reader only moves forward.
   /// </summary>
-  public class ObdRatioServiceNeeds : AutosarIdentifiableObject, IObdRatioServiceNeeds
+  public class ObdRatioServiceNeeds : AutosarIdentifiableObject, IObdRatioServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
   {
     private IList<DiagnosticAudienceEnum> _audiences;
     private string _diagRequirement;
@@ -266,7 +266,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       if (UsedSecondaryFidRefs.Count > 0)
       {
         xmlWriter.WriteStartElement("USED-SECONDARY-FID-REFS", XmlFormatHelpers.NamespaceUrl);
-        IEnumerator<FunctionInhibitionNeedsObjectRef> iterator = UsedSecondaryFidRefs.GetEnumerator();
+        IEnumerator<FunctionInhibitionNeedsObjectRef> iterator = System.Linq.Enumerable.Cast<FunctionInhibitionNeedsObjectRef>(UsedSecondaryFidRefs).GetEnumerator();
         while (iterator.MoveNext())
         {
         var functionInhibitionNeedsObjectRef = iterator.Current;

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// minimum and maximum times. Element order in WriteAsXml and ReadFromXml must match, because the
   /// reader only moves forward.
   /// </summary>
-  public class OffsetTimingConstraint : AutosarIdentifiableObject, IOffsetTimingConstraint
+  public class OffsetTimingConstraint : AutosarIdentifiableObject, IOffsetTimingConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
   {
     private ITraceableObjectRefCollection _traceRefs;
     private VariationPoint _variationPoint;
@@ -199,7 +199,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       if (TraceRefs.Count > 0)
       {
         xmlWriter.WriteStartElement("TRACE-REFS", XmlFormatHelpers.NamespaceUrl);
-        IEnumerator<TraceableObjectRef> iterator = TraceRefs.GetEnumerator();
+        IEnumerator<TraceableObjectRef> iterator = System.Linq.Enumerable.Cast<TraceableObjectRef>(TraceRefs).GetEnumerator();
         while (iterator.MoveNext())
         {
         var traceableObjectRef = iterator.Current;

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 	/// <remarks>
 	/// <para>Tags: atp.Status=candidate; atp.recommendedPackage=SwcInternalBehavior; atp.ManifestKind=SwcConfiguration</para>
 	/// </remarks>
-	public class OperationInvokedEvent:AutosarIdentifiableObject, IOperationInvokedEvent 	{
+	public class OperationInvokedEvent:AutosarIdentifiableObject, IOperationInvokedEvent, ISwcInternalBehavior_Event 	{
 		private IRModeInAtomicSwcInstanceRefCollection _disabledModeIrefs;
 		private RunnableEntityObjectRef _startOnEventRef;
 		private VariationPoint _variationPoint;

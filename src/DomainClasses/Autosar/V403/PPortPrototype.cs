@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// This class represents the AUTOSAR PPortPrototype referred by ELEMENTS .
   /// </summary>
   /// <remarks>Belongs to AUTOSAR 4.0.3</remarks>
-  public class PPortPrototype : AutosarIdentifiableObject, IPPortPrototype
+  public class PPortPrototype : AutosarIdentifiableObject, IPPortPrototype, ISwComponentType_Port
   {
     /// <summary>
     /// Creates a new object belonging to AUTOSAR 4.0.3.

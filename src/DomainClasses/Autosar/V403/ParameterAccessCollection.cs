@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    public class ParameterAccessCollection 
          :
          AutosarObjectCollection<ParameterAccess>,
-            IParameterAccessCollection
+            IParameterAccessCollection, ISortableCollection
    {
    #region Constructors & destructor...
 

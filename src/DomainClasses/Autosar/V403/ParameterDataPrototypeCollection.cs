@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    public class ParameterDataPrototypeCollection 
          :
          AutosarObjectCollection<ParameterDataPrototype>,
-            IParameterDataPrototypeCollection
+            IParameterDataPrototypeCollection, ISortableCollection
    {
    #region Constructors & destructor...
 

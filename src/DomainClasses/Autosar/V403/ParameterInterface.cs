@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// A port interface for parameters. It contains the definitions of the
     /// parameters offered by the interface.
     /// </summary>
-    public class ParameterInterface : AutosarIdentifiableObject, IParameterInterface
+    public class ParameterInterface : AutosarIdentifiableObject, IParameterInterface, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private string _shortNamePattern;

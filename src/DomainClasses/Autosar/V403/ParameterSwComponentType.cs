@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// short-name pattern plus six child collections, and reads, writes and visits them in one
     /// shared order.
     /// </summary>
-    public class ParameterSwComponentType : AutosarIdentifiableObject, IParameterSwComponentType
+    public class ParameterSwComponentType : AutosarIdentifiableObject, IParameterSwComponentType, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private string _shortNamePattern;

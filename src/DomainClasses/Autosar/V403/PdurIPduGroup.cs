@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     ///</summary>
     ///<project>ARCHITECTURE MODEL</project>
     ///<viewType></viewType>
-    public class PdurIPduGroup : torneTec.DomainClasses.Autosar.Foundation.AutosarIdentifiableObject, IPdurIPduGroup
+    public class PdurIPduGroup : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, IPdurIPduGroup, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private string _communicationMode;

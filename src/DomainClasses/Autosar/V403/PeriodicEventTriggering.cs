@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403{
     /// Timing constraint for a periodic event: an event reference plus optional period, jitter and
     /// minimum inter-arrival time, each a MultidimensionalTime child owned by this object.
     /// </summary>
-    public  class PeriodicEventTriggering : AutosarIdentifiableObject, IPeriodicEventTriggering {
+    public  class PeriodicEventTriggering : AutosarIdentifiableObject, IPeriodicEventTriggering, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement {
 
         private ITraceableObjectRefCollection _traceRefs;        
         private VariationPoint _variationPoint;        

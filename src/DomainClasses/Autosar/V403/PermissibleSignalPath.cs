@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403{
     /// Lists the operations, signals and physical channels a signal path may use, with an optional
     /// introduction and variation point. It has no identity attributes of its own.
     /// </summary>
-    public  class PermissibleSignalPath : AutosarObject, IPermissibleSignalPath {
+    public  class PermissibleSignalPath : AutosarObject, IPermissibleSignalPath, ISystemMapping_SignalPathConstraint {
 
         private DocumentationBlock _introduction;        
         private VariationPoint _variationPoint;        

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Collection class for PhysicalChannelObjectRef objects.
     /// </summary>
-    public class PhysicalChannelObjectRefCollection : AutosarObjectCollection<PhysicalChannelObjectRef>, IPhysicalChannelObjectRefCollection
+    public class PhysicalChannelObjectRefCollection : AutosarObjectCollection<PhysicalChannelObjectRef>, IPhysicalChannelObjectRefCollection, ISortableCollection
     {
         #region Construction
 

@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <para>- luminous intensity</para>
 	/// <para>The exponent itself is realized by and interge value.</para>
 	/// </summary>
-	public partial class PhysicalDimension : AutosarIdentifiableObject, IPhysicalDimension
+	public partial class PhysicalDimension : AutosarIdentifiableObject, IPhysicalDimension, IArPackage_Element
 	{
 		#region Fields.
 

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class PostBuildVariantCriterion
     : AutosarIdentifiableObject,
-      IPostBuildVariantCriterion
+      IPostBuildVariantCriterion, IArPackage_Element
     {
         #region Constructors
 

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class PostBuildVariantCriterionValueSet
     : AutosarIdentifiableObject,
-      IPostBuildVariantCriterionValueSet
+      IPostBuildVariantCriterionValueSet, IArPackage_Element
     {
         #region Constructors
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// sets and one to system constant value sets.
     /// </summary>
     public class PredefinedVariant
-        : AutosarIdentifiableObject, IPredefinedVariant
+        : AutosarIdentifiableObject, IPredefinedVariant, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private IPredefinedVariantObjectRefCollection _includedVariantRefs;

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents a list of <c><see cref="PredefinedVariantObjectRef">PredefinedVariantObjectRef</see></c> elements.
     /// </summary>
-    public class PredefinedVariantObjectRefCollection : AutosarObjectCollection<PredefinedVariantObjectRef>, IPredefinedVariantObjectRefCollection
+    public class PredefinedVariantObjectRefCollection : AutosarObjectCollection<PredefinedVariantObjectRef>, IPredefinedVariantObjectRefCollection, ISortableCollection
     {
         
         /// <summary>

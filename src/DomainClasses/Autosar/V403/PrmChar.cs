@@ -349,7 +349,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             base.WriteAsXml(xmlWriter);
             if ((this.Cond != null))
             {
-                xmlWriter.WriteStartElement("COND", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("COND", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.Cond.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -359,43 +359,43 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 if ((this.ChoiceItem is NumericalValueAbsObject))
                 {
-                    xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueTolObject))
                 {
-                    xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueMinObject))
                 {
-                    xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueTypObject))
                 {
-                    xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueMaxObject))
                 {
-                    xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is SingleLanguageUnitNames))
                 {
-                    xmlWriter.WriteStartElement("PRM-UNIT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("PRM-UNIT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is StringObject))
                 {
-                    xmlWriter.WriteStartElement("TEXT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TEXT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -403,7 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // REMARK is written last to keep the element order that ReadFromXml expects.
             if ((this.Remark != null))
             {
-                xmlWriter.WriteStartElement("REMARK", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("REMARK", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.Remark.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -88,13 +88,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             // ABS element.
             if ((this._abs != null))
             {
-                xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Abs);
                 xmlWriter.WriteEndElement();
             }
             if ((this._tol != null))
             {
-                xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Tol);
                 xmlWriter.WriteEndElement();
             }

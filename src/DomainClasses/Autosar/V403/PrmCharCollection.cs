@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents a list of <c><see cref="PrmChar">PrmChar</see></c> elements.
     /// </summary>
-    public class PrmCharCollection : AutosarObjectCollection<PrmChar>, IPrmCharCollection
+    public class PrmCharCollection : AutosarObjectCollection<PrmChar>, IPrmCharCollection, ISortableCollection
     {
         
         /// <summary>

@@ -108,19 +108,19 @@ namespace torneTec.DomainClasses.Autosar.V403
             // empty string writes an empty one.
             if ((this._min != null))
             {
-                xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Min);
                 xmlWriter.WriteEndElement();
             }
             if ((this._typ != null))
             {
-                xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Typ);
                 xmlWriter.WriteEndElement();
             }
             if ((this._max != null))
             {
-                xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Max);
                 xmlWriter.WriteEndElement();
             }

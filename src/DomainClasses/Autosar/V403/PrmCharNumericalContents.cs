@@ -255,31 +255,31 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 if ((this.ChoiceItem is NumericalValueAbsObject))
                 {
-                    xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("ABS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueTolObject))
                 {
-                    xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TOL", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueMinObject))
                 {
-                    xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("MIN", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueTypObject))
                 {
-                    xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("TYP", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if ((this.ChoiceItem is NumericalValueMaxObject))
                 {
-                    xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("MAX", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.ChoiceItem.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -287,7 +287,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // PRM-UNIT comes after the choice, matching the order read back.
             if ((this.PrmUnit != null))
             {
-                xmlWriter.WriteStartElement("PRM-UNIT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("PRM-UNIT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.PrmUnit.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Only null suppresses the element; an empty string writes an empty TEXT element.
             if ((this._text != null))
             {
-                xmlWriter.WriteStartElement("TEXT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("TEXT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.Text);
                 xmlWriter.WriteEndElement();
             }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Constructs an object of type V403.Prms
     /// </summary>
-    public class Prms : AutosarObject, IPrms
+    public class Prms : AutosarObject, IPrms, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem
     {
         /// <summary>
         /// The SI attribute is stored and written as given, with no format check.

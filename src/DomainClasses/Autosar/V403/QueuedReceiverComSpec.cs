@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Constructs an object of type V403.QueuedReceiverComSpec
     /// </summary>
-    public class QueuedReceiverComSpec : AutosarObject, IQueuedReceiverComSpec
+    public class QueuedReceiverComSpec : AutosarObject, IQueuedReceiverComSpec, IRPortPrototype_RequiredComSpec
     {
         /// <summary>
         /// The two references are created lazily; the optional value children stay null until

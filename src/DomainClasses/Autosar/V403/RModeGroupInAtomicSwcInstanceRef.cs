@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// this element is similar and based on the existence of DelegationMappingSets in the case of a
 	/// delegation connector (refer to DelegationMappingSet for a detailed description).
 	/// </summary>
-	public class RModeGroupInAtomicSwcInstanceRef: AutosarObject, IRModeGroupInAtomicSwcInstanceRef
+	public class RModeGroupInAtomicSwcInstanceRef: AutosarObject, IRModeGroupInAtomicSwcInstanceRef, IModeAccessPoint_ModeGroupIref
 	{
 		#region Private data members
 

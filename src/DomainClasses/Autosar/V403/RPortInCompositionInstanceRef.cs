@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// RPortInCompositionInstanceRef
 	/// </summary>
-	public class RPortInCompositionInstanceRef : AutosarObject, IRPortInCompositionInstanceRef
+	public class RPortInCompositionInstanceRef : AutosarObject, IRPortInCompositionInstanceRef, IDelegationSwConnector_InnerPortIref
 	{
 		#region Member fields
 
@@ -109,14 +109,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// reference leaves no element behind.
 			if (this.ContextComponentRef != null && !string.IsNullOrEmpty(this.ContextComponentRef.TargetPath))
 			{
-				xmlWriter.WriteStartElement("CONTEXT-COMPONENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("CONTEXT-COMPONENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.ContextComponentRef.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (this.TargetRPortRef != null && !string.IsNullOrEmpty(this.TargetRPortRef.TargetPath))
 			{
-				xmlWriter.WriteStartElement("TARGET-R-PORT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("TARGET-R-PORT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.TargetRPortRef.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
@@ -166,7 +166,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// through HandleXmlFormatError.
 			if (xmlReader.NodeType != XmlNodeType.EndElement)
 			{
-				torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+				torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// RPortPrototype.
     /// </summary>
-    public class RPortPrototype : AutosarIdentifiableObject, IRPortPrototype
+    public class RPortPrototype : AutosarIdentifiableObject, IRPortPrototype, ISwComponentType_Port
 	{
         #region Private Members
 

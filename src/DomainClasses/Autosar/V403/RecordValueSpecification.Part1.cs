@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A RecordValueSpecification contains fields which have their own ValueSpecification. Different values are specified with regard to the variation point in which the elements of this element are used.
     /// </summary>
-    public class RecordValueSpecification : AutosarObject, IRecordValueSpecification
+    public class RecordValueSpecification : AutosarObject, IRecordValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue
     {
         #region Constructors
         

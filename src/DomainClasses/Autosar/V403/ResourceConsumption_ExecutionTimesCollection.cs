@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Defines a collection of ResourceConsumption_ExecutionTime objects.
 	/// </summary>
-	public class ResourceConsumption_ExecutionTimesCollection: AutosarObjectCollection<IResourceConsumption_ExecutionTime>, IResourceConsumption_ExecutionTimesCollection
+	public class ResourceConsumption_ExecutionTimesCollection: AutosarObjectCollection<IResourceConsumption_ExecutionTime>, IResourceConsumption_ExecutionTimesCollection, ISortableCollection
 	{
 		#region Private data members
 

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Defines a collection of ResourceConsumption_HeapUsage objects.
 	/// </summary>
-	public class ResourceConsumption_HeapUsagesCollection: AutosarObjectCollection<IResourceConsumption_HeapUsage>, IResourceConsumption_HeapUsagesCollection
+	public class ResourceConsumption_HeapUsagesCollection: AutosarObjectCollection<IResourceConsumption_HeapUsage>, IResourceConsumption_HeapUsagesCollection, ISortableCollection
 	{
 		#region Private data members
 

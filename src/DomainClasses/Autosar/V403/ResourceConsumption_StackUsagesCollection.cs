@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Defines a collection of ResourceConsumption_StackUsage objects.
 	/// </summary>
-	public class ResourceConsumption_StackUsagesCollection: AutosarObjectCollection<IResourceConsumption_StackUsage>, IResourceConsumption_StackUsagesCollection
+	public class ResourceConsumption_StackUsagesCollection: AutosarObjectCollection<IResourceConsumption_StackUsage>, IResourceConsumption_StackUsagesCollection, ISortableCollection
 	{
 		#region Private data members
 

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     ///Children: RoughEstimateHeapUsage.SoftwareContextBase, RoughEstimateHeapUsage.HardwareConfiguration?, RoughEstimateHeapUsage.HwElementRef?, RoughEstimateHeapUsage.VariationPoint?, RoughEstimateHeapUsage.MemoryConsumption?</pre>
     ///</para>
     /// </summary>
-    public class RoughEstimateHeapUsage : AutosarIdentifiableObject, IRoughEstimateHeapUsage
+    public class RoughEstimateHeapUsage : AutosarIdentifiableObject, IRoughEstimateHeapUsage, IResourceConsumption_HeapUsage
     {
         /// <summary>
         ///<para>Persisted containment "HARDWARE-CONFIGURATION".</para></summary>

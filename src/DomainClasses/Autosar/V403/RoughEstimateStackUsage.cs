@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// RoughEstimateStackUsage
 	/// </summary>
-	public class RoughEstimateStackUsage : AutosarIdentifiableObject, IRoughEstimateStackUsage
+	public class RoughEstimateStackUsage : AutosarIdentifiableObject, IRoughEstimateStackUsage, IResourceConsumption_StackUsage
 	{
 		#region Member fields
 
@@ -272,14 +272,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// TargetPath test does. A reference whose TargetPath is null or empty is not written.
 			if (this.ExecutableEntityRef != null && !string.IsNullOrEmpty(this.ExecutableEntityRef.TargetPath))
 			{
-				xmlWriter.WriteStartElement("EXECUTABLE-ENTITY-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("EXECUTABLE-ENTITY-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.ExecutableEntityRef.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (this.HardwareConfiguration != null)
 			{
-				xmlWriter.WriteStartElement("HARDWARE-CONFIGURATION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("HARDWARE-CONFIGURATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.HardwareConfiguration.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
@@ -288,21 +288,21 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// be written.
 			if (this.HwElementRef != null && !string.IsNullOrEmpty(this.HwElementRef.TargetPath))
 			{
-				xmlWriter.WriteStartElement("HW-ELEMENT-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("HW-ELEMENT-REF", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.HwElementRef.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (this.SoftwareContext != null)
 			{
-				xmlWriter.WriteStartElement("SOFTWARE-CONTEXT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("SOFTWARE-CONTEXT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.SoftwareContext.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (this.VariationPoint != null)
 			{
-				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.VariationPoint.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
@@ -311,7 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// emits no MEMORY-CONSUMPTION element at all instead of an empty one.
 			if (this._memoryConsumption != null)
 			{
-				xmlWriter.WriteStartElement("MEMORY-CONSUMPTION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("MEMORY-CONSUMPTION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				xmlWriter.WriteString(this.MemoryConsumption);
 				xmlWriter.WriteEndElement();
 			}
@@ -366,7 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 					// and is accepted. ReadContentAsString then returns an empty string.
 					if (xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
 					{
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					this.ShortName = xmlReader.ReadContentAsString();
 				}
@@ -375,13 +375,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 			}
 			if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "LONG-NAME")
 			{
-				this.LongName = new torneTec.DomainClasses.Autosar.Foundation.MultilanguageLongName();
+				this.LongName = new torneTec.DomainClasses.Autosar.V403.MultilanguageLongName();
 				this.LongName.ReadFromXml(xmlReader);
 				xmlReader.Read();
 			}
 			if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DESC")
 			{
-				this.Desc = new torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph();
+				this.Desc = new torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph();
 				this.Desc.ReadFromXml(xmlReader);
 				xmlReader.Read();
 			}
@@ -393,7 +393,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 					if (xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
 					{
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					this.Category = xmlReader.ReadContentAsString();
 				}
@@ -401,7 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			}
 			if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA")
 			{
-				this.AdminData = new torneTec.DomainClasses.Autosar.Foundation.AdminData();
+				this.AdminData = new torneTec.DomainClasses.Autosar.V403.AdminData();
 				this.AdminData.ReadFromXml(xmlReader);
 				xmlReader.Read();
 			}
@@ -428,7 +428,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 					if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "ANNOTATIONS")
 					{
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
 					}
 				}
 				xmlReader.Read();
@@ -469,7 +469,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 					if (xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
 					{
-						torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+						torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
 					}
 					// Goes through the validating setter, so an out-of-range value in the file
 					// throws during reading rather than being stored.
@@ -481,7 +481,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// is reported through HandleXmlFormatError.
 			if (xmlReader.NodeType != XmlNodeType.EndElement)
 			{
-				torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+				torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
 

@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				while (iter.MoveNext())
 				{
 					Entry item = (Entry)iter.Current;
-					xmlWriter.WriteStartElement("ENTRY", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+					xmlWriter.WriteStartElement("ENTRY", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 					item.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
@@ -225,7 +225,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 			if (this.VariationPoint != null)
 			{
-				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+				xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
 				this.VariationPoint.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			}
 			if (xmlReader.NodeType != XmlNodeType.EndElement)
 			{
-				torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+				torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
 

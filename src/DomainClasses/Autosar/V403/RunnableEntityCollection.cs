@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Xml.Serialization;
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial class RunnableEntityCollection : AutosarObjectCollection<RunnableEntity>, IRunnableEntityCollection
+    public partial class RunnableEntityCollection : AutosarObjectCollection<RunnableEntity>, IRunnableEntityCollection, ISortableCollection
     {
         public RunnableEntityCollection()
             : base()

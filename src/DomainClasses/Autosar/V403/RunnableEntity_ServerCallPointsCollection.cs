@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Xml.Serialization;
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial class RunnableEntity_ServerCallPointsCollection : AutosarObjectCollection<IRunnableEntity_ServerCallPoint>, IRunnableEntity_ServerCallPointsCollection
+    public partial class RunnableEntity_ServerCallPointsCollection : AutosarObjectCollection<IRunnableEntity_ServerCallPoint>, IRunnableEntity_ServerCallPointsCollection, ISortableCollection
     {
         /// <summary>
         /// Typed views over the same list, created on first access and cached so every caller

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     using System.Xml.Serialization;
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial class SaveConfigurationEntry : AutosarObject, ILinConfigurationEntry
+    public partial class SaveConfigurationEntry : AutosarObject, ILinConfigurationEntry, ILinScheduleTable_TableEntry
     {
         private DocumentationBlock _introduction;
         private double _delay;

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Scale constraint with optional validity, a checked short label, a description and
     /// lower/upper limits, read from and written to its XML element.
     /// </summary>
-    public class ScaleConstr : Autosar.Foundation.AutosarObject, IScaleConstr
+    public class ScaleConstr : Foundation.AutosarObject, IScaleConstr
     {
         #region Private attributes
 
@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Initializes a new instance of the <see cref="ScaleConstr"/> class.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public ScaleConstr(Autosar.Foundation.IAutosarObjectBase parent)
+        public ScaleConstr(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
 
         #endregion
@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // test HasValidity first.
                 if (!HasValidity)
                 {
-                    throw new Autosar.Foundation.AutosarPropertyValueNotSetException("Getter for optional property 'ScaleConstr.Validity' failed. A value must be assigned first."); 
+                    throw new Foundation.AutosarPropertyValueNotSetException("Getter for optional property 'ScaleConstr.Validity' failed. A value must be assigned first."); 
                 }
                 return this._validity; 
             }
@@ -107,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // in place.
                 if (false == DomainClassHelpers.CheckIdentifierFacets(value))
                 {
-                    throw new Autosar.Foundation.AutosarArgumentOutOfRangeException("The value for property ScaleConstr.ShortLabel is invalid or out of range.");
+                    throw new Foundation.AutosarArgumentOutOfRangeException("The value for property ScaleConstr.ShortLabel is invalid or out of range.");
                 }
 
                 this._shortLabel = value;
@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Accepts a visitor.
         /// </summary>
         /// <param name="visitor">The visitor object.</param>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor)
+        public override void AcceptVisitor(Foundation.IVisitor visitor)
         {
             visitor.Visit(this);
             visitor.CurrentLevel++;
@@ -253,25 +253,25 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Tests the field rather than the property; a null label writes no element at all.
             if (this._shortLabel != null)
             {
-                xmlWriter.WriteStartElement("SHORT-LABEL", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SHORT-LABEL", XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.ShortLabel);
                 xmlWriter.WriteEndElement();
             }
             if (this.Desc != null)
             {
-                xmlWriter.WriteStartElement("DESC", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DESC", XmlFormatHelpers.NamespaceUrl);
                 this.Desc.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this.LowerLimit != null)
             {
-                xmlWriter.WriteStartElement("LOWER-LIMIT", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("LOWER-LIMIT", XmlFormatHelpers.NamespaceUrl);
                 this.LowerLimit.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this.UpperLimit != null)
             {
-                xmlWriter.WriteStartElement("UPPER-LIMIT", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("UPPER-LIMIT", XmlFormatHelpers.NamespaceUrl);
                 this.UpperLimit.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -318,7 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                     if (xmlReader.NodeType != System.Xml.XmlNodeType.Text && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
                     {
-                        Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     // An empty text between tags yields an empty string, which still has to pass
                     // the identifier check.
@@ -372,7 +372,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // After all known children the reader must sit on this element's end tag.
             if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
             {
-                Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
         #endregion

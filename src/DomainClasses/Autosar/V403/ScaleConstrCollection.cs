@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Collection of scale constraints that re-parents every added or inserted item to itself.
     /// </summary>
-    public class ScaleConstrCollection : Autosar.Foundation.AutosarObjectCollection<ScaleConstr>, IScaleConstrCollection
+    public class ScaleConstrCollection : Foundation.AutosarObjectCollection<ScaleConstr>, IScaleConstrCollection
     {
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// the parent relationship to the given parent element.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public ScaleConstrCollection(Autosar.Foundation.IAutosarObjectBase parent) 
+        public ScaleConstrCollection(Foundation.IAutosarObjectBase parent) 
             : base(parent) { }
 
         #region Methods

@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Container for a sequence of SCALE-CONSTR elements.
     /// </summary>
-    public class ScaleConstrs : Autosar.Foundation.AutosarObject, IScaleConstrs
+    public class ScaleConstrs : Foundation.AutosarObject, IScaleConstrs
     {
         #region Private attributes
 
@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Initializes a new instance of the <see cref="ScaleConstrs"/> class.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public ScaleConstrs(Autosar.Foundation.IAutosarObjectBase parent)
+        public ScaleConstrs(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
 
         #endregion
@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Accepts a visitor.
         /// </summary>
         /// <param name="visitor">The visitor object.</param>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor)
+        public override void AcceptVisitor(Foundation.IVisitor visitor)
         {
             visitor.Visit(this);
             visitor.CurrentLevel++;
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     // The cast assumes every entry is a ScaleConstr; another type would throw
                     // here.
                     ScaleConstr tempScaleConstr = (ScaleConstr)scaleConstrCollectionEnumerator.Current;
-                    xmlWriter.WriteStartElement("SCALE-CONSTR", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                    xmlWriter.WriteStartElement("SCALE-CONSTR", XmlFormatHelpers.NamespaceUrl);
                     tempScaleConstr.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Repeats for each consecutive SCALE-CONSTR and stops at the first other node.
             while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "SCALE-CONSTR")
             {
-                ScaleConstr scaleConstr = new ScaleConstr(this as Autosar.Foundation.IAutosarObjectBase);
+                ScaleConstr scaleConstr = new ScaleConstr(this as Foundation.IAutosarObjectBase);
                 // Added before it is read, so the item is in the collection even if reading it
                 // fails.
                 this.ScaleConstrCollection.Add(scaleConstr);
@@ -133,7 +133,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Any child other than SCALE-CONSTR ends the loop and is reported here.
             if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
             {
-                Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
 
         }

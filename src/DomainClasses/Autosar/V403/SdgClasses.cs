@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Special data group: optional GID, caption or caption reference, then an ordered mix of
     /// SDX-REF, SD and nested SDG items.
     /// </summary>
-    public class Sdg : Autosar.Foundation.AutosarObject, ISdg
+    public class Sdg : Foundation.AutosarObject, ISdg, ISdgContents_ChoiceItem, ISdg_ChoiceItem
     {
         #region Private attributes
 
@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Initializes a new instance of the <see cref="Sdg"/> class.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public Sdg(Autosar.Foundation.IAutosarObjectBase parent)
+        public Sdg(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
 
         #endregion
@@ -134,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Accepts a visitor.
         /// </summary>
         /// <param name="visitor">The visitor object.</param>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor)
+        public override void AcceptVisitor(Foundation.IVisitor visitor)
         {
             visitor.Visit(this);
             visitor.CurrentLevel++;
@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             if (this.SdgCaption != null)
             {
-                xmlWriter.WriteStartElement("SDG-CAPTION", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SDG-CAPTION", XmlFormatHelpers.NamespaceUrl);
                 this.SdgCaption.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -178,7 +178,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // created an object for it.
             if (this.SdgCaptionRef != null && !string.IsNullOrEmpty(this.SdgCaptionRef.TargetPath))
             {
-                xmlWriter.WriteStartElement("SDG-CAPTION-REF", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("SDG-CAPTION-REF", XmlFormatHelpers.NamespaceUrl);
                 this.SdgCaptionRef.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -193,21 +193,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (enumerator.Current is ReferrableObjectRef)
                     {
                         ReferrableObjectRef tempReferrableObjectRef = (ReferrableObjectRef)enumerator.Current;
-                        xmlWriter.WriteStartElement("SDX-REF", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("SDX-REF", XmlFormatHelpers.NamespaceUrl);
                         tempReferrableObjectRef.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (enumerator.Current is Sd)
                     {
                         Sd tempSd = (Sd)enumerator.Current;
-                        xmlWriter.WriteStartElement("SD", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("SD", XmlFormatHelpers.NamespaceUrl);
                         tempSd.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
                     else if (enumerator.Current is Sdg)
                     {
                         Sdg tempSdg = (Sdg)enumerator.Current;
-                        xmlWriter.WriteStartElement("SDG", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                        xmlWriter.WriteStartElement("SDG", XmlFormatHelpers.NamespaceUrl);
                         tempSdg.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
@@ -268,7 +268,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 #region Reading SDX-REF
                 if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "SDX-REF")
                 {
-                    ReferrableObjectRef tempReferrableObjectRef = new ReferrableObjectRef(this as Autosar.Foundation.IAutosarObjectBase);
+                    ReferrableObjectRef tempReferrableObjectRef = new ReferrableObjectRef(this as Foundation.IAutosarObjectBase);
                     this.ChoiceItems.Add(tempReferrableObjectRef);
                     tempReferrableObjectRef.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -279,7 +279,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 #region Reading SD
                 else if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "SD")
                 {
-                    Sd tempSd = new Sd(this as Autosar.Foundation.IAutosarObjectBase);
+                    Sd tempSd = new Sd(this as Foundation.IAutosarObjectBase);
                     this.ChoiceItems.Add(tempSd);
                     tempSd.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -293,7 +293,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     // Nested groups recurse into this same method, so the nesting depth follows
                     // the input.
-                    Sdg tempSdg = new Sdg(this as Autosar.Foundation.IAutosarObjectBase);
+                    Sdg tempSdg = new Sdg(this as Foundation.IAutosarObjectBase);
                     this.ChoiceItems.Add(tempSdg);
                     tempSdg.ReadFromXml(xmlReader);
                     xmlReader.Read();
@@ -305,7 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
             {
-                Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
         #endregion
@@ -315,7 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Mixed collection of SDG choice items; the typed accessors give per-kind views over the same
     /// items.
     /// </summary>
-    public class Sdg_ChoiceItemsCollection : Autosar.Foundation.AutosarObjectCollection<ISdg_ChoiceItem>, ISdg_ChoiceItemsCollection
+    public class Sdg_ChoiceItemsCollection : Foundation.AutosarObjectCollection<ISdg_ChoiceItem>, ISdg_ChoiceItemsCollection
     {
         #region Constructors
         /// <summary>
@@ -329,18 +329,18 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// the parent relationship to the given parent element.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public Sdg_ChoiceItemsCollection(Autosar.Foundation.IAutosarObjectBase parent)
+        public Sdg_ChoiceItemsCollection(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
         #endregion
 
         #region Choice subcollection accessors
 
-        private Autosar.Foundation.IAutosarObjectCollection<ReferrableObjectRef> _referrableObjectRefs;
+        private Foundation.IAutosarObjectCollection<ReferrableObjectRef> _referrableObjectRefs;
         /// <summary>
         /// Choice item collection of type <see cref="ReferrableObjectRef"/>.
         /// </summary>
 
-        public Autosar.Foundation.IAutosarObjectCollection<ReferrableObjectRef> ReferrableObjectRefs
+        public Foundation.IAutosarObjectCollection<ReferrableObjectRef> ReferrableObjectRefs
         {
             get
             {
@@ -348,41 +348,41 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     // The subcollection is built on this collection, so it stays tied to these
                     // items.
-                    this._referrableObjectRefs = new Autosar.Foundation.AutosarObjectChoiceSubcollection<ReferrableObjectRef, ISdg_ChoiceItem>(this);
+                    this._referrableObjectRefs = new Foundation.AutosarObjectChoiceSubcollection<ReferrableObjectRef, ISdg_ChoiceItem>(this);
                 }
                 return this._referrableObjectRefs;
             }
         }
 
-        private Autosar.Foundation.IAutosarObjectCollection<Sd> _sds;
+        private Foundation.IAutosarObjectCollection<Sd> _sds;
         /// <summary>
         /// Choice item collection of type <see cref="Sd"/>.
         /// </summary>
 
-        public Autosar.Foundation.IAutosarObjectCollection<Sd> Sds
+        public Foundation.IAutosarObjectCollection<Sd> Sds
         {
             get
             {
                 if (_sds == null)
                 {
-                    this._sds = new Autosar.Foundation.AutosarObjectChoiceSubcollection<Sd, ISdg_ChoiceItem>(this);
+                    this._sds = new Foundation.AutosarObjectChoiceSubcollection<Sd, ISdg_ChoiceItem>(this);
                 }
                 return this._sds;
             }
         }
 
-        private Autosar.Foundation.IAutosarObjectCollection<Sdg> _sdgs;
+        private Foundation.IAutosarObjectCollection<Sdg> _sdgs;
         /// <summary>
         /// Choice item collection of type <see cref="Sdg"/>.
         /// </summary>
 
-        public Autosar.Foundation.IAutosarObjectCollection<Sdg> Sdgs
+        public Foundation.IAutosarObjectCollection<Sdg> Sdgs
         {
             get
             {
                 if (_sdgs == null)
                 {
-                    this._sdgs = new Autosar.Foundation.AutosarObjectChoiceSubcollection<Sdg, ISdg_ChoiceItem>(this);
+                    this._sdgs = new Foundation.AutosarObjectChoiceSubcollection<Sdg, ISdg_ChoiceItem>(this);
                 }
                 return this._sdgs;
             }
@@ -451,7 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Initializes a new instance of the <see cref="SdgCaption"/> class.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public SdgCaption(Autosar.Foundation.IAutosarObjectBase parent)
+        public SdgCaption(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
 
         #endregion
@@ -519,7 +519,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Accepts a visitor.
         /// </summary>
         /// <param name="visitor">The visitor object.</param>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor)
+        public override void AcceptVisitor(Foundation.IVisitor visitor)
         {
             visitor.Visit(this);
             visitor.CurrentLevel++;
@@ -544,13 +544,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             if (this.LongName != null)
             {
-                xmlWriter.WriteStartElement("LONG-NAME", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("LONG-NAME", XmlFormatHelpers.NamespaceUrl);
                 this.LongName.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this.Desc != null)
             {
-                xmlWriter.WriteStartElement("DESC", Autosar.Foundation.XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteStartElement("DESC", XmlFormatHelpers.NamespaceUrl);
                 this.Desc.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -591,7 +591,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                     if (xmlReader.NodeType != System.Xml.XmlNodeType.Text && xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
                     {
-                        Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     this.ShortName = xmlReader.ReadContentAsString();
                 }
@@ -627,7 +627,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
             {
-                Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
         #endregion
@@ -636,7 +636,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Reference to an SdgCaption, written as a DEST attribute plus the target path as text.
     /// </summary>
-    public class SdgCaptionObjectRef : Autosar.Foundation.AutosarObjectRef
+    public class SdgCaptionObjectRef : Foundation.AutosarObjectRef
     {
         #region Private attributes
 
@@ -656,7 +656,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Initializes a new instance of the <see cref="SdgCaptionObjectRef"/> class.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public SdgCaptionObjectRef(Autosar.Foundation.IAutosarObjectBase parent)
+        public SdgCaptionObjectRef(Foundation.IAutosarObjectBase parent)
             : base(parent) { }
 
         #endregion
@@ -773,7 +773,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
             {
-                Autosar.Foundation.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
         #endregion 

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Collection of data groups that re-parents every added or inserted item to itself.
     /// </summary>
-    public class SdgCollection : Autosar.Foundation.AutosarObjectCollection<Sdg>, ISdgCollection
+    public class SdgCollection : Foundation.AutosarObjectCollection<Sdg>, ISdgCollection
     {
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// the parent relationship to the given parent element.
         /// </summary>
         /// <param name="parent">The parent element.</param>
-        public SdgCollection(Autosar.Foundation.IAutosarObjectBase parent) 
+        public SdgCollection(Foundation.IAutosarObjectBase parent) 
             : base(parent) { }
 
         #region Methods

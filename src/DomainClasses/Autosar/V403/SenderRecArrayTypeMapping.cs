@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     //PRQA S 715 EOF // ignore size of file
     //PRQA S 1200 EOF // Not an AUTOSAR coding profile check
 
-    public class SenderRecArrayTypeMapping : AutosarObject, ISenderRecArrayTypeMapping
+    public class SenderRecArrayTypeMapping : AutosarObject, ISenderRecArrayTypeMapping, ISenderRecArrayElementMapping_ComplexTypeMapping, ISenderRecRecordElementMapping_ComplexTypeMapping, ISenderReceiverToSignalGroupMapping_TypeMapping
     {
         private ISenderRecArrayElementMappingCollection _arrayElementMappings;
         /// <summary>

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Record type mapping: a list of element mappings, one per record element, each of which may
 	/// nest further mappings.
 	/// </summary>
-	public class SenderRecRecordTypeMapping : AutosarObject, ISenderRecRecordTypeMapping
+	public class SenderRecRecordTypeMapping : AutosarObject, ISenderRecRecordTypeMapping, ISenderRecArrayElementMapping_ComplexTypeMapping, ISenderRecRecordElementMapping_ComplexTypeMapping, ISenderReceiverToSignalGroupMapping_TypeMapping
 	{
 		#region Private fields
 

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// created on first access, so neither collection is ever null. The indexer looks up short names
 /// among the data elements only.
 /// </summary>
-public class SenderReceiverInterface: AutosarIdentifiableObject, ISenderReceiverInterface
+public class SenderReceiverInterface: AutosarIdentifiableObject, ISenderReceiverInterface, IArPackage_Element
 {
 	#region Fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// Maps a sender-receiver data element to a system signal group, with an optional array or record
 /// type mapping. SignalGroupRef is created lazily, so it is never null.
 /// </summary>
-public class SenderReceiverToSignalGroupMapping: AutosarObject, ISenderReceiverToSignalGroupMapping
+public class SenderReceiverToSignalGroupMapping: AutosarObject, ISenderReceiverToSignalGroupMapping, ISystemMapping_DataMapping
 {
 	#region Fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// Maps a sender-receiver data element to a single system signal. SystemSignalRef is created
 /// lazily, so it is never null.
 /// </summary>
-public class SenderReceiverToSignalMapping: AutosarObject, ISenderReceiverToSignalMapping
+public class SenderReceiverToSignalMapping: AutosarObject, ISenderReceiverToSignalMapping, ISystemMapping_DataMapping
 {
 	#region Fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// <para>Software component type that represents a sensor or an actuator.</para>
     /// </summary>
-    public class SensorActuatorSwComponentType : AutosarIdentifiableObject, ISensorActuatorSwComponentType
+    public class SensorActuatorSwComponentType : AutosarIdentifiableObject, ISensorActuatorSwComponentType, IArPackage_Element
     {
         #region Fields
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// <para>Signal path constraint that refers to a set of signals and operation arguments.</para>
     /// </summary>
-    public class SeparateSignalPath : AutosarObject, ISeparateSignalPath
+    public class SeparateSignalPath : AutosarObject, ISeparateSignalPath, ISystemMapping_SignalPathConstraint
     {
         #region Fields
 

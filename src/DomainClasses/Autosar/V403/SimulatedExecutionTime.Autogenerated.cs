@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Category, AdminData, Introduction and Annotations come from the base class, then its own
     /// children in a fixed order.
     /// </summary>
-    public class SimulatedExecutionTime : AutosarIdentifiableObject, ISimulatedExecutionTime
+    public class SimulatedExecutionTime : AutosarIdentifiableObject, ISimulatedExecutionTime, IResourceConsumption_ExecutionTime
     {
         private ExclusiveAreaObjectRef _exclusiveAreaRef;
         private ExecutableEntityObjectRef _executableEntityRef;

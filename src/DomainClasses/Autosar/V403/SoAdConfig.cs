@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml;
+using System.Xml.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses;
 

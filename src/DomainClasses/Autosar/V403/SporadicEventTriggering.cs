@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// </summary>
   public class SporadicEventTriggering
     : AutosarIdentifiableObject
-    , ISporadicEventTriggering 
+    , ISporadicEventTriggering, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement 
   {
     #region Fields
 

@@ -3,9 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V403
    using System;
    using System.Xml;
 
-   // Added explicit reference in order to prevent compile error caused by possible ambiguity with legacy namespace.
-   using AutosarIdentifiableObject = torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject;
-
    /// <summary>
 /// <para>AUTOSAR Technical Standard >= 4.0</para>
 /// <para>Class definition for AUTOSAR meta-class:</para>

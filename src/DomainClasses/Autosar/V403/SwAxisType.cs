@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Identifiable axis type definition: a variation point, a generic axis description and named
 	/// parameter types, which the indexer resolves by short name during path lookup.
 	/// </summary>
-	public class SwAxisType : AutosarIdentifiableObject, ISwAxisType
+	public class SwAxisType : AutosarIdentifiableObject, ISwAxisType, IArPackage_Element
 	{
 		private VariationPoint _variationPoint;
 		

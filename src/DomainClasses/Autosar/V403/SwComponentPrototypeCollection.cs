@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   using System.CodeDom.Compiler;
   using System.Xml.Serialization;
   
-  public class SwComponentPrototypeCollection : AutosarObjectCollection<SwComponentPrototype>, ISwComponentPrototypeCollection
+  public class SwComponentPrototypeCollection : AutosarObjectCollection<SwComponentPrototype>, ISwComponentPrototypeCollection, ISortableCollection
   {
     public SwComponentPrototypeCollection()
     {

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Collection of prototype references; every insertion path sets the parent to this collection.
   /// </summary>
-  public class SwComponentPrototypeObjectRefCollection : AutosarObjectCollection<SwComponentPrototypeObjectRef>, ISwComponentPrototypeObjectRefCollection
+  public class SwComponentPrototypeObjectRefCollection : AutosarObjectCollection<SwComponentPrototypeObjectRef>, ISwComponentPrototypeObjectRefCollection, ISortableCollection
   {
     public SwComponentPrototypeObjectRefCollection()
     {

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Identifiable record layout with an optional variation point and layout group, written after
   /// the base identifiable elements.
   /// </summary>
-  public class SwRecordLayout : AutosarIdentifiableObject, ISwRecordLayout
+  public class SwRecordLayout : AutosarIdentifiableObject, ISwRecordLayout, IArPackage_Element
   {
 	#region Private members
 

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     
     private string _shortLabel;
     private string _category;
-    private torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph _desc;
+    private torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph _desc;
     private torneTec.DomainClasses.Autosar.V403.SwBaseTypeObjectRef _baseTypeRef;
     private string _swRecordLayoutVAxis;
     private string _swRecordLayoutVProp;
@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Auto-generated property.
     /// </summary>
-    public torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph Desc
+    public torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph Desc
     {
       get
       {
@@ -207,10 +207,10 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Adds a new instance of type MultiLanguageOverviewParagraph and initializes parent properties.
     /// </summary>
     /// <returns>New instance of type MultiLanguageOverviewParagraph.</returns>
-    public torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph AddNewDesc()
+    public torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph AddNewDesc()
     {
       // This replaces any existing Desc; the setter links the new instance to this object.
-      Desc = new torneTec.DomainClasses.Autosar.Foundation.MultiLanguageOverviewParagraph();
+      Desc = new torneTec.DomainClasses.Autosar.V403.MultiLanguageOverviewParagraph();
       return Desc;
     }
     #endregion

@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// 		</ul>
 	/// 	</note>
 	/// </remarks>
-	public class SwcImplementation : AutosarIdentifiableObject, ISwcImplementation
+	public class SwcImplementation : AutosarIdentifiableObject, ISwcImplementation, IArPackage_Element
 	{
         #region Private variables
 

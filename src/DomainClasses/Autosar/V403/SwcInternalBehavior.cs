@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         private IVariableDataPrototypeCollection _arTypedPerInstanceMemorys;
         private ISwcInternalBehavior_EventsCollection _events;
         private IVariableDataPrototypeCollection _explicitInterRunnableVariables;
-        private Commons.HandleTerminationAndRestartEnum _handleTerminationAndRestart;
+        private HandleTerminationAndRestartEnum _handleTerminationAndRestart;
         private Boolean _hasHandleTerminationAndRestart;
         private IVariableDataPrototypeCollection _implicitInterRunnableVariables;
         private IIncludedDataTypeSetCollection _includedDataTypeSets;
@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         private IParameterDataPrototypeCollection _sharedParameters;
         private String _supportsMultipleInstantiation;
         private IVariationPointProxyCollection _variationPointProxys;
-        private Commons.VariationPoint _variationPoint;
+        private VariationPoint _variationPoint;
 
         #region Constructors
 
@@ -421,10 +421,10 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <summary>
         /// Add new subelement
         /// </summary>
-        public Commons.VariationPoint AddNewVariationPoint()
+        public VariationPoint AddNewVariationPoint()
         {
             // Replaces any existing VariationPoint; the setter makes this object its parent.
-            this.VariationPoint = new Commons.VariationPoint();
+            this.VariationPoint = new VariationPoint();
             return this.VariationPoint;
         }
 
@@ -1612,7 +1612,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     // Assigning through the property sets this object as the new VariationPoint's
                     // parent before its content is read.
-                    VariationPoint = new Commons.VariationPoint();
+                    VariationPoint = new VariationPoint();
                     VariationPoint.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Describes the occurrence of a mode switch.
     /// </summary>
-    public partial class SwcModeSwitchEvent : AutosarIdentifiableObject, ISwcModeSwitchEvent
+    public partial class SwcModeSwitchEvent : AutosarIdentifiableObject, ISwcModeSwitchEvent, ISwcInternalBehavior_Event
     {
         /// <summary>
         /// IRModeInAtomicSwcInstanceRef collection object containing a list of 'DISABLED-MODE-IREF'

@@ -10,10 +10,10 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// </summary>
   public interface ISwcServiceDependency : IAutosarIdentifiableObject {
     [System.ComponentModel.Category("Attributes")]
-    [System.ComponentModel.TypeConverter(typeof(torneTec.DomainClasses.PropertyGridUIObjectListBoxTypeConverter))]
+    [System.ComponentModel.TypeConverter("torneTec.DomainClasses.PropertyGridUIObjectListBoxTypeConverter")]
     IRoleBasedDataAssignmentCollection AssignedDatas { get;}
     [System.ComponentModel.Category("Attributes")]
-    [System.ComponentModel.TypeConverter(typeof(torneTec.DomainClasses.PropertyGridUIObjectListBoxTypeConverter))]
+    [System.ComponentModel.TypeConverter("torneTec.DomainClasses.PropertyGridUIObjectListBoxTypeConverter")]
     IRoleBasedPortAssignmentCollection AssignedPorts { get;}
     /// <summary>
     /// References the &lt;b&gt;FlatInstanceDescriptor&lt;/b&gt; that represents the referenced &lt;b&gt;PortGroup&lt;/b&gt;. Stereotypes:

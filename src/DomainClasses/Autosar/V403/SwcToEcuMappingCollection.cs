@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   using System.Collections;
   
   
-  public partial class SwcToEcuMappingCollection : AutosarObjectCollection<SwcToEcuMapping>, ISwcToEcuMappingCollection
+  public partial class SwcToEcuMappingCollection : AutosarObjectCollection<SwcToEcuMapping>, ISwcToEcuMappingCollection, ISortableCollection
   {
     public SwcToEcuMappingCollection()
       : base()

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   using System.Xml;
   
   
-  public partial class SwcToEcuMappingConstraint : AutosarObject, ISwcToEcuMappingConstraint
+  public partial class SwcToEcuMappingConstraint : AutosarObject, ISwcToEcuMappingConstraint, ISystemMapping_MappingConstraint
   {
     #region fields
     

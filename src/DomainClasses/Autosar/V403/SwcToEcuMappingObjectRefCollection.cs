@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   using System;
   
   
-  public partial class SwcToEcuMappingObjectRefCollection : AutosarObjectCollection<SwcToEcuMappingObjectRef>, ISwcToEcuMappingObjectRefCollection
+  public partial class SwcToEcuMappingObjectRefCollection : AutosarObjectCollection<SwcToEcuMappingObjectRef>, ISwcToEcuMappingObjectRefCollection, ISortableCollection
   {
     public SwcToEcuMappingObjectRefCollection()
       : base()

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Holds mappings and keeps each member's ParentElement pointing at this collection.
     /// </summary>
-    public class SwcToImplMappingCollection : AutosarObjectCollection<SwcToImplMapping>, ISwcToImplMappingCollection
+    public class SwcToImplMappingCollection : AutosarObjectCollection<SwcToImplMapping>, ISwcToImplMappingCollection, ISortableCollection
     {
         #region Public Constructors
 

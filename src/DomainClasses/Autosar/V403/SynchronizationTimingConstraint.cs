@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// separate "has" flag, child objects are owned and get this instance as their parent, and the
     /// reference collections are created on first access.
     /// </summary>
-    public class SynchronizationTimingConstraint : AutosarIdentifiableObject
+    public class SynchronizationTimingConstraint : AutosarIdentifiableObject, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
                                                  , ISynchronizationTimingConstraint
     {
         #region Constructors and destructor

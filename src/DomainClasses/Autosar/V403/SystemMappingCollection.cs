@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 var enumerator = this.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    var item = enumerator.Current;
+                    var item = (SystemMapping)enumerator.Current;
                     // The comparison is ordinal and case-sensitive. A null shortName matches an
                     // item whose ShortName is null.
                     if ((item.ShortName == shortName))

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// in many signal groups.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("", "")]
-    public partial class SystemSignal : AutosarIdentifiableObject, ISystemSignal
+    public partial class SystemSignal : AutosarIdentifiableObject, ISystemSignal, IArPackage_Element
     {
         /// <summary>
         /// Creates a new instance of SystemSignal.

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Timing event that refers to a basic software module description and one of its entries.
     /// </summary>
     
-    public class TdEventBswModule : AutosarIdentifiableObject, ITdEventBswModule
+    public class TdEventBswModule : AutosarIdentifiableObject, ITdEventBswModule, ITimingExtension_TimingDescription
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="TdEventBswModule"/> class.

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Timing event that describes a complex event with an optional occurrence expression.
     /// </summary>
     
-    public class TdEventComplex : AutosarIdentifiableObject, ITimingDescriptionEvent
+    public class TdEventComplex : AutosarIdentifiableObject, ITimingDescriptionEvent, ITimingExtension_TimingDescription
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="TdEventComplex"/> class.

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Timing event for the start of a FlexRay cluster cycle, optionally tied to one ECU instance.
     /// CycleRepetition is held as text, so the value written is exactly the value that was read.
     /// </summary>
-    public class TdEventFrClusterCycleStart : AutosarIdentifiableObject, ITdEventFrClusterCycleStart
+    public class TdEventFrClusterCycleStart : AutosarIdentifiableObject, ITdEventFrClusterCycleStart, ITimingExtension_TimingDescription
     {
         private VariationPoint _variationPoint;
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Timing event for a frame on a physical channel, optionally tied to one ECU instance. Child
     /// objects assigned to it get this object as their parent element.
     /// </summary>
-    public class TdEventFrame : AutosarIdentifiableObject, ITdEventFrame
+    public class TdEventFrame : AutosarIdentifiableObject, ITdEventFrame, ITimingExtension_TimingDescription
     {
         private VariationPoint _variationPoint;
 

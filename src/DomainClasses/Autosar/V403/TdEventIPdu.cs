@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// <remarks>
   /// AUTOSAR TimingEvents considering communication PDUs
   /// </remarks>
-  public class TdEventIPdu : AutosarIdentifiableObject, ITdEventIPdu {
+  public class TdEventIPdu : AutosarIdentifiableObject, ITdEventIPdu, ITimingExtension_TimingDescription {
     /// <summary>
     /// The three reference fields start null and are created on first access by their getters. Only
     /// VariationPoint and OccurrenceExpression stay null until assigned.

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// <remarks>
   /// AUTOSAR TimingEvents considering communication ISignals
   /// </remarks>
-  public class TdEventISignal : AutosarIdentifiableObject, ITdEventISignal {
+  public class TdEventISignal : AutosarIdentifiableObject, ITdEventISignal, ITimingExtension_TimingDescription {
     /// <summary>
     /// The three reference fields start null and are created on first access by their getters. Only
     /// VariationPoint and OccurrenceExpression stay null until assigned.

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// expression. Child objects assigned through the setters get this object as their ParentElement,
   /// so element paths and upward navigation resolve from them.
   /// </summary>
-  public class TdEventModeDeclaration : AutosarIdentifiableObject, ITdEventModeDeclaration
+  public class TdEventModeDeclaration : AutosarIdentifiableObject, ITdEventModeDeclaration, ITimingExtension_TimingDescription
   {
     #region Private fields
 

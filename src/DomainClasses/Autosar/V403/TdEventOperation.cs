@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Model of a timing-description event bound to a client-server operation on a port, with
   /// optional variation point, occurrence expression and component instance reference.
   /// </summary>
-  public class TdEventOperation : AutosarIdentifiableObject, ITdEventOperation
+  public class TdEventOperation : AutosarIdentifiableObject, ITdEventOperation, ITimingExtension_TimingDescription
   {
     private VariationPoint _variationPoint;
     private TdEventOccurrenceExpression _occurrenceExpression;

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// component, with the same optional variation point, occurrence expression and component
   /// instance reference.
   /// </summary>
-  public class TdEventSwcInternalBehavior : AutosarIdentifiableObject, ITdEventSwcInternalBehavior
+  public class TdEventSwcInternalBehavior : AutosarIdentifiableObject, ITdEventSwcInternalBehavior, ITimingExtension_TimingDescription
   {
     private VariationPoint _variationPoint;
     private TdEventOccurrenceExpression _occurrenceExpression;

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// <summary>
     /// A class representing the TdEventTtCanCycleStart AUTOSAR element.
     /// </summary>
-    public class TdEventTtCanCycleStart : AutosarIdentifiableObject, ITdEventTtCanCycleStart {
+    public class TdEventTtCanCycleStart : AutosarIdentifiableObject, ITdEventTtCanCycleStart, ITimingExtension_TimingDescription {
         private VariationPoint _variationPoint;
         
         private TdEventOccurrenceExpression _occurrenceExpression;

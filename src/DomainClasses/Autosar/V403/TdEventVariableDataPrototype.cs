@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// <summary>
     /// A class representing the TdEventVariableDataPrototype AUTOSAR element.
     /// </summary>
-    public class TdEventVariableDataPrototype : AutosarIdentifiableObject, ITdEventVariableDataPrototype {
+    public class TdEventVariableDataPrototype : AutosarIdentifiableObject, ITdEventVariableDataPrototype, ITimingExtension_TimingDescription {
         private VariationPoint _variationPoint;
         
         private TdEventOccurrenceExpression _occurrenceExpression;

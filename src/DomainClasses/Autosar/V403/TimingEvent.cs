@@ -4,7 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {
-	public class TimingEvent : AutosarIdentifiableObject, ITimingEvent
+	public class TimingEvent : AutosarIdentifiableObject, ITimingEvent, ISwcInternalBehavior_Event
 	{
 		private IRModeInAtomicSwcInstanceRefCollection _disabledModeIrefs;							// cardinality 0..*, isOfIdentifiableRole, isOrdered 		& isAggregatedElement
 		private RunnableEntityObjectRef _startOnEventRef;											// isOfIdentifiableRole												& isReference

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// 
   /// xml name: TOPIC  
   ///</summary>
-  public class Topic1 : AutosarIdentifiableObject, ITopic1
+  public class Topic1 : AutosarIdentifiableObject, ITopic1, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopicOrMsrQuery_ChoiceItem
   {
     #region Constructors & Destructor
 

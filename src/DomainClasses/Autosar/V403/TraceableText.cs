@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Documentation text block that can carry trace references and an ordered mix of paragraphs,
   /// lists, formulas, figures, notes, nested traces and structured requirements.
   /// </summary>
-  public class TraceableText : AutosarReferrableObject, ITraceableText
+  public class TraceableText : AutosarReferrableObject, ITraceableText, IChapterContent_ChoiceItem, IChapterModel_ChoiceItem, IChapter_ChoiceItem, IDocumentationBlock_ChoiceItem, IEntry_ChoiceItem, IItem_ChoiceItem, ILabeledItem_ChoiceItem, INote_ChoiceItem, IPredefinedChapter_ChoiceItem, ITopic1_ChoiceItem, ITopicContentOrMsrQuery_ChoiceItem, ITopicContent_ChoiceItem, ITraceableText_ChoiceItem
   {
     #region Constructors & Destructors
     public TraceableText(){

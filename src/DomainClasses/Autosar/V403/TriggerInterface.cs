@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Represents the ITriggerInterface.
 	/// </summary>
-	public class TriggerInterface : AutosarIdentifiableObject, ITriggerInterface
+	public class TriggerInterface : AutosarIdentifiableObject, ITriggerInterface, IArPackage_Element
 	{
 		#region Fields
 		/// <summary>

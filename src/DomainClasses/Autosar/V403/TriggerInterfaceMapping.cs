@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Represents the ITriggerInterfaceMapping.
 	/// </summary>
-	public class TriggerInterfaceMapping : AutosarIdentifiableObject, ITriggerInterfaceMapping
+	public class TriggerInterfaceMapping : AutosarIdentifiableObject, ITriggerInterfaceMapping, IPortInterfaceMappingSet_PortInterfaceMapping
 	{
 		#region Fields
 		/// <summary>

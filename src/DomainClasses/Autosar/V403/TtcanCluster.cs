@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Identifiable TTCAN cluster with an optional variation point and a list of conditional cluster
   /// variants.
   /// </summary>
-  public class TtcanCluster : AutosarIdentifiableObject, ITtcanCluster
+  public class TtcanCluster : AutosarIdentifiableObject, ITtcanCluster, IArPackage_Element
   {
     private torneTec.DomainClasses.Autosar.V403.VariationPoint _variationPoint;
     private ITtcanClusterConditionalCollection _ttcanClusterVariants;

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// type TtcanClusterConditional . 
   /// <para xml:space="preserve"><b>Package</b>: AUTOSAR::Bsw::Communication</para>
 	/// </summary>
-	public class TtcanClusterConditionalCollection : AutosarObjectCollection<TtcanClusterConditional>, ITtcanClusterConditionalCollection
+	public class TtcanClusterConditionalCollection : AutosarObjectCollection<TtcanClusterConditional>, ITtcanClusterConditionalCollection, ISortableCollection
 	{
 		/// <summary>
 		/// Initializes a new instance of the TtcanClusterConditionalCollection class 

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     using torneTec.DomainClasses.Autosar.Foundation;
 
     /// <summary>The /AUTOSAR/TopLevelPackages/EcuTemplates/CommunicationConnector meta-class.</summary>
-    public class TtcanCommunicationConnector : AutosarIdentifiableObject, IEcuInstance_Connector
+    public class TtcanCommunicationConnector : AutosarIdentifiableObject, IEcuInstance_Connector, ICommunicationConnector
     {
         /// <summary>Member backing referred property CommControllerRef.</summary>
         private CommunicationControllerObjectRef _commControllerRef;

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     using torneTec.DomainClasses.Autosar.Foundation;
 
     /// <summary>The /AUTOSAR/TopLevelPackages/EcuTemplates/CommunicationController meta-class.</summary>
-    public class TtcanCommunicationController : AutosarIdentifiableObject, ITtcanCommunicationController
+    public class TtcanCommunicationController : AutosarIdentifiableObject, ITtcanCommunicationController, IEcuInstance_CommController
     {
         /// <summary>Member backing aggregated object collection TtcanCommunicationControllerVariants.</summary>
         private ITtcanCommunicationControllerConditionalCollection _ttcanCommunicationControllerVariants;

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// A strongly typed collection of TtcanCommunicationControllerConditional objects.
 	/// </summary>
-	public class TtcanCommunicationControllerConditionalCollection : AutosarObjectCollection<TtcanCommunicationControllerConditional>, ITtcanCommunicationControllerConditionalCollection
+	public class TtcanCommunicationControllerConditionalCollection : AutosarObjectCollection<TtcanCommunicationControllerConditional>, ITtcanCommunicationControllerConditionalCollection, ISortableCollection
 	{
 		/// <summary>
 		/// Creates a new empty collection without parent element.

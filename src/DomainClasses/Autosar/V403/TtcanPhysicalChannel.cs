@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// variation point. Collections are created on first access, so a fresh instance holds no
     /// collection objects until a getter is used.
     /// </summary>
-    public class TtcanPhysicalChannel : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.ICommunicationClusterContent_PhysicalChannel
+    public class TtcanPhysicalChannel : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.ICommunicationClusterContent_PhysicalChannel, IPhysicalChannel
 	{
 		private ICommunicationConnectorRefConditionalCollection _commConnectors;
 
@@ -258,7 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			if (this.FrameTriggerings.Count > 0)
 			{
 				xmlWriter.WriteStartElement("FRAME-TRIGGERINGS", XmlFormatHelpers.NamespaceUrl);
-				foreach (FrameTriggering frameTriggering in this.FrameTriggerings)
+				foreach (IPhysicalChannel_FrameTriggering frameTriggering in this.FrameTriggerings)
 				{
 					// Only these four frame-triggering types have an element name. An item of any
 					// other type is skipped and leaves no trace in the output.

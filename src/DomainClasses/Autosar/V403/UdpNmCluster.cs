@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// The NM cluster for UDP network management.
   /// </summary>
-  public class UdpNmCluster : AutosarIdentifiableObject, IUdpNmCluster
+  public class UdpNmCluster : AutosarIdentifiableObject, IUdpNmCluster, INmConfig_NmCluster
   {
     /// <summary>
     /// The communication cluster to which this NmCluster belongs.

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class UdpNmClusterCoupling : 
         AutosarObject,
-        IUdpNmClusterCoupling
+        IUdpNmClusterCoupling, INmConfig_NmClusterCoupling
     {
 
         #region Fields

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class UdpNmEcu :
         AutosarObject,
-        IUdpNmEcu
+        IUdpNmEcu, INmEcu_BusSpecificNmEcu
     {
         #region Fields
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// name, variation point and reference to a physical dimension. Reading and writing follow the
     /// schema's fixed element order.
     /// </summary>
-    public class Unit : AutosarIdentifiableObject, IUnit
+    public class Unit : AutosarIdentifiableObject, IUnit, IArPackage_Element
     {
         /// <summary>
         /// Setting VariationPoint or DisplayName also makes this unit their parent, so a child is

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A named group that collects references to units, with an optional variation point.
     /// </summary>
-    public class UnitGroup : AutosarIdentifiableObject, IUnitGroup
+    public class UnitGroup : AutosarIdentifiableObject, IUnitGroup, IArPackage_Element
     {
         private VariationPoint _variationPoint;
         private IUnitObjectRefCollection _unitRefs;

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// A collection of unit references that makes itself the parent of every item it adds or
     /// inserts.
     /// </summary>
-    public class UnitObjectRefCollection : AutosarObjectCollection<UnitObjectRef>, IUnitObjectRefCollection
+    public class UnitObjectRefCollection : AutosarObjectCollection<UnitObjectRef>, IUnitObjectRefCollection, ISortableCollection
     {
         public UnitObjectRefCollection()
         {

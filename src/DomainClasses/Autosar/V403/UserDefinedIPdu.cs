@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
    /// This element represents the structure of a user-defined I-PDU.
    /// </summary>
-   public class UserDefinedIPdu : AutosarIdentifiableObject, IUserDefinedIPdu
+   public class UserDefinedIPdu : AutosarIdentifiableObject, IUserDefinedIPdu, IArPackage_Element
    {
       private VariationPoint _variationPoint;
       private string _length;

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
    /// This element represents the structure of a user-defined PDU.
    /// </summary>
-   public class UserDefinedPdu : AutosarIdentifiableObject, IUserDefinedPdu
+   public class UserDefinedPdu : AutosarIdentifiableObject, IUserDefinedPdu, IArPackage_Element
    {
       private VariationPoint _variationPoint;
       private string _length;

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
    /// Container for named values. The value group can also be very useful for calibration by grouping related variables.
    /// </summary>
-   public class ValueGroup : AutosarObject, IValueGroup
+   public class ValueGroup : AutosarObject, IValueGroup, ISwValues_ChoiceItem, IValueGroup_ChoiceItem
    {
       /// <summary>
       /// Created on first access of ChoiceItems, so reading ChoiceItems.Count always allocates it.

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Represents a collection of objects of type VariationPointProxy
     /// </summary>
-    public class VariationPointProxyCollection : AutosarObjectCollection<VariationPointProxy>, IVariationPointProxyCollection
+    public class VariationPointProxyCollection : AutosarObjectCollection<VariationPointProxy>, IVariationPointProxyCollection, ISortableCollection
     {
         /// <summary>
         /// Constructor of 'VariationPointProxyCollection' class.

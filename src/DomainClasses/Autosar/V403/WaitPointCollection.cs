@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// A collection of wait points that sets each added item's parent to this collection and offers
 	/// lookup by short name.
 	/// </summary>
-	public class WaitPointCollection : AutosarObjectCollection<torneTec.DomainClasses.Autosar.V403.WaitPoint>, torneTec.DomainClasses.Autosar.V403.IWaitPointCollection
+	public class WaitPointCollection : AutosarObjectCollection<torneTec.DomainClasses.Autosar.V403.WaitPoint>, torneTec.DomainClasses.Autosar.V403.IWaitPointCollection, ISortableCollection
 	{
 		#region Constructors
 

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// A worst-case heap usage entry with optional hardware, software and variation contexts, a
 	/// hardware element reference and a memory consumption kept as a string.
 	/// </summary>
-	public class WorstCaseHeapUsage : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IWorstCaseHeapUsage
+	public class WorstCaseHeapUsage : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IWorstCaseHeapUsage, IResourceConsumption_HeapUsage
 	{
 		#region fields
 		  

@@ -481,7 +481,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     ///	Implementation of class Autosar.Gateway.
     /// </summary>
-    public class Gateway : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IGateway
+    public class Gateway : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V403.IGateway, IArPackage_Element
     {
         #region private attributes
         private VariationPoint _variationPoint;

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Pool of all FlexRay TP PDUs handled by the communication stack.<P>&nbsp;</P>
     /// </summary>
-    public class FlexrayTpPduPool : torneTec.DomainClasses.Autosar.Foundation.AutosarIdentifiableObject, IFlexrayTpPduPool
+    public class FlexrayTpPduPool : torneTec.DomainClasses.Autosar.V403.AutosarIdentifiableObject, IFlexrayTpPduPool
     {
         INPduObjectRefCollection _nPduRefs;
         VariationPoint _variationPoint;

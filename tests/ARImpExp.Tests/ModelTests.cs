@@ -1,0 +1,186 @@
+using System.Xml.Linq;
+using torneTec.DomainClasses.Autosar.Foundation;
+using V403 = torneTec.DomainClasses.Autosar.V403;
+using Xunit;
+
+namespace ARImpExp.Tests
+{
+    /// <summary>
+    /// The AUTOSAR 4.0.3 model as a library: read, find, write, validate.
+    /// </summary>
+    public class ModelTests
+    {
+        private const string Arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<!-- demo model -->
+<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xsi:schemaLocation=""http://autosar.org/schema/r4.0 AUTOSAR_4-0-3.xsd"">
+  <AR-PACKAGES>
+    <AR-PACKAGE>
+      <SHORT-NAME>Demo</SHORT-NAME>
+      <AR-PACKAGES>
+        <AR-PACKAGE>
+          <SHORT-NAME>Types</SHORT-NAME>
+          <ELEMENTS>
+            <APPLICATION-PRIMITIVE-DATA-TYPE>
+              <SHORT-NAME>Speed</SHORT-NAME>
+              <CATEGORY>VALUE</CATEGORY>
+            </APPLICATION-PRIMITIVE-DATA-TYPE>
+          </ELEMENTS>
+        </AR-PACKAGE>
+        <AR-PACKAGE>
+          <SHORT-NAME>Interfaces</SHORT-NAME>
+          <ELEMENTS>
+            <SENDER-RECEIVER-INTERFACE>
+              <SHORT-NAME>SpeedIf</SHORT-NAME>
+              <DATA-ELEMENTS>
+                <VARIABLE-DATA-PROTOTYPE>
+                  <SHORT-NAME>Value</SHORT-NAME>
+                  <TYPE-TREF DEST=""APPLICATION-PRIMITIVE-DATA-TYPE"">/Demo/Types/Speed</TYPE-TREF>
+                </VARIABLE-DATA-PROTOTYPE>
+              </DATA-ELEMENTS>
+            </SENDER-RECEIVER-INTERFACE>
+          </ELEMENTS>
+        </AR-PACKAGE>
+        <AR-PACKAGE>
+          <SHORT-NAME>Constants</SHORT-NAME>
+          <ELEMENTS>
+            <CONSTANT-SPECIFICATION>
+              <SHORT-NAME>SpeedInit</SHORT-NAME>
+              <VALUE-SPEC>
+                <NUMERICAL-VALUE-SPECIFICATION>
+                  <VALUE>0</VALUE>
+                </NUMERICAL-VALUE-SPECIFICATION>
+              </VALUE-SPEC>
+            </CONSTANT-SPECIFICATION>
+          </ELEMENTS>
+        </AR-PACKAGE>
+        <AR-PACKAGE>
+          <SHORT-NAME>Components</SHORT-NAME>
+          <ELEMENTS>
+            <APPLICATION-SW-COMPONENT-TYPE>
+              <SHORT-NAME>Controller</SHORT-NAME>
+              <PORTS>
+                <R-PORT-PROTOTYPE>
+                  <SHORT-NAME>SpeedIn</SHORT-NAME>
+                  <REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/Interfaces/SpeedIf</REQUIRED-INTERFACE-TREF>
+                </R-PORT-PROTOTYPE>
+                <P-PORT-PROTOTYPE>
+                  <SHORT-NAME>SpeedOut</SHORT-NAME>
+                  <PROVIDED-COM-SPECS>
+                    <NONQUEUED-SENDER-COM-SPEC>
+                      <DATA-ELEMENT-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/Interfaces/SpeedIf/Value</DATA-ELEMENT-REF>
+                      <INIT-VALUE>
+                        <CONSTANT-REFERENCE>
+                          <CONSTANT-REF DEST=""CONSTANT-SPECIFICATION"">/Demo/Constants/SpeedInit</CONSTANT-REF>
+                        </CONSTANT-REFERENCE>
+                      </INIT-VALUE>
+                    </NONQUEUED-SENDER-COM-SPEC>
+                  </PROVIDED-COM-SPECS>
+                  <PROVIDED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/Interfaces/SpeedIf</PROVIDED-INTERFACE-TREF>
+                </P-PORT-PROTOTYPE>
+              </PORTS>
+            </APPLICATION-SW-COMPONENT-TYPE>
+          </ELEMENTS>
+        </AR-PACKAGE>
+      </AR-PACKAGES>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+
+        // Accepts an AUTOSAR root holding only AR-PACKAGES (content not checked).
+        private const string Schema = @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema"" targetNamespace=""http://autosar.org/schema/r4.0"" elementFormDefault=""qualified"">
+  <xs:element name=""AUTOSAR"">
+    <xs:complexType>
+      <xs:sequence>
+        <xs:element name=""AR-PACKAGES""><xs:complexType><xs:sequence><xs:any processContents=""skip"" maxOccurs=""unbounded""/></xs:sequence></xs:complexType></xs:element>
+      </xs:sequence>
+    </xs:complexType>
+  </xs:element>
+</xs:schema>";
+
+        private static string WriteFile(string content)
+        {
+            string file = Path.Combine(Directory.CreateTempSubdirectory("arxml").FullName, "in.arxml");
+            File.WriteAllText(file, content);
+            return file;
+        }
+
+        private static AutosarXmlDocument Read(string file)
+        {
+            var document = new AutosarXmlDocument(file);
+            document.PreLoadXmlFile();
+            document.RootElement = new V403.Autosar();
+            document.ReadXmlFile();
+            return document;
+        }
+
+        [Fact]
+        public void ArxmlIsReadFoundWrittenAndReadAgain()
+        {
+            string inFile = WriteFile(Arxml);
+            var document = Read(inFile);
+            var root = document.RootElement;
+
+            var speed = root["Demo"]["Types"]["Speed"];
+            Assert.IsType<V403.ApplicationPrimitiveDataType>(speed);
+            Assert.Equal("/Demo/Types/Speed", speed.ElementPath);
+            var senderReceiver = root["Demo"]["Interfaces"]["SpeedIf"];
+            var value = (V403.VariableDataPrototype)senderReceiver["Value"];
+            Assert.Same(speed, value.TypeTref.TargetAsReferrable);
+
+            var component = root["Demo"]["Components"]["Controller"];
+            var required = (V403.RPortPrototype)component["SpeedIn"];
+            Assert.Equal("/Demo/Interfaces/SpeedIf", required.RequiredInterfaceTref.TargetPath);
+            Assert.Same(senderReceiver, required.RequiredInterfaceTref.TargetAsReferrable);
+            var provided = (V403.PPortPrototype)component["SpeedOut"];
+            var comSpec = (V403.NonqueuedSenderComSpec)provided.ProvidedComSpecs[0];
+            Assert.Same(value, comSpec.DataElementRef.TargetAsReferrable);
+            var initValue = (V403.ConstantReference)comSpec.InitValue;
+            Assert.Same(root["Demo"]["Constants"]["SpeedInit"], initValue.ConstantRef.TargetAsReferrable);
+
+            document.SchemaResource = Schema;
+            Assert.True(document.ValidateXmlFile(null));
+
+            string outFile = Path.Combine(Path.GetDirectoryName(inFile), "out.arxml");
+            document.XmlFile = outFile;
+            document.WriteXmlFile();
+
+            XNamespace ns = "http://autosar.org/schema/r4.0";
+            var written = XDocument.Load(outFile);
+            Assert.True(XNode.DeepEquals(XDocument.Load(inFile).Root.Element(ns + "AR-PACKAGES"), written.Root.Element(ns + "AR-PACKAGES")));
+            Assert.Equal(" demo model ", written.Nodes().OfType<XComment>().Single().Value);
+
+            var again = Read(outFile).RootElement;
+            var againPort = (V403.RPortPrototype)again["Demo"]["Components"]["Controller"]["SpeedIn"];
+            Assert.Same(again["Demo"]["Interfaces"]["SpeedIf"], againPort.RequiredInterfaceTref.TargetAsReferrable);
+        }
+
+        [Fact]
+        public void ElementOutOfOrderIsReportedWithItsPosition()
+        {
+            // CATEGORY before SHORT-NAME: the reader stops at the SHORT-NAME that follows.
+            string file = WriteFile(Arxml.Replace(
+                "<SHORT-NAME>Speed</SHORT-NAME>\n              <CATEGORY>VALUE</CATEGORY>",
+                "<CATEGORY>VALUE</CATEGORY>\n              <SHORT-NAME>Speed</SHORT-NAME>"));
+
+            var error = Assert.Throws<AutosarXmlFormatException>(() => Read(file));
+
+            Assert.Contains("node 'SHORT-NAME' (Line 13, Column 16)", error.Message);
+        }
+
+        [Fact]
+        public void ContentAgainstTheSchemaIsReportedByValidateAndRead()
+        {
+            string file = WriteFile(Arxml.Replace("<AR-PACKAGES>\n    <AR-PACKAGE>", "<ADMIN-DATA/>\n  <AR-PACKAGES>\n    <AR-PACKAGE>"));
+            string logFile = Path.Combine(Path.GetDirectoryName(file), "validation.log");
+            var document = new AutosarXmlDocument(file) { SchemaResource = Schema, RootElement = new V403.Autosar() };
+
+            Assert.False(document.ValidateXmlFile(logFile));
+            Assert.NotEmpty(document.ValidationMessages);
+            Assert.Contains("ADMIN-DATA", File.ReadAllText(logFile));
+
+            var error = Assert.Throws<FormatException>(() => document.ReadXmlFile());
+            Assert.Contains("(line=4,col=4)", error.Message);
+        }
+    }
+}
