@@ -509,11 +509,14 @@ namespace torneTec.DomainClasses.Autosar
 			CAN_BE_TERMINATED,
 			CAN_BE_TERMINATED_AND_RESTARTED,
 			NO_SUPPORT,
+			EXTERNAL,
+			INTERNAL,
 		}
 
 		public enum HandleTimeoutEnum {
 			NONE,
 			REPLACE,
+			LAST_IS_HOLD,
 		}
 
 		public enum HwAttributeDefSubtypesEnum {
@@ -731,6 +734,7 @@ namespace torneTec.DomainClasses.Autosar
 			{
 				get; set;
 			}
+		SwDataDefProps CreateSwDataDefProps();
 		}
 
 		public interface IApplicationArrayElement : IApplicationCompositeElementDataPrototype, IDataPrototype, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
@@ -754,6 +758,7 @@ namespace torneTec.DomainClasses.Autosar
 			{
 				get; set;
 			}
+		ApplicationPrimitiveDataTypeObjectRef IndexDataTypeRef { get; }
 		}
 
 		public interface IApplicationCompositeElementDataPrototype : IDataPrototype, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
@@ -842,6 +847,8 @@ namespace torneTec.DomainClasses.Autosar
 			{
 				get; set;
 			}
+		/// <summary>IsOptional (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		string IsOptional { get { return null; } }
 		}
 
 		public interface IApplicationRecordElementCollection : IAutosarObjectCollection<ApplicationRecordElement>, IAutosarObjectBase, IEnumerable
@@ -919,6 +926,7 @@ namespace torneTec.DomainClasses.Autosar
 			ArPackage AddNew(string shortName);
 
 			void Insert(int index, ArPackage item);
+		void Add(IArPackage item);
 		}
 	}
 }

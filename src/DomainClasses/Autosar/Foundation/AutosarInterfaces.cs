@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.Foundation
@@ -46,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
     /// A collection is itself a model object, so it has a parent and accepts visitors like any
     /// element.
     /// </summary>
-    public interface IAutosarObjectCollection<TT> : IAutosarObjectBase, IEnumerable where TT : IAutosarObjectBase
+    public interface IAutosarObjectCollection<TT> : IAutosarObjectBase, IEnumerable, IEnumerable<TT> where TT : IAutosarObjectBase
     {
         int Count { get; }
 
@@ -65,6 +66,12 @@ namespace torneTec.DomainClasses.Autosar.Foundation
         bool Remove(IAutosarObjectBase item);
 
         void RemoveAt(int index);
+
+        /// <summary>
+        /// The items of this collection that are of type T, as a view: removing an item from it
+        /// removes it from this collection.
+        /// </summary>
+        AutosarObjectSubcollection<T, TT> GetSubcollection<T>() where T : class, IAutosarObjectBase;
     }
 
     #endregion // IAutosarObjectCollection

@@ -171,5 +171,24 @@ namespace torneTec.DomainClasses.Autosar.Foundation
             visitor.CurrentLevel--;
         }
 
+
+        /// <seealso cref="IAutosarObjectCollection{TT}.GetSubcollection{T}" />
+        public AutosarObjectSubcollection<T, TSub> GetSubcollection<T>() where T : class, IAutosarObjectBase
+        {
+            return new AutosarObjectSubcollection<T, TSub>(this);
+        }
+
+
+        /// <summary>
+        /// Enumerates the elements of type <c>TSub</c> typed.
+        /// </summary>
+        IEnumerator<TSub> IEnumerable<TSub>.GetEnumerator()
+        {
+            IEnumerator enumerator = GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                yield return (TSub)enumerator.Current;
+            }
+        }
     }
 }

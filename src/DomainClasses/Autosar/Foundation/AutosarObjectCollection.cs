@@ -127,5 +127,26 @@ namespace torneTec.DomainClasses.Autosar.Foundation
         }
 
         #endregion
+
+        #region GetSubcollection
+
+        /// <seealso cref="IAutosarObjectCollection{TT}.GetSubcollection{T}" />
+        public AutosarObjectSubcollection<T, TT> GetSubcollection<T>() where T : class, IAutosarObjectBase
+        {
+            return new AutosarObjectSubcollection<T, TT>(this);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Enumerates the items as <typeparamref name="TT" />.
+        /// </summary>
+        IEnumerator<TT> IEnumerable<TT>.GetEnumerator()
+        {
+            foreach (IAutosarObjectBase item in (List<IAutosarObjectBase>)this)
+            {
+                yield return (TT)item;
+            }
+        }
     }
 }

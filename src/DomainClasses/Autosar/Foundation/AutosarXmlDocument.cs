@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
     /// <summary>
     /// Provides an XML description for the contained <see cref="RootElement" /> - usually an <see cref="V403.Autosar" /> element.
     /// </summary>
-    public class AutosarXmlDocument
+    public partial class AutosarXmlDocument
     {
         #region Private variables
 
@@ -357,9 +357,10 @@ namespace torneTec.DomainClasses.Autosar.Foundation
                 settings.IgnoreWhitespace = true;
                 settings.CloseInput = true;
 
-                // SchemaResource is required here; when it is null or empty, the resulting
-                // exception is caught below and the method returns false.
-                schemaReader = new XmlTextReader(new StringReader(SchemaResource));
+                // The schema text comes from SchemaResource, or else from the file SchemaFile names;
+                // when neither can be read, the resulting exception is caught below and the method
+                // returns false.
+                schemaReader = String.IsNullOrEmpty(SchemaResource) ? new XmlTextReader(SchemaFile) : new XmlTextReader(new StringReader(SchemaResource));
                 settings.Schemas.Add(null, schemaReader);
                 // Both schema and document events go to ValidationCallback, which only records
                 // them, so errors do not stop the pass and are all collected.
@@ -404,13 +405,17 @@ namespace torneTec.DomainClasses.Autosar.Foundation
                 }
             }
 
-            // Without a log file name, recorded warnings do not turn the result into false; only
-            // an exception does.
+            // Any recorded warning or error turns the result into false; the log file is written
+            // only when a name is given.
+            if (ValidationMessages.Count > 0)
+            {
+                validationResult = false;
+            }
+
             if (!String.IsNullOrEmpty(validationLogFile))
             {
                 if (ValidationMessages.Count > 0)
                 {
-                    validationResult = false;
                     SaveValidationLogfile(validationLogFile);
                 }
 
@@ -571,7 +576,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
                 string msg = String.Format(System.Globalization.CultureInfo.InvariantCulture,
                     "Error while reading XML file {0} (line={1},col={2}):" + Environment.NewLine + "{3}",
                     XmlFile, args.Exception.LineNumber, args.Exception.LinePosition, args.Message);
-                throw new FormatException(msg);
+                throw new Validation.FatalValidationEventException(msg);
             }
         }
 

@@ -286,6 +286,22 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
     #endregion
+
+		/// <summary>
+		/// The data type of the index (AUTOSAR 4.1 and later; a 4.0.3 document has none, so the reference has no target).
+		/// </summary>
+		public ApplicationPrimitiveDataTypeObjectRef IndexDataTypeRef
+		{
+			get
+			{
+				if (_indexDataTypeRef == null)
+				{
+					_indexDataTypeRef = new ApplicationPrimitiveDataTypeObjectRef(this);
+				}
+				return _indexDataTypeRef;
+			}
+		}
+		private ApplicationPrimitiveDataTypeObjectRef _indexDataTypeRef;
 	}
 
 	#endregion

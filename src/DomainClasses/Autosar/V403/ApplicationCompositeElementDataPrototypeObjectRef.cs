@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
 /// <para>Handles referencing to an array element type.</para>
 /// </summary>
-    public class ApplicationCompositeElementDataPrototypeObjectRef : AutosarObjectRef
+    public class ApplicationCompositeElementDataPrototypeObjectRef : AutosarObjectRef, IApplicationCompositeElementDataPrototypeObjectRef
     {
         #region private properties
 

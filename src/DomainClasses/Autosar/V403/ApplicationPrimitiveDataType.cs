@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// This is the representation of Autosars ApplicationPrimitiveDataType.
     /// </summary>
-    public class ApplicationPrimitiveDataType : AutosarIdentifiableObject, IAutosarDataType, IArPackage_Element
+    public class ApplicationPrimitiveDataType : AutosarIdentifiableObject, IAutosarDataType, IArPackage_Element, IApplicationPrimitiveDataType
     {
         /// <summary>
         /// Plain text with no check; it is written only when it is not null.

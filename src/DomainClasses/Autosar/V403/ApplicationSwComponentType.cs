@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// The class ApplicationSwComponentType represents.
     /// </summary>
-    public class ApplicationSwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element
+    public class ApplicationSwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element, IApplicationSwComponentType
     {
         #region -- Construction and Destruction --
 

@@ -1167,5 +1167,375 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// it does not call itself. The inherited Sort decides the order.
 			this.Sort();
 		}
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="AdaptiveApplicationSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public AdaptiveApplicationSwComponentType AddNewAdaptiveApplicationSwComponentType(string shortName = null)
+		{
+			return AddNewItem<AdaptiveApplicationSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new ApApplicationError. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IApApplicationError AddNewApApplicationError(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("ApApplicationError");
+		}
+
+		/// <summary>
+		/// Adds a new ApApplicationErrorDomain. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IApApplicationErrorDomain AddNewApApplicationErrorDomain(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("ApApplicationErrorDomain");
+		}
+
+		/// <summary>
+		/// Adds a new ApApplicationErrorSet. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IApApplicationErrorSet AddNewApApplicationErrorSet(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("ApApplicationErrorSet");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ApplicationArrayDataType" />; its short name is set when one is given.
+		/// </summary>
+		public ApplicationArrayDataType AddNewApplicationArrayDataType(string shortName = null)
+		{
+			return AddNewItem<ApplicationArrayDataType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ApplicationPrimitiveDataType" />; its short name is set when one is given.
+		/// </summary>
+		public ApplicationPrimitiveDataType AddNewApplicationPrimitiveDataType(string shortName = null)
+		{
+			return AddNewItem<ApplicationPrimitiveDataType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ApplicationRecordDataType" />; its short name is set when one is given.
+		/// </summary>
+		public ApplicationRecordDataType AddNewApplicationRecordDataType(string shortName = null)
+		{
+			return AddNewItem<ApplicationRecordDataType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ApplicationSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public ApplicationSwComponentType AddNewApplicationSwComponentType(string shortName = null)
+		{
+			return AddNewItem<ApplicationSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ClientServerInterface" />; its short name is set when one is given.
+		/// </summary>
+		public ClientServerInterface AddNewClientServerInterface(string shortName = null)
+		{
+			return AddNewItem<ClientServerInterface>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ComplexDeviceDriverSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public ComplexDeviceDriverSwComponentType AddNewComplexDeviceDriverSwComponentType(string shortName = null)
+		{
+			return AddNewItem<ComplexDeviceDriverSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="CompuMethod" />; its short name is set when one is given.
+		/// </summary>
+		public CompuMethod AddNewCompuMethod(string shortName = null)
+		{
+			return AddNewItem<CompuMethod>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ConstantSpecification" />; its short name is set when one is given.
+		/// </summary>
+		public ConstantSpecification AddNewConstantSpecification(string shortName = null)
+		{
+			return AddNewItem<ConstantSpecification>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ConstantSpecificationMappingSet" />; its short name is set when one is given.
+		/// </summary>
+		public ConstantSpecificationMappingSet AddNewConstantSpecificationMappingSet(string shortName = null)
+		{
+			return AddNewItem<ConstantSpecificationMappingSet>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="DataConstr" />; its short name is set when one is given.
+		/// </summary>
+		public DataConstr AddNewDataConstr(string shortName = null)
+		{
+			return AddNewItem<DataConstr>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="DataTypeMappingSet" />; its short name is set when one is given.
+		/// </summary>
+		public DataTypeMappingSet AddNewDataTypeMappingSet(string shortName = null)
+		{
+			return AddNewItem<DataTypeMappingSet>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new DiagnosticDataIdentifierInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IDiagnosticDataIdentifierInterface AddNewDiagnosticDataIdentifierInterface(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("DiagnosticDataIdentifierInterface");
+		}
+
+		/// <summary>
+		/// Adds a new DiagnosticRoutineInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IDiagnosticRoutineInterface AddNewDiagnosticRoutineInterface(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("DiagnosticRoutineInterface");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="EcuAbstractionSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public EcuAbstractionSwComponentType AddNewEcuAbstractionSwComponentType(string shortName = null)
+		{
+			return AddNewItem<EcuAbstractionSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="EvaluatedVariantSet" />; its short name is set when one is given.
+		/// </summary>
+		public EvaluatedVariantSet AddNewEvaluatedVariantSet(string shortName = null)
+		{
+			return AddNewItem<EvaluatedVariantSet>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new Executable. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IExecutable AddNewExecutable(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("Executable");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ImplementationDataType" />; its short name is set when one is given.
+		/// </summary>
+		public ImplementationDataType AddNewImplementationDataType(string shortName = null)
+		{
+			return AddNewItem<ImplementationDataType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ModeDeclarationGroup" />; its short name is set when one is given.
+		/// </summary>
+		public ModeDeclarationGroup AddNewModeDeclarationGroup(string shortName = null)
+		{
+			return AddNewItem<ModeDeclarationGroup>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ModeSwitchInterface" />; its short name is set when one is given.
+		/// </summary>
+		public ModeSwitchInterface AddNewModeSwitchInterface(string shortName = null)
+		{
+			return AddNewItem<ModeSwitchInterface>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="NvDataInterface" />; its short name is set when one is given.
+		/// </summary>
+		public NvDataInterface AddNewNvDataInterface(string shortName = null)
+		{
+			return AddNewItem<NvDataInterface>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ParameterInterface" />; its short name is set when one is given.
+		/// </summary>
+		public ParameterInterface AddNewParameterInterface(string shortName = null)
+		{
+			return AddNewItem<ParameterInterface>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new PersistencyKeyValueStorageInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IPersistencyKeyValueStorageInterface AddNewPersistencyKeyValueStorageInterface(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("PersistencyKeyValueStorageInterface");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="PhysicalDimension" />; its short name is set when one is given.
+		/// </summary>
+		public PhysicalDimension AddNewPhysicalDimension(string shortName = null)
+		{
+			return AddNewItem<PhysicalDimension>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new PortInterfaceToDataTypeMapping. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IPortInterfaceToDataTypeMapping AddNewPortInterfaceToDataTypeMapping(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("PortInterfaceToDataTypeMapping");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="PredefinedVariant" />; its short name is set when one is given.
+		/// </summary>
+		public PredefinedVariant AddNewPredefinedVariant(string shortName = null)
+		{
+			return AddNewItem<PredefinedVariant>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SenderReceiverInterface" />; its short name is set when one is given.
+		/// </summary>
+		public SenderReceiverInterface AddNewSenderReceiverInterface(string shortName = null)
+		{
+			return AddNewItem<SenderReceiverInterface>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SensorActuatorSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public SensorActuatorSwComponentType AddNewSensorActuatorSwComponentType(string shortName = null)
+		{
+			return AddNewItem<SensorActuatorSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new ServiceInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IServiceInterface AddNewServiceInterface(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("ServiceInterface");
+		}
+
+		/// <summary>
+		/// Adds a new ServiceInterfacePedigree. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IServiceInterfacePedigree AddNewServiceInterfacePedigree(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("ServiceInterfacePedigree");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ServiceProxySwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public ServiceProxySwComponentType AddNewServiceProxySwComponentType(string shortName = null)
+		{
+			return AddNewItem<ServiceProxySwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ServiceSwComponentType" />; its short name is set when one is given.
+		/// </summary>
+		public ServiceSwComponentType AddNewServiceSwComponentType(string shortName = null)
+		{
+			return AddNewItem<ServiceSwComponentType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new StdCppImplementationDataType. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IStdCppImplementationDataType AddNewStdCppImplementationDataType(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("StdCppImplementationDataType");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwAddrMethod" />; its short name is set when one is given.
+		/// </summary>
+		public SwAddrMethod AddNewSwAddrMethod(string shortName = null)
+		{
+			return AddNewItem<SwAddrMethod>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwAxisType" />; its short name is set when one is given.
+		/// </summary>
+		public SwAxisType AddNewSwAxisType(string shortName = null)
+		{
+			return AddNewItem<SwAxisType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwBaseType" />; its short name is set when one is given.
+		/// </summary>
+		public SwBaseType AddNewSwBaseType(string shortName = null)
+		{
+			return AddNewItem<SwBaseType>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwRecordLayout" />; its short name is set when one is given.
+		/// </summary>
+		public SwRecordLayout AddNewSwRecordLayout(string shortName = null)
+		{
+			return AddNewItem<SwRecordLayout>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwSystemconst" />; its short name is set when one is given.
+		/// </summary>
+		public SwSystemconst AddNewSwSystemconst(string shortName = null)
+		{
+			return AddNewItem<SwSystemconst>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwSystemconstantValueSet" />; its short name is set when one is given.
+		/// </summary>
+		public SwSystemconstantValueSet AddNewSwSystemconstantValueSet(string shortName = null)
+		{
+			return AddNewItem<SwSystemconstantValueSet>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="SwcImplementation" />; its short name is set when one is given.
+		/// </summary>
+		public SwcImplementation AddNewSwcImplementation(string shortName = null)
+		{
+			return AddNewItem<SwcImplementation>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="Unit" />; its short name is set when one is given.
+		/// </summary>
+		public Unit AddNewUnit(string shortName = null)
+		{
+			return AddNewItem<Unit>(shortName);
+		}
+
+		/// <summary>
+		/// Creates an item, adds it and sets its short name when one is given.
+		/// </summary>
+		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, IArPackage_Element, new()
+		{
+			TT item = new TT();
+			Add(item);
+			if (shortName != null)
+			{
+				item.ShortName = shortName;
+			}
+			return item;
+		}
+
+		#endregion
 	}
 }

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// reference, an optional timeout and an optional variation point.
     /// </summary>
     public class AsynchronousServerCallPoint
-        : AutosarIdentifiableObject, IRunnableEntity_ServerCallPoint
+        : AutosarIdentifiableObject, IRunnableEntity_ServerCallPoint, IAsynchronousServerCallPoint
     {
         private ROperationInAtomicSwcInstanceRef _operationIref;
         private double _timeout;

@@ -542,7 +542,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Interface for the collection of instances of PPortPrototype.ProvidedComSpecs.  
     /// </summary>
-    public interface IPPortPrototype_ProvidedComSpecsCollection : torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<IPPortPrototype_ProvidedComSpec>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.Collections.IEnumerable 
+    public interface IPPortPrototype_ProvidedComSpecsCollection : torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<IPPortPrototype_ProvidedComSpec>, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.Collections.IEnumerable, IAbstractProvidedPortPrototype_ProvidedComSpecsCollection 
     {
         /// <summary>Gets the collection that manages PPortPrototype.ProvidedComSpecs.ModeSwitchSenderComSpec instances.</summary>
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ModeSwitchSenderComSpec> ModeSwitchSenderComSpecs { get; }
@@ -647,6 +647,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <summary>Gets or sets the VariationPoint.</summary>
         torneTec.DomainClasses.Autosar.V403.VariationPoint VariationPoint { get;set; }
 
+		SwDataDefProps CreateSwDataDefProps();
+		/// <summary>Whether ReturnValueProvision is set (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		bool HasReturnValueProvision { get { return false; } }
+		/// <summary>ReturnValueProvision (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		RteApiReturnValueProvisionEnum ReturnValueProvision { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IParameterAccess.ReturnValueProvision is not set."); } }
     }
     #endregion
 
@@ -831,7 +836,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// All members are get-only collections, so mappings are added to the returned collections.
     /// </summary>
-    public interface IParameterSwComponentType : ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, System.IComparable {
+    public interface IParameterSwComponentType : ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, System.IComparable, IArPackage_Element {
         /// <summary>Gets the collection that manages ConstantMappingRefs.</summary>
         torneTec.DomainClasses.Autosar.V403.IConstantSpecificationMappingSetObjectRefCollection ConstantMappingRefs { get; }
         /// <summary>Gets the collection that manages DataTypeMappingRefs.</summary>

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// Note: This class has a Target property for the referenced objects. This property gets/sets the object referenced by the TargetRef-attribute. The objects referenced by the TargetAs... properties only gets the referenced object dependent on the context (parent element) of the AutosarDataTypeObjectRef element. E. g. if the target object of a AutosarDataTypeObjectRef element (that is a child of the element ABC) is another AutosarDataTypeObjectRef element BCD, the Target property and the TargetBCD property of the element ABC will get the object referenced by the ID-Ref-attribute of BCD. For elements that may reference every element of the inheritance tree. But elements like AutosarDataTypeObjectRef or ApplicationCompositeElementDataPrototypeObjectRef can only reference specific elements (AutosarDataType or ApplicationCompositeElementDataPrototype). In these cases a specific get/set method for this property is implemented.</p>
   /// </summary>
   [Serializable()]
-  public class AutosarDataTypeObjectRef : AutosarObjectRef
+  public class AutosarDataTypeObjectRef : AutosarObjectRef, IAutosarDataTypeObjectRef
   {
     /// <summary>
     /// A default constructor for initialization. Needed for XML serialization.

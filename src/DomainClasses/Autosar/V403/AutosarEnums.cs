@@ -563,7 +563,9 @@ namespace torneTec.DomainClasses.Autosar.V403
         CODE_GENERATION_TIME = 0,
         LINK_TIME,
         PRE_COMPILE_TIME,
-        SYSTEM_DESIGN_TIME
+        SYSTEM_DESIGN_TIME,
+        POST_BUILD,
+        PRE_CONFIGURATION_TIME,
     }
 
     #endregion // BindingTimeEnum

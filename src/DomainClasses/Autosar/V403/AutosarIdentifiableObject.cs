@@ -299,5 +299,29 @@ namespace torneTec.DomainClasses.Autosar.V403
 			o.L = LEnum.FOR_ALL;
 			o.Value = text;
 		}
+
+		/// <summary>
+		/// Creates the child element AdminData and returns it, as <see cref="AddNewAdminData" /> does.
+		/// </summary>
+		public AdminData CreateAdminData()
+		{
+			return AddNewAdminData();
+		}
+
+		/// <summary>
+		/// Creates the child element Desc and returns it, as <see cref="AddNewDesc" /> does.
+		/// </summary>
+		public MultiLanguageOverviewParagraph CreateDesc()
+		{
+			return AddNewDesc();
+		}
+
+		/// <summary>
+		/// Creates the child element LongName and returns it, as <see cref="AddNewLongName" /> does.
+		/// </summary>
+		public MultilanguageLongName CreateLongName()
+		{
+			return AddNewLongName();
+		}
 	}
 }

@@ -144,5 +144,13 @@ namespace torneTec.DomainClasses.Autosar.V403
         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
       }
     }
+
+		/// <summary>
+		/// Creates the child element AutosarParameterIref and returns it, as <see cref="AddNewAutosarParameterIref" /> does.
+		/// </summary>
+		public ParameterInAtomicSwcTypeInstanceRef CreateAutosarParameterIref()
+		{
+			return AddNewAutosarParameterIref();
+		}
   }
 }

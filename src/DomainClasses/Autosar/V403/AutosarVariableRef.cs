@@ -182,5 +182,13 @@ namespace torneTec.DomainClasses.Autosar.V403
         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
       }
     }
+
+		/// <summary>
+		/// Creates the child element AutosarVariableIref and returns it, as <see cref="AddNewAutosarVariableIref" /> does.
+		/// </summary>
+		public VariableInAtomicSwcTypeInstanceRef CreateAutosarVariableIref()
+		{
+			return AddNewAutosarVariableIref();
+		}
   }
 }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// IRV_BACKGROUND-EVENT
   /// Base class/super class: AutosarIdentifiableObject
   /// </summary>
-  public class BackgroundEvent : AutosarIdentifiableObject, ISwcInternalBehavior_Event, IRteEvent, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
+  public class BackgroundEvent : AutosarIdentifiableObject, ISwcInternalBehavior_Event, IRteEvent, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable, IBackgroundEvent
   {
     // Attributes
     // No attributes

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// generated class
   /// </summary>
   [CLSCompliant(false)]
-  public class BooleanValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint
+  public class BooleanValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint, IBooleanValueVariationPoint
   {
     /// <summary>
     /// generated constructor
@@ -114,8 +114,8 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public string Value
     {
-      get { return _value; }
-      set { _value = value; }
+      get { return MixedContentItems.Text; }
+      set { MixedContentItems.Text = value; }
     }
 
     #endregion
@@ -197,5 +197,21 @@ namespace torneTec.DomainClasses.Autosar.V403
     }
 
     #endregion
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> _mixedContentItems;
   }
 }

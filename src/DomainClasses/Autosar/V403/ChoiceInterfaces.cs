@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IArPackage_Element : IAutosarReferrableObject { }
 
 	/// <summary>An element that can fill the role Element of ArrayValueSpecification.</summary>
-	public interface IArrayValueSpecification_Element : IAutosarObject { }
+	public interface IArrayValueSpecification_Element : IAutosarObject, IValueSpecification { }
 
 	/// <summary>An element that can be an item of the choice in BaseTypeDirectDefinition.</summary>
 	public interface IBaseTypeDirectDefinition_ChoiceItem : IAutosarObject { }
@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface ICompuScale_ChoiceItem : IAutosarObject { }
 
 	/// <summary>An element that can fill the role ValueSpec of ConstantSpecification.</summary>
-	public interface IConstantSpecification_ValueSpec : IAutosarObject { }
+	public interface IConstantSpecification_ValueSpec : IAutosarObject, IValueSpecification { }
 
 	/// <summary>An element that can fill the role InnerPortIref of DelegationSwConnector.</summary>
 	public interface IDelegationSwConnector_InnerPortIref : IAutosarObject { }
@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IRPortPrototype_RequiredComSpec : IAutosarObject { }
 
 	/// <summary>An element that can fill the role Field of RecordValueSpecification.</summary>
-	public interface IRecordValueSpecification_Field : IAutosarObject { }
+	public interface IRecordValueSpecification_Field : IAutosarObject, IValueSpecification { }
 
 	/// <summary>An element that can fill the role ExecutionTime of ResourceConsumption.</summary>
 	public interface IResourceConsumption_ExecutionTime : IAutosarReferrableObject { }
@@ -257,7 +257,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface ISwComponentType_Port : IAutosarReferrableObject { }
 
 	/// <summary>An element that can fill the role InvalidValue of SwDataDefPropsContent.</summary>
-	public interface ISwDataDefPropsContent_InvalidValue : IAutosarObject { }
+	public interface ISwDataDefPropsContent_InvalidValue : IAutosarObject, IValueSpecification { }
 
 	/// <summary>An element that can fill the role SwComparisonVariable of SwDataDefPropsContent.</summary>
 	public interface ISwDataDefPropsContent_SwComparisonVariable : IAutosarObject { }
@@ -329,7 +329,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IVariableDataPrototype_InitValue : IAutosarObject { }
 
 	/// <summary>An element that can fill the role ValueAcces of VariationPointProxy.</summary>
-	public interface IVariationPointProxy_ValueAcces : IAutosarObject { }
+	public interface IVariationPointProxy_ValueAcces : IAutosarObject { 
+		BindingTimeEnum BindingTime { get; set; }
+		bool HasBindingTime { get; set; }
+		string ShortLabel { get; set; }
+}
 
 	#endregion
 

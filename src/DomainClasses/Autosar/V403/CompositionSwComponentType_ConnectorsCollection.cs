@@ -105,5 +105,47 @@ namespace torneTec.DomainClasses.Autosar.V403
          item.ParentElement = this;
       }
 
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="AssemblySwConnector" />; its short name is set when one is given.
+		/// </summary>
+		public AssemblySwConnector AddNewAssemblySwConnector(string shortName = null)
+		{
+			return AddNewItem<AssemblySwConnector>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="DelegationSwConnector" />; its short name is set when one is given.
+		/// </summary>
+		public DelegationSwConnector AddNewDelegationSwConnector(string shortName = null)
+		{
+			return AddNewItem<DelegationSwConnector>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new PassThroughSwConnector. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IPassThroughSwConnector AddNewPassThroughSwConnector(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("PassThroughSwConnector");
+		}
+
+		/// <summary>
+		/// Creates an item, adds it and sets its short name when one is given.
+		/// </summary>
+		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ICompositionSwComponentType_Connector, new()
+		{
+			TT item = new TT();
+			Add(item);
+			if (shortName != null)
+			{
+				item.ShortName = shortName;
+			}
+			return item;
+		}
+
+		#endregion
    }
 }

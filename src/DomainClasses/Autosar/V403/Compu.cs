@@ -188,5 +188,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The computation scales; the same as <see cref="CompuScalesCollection" />.
+		/// </summary>
+		public ICompuScaleCollection CompuScales
+		{
+			get { return CompuScalesCollection; }
+		}
     }
 }

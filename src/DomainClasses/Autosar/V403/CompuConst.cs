@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Constant holding at most one of VF, V or VT; all three share the single ChoiceItem slot.
     /// </summary>
-    public class CompuConst : AutosarObject, ICompuScale_ChoiceItem
+    public class CompuConst : AutosarObject, ICompuScale_ChoiceItem, ICompuConst
     {
         public CompuConst()
             : base()
@@ -200,5 +200,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// Creates the child element ChoiceItemAsVt and returns it, as <see cref="AddNewVt" /> does.
+		/// </summary>
+		public VerbatimStringObject CreateChoiceItemAsVt()
+		{
+			return AddNewVt();
+		}
     }
 }

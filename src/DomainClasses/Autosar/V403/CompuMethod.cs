@@ -455,6 +455,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType != XmlNodeType.EndElement) XmlFormatHelpers.HandleXmlFormatError(xmlReader,"EndElement node expected.");
         }
         #endregion
+
+		/// <summary>
+		/// Creates the child element CompuInternalToPhys and returns it, as <see cref="AddNewCompuInternalToPhys" /> does.
+		/// </summary>
+		public Compu CreateCompuInternalToPhys()
+		{
+			return AddNewCompuInternalToPhys();
+		}
     }
     /// <summary>
     /// COMPU-METHOD-REF Class

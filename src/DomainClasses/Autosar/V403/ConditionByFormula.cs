@@ -78,11 +78,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
             get
             {
-                return _value;
+                return MixedContentItems.Text;
             }
             set
             {
-                _value = value;
+                MixedContentItems.Text = value;
             }
         }
         #endregion
@@ -159,5 +159,21 @@ namespace torneTec.DomainClasses.Autosar.V403
             { XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected."); }
         }
         #endregion
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IConditionByFormula_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IConditionByFormula_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IConditionByFormula_MixedContentItem> _mixedContentItems;
     }
 }

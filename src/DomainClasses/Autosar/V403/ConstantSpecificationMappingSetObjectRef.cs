@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Reference to a constant specification mapping set. DEST records the kind of the target and
     /// the element text holds the target path.
     /// </summary>
-    public class ConstantSpecificationMappingSetObjectRef: AutosarObjectRef
+    public class ConstantSpecificationMappingSetObjectRef: AutosarObjectRef, IConstantSpecificationMappingSetObjectRef
     {
         #region Constructors and Initialization
 

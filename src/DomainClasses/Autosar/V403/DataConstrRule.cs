@@ -201,6 +201,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       } // ReadFromXml
+
+		/// <summary>
+		/// Creates the child element InternalConstrs and returns it, as <see cref="AddNewInternalConstrs" /> does.
+		/// </summary>
+		public InternalConstrs CreateInternalConstrs()
+		{
+			return AddNewInternalConstrs();
+		}
    }
 
 }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// DataTypeMappingSetObjectRef .
     /// </summary>
-    public class DataTypeMappingSetObjectRef : AutosarObjectRef
+    public class DataTypeMappingSetObjectRef : AutosarObjectRef, IDataTypeMappingSetObjectRef
     {
         
         /// <summary>

@@ -714,5 +714,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		#endregion
+
+		/// <summary>
+		/// The exception for an element kind of a later AUTOSAR version that a 4.0.3 model cannot hold.
+		/// </summary>
+		internal static NotSupportedException NotInSchema(string elementName)
+		{
+			return new NotSupportedException("The AUTOSAR 4.0.3 schema has no element " + elementName + ".");
+		}
 	}
 }

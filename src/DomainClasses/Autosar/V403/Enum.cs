@@ -574,6 +574,8 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         ADDR_METHOD_SHORT_NAME_AND_ALIGNMENT,
+        ADDRESSABLE,
+        RESTRICTED,
     }
     
     /// <remarks/>
@@ -640,6 +642,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         ON_TRANSITION,
+        WHILE_IN,
     }
     
     /// <remarks/>
@@ -703,6 +706,13 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         STRICTLY_INCREASING,
+        CONSTANT,
+        FALLING,
+        MONOTONOUS,
+        NOT_ANALYZED,
+        NOT_MONOTONIC,
+        NOT_MONOTONIC_OR_NOT_ANALYZED,
+        RISING,
     }
     
     /// <remarks/>
@@ -839,6 +849,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         P_PORT_PROTOTYPE,
+        PR_PORT_PROTOTYPE,
     }
     
     /// <remarks/>
@@ -1022,6 +1033,10 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         TRIGGER_INTERFACE,
+        SERVICE_INTERFACE,
+        PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE,
+        DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE,
+        DIAGNOSTIC_ROUTINE_INTERFACE,
     }
     
     /// <remarks/>
@@ -1044,6 +1059,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         R_PORT_PROTOTYPE,
+        PR_PORT_PROTOTYPE,
     }
     
     /// <remarks/>
@@ -1115,4 +1131,5 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         R_PORT_PROTOTYPE,
+        PR_PORT_PROTOTYPE,
     }}

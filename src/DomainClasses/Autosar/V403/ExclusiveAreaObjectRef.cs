@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// Tags:
    /// atp.Status=candidate
    /// </summary>
-   public class ExclusiveAreaObjectRef : AutosarObjectRef
+   public class ExclusiveAreaObjectRef : AutosarObjectRef, IExclusiveAreaObjectRef, IExclusiveAreaRefConditional
    {
       private ExclusiveAreaSubtypesEnum _dest;
 
@@ -149,5 +149,13 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
 
       #endregion IXmlFormat interface implementation
+
+		/// <summary>
+		/// The reference to the exclusive area: in a 4.0.3 document the reference is the item itself.
+		/// </summary>
+		public IExclusiveAreaObjectRef ExclusiveAreaRef
+		{
+			get { return this; }
+		}
    }
 }

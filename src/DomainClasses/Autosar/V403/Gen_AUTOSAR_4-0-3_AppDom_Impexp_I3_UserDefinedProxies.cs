@@ -15,6 +15,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// rather than replacing it.
 		/// </summary>
 		ClientServerOperationObjectRef OperationRef { get; }
+		/// <summary>TransformationComSpecPropss (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		TransformationComSpecPropsCollection TransformationComSpecPropss { get { return new TransformationComSpecPropsCollection(this); } }
+		/// <summary>Whether EndToEndCallResponseTimeout is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		bool HasEndToEndCallResponseTimeout { get { return false; } }
+		/// <summary>EndToEndCallResponseTimeout (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		string EndToEndCallResponseTimeout { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IClientComSpec.EndToEndCallResponseTimeout is not set."); } }
 	}
 	///<summary>
 	/// Base class for client/server annotations.
@@ -135,6 +141,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// Variation point that controls if this operation is present in a variant.
 		/// </summary>
 		VariationPoint VariationPoint { get; set; }
+		/// <summary>FireAndForget (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		string FireAndForget { get { return null; } }
+		/// <summary>PossibleApErrorRefs (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		NotInSchemaCollection<IApApplicationErrorObjectRef> PossibleApErrorRefs { get { return new NotInSchemaCollection<IApApplicationErrorObjectRef>(this); } }
+		/// <summary>PossibleApErrorSetRefs (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		NotInSchemaCollection<IApApplicationErrorSetObjectRef> PossibleApErrorSetRefs { get { return new NotInSchemaCollection<IApApplicationErrorSetObjectRef>(this); } }
 	}
 	/// <summary>
 	/// The string indexer gets and sets operations by short name; AddNew needs a short name because
@@ -618,7 +630,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Component type of a complex device driver, which can refer to the hardware elements it
 	/// drives.
 	/// </summary>
-	public interface IComplexDeviceDriverSwComponentType : IAtomicSwComponentType, ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
+	public interface IComplexDeviceDriverSwComponentType : IAtomicSwComponentType, ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable, IArPackage_Element
 	{
 		///<summary>
 		/// This is ComplexDeviceDriverSpecific, here we can specify a Set of HardwareObject, where this Device Driver Stub is Specifically used. e.g. Fuel Flap has maximum three central locking DC motors, depending on car type.
@@ -706,7 +718,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Composition of component prototypes joined by assembly and delegation connectors.
 	/// </summary>
-	public interface ICompositionSwComponentType : ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
+	public interface ICompositionSwComponentType : ISwComponentType, IPackageableElement, IAtpBlueprint, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable, IArPackage_Element
 	{
 		///<summary>
 		/// References to components that are contained within the CompositionType to realize the composition.
@@ -749,6 +761,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// Lookup by short name across both connector kinds.
 		/// </summary>
 		new ICompositionSwComponentType_Connector this[string shortName] { get; set; }
+		AssemblySwConnector AddNewAssemblySwConnector(string shortName = null);
+		DelegationSwConnector AddNewDelegationSwConnector(string shortName = null);
+		IPassThroughSwConnector AddNewPassThroughSwConnector(string shortName = null);
 	}
 	///<summary>
 	/// A Compu is an instance of a CompuMethod. It represents a Compu Method for one SystemConstant and gives information how to convert the systemConstant between the internal and a physical representation.

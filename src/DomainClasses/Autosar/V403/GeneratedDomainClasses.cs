@@ -162,7 +162,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// internal-behavior collections, plus optional variation-point and symbol-props children. It
     /// serialises them in one fixed element order, which reading expects as well.
     /// </summary>
-    public class ServiceProxySwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element 
+    public class ServiceProxySwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element, IServiceProxySwComponentType 
     {
         private VariationPoint _variationPoint;
         private string _shortNamePattern;

@@ -263,5 +263,25 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 		#endregion
 
+
+		/// <summary>
+		/// Administrative data of this element.
+		/// </summary>
+		public AdminData AdminData
+		{
+			get { return _adminData; }
+			set { _adminData = value; }
+		}
+		private AdminData _adminData;
+
+		/// <summary>
+		/// The category of this element.
+		/// </summary>
+		public string Category
+		{
+			get { return _category; }
+			set { _category = value; }
+		}
+		private string _category;
 	}
 }

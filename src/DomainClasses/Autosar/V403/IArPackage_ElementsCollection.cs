@@ -441,5 +441,49 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// The position is an index into the combined list of all kinds, not into one typed view.
         /// </summary>
         void Insert(int index, IArPackage_Element item);
+		AdaptiveApplicationSwComponentType AddNewAdaptiveApplicationSwComponentType(string shortName = null);
+		IApApplicationError AddNewApApplicationError(string shortName = null);
+		IApApplicationErrorDomain AddNewApApplicationErrorDomain(string shortName = null);
+		IApApplicationErrorSet AddNewApApplicationErrorSet(string shortName = null);
+		ApplicationArrayDataType AddNewApplicationArrayDataType(string shortName = null);
+		ApplicationPrimitiveDataType AddNewApplicationPrimitiveDataType(string shortName = null);
+		ApplicationRecordDataType AddNewApplicationRecordDataType(string shortName = null);
+		ApplicationSwComponentType AddNewApplicationSwComponentType(string shortName = null);
+		ClientServerInterface AddNewClientServerInterface(string shortName = null);
+		ComplexDeviceDriverSwComponentType AddNewComplexDeviceDriverSwComponentType(string shortName = null);
+		CompuMethod AddNewCompuMethod(string shortName = null);
+		ConstantSpecification AddNewConstantSpecification(string shortName = null);
+		ConstantSpecificationMappingSet AddNewConstantSpecificationMappingSet(string shortName = null);
+		DataConstr AddNewDataConstr(string shortName = null);
+		DataTypeMappingSet AddNewDataTypeMappingSet(string shortName = null);
+		IDiagnosticDataIdentifierInterface AddNewDiagnosticDataIdentifierInterface(string shortName = null);
+		IDiagnosticRoutineInterface AddNewDiagnosticRoutineInterface(string shortName = null);
+		EcuAbstractionSwComponentType AddNewEcuAbstractionSwComponentType(string shortName = null);
+		EvaluatedVariantSet AddNewEvaluatedVariantSet(string shortName = null);
+		IExecutable AddNewExecutable(string shortName = null);
+		ImplementationDataType AddNewImplementationDataType(string shortName = null);
+		ModeDeclarationGroup AddNewModeDeclarationGroup(string shortName = null);
+		ModeSwitchInterface AddNewModeSwitchInterface(string shortName = null);
+		NvDataInterface AddNewNvDataInterface(string shortName = null);
+		ParameterInterface AddNewParameterInterface(string shortName = null);
+		IPersistencyKeyValueStorageInterface AddNewPersistencyKeyValueStorageInterface(string shortName = null);
+		PhysicalDimension AddNewPhysicalDimension(string shortName = null);
+		IPortInterfaceToDataTypeMapping AddNewPortInterfaceToDataTypeMapping(string shortName = null);
+		PredefinedVariant AddNewPredefinedVariant(string shortName = null);
+		SenderReceiverInterface AddNewSenderReceiverInterface(string shortName = null);
+		SensorActuatorSwComponentType AddNewSensorActuatorSwComponentType(string shortName = null);
+		IServiceInterface AddNewServiceInterface(string shortName = null);
+		IServiceInterfacePedigree AddNewServiceInterfacePedigree(string shortName = null);
+		ServiceProxySwComponentType AddNewServiceProxySwComponentType(string shortName = null);
+		ServiceSwComponentType AddNewServiceSwComponentType(string shortName = null);
+		IStdCppImplementationDataType AddNewStdCppImplementationDataType(string shortName = null);
+		SwAddrMethod AddNewSwAddrMethod(string shortName = null);
+		SwAxisType AddNewSwAxisType(string shortName = null);
+		SwBaseType AddNewSwBaseType(string shortName = null);
+		SwRecordLayout AddNewSwRecordLayout(string shortName = null);
+		SwSystemconst AddNewSwSystemconst(string shortName = null);
+		SwSystemconstantValueSet AddNewSwSystemconstantValueSet(string shortName = null);
+		SwcImplementation AddNewSwcImplementation(string shortName = null);
+		Unit AddNewUnit(string shortName = null);
     }
 }

@@ -51,6 +51,8 @@ namespace torneTec.DomainClasses.Autosar.V403
       get;
       set ;
     }
+		Limit CreateLowerLimit();
+		Limit CreateUpperLimit();
   }
     #endregion
 }

@@ -21,6 +21,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// </summary>
 		VariationPoint VariationPoint {get;set;}
 		#endregion attributes
+		/// <summary>Ident (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		IModeAccessPointIdent Ident { get { return null; } }
 	}
 
 }

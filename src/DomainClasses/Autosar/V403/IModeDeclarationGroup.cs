@@ -32,6 +32,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// </summary>
 		string OnTransitionValue {get;set;}
 		#endregion attributes
+		/// <summary>ModeManagerErrorBehavior (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		IModeErrorBehavior ModeManagerErrorBehavior { get { return null; } }
+		/// <summary>ModeUserErrorBehavior (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		IModeErrorBehavior ModeUserErrorBehavior { get { return null; } }
+		/// <summary>Throws <see cref="System.NotSupportedException" />: ModeManagerErrorBehavior is of AUTOSAR 4.2 and later.</summary>
+		IModeErrorBehavior CreateModeManagerErrorBehavior() { throw DomainClassHelpers.NotInSchema("ModeManagerErrorBehavior"); }
+		/// <summary>Throws <see cref="System.NotSupportedException" />: ModeUserErrorBehavior is of AUTOSAR 4.2 and later.</summary>
+		IModeErrorBehavior CreateModeUserErrorBehavior() { throw DomainClassHelpers.NotInSchema("ModeUserErrorBehavior"); }
+		/// <summary>ModeTransitions (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+		ModeTransitionCollection ModeTransitions { get { return new ModeTransitionCollection(this); } }
 	}
 
 }

@@ -20,5 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
+		ModeDeclarationGroupPrototypeObjectRef ModeGroupRef { get; }
     }
 }

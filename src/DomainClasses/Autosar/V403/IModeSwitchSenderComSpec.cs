@@ -33,5 +33,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
+		ModeSwitchedAckRequest CreateModeSwitchedAck();
     }
 }

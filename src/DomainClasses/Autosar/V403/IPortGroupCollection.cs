@@ -42,5 +42,6 @@ namespace torneTec.DomainClasses.Autosar.V403
       #endregion
 
     #endregion
+		void Add(IPortGroup item);
   }
 }

@@ -4,7 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
 {    
-    public interface IRPortPrototype_RequiredComSpecsCollection : IAutosarObjectCollection<IRPortPrototype_RequiredComSpec>
+    public interface IRPortPrototype_RequiredComSpecsCollection : IAutosarObjectCollection<IRPortPrototype_RequiredComSpec>, IAbstractRequiredPortPrototype_RequiredComSpecsCollection
     {
         void Add(IRPortPrototype_RequiredComSpec item);
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// The runnable reference and the disabled-mode list are read-only; only VariationPoint can be
     /// assigned.
     /// </summary>
-    public interface IRteEvent : IIdentifiable, IAutosarReferrableObject
+    public interface IRteEvent : IIdentifiable, IAutosarReferrableObject, IAbstractEvent
     {
 
         /// <summary>

@@ -43,5 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Method for inserting a new object to collection (at an arbitrary position)
         /// </summary>
         void Insert(int index, ISdg_ChoiceItem item);
+		Sd AddNewSd();
+		Sdg AddNewSdg();
     }
 }

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Note that this communication may happen via dedicated hardware
     /// peripheral (e.g. an ADC converter) or exclusively via a microprocessor.
     /// </summary>
-    public partial interface ISensorActuatorSwComponentType : IAtomicSwComponentType, IComparable
+    public partial interface ISensorActuatorSwComponentType : IAtomicSwComponentType, IComparable, IArPackage_Element
     {
         /// <summary>
         /// Associated "predicate": sensorActuatorRef

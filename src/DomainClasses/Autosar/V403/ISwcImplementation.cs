@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Implementation of a component; the behaviour reference is get-only and set through its own
 	/// object.
 	/// </summary>
-	public interface ISwcImplementation : IImplementation, IPackageableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
+	public interface ISwcImplementation : IImplementation, IPackageableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable, IArPackage_Element
 	{
 		SwcInternalBehaviorObjectRef BehaviorRef { get; }
 		IPerInstanceMemorySizeCollection PerInstanceMemorySizes { get; }

@@ -38,5 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 		string SupportsMultipleInstantiation { get; set; }
 		IVariationPointProxyCollection VariationPointProxys { get; }
 		VariationPoint VariationPoint { get; set; }
+		ExclusiveAreaNestingOrderCollection ExclusiveAreaNestingOrders { get; }
+		NotInSchemaCollection<ISwcExclusiveAreaPolicy> ExclusiveAreaPolicys { get; }
 	}
 }

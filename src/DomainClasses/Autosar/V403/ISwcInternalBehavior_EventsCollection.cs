@@ -34,5 +34,19 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// </summary>
 		TT AddNew<TT>(string shortName) where TT : ISwcInternalBehavior_Event, new();
 		void Insert(int index, ISwcInternalBehavior_Event item);
+		AsynchronousServerCallReturnsEvent AddNewAsynchronousServerCallReturnsEvent(string shortName = null);
+		BackgroundEvent AddNewBackgroundEvent(string shortName = null);
+		DataReceiveErrorEvent AddNewDataReceiveErrorEvent(string shortName = null);
+		DataReceivedEvent AddNewDataReceivedEvent(string shortName = null);
+		DataSendCompletedEvent AddNewDataSendCompletedEvent(string shortName = null);
+		DataWriteCompletedEvent AddNewDataWriteCompletedEvent(string shortName = null);
+		IInitEvent AddNewInitEvent(string shortName = null);
+		InternalTriggerOccurredEvent AddNewInternalTriggerOccurredEvent(string shortName = null);
+		ModeSwitchedAckEvent AddNewModeSwitchedAckEvent(string shortName = null);
+		OperationInvokedEvent AddNewOperationInvokedEvent(string shortName = null);
+		IOsTaskExecutionEvent AddNewOsTaskExecutionEvent(string shortName = null);
+		SwcModeSwitchEvent AddNewSwcModeSwitchEvent(string shortName = null);
+		TimingEvent AddNewTimingEvent(string shortName = null);
+		ITransformerHardErrorEvent AddNewTransformerHardErrorEvent(string shortName = null);
 	}
 }

@@ -29,6 +29,10 @@ namespace torneTec.DomainClasses.Autosar.V403
      
         #endregion
 
+		/// <summary>Whether Offset is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		bool HasOffset { get { return false; } }
+		/// <summary>Offset (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		string Offset { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("ITimingEvent.Offset is not set."); } }
     }
 
 }

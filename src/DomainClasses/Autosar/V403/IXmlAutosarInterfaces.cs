@@ -596,7 +596,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	#endregion // End of IISignalTriggeringRefConditionalCollection Interface
 
 	#region IIdentifiable Interface
-    public partial interface IIdentifiable : IMultilanguageReferrable
+    public partial interface IIdentifiable : IMultilanguageReferrable, IDescribable
 	{
 		MultilanguageLongName LongName { get; set; }
 
@@ -615,6 +615,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 		void SetDesc(string text);
 
         IAnnotationCollection Annotations { get; }
+		AdminData CreateAdminData();
+		MultiLanguageOverviewParagraph CreateDesc();
+		MultilanguageLongName CreateLongName();
     }
     #endregion // IIdentifiable Interface
 
@@ -664,11 +667,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 	#endregion // IImplementation Interface
 
 	#region IImplementationDataType Interface
-    public interface IImplementationDataType : IAutosarDataType, IAtpBlueprint
+    public interface IImplementationDataType : IAutosarDataType, IAtpBlueprint, IAbstractImplementationDataType
 	{
 		IImplementationDataTypeElementCollection SubElements { get; }
 		SymbolProps SymbolProps { get; set; }
 		string TypeEmitter { get; set; }
+		/// <summary>IsStructWithOptionalElement (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		string IsStructWithOptionalElement { get { return null; } }
 	}
 	#endregion // End of IImplementationDataType Interface
 
@@ -688,6 +693,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 		IImplementationDataTypeElementCollection SubElements { get; }
 		SwDataDefProps SwDataDefProps { get; set; }
 		VariationPoint VariationPoint { get; set; }
+		/// <summary>Whether ArrayImplPolicy is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		bool HasArrayImplPolicy { get { return false; } }
+		/// <summary>ArrayImplPolicy (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+		ArrayImplPolicyEnum ArrayImplPolicy { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IImplementationDataTypeElement.ArrayImplPolicy is not set."); } }
+		/// <summary>IsOptional (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+		string IsOptional { get { return null; } }
 	}
 	#endregion // End of IImplementationDataTypeElement Interface
 

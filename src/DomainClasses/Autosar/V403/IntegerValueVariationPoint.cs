@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Implements the Autosar meta class IntegerValueVariationPoint.
 	/// </summary>
-	public class IntegerValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint
+	public class IntegerValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint, IIntegerValueVariationPoint
 	{
 
 		/// <summary>
@@ -76,8 +76,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 		
 		public string Value
 		{
-			get { return _value; }
-			set { _value = value; }
+			get { return MixedContentItems.Text; }
+			set { MixedContentItems.Text = value; }
 		}
 
 		public override void WriteAsXml(System.Xml.XmlWriter xmlWriter)
@@ -173,5 +173,21 @@ namespace torneTec.DomainClasses.Autosar.V403
 				XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IIntegerValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IIntegerValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
 	}
 }	

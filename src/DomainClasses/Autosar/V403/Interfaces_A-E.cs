@@ -149,7 +149,7 @@ IAutosarObjectCollection<StructuredReq> StructuredReqs { get; }
     void Insert(int index, DynamicPart item);
   }
 
-  public interface IEcuAbstractionSwComponentType : IAtomicSwComponentType
+  public interface IEcuAbstractionSwComponentType : IAtomicSwComponentType, IArPackage_Element
   {
     IHwDescriptionEntityObjectRefCollection HardwareElementRefs { get; }
   }

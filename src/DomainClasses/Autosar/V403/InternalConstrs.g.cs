@@ -326,6 +326,22 @@ namespace torneTec.DomainClasses.Autosar.V403
             XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       }
+
+		/// <summary>
+		/// Creates the child element LowerLimit and returns it, as <see cref="AddNewLowerLimit" /> does.
+		/// </summary>
+		public Limit CreateLowerLimit()
+		{
+			return AddNewLowerLimit();
+		}
+
+		/// <summary>
+		/// Creates the child element UpperLimit and returns it, as <see cref="AddNewUpperLimit" /> does.
+		/// </summary>
+		public Limit CreateUpperLimit()
+		{
+			return AddNewUpperLimit();
+		}
    }
 }
 #pragma warning restore 1591

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// We need to overwrite this class because the L attribute is optional in LLongName elements.
 	/// </summary>
-	public class LLongName : AutosarObject, ILanguageSpecific
+	public class LLongName : AutosarObject, ILanguageSpecific, ILLongName
 	{
 		LEnum _l;
 		string _value;
@@ -119,6 +119,15 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType != XmlNodeType.EndElement)
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
         }
+
+		/// <summary>
+		/// The text of this element; the same as <see cref="Value" />.
+		/// </summary>
+		public string ValueAsString
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
 	}
 
 
@@ -222,7 +231,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Same read and write rules as LLongName, used for overview paragraphs.
 	/// </summary>
-	public class LOverviewParagraph : AutosarObject, ILanguageSpecific
+	public class LOverviewParagraph : AutosarObject, ILanguageSpecific, ILOverviewParagraph
 	{
 		LEnum _l;
 		string _value;
@@ -313,13 +322,22 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType != XmlNodeType.EndElement)
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
         }
+
+		/// <summary>
+		/// The text of this element; the same as <see cref="Value" />.
+		/// </summary>
+		public string ValueAsString
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
 	}
 
 	/// <summary>
 	/// Plain text content whose value is checked by the verbatim string facets on every assignment,
 	/// including during reading.
 	/// </summary>
-	public class VerbatimStringObject : AutosarObject, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem
+	public class VerbatimStringObject : AutosarObject, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem, IVerbatimString, IVerbatimStringSimpleObject
 	{
 		string _value;
 

@@ -515,5 +515,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             // fails when it reads otherLimit.HasIntervalType.
             return this.CompareToUpperLimit(obj as Limit);
         }
+
+		/// <summary>
+		/// The text of this element; the same as <see cref="Value" />.
+		/// </summary>
+		public string ValueAsString
+		{
+			get { return Value; }
+			set { Value = value; }
+		}
     }
 }

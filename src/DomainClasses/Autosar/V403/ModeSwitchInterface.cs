@@ -468,5 +468,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
          }
       }
+
+		/// <summary>
+		/// Creates the child element ModeGroup and returns it, as <see cref="AddNewModeGroup" /> does.
+		/// </summary>
+		public ModeDeclarationGroupPrototype CreateModeGroup()
+		{
+			ModeGroup = new ModeDeclarationGroupPrototype();
+			return ModeGroup;
+		}
    }
 }

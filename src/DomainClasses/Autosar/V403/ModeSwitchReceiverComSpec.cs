@@ -162,5 +162,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The mode group this specification is for (not written to a 4.0.3 document).
+		/// </summary>
+		public ModeDeclarationGroupPrototypeObjectRef ModeGroupRef
+		{
+			get
+			{
+				if (_modeGroupRef == null)
+				{
+					_modeGroupRef = new ModeDeclarationGroupPrototypeObjectRef(this);
+				}
+				return _modeGroupRef;
+			}
+		}
+		private ModeDeclarationGroupPrototypeObjectRef _modeGroupRef;
     }
 }

@@ -258,5 +258,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         } // ReadFromXml(XmlReader xmlReader)
+
+		/// <summary>
+		/// Creates the child element ModeSwitchedAck and returns it, as <see cref="AddNewModeSwitchedAck" /> does.
+		/// </summary>
+		public ModeSwitchedAckRequest CreateModeSwitchedAck()
+		{
+			return AddNewModeSwitchedAck();
+		}
     }
 }

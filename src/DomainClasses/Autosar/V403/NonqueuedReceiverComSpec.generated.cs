@@ -767,5 +767,13 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// Creates the child element Filter and returns it, as <see cref="AddNewFilter" /> does.
+		/// </summary>
+		public DataFilter CreateFilter()
+		{
+			return AddNewFilter();
+		}
     }
 }

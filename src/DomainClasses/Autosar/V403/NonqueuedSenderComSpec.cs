@@ -502,5 +502,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
+		/// </summary>
+		public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
+		{
+			return AddNewTransmissionAcknowledge();
+		}
     }
 }

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
  /// <summary>
  /// A numeric value held as text, so its written form stays exactly as given.
  /// </summary>
- public class NumericalValueObject : AutosarObject, IValueList_ChoiceItem, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem
+ public class NumericalValueObject : AutosarObject, IValueList_ChoiceItem, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem, INumericalValueObject
  {
   // Generic CTORS
   public NumericalValueObject()

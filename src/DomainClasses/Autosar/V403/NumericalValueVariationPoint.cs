@@ -5,7 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V403
 {
   [Autosar(true)]
-  public class NumericalValueVariationPoint : AutosarObject, IValueList_ChoiceItem, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem
+  public class NumericalValueVariationPoint : AutosarObject, IValueList_ChoiceItem, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint, ICompuConst_ChoiceItem, IValueGroup_ChoiceItem, ISwValues_ChoiceItem, INumericalValueVariationPoint
   {
     private BindingTimeEnum _bindingTime;
     private bool _hasBindingTime;
@@ -106,11 +106,11 @@ namespace torneTec.DomainClasses.Autosar.V403
     {
       get
       {
-        return _value;
+        return MixedContentItems.Text;
       }
       set
       {
-        _value = value;
+        MixedContentItems.Text = value;
       }
     }
 
@@ -212,6 +212,30 @@ namespace torneTec.DomainClasses.Autosar.V403
         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
       }
     }
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> _mixedContentItems;
+
+		/// <summary>
+		/// The text of the mixed content; the same as <see cref="Value" />.
+		/// </summary>
+		public string MixedContentAsString
+		{
+			get { return MixedContentItems.Text; }
+		}
   }
 
   public class NumericalValueVariationPointCollection : AutosarObjectCollection<NumericalValueVariationPoint>, INumericalValueVariationPointCollection

@@ -392,5 +392,13 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
 
    #endregion
+
+		/// <summary>
+		/// Creates the child element SwDataDefProps and returns it, as <see cref="AddNewSwDataDefProps" /> does.
+		/// </summary>
+		public SwDataDefProps CreateSwDataDefProps()
+		{
+			return AddNewSwDataDefProps();
+		}
    }
 }

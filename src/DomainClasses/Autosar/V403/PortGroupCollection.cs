@@ -119,5 +119,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 			// Index range checks are left to the base collection.
 			item.ParentElement = this;
 		}
+
+		/// <summary>
+		/// Adds an item given by its interface; every IPortGroup of this model is a <see cref="PortGroup" />.
+		/// </summary>
+		public void Add(IPortGroup item)
+		{
+			Add((PortGroup)item);
+		}
 	}
 }

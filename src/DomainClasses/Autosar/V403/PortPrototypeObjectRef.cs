@@ -166,5 +166,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The referenced port when it both provides and requires an interface, else null.
+		/// </summary>
+		public IPrPortPrototype TargetAsPrPortPrototype
+		{
+			get { return TargetAsReferrable as IPrPortPrototype; }
+		}
     }
 }

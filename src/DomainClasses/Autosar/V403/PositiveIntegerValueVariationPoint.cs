@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Positive integer value that may vary, with optional binding time, blueprint value, SD and
     /// short label attributes.
     /// </summary>
-    public class PositiveIntegerValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint
+    public class PositiveIntegerValueVariationPoint : AutosarObject, IVariationPointProxy_ValueAcces, IAttributeValueVariationPoint, IPositiveIntegerValueVariationPoint
     {
         private BindingTimeEnum _bindingTime;
         /// <summary>
@@ -84,8 +84,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 
         public string Value
         {
-            get { return _value; }
-            set { _value = value; }
+            get { return MixedContentItems.Text; }
+            set { MixedContentItems.Text = value; }
         }
 
         public override void WriteAsXml(XmlWriter xmlWriter)
@@ -173,5 +173,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// kind of the target in the DEST attribute.
     /// </summary>
     public class PredefinedVariantObjectRef
-        : AutosarObjectRef
+        : AutosarObjectRef, IPredefinedVariantObjectRef
     {
         private PredefinedVariantSubtypesEnum _dest;
 

@@ -186,5 +186,66 @@ namespace torneTec.DomainClasses.Autosar.V403
 			item.ParentElement = this;
 		}
 		#endregion
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="ClientComSpec" />.
+		/// </summary>
+		public ClientComSpec AddNewClientComSpec()
+		{
+			return AddNew<ClientComSpec>();
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ModeSwitchReceiverComSpec" />.
+		/// </summary>
+		public ModeSwitchReceiverComSpec AddNewModeSwitchReceiverComSpec()
+		{
+			return AddNew<ModeSwitchReceiverComSpec>();
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="NonqueuedReceiverComSpec" />.
+		/// </summary>
+		public NonqueuedReceiverComSpec AddNewNonqueuedReceiverComSpec()
+		{
+			return AddNew<NonqueuedReceiverComSpec>();
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="NvRequireComSpec" />.
+		/// </summary>
+		public NvRequireComSpec AddNewNvRequireComSpec()
+		{
+			return AddNew<NvRequireComSpec>();
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ParameterRequireComSpec" />.
+		/// </summary>
+		public ParameterRequireComSpec AddNewParameterRequireComSpec()
+		{
+			return AddNew<ParameterRequireComSpec>();
+		}
+
+		/// <summary>
+		/// Adds a new PersistencyDataRequiredComSpec. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IPersistencyDataRequiredComSpec AddNewPersistencyDataRequiredComSpec()
+		{
+			throw DomainClassHelpers.NotInSchema("PersistencyDataRequiredComSpec");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="QueuedReceiverComSpec" />.
+		/// </summary>
+		public QueuedReceiverComSpec AddNewQueuedReceiverComSpec()
+		{
+			return AddNew<QueuedReceiverComSpec>();
+		}
+
+
+		#endregion
 	}
 }

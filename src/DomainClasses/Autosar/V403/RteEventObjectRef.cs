@@ -396,5 +396,29 @@ namespace torneTec.DomainClasses.Autosar.V403
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// The referenced event when it is of this kind, else null.
+		/// </summary>
+		public IInitEvent TargetAsInitEvent
+		{
+			get { return TargetAsReferrable as IInitEvent; }
+		}
+
+		/// <summary>
+		/// The referenced event when it is of this kind, else null.
+		/// </summary>
+		public IOsTaskExecutionEvent TargetAsOsTaskExecutionEvent
+		{
+			get { return TargetAsReferrable as IOsTaskExecutionEvent; }
+		}
+
+		/// <summary>
+		/// The referenced event when it is of this kind, else null.
+		/// </summary>
+		public ITransformerHardErrorEvent TargetAsTransformerHardErrorEvent
+		{
+			get { return TargetAsReferrable as ITransformerHardErrorEvent; }
+		}
 	}
 }

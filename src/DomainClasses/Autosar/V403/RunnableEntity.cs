@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
     /// <summary>
     ///   SWC internal behavior. A RunnableEntity is a piece of code in form of C functions, which can be started by the RTE (e.g. RteEvents). - Possible generation Implementation: empty function. - Conditional upon Enrichment: Support of Service (provided as well as required), constant memory and VarHandling
     /// </summary>
-    public class RunnableEntity : AutosarIdentifiableObject, IRunnableEntity {
+    public class RunnableEntity : AutosarIdentifiableObject, IRunnableEntity, IVariableAccessActivationReasonSource {
         
         #region Attributes
         
@@ -1583,5 +1583,37 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The exclusive areas this runnable may enter; the same as <see cref="CanEnterExclusiveAreaRefs" />.
+		/// </summary>
+		public IExclusiveAreaObjectRefCollection CanEnters
+		{
+			get { return CanEnterExclusiveAreaRefs; }
+		}
+
+		/// <summary>
+		/// The exclusive areas this runnable runs inside; the same as <see cref="RunsInsideExclusiveAreaRefs" />.
+		/// </summary>
+		public IExclusiveAreaObjectRefCollection RunsInsides
+		{
+			get { return RunsInsideExclusiveAreaRefs; }
+		}
+
+		/// <summary>
+		/// The synchronous server call points among <see cref="ServerCallPoints" />.
+		/// </summary>
+		IEnumerable<ISynchronousServerCallPoint> IRunnableEntity.SynchronousServerCallPoints
+		{
+			get { return SynchronousServerCallPoints; }
+		}
+
+		/// <summary>
+		/// The asynchronous server call points among <see cref="ServerCallPoints" />.
+		/// </summary>
+		IEnumerable<IAsynchronousServerCallPoint> IRunnableEntity.AsynchronousServerCallPoints
+		{
+			get { return AsynchronousServerCallPoints; }
+		}
     }
 }

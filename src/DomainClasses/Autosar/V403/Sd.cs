@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// A special data value (SD): a text value, optionally named by the GID attribute, inside a special data group.
 	/// </summary>
-	public class Sd : AutosarObject, ISd, ISdg_ChoiceItem, ISdgContents_ChoiceItem
+	public class Sd : AutosarObject, ISd, ISdg_ChoiceItem, ISdgContents_ChoiceItem, IVerbatimStringPlainObject
 	{
 		private string _gid;
 		private string _value;

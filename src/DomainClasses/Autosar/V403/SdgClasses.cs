@@ -424,6 +424,27 @@ namespace torneTec.DomainClasses.Autosar.V403
             item.ParentElement = this;
         }
         #endregion
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="Sd" />.
+		/// </summary>
+		public Sd AddNewSd()
+		{
+			return AddNew<Sd>();
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="Sdg" />.
+		/// </summary>
+		public Sdg AddNewSdg()
+		{
+			return AddNew<Sdg>();
+		}
+
+
+		#endregion
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// See the metamodel definition for a detailed specification of this data structure.
     ///</para> 
     /// </summary>
-    public class ServiceSwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element
+    public class ServiceSwComponentType : AutosarIdentifiableObject, IAtomicSwComponentType, IArPackage_Element, IServiceSwComponentType
     {
         #region Constructors
 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Unit name in a single language, used as one choice item; its text content is the value.
     /// </summary>
-    public class SingleLanguageUnitNames : AutosarObject, IPrmChar_ChoiceItem
+    public class SingleLanguageUnitNames : AutosarObject, IPrmChar_ChoiceItem, ISingleLanguageUnitNames
     {
         private string _value;
 
@@ -20,10 +20,10 @@ namespace torneTec.DomainClasses.Autosar.V403
 
         public string Value
         {
-            get { return _value; }
+            get { return MixedContentItems.Text; }
             set
             {
-                _value = value;
+                MixedContentItems.Text = value;
             }
         }
 
@@ -71,5 +71,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> _mixedContentItems;
     }
 }

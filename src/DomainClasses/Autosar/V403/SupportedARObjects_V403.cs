@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
   #region QueuedSenderComSpec
   /// <remarks>AUTOSAR 4.0.3, chapter F.9.4.2.6</remarks>
-  public class QueuedSenderComSpec : AutosarObject, ISenderComSpec, IPPortPrototype_ProvidedComSpec, IAutosarObject
+  public class QueuedSenderComSpec : AutosarObject, ISenderComSpec, IPPortPrototype_ProvidedComSpec, IAutosarObject, IQueuedSenderComSpec
   {
     #region Constructors
 
@@ -332,6 +332,14 @@ namespace torneTec.DomainClasses.Autosar.V403
     }
 
     #endregion
+
+		/// <summary>
+		/// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
+		/// </summary>
+		public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
+		{
+			return AddNewTransmissionAcknowledge();
+		}
   }
   #endregion // QueuedSenderComSpec
 

@@ -234,5 +234,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// Creates the child element ArParameter and returns it, as <see cref="AddNewArParameter" /> does.
+		/// </summary>
+		public AutosarParameterRef CreateArParameter()
+		{
+			return AddNewArParameter();
+		}
     }
 }

@@ -429,5 +429,29 @@ namespace torneTec.DomainClasses.Autosar.V403
 				XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
 			}
 		}
+
+		/// <summary>
+		/// Creates the child element SwAxisGeneric and returns it, as <see cref="AddNewSwAxisGeneric" /> does.
+		/// </summary>
+		public SwAxisGeneric CreateSwAxisGeneric()
+		{
+			return AddNewSwAxisGeneric();
+		}
+
+		/// <summary>
+		/// Creates the child element SwMaxAxisPoints and returns it, as <see cref="AddNewSwMaxAxisPoints" /> does.
+		/// </summary>
+		public IntegerValueVariationPoint CreateSwMaxAxisPoints()
+		{
+			return AddNewSwMaxAxisPoints();
+		}
+
+		/// <summary>
+		/// Creates the child element SwMinAxisPoints and returns it, as <see cref="AddNewSwMinAxisPoints" /> does.
+		/// </summary>
+		public IntegerValueVariationPoint CreateSwMinAxisPoints()
+		{
+			return AddNewSwMinAxisPoints();
+		}
 	}
 }

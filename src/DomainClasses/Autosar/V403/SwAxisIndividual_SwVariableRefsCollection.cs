@@ -75,5 +75,18 @@ namespace torneTec.DomainClasses.Autosar.V403
 			base.Insert(index, item);
 			item.ParentElement = this;
 		}
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="AutosarVariableRef" />.
+		/// </summary>
+		public AutosarVariableRef AddNewAutosarVariableRef()
+		{
+			return AddNew<AutosarVariableRef>();
+		}
+
+
+		#endregion
 	}
 }

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// single choice item, and optional encoding, alignment, byte order and native declaration,
     /// each written and read in a fixed element order.
     /// </summary>
-    public class SwBaseType : AutosarIdentifiableObject, IAtpBlueprint, IBaseTypeDirectDefinition, IArPackage_Element
+    public class SwBaseType : AutosarIdentifiableObject, IAtpBlueprint, IBaseTypeDirectDefinition, IArPackage_Element, ISwBaseType
     {
         private string _shortNamePattern;
 
@@ -691,6 +691,25 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
 
+
+		/// <summary>
+		/// The size of the base type in bits, as text: the value of <see cref="BaseTypeSize" />.
+		/// </summary>
+		string ISwBaseType.BaseTypeSize
+		{
+			get { return BaseTypeSize == null ? null : BaseTypeSize.Value; }
+			set
+			{
+				if (value == null)
+				{
+					BaseTypeSize = null;
+				}
+				else
+				{
+					AddNewBaseTypeSize().Value = value;
+				}
+			}
+		}
     }
 
 }

@@ -258,5 +258,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
         }
 
+
+		/// <summary>
+		/// The referenced component type when it is an adaptive application, else null.
+		/// </summary>
+		public IAdaptiveApplicationSwComponentType TargetAsAdaptiveApplicationSwComponentType
+		{
+			get { return TargetAsReferrable as IAdaptiveApplicationSwComponentType; }
+		}
     }
 }

@@ -123,5 +123,47 @@ namespace torneTec.DomainClasses.Autosar.V403
       base.Insert(index, item);
       item.ParentElement = this;
     }
+
+		#region AddNew by kind
+
+		/// <summary>
+		/// Adds a new <see cref="PPortPrototype" />; its short name is set when one is given.
+		/// </summary>
+		public PPortPrototype AddNewPPortPrototype(string shortName = null)
+		{
+			return AddNewItem<PPortPrototype>(shortName);
+		}
+
+		/// <summary>
+		/// Adds a new PrPortPrototype. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// </summary>
+		public IPrPortPrototype AddNewPrPortPrototype(string shortName = null)
+		{
+			throw DomainClassHelpers.NotInSchema("PrPortPrototype");
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="RPortPrototype" />; its short name is set when one is given.
+		/// </summary>
+		public RPortPrototype AddNewRPortPrototype(string shortName = null)
+		{
+			return AddNewItem<RPortPrototype>(shortName);
+		}
+
+		/// <summary>
+		/// Creates an item, adds it and sets its short name when one is given.
+		/// </summary>
+		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ISwComponentType_Port, new()
+		{
+			TT item = new TT();
+			Add(item);
+			if (shortName != null)
+			{
+				item.ShortName = shortName;
+			}
+			return item;
+		}
+
+		#endregion
   }
 }

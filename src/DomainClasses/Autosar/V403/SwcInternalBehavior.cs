@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// access and parented to this object; the optional enum and string values track whether they
     /// are set so that unset values are left out of the XML.
     /// </summary>
-    public class SwcInternalBehavior : AutosarIdentifiableObject, ISwcInternalBehavior
+    public class SwcInternalBehavior : AutosarIdentifiableObject, ISwcInternalBehavior, IAdaptiveSwcInternalBehavior
     {
         private IParameterDataPrototypeCollection _constantMemorys;
         private IConstantSpecificationMappingSetObjectRefCollection _constantValueMappingRefs;
@@ -1625,5 +1625,37 @@ namespace torneTec.DomainClasses.Autosar.V403
                 }
             }
         }
+
+		/// <summary>
+		/// The exclusive area nesting orders (AUTOSAR 4.1 and later; a 4.0.3 document has none).
+		/// </summary>
+		public ExclusiveAreaNestingOrderCollection ExclusiveAreaNestingOrders
+		{
+			get
+			{
+				if (_exclusiveAreaNestingOrders == null)
+				{
+					_exclusiveAreaNestingOrders = new ExclusiveAreaNestingOrderCollection(this);
+				}
+				return _exclusiveAreaNestingOrders;
+			}
+		}
+		private ExclusiveAreaNestingOrderCollection _exclusiveAreaNestingOrders;
+
+		/// <summary>
+		/// The exclusive area policies (AUTOSAR 4.1 and later; a 4.0.3 document has none).
+		/// </summary>
+		public NotInSchemaCollection<ISwcExclusiveAreaPolicy> ExclusiveAreaPolicys
+		{
+			get
+			{
+				if (_exclusiveAreaPolicys == null)
+				{
+					_exclusiveAreaPolicys = new NotInSchemaCollection<ISwcExclusiveAreaPolicy>(this);
+				}
+				return _exclusiveAreaPolicys;
+			}
+		}
+		private NotInSchemaCollection<ISwcExclusiveAreaPolicy> _exclusiveAreaPolicys;
     }
 }

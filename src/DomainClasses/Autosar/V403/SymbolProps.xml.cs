@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Class for handling AUTOSAR complex type 'SymbolProps'.
   ///</summary>
- public class SymbolProps : AutosarReferrableObject, IImplementationProps
+ public class SymbolProps : AutosarReferrableObject, IImplementationProps, ISymbolProps
   {
 
     ///<summary>

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// reference, an optional timeout and an optional variation point.
     /// </summary>
     public class SynchronousServerCallPoint : AutosarIdentifiableObject
-                                            , IRunnableEntity_ServerCallPoint
+                                            , IRunnableEntity_ServerCallPoint, ISynchronousServerCallPoint
     {
         #region Constructors and destructor
         /// <summary>

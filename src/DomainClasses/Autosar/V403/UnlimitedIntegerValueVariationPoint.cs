@@ -107,11 +107,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
             get
             {
-                return _value;
+                return MixedContentItems.Text;
             }
             set
             {
-                _value = value;
+                MixedContentItems.Text = value;
             }
         }
 
@@ -194,5 +194,21 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
             }
         }
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 }

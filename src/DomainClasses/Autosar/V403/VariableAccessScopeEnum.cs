@@ -9,7 +9,10 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// </summary>
         COMMUNICATION_INTER_ECU, 
         COMMUNICATION_INTRA_PARTITION, 
-        INTER_PARTITION_INTRA_ECU
+        INTER_PARTITION_INTRA_ECU,
+        EXPLICIT,
+        IMPLICIT,
+        UNDEFINED,
     }
     // ReSharper restore InconsistentNaming
 }

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Typed reference to a VariableDataPrototype, written as the path text with BASE, INDEX and
 	/// DEST attributes.
 	/// </summary>
-	public class VariableDataPrototypeObjectRef : AutosarObjectRef
+	public class VariableDataPrototypeObjectRef : AutosarObjectRef, IVariableDataPrototypeObjectRef
 	{
 		/// <summary>
 		/// Defaults to the only subtype handled by Target, so a fresh reference resolves without

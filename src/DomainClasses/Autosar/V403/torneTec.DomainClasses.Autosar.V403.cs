@@ -712,11 +712,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
             get
             {
-                return _value;
+                return MixedContentItems.Text;
             }
             set
             {
-                _value = value;
+                MixedContentItems.Text = value;
             }
         }
         #endregion
@@ -790,6 +790,22 @@ namespace torneTec.DomainClasses.Autosar.V403
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
         }
         #endregion 
+
+		/// <summary>
+		/// The content of this element as text items; <see cref="Value" /> is their text.
+		/// </summary>
+		public MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> MixedContentItems
+		{
+			get
+			{
+				if (_mixedContentItems == null)
+				{
+					_mixedContentItems = new MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem>(this);
+				}
+				return _mixedContentItems;
+			}
+		}
+		private MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 
 

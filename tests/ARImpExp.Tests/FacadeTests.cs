@@ -1,0 +1,203 @@
+using torneTec.TargetLink.ARImpExp;
+using torneTec.TargetLink.ARImpExpCore;
+using torneTec.TargetLink.DDAPI;
+using Xunit;
+
+namespace ARImpExp.Tests
+{
+    /// <summary>
+    /// The jobs through the static facades, called in the order the host calls them.
+    /// </summary>
+    public class FacadeTests
+    {
+        private static readonly string Bin = AppContext.BaseDirectory;
+
+        private static readonly string SampleFile = FindSample();
+
+        // A second component in another file; its port refers to the interface of the sample.
+        private const string MonitorArxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"">
+  <AR-PACKAGES>
+    <AR-PACKAGE>
+      <SHORT-NAME>Demo</SHORT-NAME>
+      <AR-PACKAGES>
+        <AR-PACKAGE>
+          <SHORT-NAME>Monitoring</SHORT-NAME>
+          <ELEMENTS>
+            <APPLICATION-SW-COMPONENT-TYPE>
+              <SHORT-NAME>Monitor</SHORT-NAME>
+              <PORTS>
+                <R-PORT-PROTOTYPE>
+                  <SHORT-NAME>SpeedIn</SHORT-NAME>
+                  <REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/Interfaces/SpeedIf</REQUIRED-INTERFACE-TREF>
+                </R-PORT-PROTOTYPE>
+              </PORTS>
+            </APPLICATION-SW-COMPONENT-TYPE>
+          </ELEMENTS>
+        </AR-PACKAGE>
+      </AR-PACKAGES>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+
+        private static string FindSample()
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Program.sln")))
+            {
+                dir = dir.Parent;
+            }
+
+            return Path.Combine(dir.FullName, "examples", "Host", "sample.arxml");
+        }
+
+        private static string WriteFile(string name, string content)
+        {
+            string file = Path.Combine(Directory.CreateTempSubdirectory("facade").FullName, name);
+            File.WriteAllText(file, content);
+            return file;
+        }
+
+        /// <summary>
+        /// One import session as the host runs it: InitFacade, options, run, components, shutdown.
+        /// </summary>
+        private static (bool Ok, string Error, List<string> Components) Import(Action setOptions, params string[] files)
+        {
+            ImportAndOptionsFacade.InitFacade(Bin, Bin, Bin, Bin, out _);
+            try
+            {
+                setOptions?.Invoke();
+                string error;
+                bool ok = files.Length == 1
+                    ? ImportAndOptionsFacade.RunImportStr(files[0], out error)
+                    : ImportAndOptionsFacade.RunImportStrList(files.ToList(), out error);
+                ImportAndOptionsFacade.GetImportedSWCList(out List<string> components);
+                return (ok, error, components);
+            }
+            finally
+            {
+                ImportAndOptionsFacade.ImportShutdown();
+            }
+        }
+
+        private static List<DDMessage> NewMessages(int known) => MessageServer.Messages.Skip(known).ToList();
+
+        private static T Find<T>(int dictionary, string name) where T : DDObject =>
+            new DDTreeTraversator<T>(new DataDictionary(dictionary).GetRootObject()).SingleOrDefault(o => o.Name == name);
+
+        [Fact]
+        public void OneFileAndAListAreImportedWithTheirComponents()
+        {
+            var one = Import(null, SampleFile);
+            Assert.True(one.Ok, one.Error);
+            Assert.Equal(new[] { "Controller" }, one.Components);
+            Assert.NotNull(Find<SoftwareComponent>(0, "Controller"));
+            Assert.NotNull(Find<SenderReceiverInterface>(0, "SpeedIf"));
+
+            var list = Import(null, SampleFile, WriteFile("monitor.arxml", MonitorArxml));
+            Assert.True(list.Ok, list.Error);
+            Assert.Equal(new[] { "Controller", "Monitor" }, list.Components.OrderBy(c => c));
+            Assert.NotNull(Find<SoftwareComponent>(0, "Monitor"));
+        }
+
+        [Fact]
+        public void AdaptiveCheckReadsTheFiles()
+        {
+            string adaptive = WriteFile("adaptive.arxml", File.ReadAllText(SampleFile).Replace(
+                "<SENDER-RECEIVER-INTERFACE>",
+                "<SERVICE-INTERFACE><SHORT-NAME>SpeedService</SHORT-NAME></SERVICE-INTERFACE>\n<SENDER-RECEIVER-INTERFACE>"));
+
+            Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(SampleFile));
+            Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(new List<string> { SampleFile, adaptive }));
+            ImportAndOptionsFacade.ImportShutdown();
+        }
+
+        [Fact]
+        public void MergeKeepsAndOverwriteRecreatesTheObjectsOfASecondImport()
+        {
+            Assert.True(Import(null, SampleFile).Ok);
+            uint first = Find<SenderReceiverInterface>(0, "SpeedIf").Handle;
+
+            Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpImportStrategy(ImportStrategyOption.Merge), SampleFile).Ok);
+            Assert.Equal(first, Find<SenderReceiverInterface>(0, "SpeedIf").Handle);
+
+            Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpImportStrategy(ImportStrategyOption.Overwrite), SampleFile).Ok);
+            Assert.NotEqual(first, Find<SenderReceiverInterface>(0, "SpeedIf").Handle);
+        }
+
+        [Fact]
+        public void TheImportGoesToTheDestinationDDTheHostHasOpen()
+        {
+            new DataDictionary(7).GetRootObject().Name = "TargetDD";
+            Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpDestinationDD("TargetDD"), SampleFile).Ok);
+            Assert.NotNull(Find<SoftwareComponent>(7, "Controller"));
+
+            int known = MessageServer.Messages.Count;
+            Assert.False(Import(() => ImportAndOptionsFacade.SetImpOpDestinationDD("Nowhere"), SampleFile).Ok);
+            Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7074 && m.Text.Contains("'Nowhere'"));
+        }
+
+        [Fact]
+        public void TheSchemaFileDecidesHowAnUnreadableFileIsReported()
+        {
+            // CATEGORY before SHORT-NAME: the reader refuses the file, which is then checked against the schema.
+            string broken = WriteFile("broken.arxml", File.ReadAllText(SampleFile).Replace(
+                "<SHORT-NAME>Speed</SHORT-NAME>\n              <CATEGORY>VALUE</CATEGORY>",
+                "<CATEGORY>VALUE</CATEGORY>\n              <SHORT-NAME>Speed</SHORT-NAME>"));
+            const string Head = @"<xs:schema xmlns:xs=""http://www.w3.org/2001/XMLSchema"" targetNamespace=""http://autosar.org/schema/r4.0"" elementFormDefault=""qualified"">
+  <xs:element name=""AUTOSAR""><xs:complexType><xs:sequence>";
+            const string Tail = @"<xs:any processContents=""skip"" minOccurs=""0"" maxOccurs=""unbounded""/></xs:sequence></xs:complexType></xs:element>
+</xs:schema>";
+            string lax = WriteFile("lax.xsd", Head + Tail);
+            string strict = WriteFile("strict.xsd", Head + @"<xs:element name=""ADMIN-DATA""/>" + Tail);
+
+            int known = MessageServer.Messages.Count;
+            Assert.False(Import(() => ImportAndOptionsFacade.SetImpOpAutosarSchemaFile(lax), broken).Ok);
+            Assert.Contains(NewMessages(known), m => m.Code == 7100 && m.Text.Contains("SHORT-NAME"));
+
+            known = MessageServer.Messages.Count;
+            Assert.False(Import(() => ImportAndOptionsFacade.SetImpOpAutosarSchemaFile(strict), broken).Ok);
+            Assert.Contains(NewMessages(known), m => m.Code == 7064 && m.Text.Contains("ADMIN-DATA"));
+        }
+
+        [Fact]
+        public void MistakesGiveFalseAndTheModulesMessageAtShutdown()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), "no-such-file.arxml");
+            int known = MessageServer.Messages.Count;
+            ImportAndOptionsFacade.InitFacade(Bin, Bin, Bin, Bin, out _);
+            Assert.False(ImportAndOptionsFacade.RunImportStr(missing, out string error));
+            Assert.Equal(string.Empty, error);
+            Assert.Empty(NewMessages(known));
+            ImportAndOptionsFacade.ImportShutdown();
+            Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7076 && m.Text == "Could not find file " + missing + ".");
+
+            var notWellFormed = Import(null, WriteFile("bad.arxml", "<AUTOSAR xmlns=\"http://autosar.org/schema/r4.0\"><AR-PACKAGES>"));
+            Assert.False(notWellFormed.Ok);
+            Assert.NotEmpty(notWellFormed.Error);
+
+            // A new session after the shutdowns runs as the first one did.
+            Assert.True(Import(null, SampleFile).Ok);
+        }
+
+        [Fact]
+        public void ExportIsRefusedByTheLicenceCheck()
+        {
+            Assert.True(Import(null, SampleFile).Ok);
+            string outFile = Path.Combine(Directory.CreateTempSubdirectory("facade").FullName, "out.arxml");
+            int known = MessageServer.Messages.Count;
+
+            ExportAndOptionsFacade.InitFacade(Bin, Bin, Bin, Bin);
+            ExportAndOptionsFacade.SetExpOpForceFileOverwrite(true);
+            Assert.False(ExportAndOptionsFacade.CheckAdaptiveAutosarExport());
+            Assert.False(ExportAndOptionsFacade.RunExport(outFile, new List<string> { "//DD0/Pool" }, out string error));
+            Assert.Equal(string.Empty, error);
+            Assert.False(ExportAndOptionsFacade.RunExportBldObj(outFile, new List<string>(), string.Empty, out error));
+            ExportAndOptionsFacade.ExportShutdown();
+
+            Assert.False(File.Exists(outFile));
+            Assert.Empty(NewMessages(known));
+        }
+    }
+}
