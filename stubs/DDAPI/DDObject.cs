@@ -248,14 +248,18 @@ namespace torneTec.TargetLink.DDAPI
 
         /// <summary>
         /// Deletes the object with its subtree; the view is unconnected afterwards.
+        /// OBJECT_NOT_FOUND (nothing deleted) for an unconnected view or the dictionary root.
         /// </summary>
-        public void Delete()
+        public ushort Delete()
         {
-            if (this.Node != null && this.Node.Parent != null)
+            if (this.Node == null || this.Node.Parent == null)
             {
-                this.Node.Remove();
-                this.Node = null;
+                return ErrorCodes._DD_ERROR_OBJECT_NOT_FOUND;
             }
+
+            this.Node.Remove();
+            this.Node = null;
+            return ErrorCodes._DD_ERROR_NO_ERROR;
         }
 
         /// <summary>
@@ -632,7 +636,7 @@ namespace torneTec.TargetLink.DDAPI
         /// when it is of the same kind (OBJECT_ALREADY_EXISTS), else stays unconnected
         /// (OBJECT_IDS_DIFFERENT). With throwOnFailure a view left unconnected throws.
         /// </summary>
-        internal ushort Create(string name, uint parentHandle, bool throwOnFailure)
+        public ushort Create(string name, uint parentHandle, bool throwOnFailure)
         {
             this.Node = null;
             DDNode parent = DDStore.Find(parentHandle);

@@ -336,11 +336,11 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first nv receiver com spec below this object.
+        /// The handles of the nv receiver com specs below this object, in child order.
         /// </summary>
-        public NvReceiverComSpec GetNvReceiverComSpec(ref ushort error)
+        public List<uint> GetNvReceiverComSpec(ref ushort error)
         {
-            return this.FirstOfKind<NvReceiverComSpec>(ref error);
+            return this.GetChildrenByObjectKind(NvReceiverComSpec.Kind, ref error);
         }
 
         /// <summary>
@@ -436,11 +436,11 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first nv sender com spec below this object.
+        /// The handles of the nv sender com specs below this object, in child order.
         /// </summary>
-        public NvSenderComSpec GetNvSenderComSpec(ref ushort error)
+        public List<uint> GetNvSenderComSpec(ref ushort error)
         {
-            return this.FirstOfKind<NvSenderComSpec>(ref error);
+            return this.GetChildrenByObjectKind(NvSenderComSpec.Kind, ref error);
         }
 
         /// <summary>
@@ -541,19 +541,19 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first nv receiver com spec below this object.
+        /// The handles of the nv receiver com specs below this object, in child order.
         /// </summary>
-        public NvReceiverComSpec GetNvReceiverComSpec(ref ushort error)
+        public List<uint> GetNvReceiverComSpec(ref ushort error)
         {
-            return this.FirstOfKind<NvReceiverComSpec>(ref error);
+            return this.GetChildrenByObjectKind(NvReceiverComSpec.Kind, ref error);
         }
 
         /// <summary>
-        /// The first nv sender com spec below this object.
+        /// The handles of the nv sender com specs below this object, in child order.
         /// </summary>
-        public NvSenderComSpec GetNvSenderComSpec(ref ushort error)
+        public List<uint> GetNvSenderComSpec(ref ushort error)
         {
-            return this.FirstOfKind<NvSenderComSpec>(ref error);
+            return this.GetChildrenByObjectKind(NvSenderComSpec.Kind, ref error);
         }
 
         /// <summary>
@@ -873,19 +873,19 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first data receiver com spec below this object.
+        /// The handles of the data receiver com specs below this object, in child order.
         /// </summary>
-        public DataReceiverComSpec GetDataReceiverComSpec(ref ushort error)
+        public List<uint> GetDataReceiverComSpec(ref ushort error)
         {
-            return this.FirstOfKind<DataReceiverComSpec>(ref error);
+            return this.GetChildrenByObjectKind(DataReceiverComSpec.Kind, ref error);
         }
 
         /// <summary>
-        /// The first event receiver com spec below this object.
+        /// The handles of the event receiver com specs below this object, in child order.
         /// </summary>
-        public EventReceiverComSpec GetEventReceiverComSpec(ref ushort error)
+        public List<uint> GetEventReceiverComSpec(ref ushort error)
         {
-            return this.FirstOfKind<EventReceiverComSpec>(ref error);
+            return this.GetChildrenByObjectKind(EventReceiverComSpec.Kind, ref error);
         }
 
         /// <summary>
@@ -1080,19 +1080,19 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first data sender com spec below this object.
+        /// The handles of the data sender com specs below this object, in child order.
         /// </summary>
-        public DataSenderComSpec GetDataSenderComSpec(ref ushort error)
+        public List<uint> GetDataSenderComSpec(ref ushort error)
         {
-            return this.FirstOfKind<DataSenderComSpec>(ref error);
+            return this.GetChildrenByObjectKind(DataSenderComSpec.Kind, ref error);
         }
 
         /// <summary>
-        /// The first event sender com spec below this object.
+        /// The handles of the event sender com specs below this object, in child order.
         /// </summary>
-        public EventSenderComSpec GetEventSenderComSpec(ref ushort error)
+        public List<uint> GetEventSenderComSpec(ref ushort error)
         {
-            return this.FirstOfKind<EventSenderComSpec>(ref error);
+            return this.GetChildrenByObjectKind(EventSenderComSpec.Kind, ref error);
         }
 
         /// <summary>
@@ -1201,19 +1201,19 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The first data receiver com spec below this object.
+        /// The handles of the data receiver com specs below this object, in child order.
         /// </summary>
-        public DataReceiverComSpec GetDataReceiverComSpec(ref ushort error)
+        public List<uint> GetDataReceiverComSpec(ref ushort error)
         {
-            return this.FirstOfKind<DataReceiverComSpec>(ref error);
+            return this.GetChildrenByObjectKind(DataReceiverComSpec.Kind, ref error);
         }
 
         /// <summary>
-        /// The first data sender com spec below this object.
+        /// The handles of the data sender com specs below this object, in child order.
         /// </summary>
-        public DataSenderComSpec GetDataSenderComSpec(ref ushort error)
+        public List<uint> GetDataSenderComSpec(ref ushort error)
         {
-            return this.FirstOfKind<DataSenderComSpec>(ref error);
+            return this.GetChildrenByObjectKind(DataSenderComSpec.Kind, ref error);
         }
 
         /// <summary>

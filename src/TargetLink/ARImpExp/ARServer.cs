@@ -1019,6 +1019,18 @@ namespace torneTec.TargetLink.ARImpExp
 
                 Diagnostic.Service.Trace("Write file: " + autosarFileInfo1.XmlDocument.XmlFile);
 
+                // An existing read-only file is overwritten only when the ForceFileOverwrite
+                // option allows it; otherwise the export stops here.
+                if (File.Exists(fileNameForXmlDocument) && (File.GetAttributes(fileNameForXmlDocument) & FileAttributes.ReadOnly) != 0)
+                {
+                    if (!Options.GetOptions().ForceFileOverwrite)
+                    {
+                        new ExportFileCreationReadonlyErrorMessage(fileNameForXmlDocument).Submit();
+                        return false;
+                    }
+                    File.SetAttributes(fileNameForXmlDocument, File.GetAttributes(fileNameForXmlDocument) & ~FileAttributes.ReadOnly);
+                }
+
                 // The file is written before validation, so a file failing validation is already
                 // on disk but is not added to the returned list.
                 autosarFileInfo1.XmlDocument.WriteXmlTransformFile();
@@ -1074,9 +1086,9 @@ namespace torneTec.TargetLink.ARImpExp
                                     {
                                         new XmlDocumentValidationErrorMessage(
                                             autosarFileInfo1.XmlDocument.XmlFile,
-                                            args.Parameters["ElementPath"].ToString(),
-                                            args.Parameters["PropertyName"].ToString(),
-                                            args.Parameters["Value"].ToString()).Submit();
+                                            args.Parameters["LineNumber"].ToString(),
+                                            args.Parameters["LinePosition"].ToString(),
+                                            args.Parameters["Message"].ToString()).Submit();
                                     }
                                     else
                                     {
@@ -1223,9 +1235,8 @@ namespace torneTec.TargetLink.ARImpExp
                             }
                             else if (args.Issue == "XmlValidationFailed")
                             {
-                                // On read, XmlValidationFailed carries line number, position and
-                                // message parameters, unlike the element path, property and value
-                                // used for the same issue on write.
+                                // XmlValidationFailed carries the line number, position and message
+                                // of the schema validation, on read as on write.
                                 new XmlDocumentValidationErrorMessage(
                                     fileName,
                                     args.Parameters["LineNumber"].ToString(),

@@ -278,13 +278,13 @@ namespace torneTec.TargetLink.ARImpExp
         }
 
         [ContractVerification(false)]
-        internal static bool TryGetTarget<T>(this IAutosarObjectRef reference, out T targetObject, DDObject dsddObject, string propertyName, string elementPath) where T : class, IAutosarObject
+        internal static bool TryGetTarget<T>(this IAutosarObjectRef reference, out T targetObject, DDObject dsddObject = null, string propertyName = null, string elementPath = null) where T : class, IAutosarObject
         {
             return TryGetTarget(reference, out targetObject,
                 TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, dsddObject, propertyName, elementPath);
         }
 
-        internal static bool TryGetTarget<T>(this IAutosarObjectRef reference, out T targetObject, TryGetTargetRaiseErrorMessages raiseErrorMessages, DDObject dsddObject, string dsddUnsetPropertyName) where T : class, IAutosarObject
+        internal static bool TryGetTarget<T>(this IAutosarObjectRef reference, out T targetObject, TryGetTargetRaiseErrorMessages raiseErrorMessages, DDObject dsddObject, string dsddUnsetPropertyName = null) where T : class, IAutosarObject
         {
             return TryGetTarget(reference, out targetObject, raiseErrorMessages, dsddObject, dsddUnsetPropertyName,
                 null);
@@ -369,7 +369,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// or by its type name if none does. List members carry a 1-based index, so the second
         /// entry of a list reads NAME[2].
         /// </summary>
-        internal static string GetRelativePathToParentReferrableElement(IAutosarObjectBase autosarElement, string additonalElementName)
+        internal static string GetRelativePathToParentReferrableElement(this IAutosarObjectBase autosarElement, string additonalElementName)
         {
             if (autosarElement == null)
             {
@@ -521,7 +521,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// than once. The renames at the end map model class names onto the element names used in
         /// the XML.
         /// </summary>
-        internal static string GetAutosarPath(string path)
+        internal static string GetAutosarPath(this string path)
         {
             if (path.Contains("-"))
                 return path;
@@ -606,9 +606,9 @@ namespace torneTec.TargetLink.ARImpExp
                         return true;
                     }
 
-                    if (textValueSpecification != null && textValueSpecification.Value != null && !string.IsNullOrEmpty(textValueSpecification.Value.Value))
+                    if (textValueSpecification != null && textValueSpecification.Value != null && !string.IsNullOrEmpty(textValueSpecification.Value))
                     {
-                        invalidValueToken = textValueSpecification.Value.Value;
+                        invalidValueToken = textValueSpecification.Value;
                         invalidValue = 0.0;
                         return true;
                     }
@@ -893,7 +893,7 @@ namespace torneTec.TargetLink.ARImpExp
                 return 0.0;
             }
 
-            if ((autosarTextValueSpecification.Value == null) || string.IsNullOrEmpty(autosarTextValueSpecification.Value.Value))
+            if ((autosarTextValueSpecification.Value == null) || string.IsNullOrEmpty(autosarTextValueSpecification.Value))
             {
                 new ImportMissingAutosarElementErrorMessage(
                     "TextValueSpecification",
@@ -940,7 +940,7 @@ namespace torneTec.TargetLink.ARImpExp
                     double[,] conversionTable = new double[0, 0];
                     dsddScaling.GetConversionTable(ref conversionTable);
 
-                    string textValueSpecificationValue = autosarTextValueSpecification.Value.Value;
+                    string textValueSpecificationValue = autosarTextValueSpecification.Value;
 
                     int index = -1;
 
@@ -1005,7 +1005,7 @@ namespace torneTec.TargetLink.ARImpExp
                 dsddVariable.GetTypeBaseType(ref baseType);
                 if (baseType == BaseTypeEnum.BOOLEAN)
                 {
-                    string textValueSpecificationValue = autosarTextValueSpecification.Value.Value;
+                    string textValueSpecificationValue = autosarTextValueSpecification.Value;
                     if (textValueSpecificationValue.ToLower() == "false")
                     {
                         return 0;
@@ -2329,6 +2329,45 @@ namespace torneTec.TargetLink.ARImpExp
                     writer.Close();
                 }
                 autosaXmlDocument.SchemaDescriptor.ResetGlobalNamespaceUrls();
+            }
+        }
+
+        /// <summary>
+        /// Reads the document either directly, or first through the custom XSLT file set in the
+        /// options into a temporary file, which is then read in place of the document's file. A
+        /// missing XSLT file is reported and nothing is read. The document keeps its own file
+        /// name, and the temporary file is deleted after reading.
+        /// </summary>
+        internal static void ReadXmlTransformFile(this IAutosarXmlDocument autosarXmlDocument)
+        {
+            string customXsltFileName = Options.GetOptions().TransformationFile;
+            if (string.IsNullOrEmpty(customXsltFileName))
+            {
+                autosarXmlDocument.ReadXmlFile();
+                return;
+            }
+
+            if (!File.Exists(customXsltFileName))
+            {
+                new InternalErrorOccuredErrorMessage("IE0109", "Transformation file for the import not found.").Submit();
+                return;
+            }
+
+            string xmlFile = autosarXmlDocument.XmlFile;
+            string transformedFile = Path.GetTempFileName();
+            try
+            {
+                XslCompiledTransform xslCompiledTransform = new XslCompiledTransform();
+                xslCompiledTransform.Load(customXsltFileName);
+                xslCompiledTransform.Transform(xmlFile, transformedFile);
+
+                autosarXmlDocument.XmlFile = transformedFile;
+                autosarXmlDocument.ReadXmlFile();
+            }
+            finally
+            {
+                autosarXmlDocument.XmlFile = xmlFile;
+                File.Delete(transformedFile);
             }
         }
 

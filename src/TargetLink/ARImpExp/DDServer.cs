@@ -63,7 +63,7 @@ namespace torneTec.TargetLink.ARImpExp
             get
             {
                 ushort id = 0;
-                return this.actualDictionary.GetPool(out id);
+                return this.actualDictionary.GetPool(ref id);
             }
         }
 
@@ -98,12 +98,12 @@ namespace torneTec.TargetLink.ARImpExp
         }
 
         /// <summary>
-        /// Order matters: a master template is loaded first for export, then any existing
+        /// Order matters: a master template is loaded first for import, then any existing
         /// dictionary is kept, then a named open one is searched, else an empty one is created.
         /// </summary>
         internal bool ConnectToDataDictionary(bool isImport = false)
         {
-            if (this.actualOptions.LoadMasterDD && isImport == false && !string.IsNullOrEmpty(this.actualOptions.MasterDdTemplateFile) && !string.IsNullOrEmpty(this.actualOptions.MasterDdTemplateFile))
+            if (this.actualOptions.LoadMasterDD && isImport && !string.IsNullOrEmpty(this.actualOptions.MasterDdTemplateFile) && !string.IsNullOrEmpty(this.actualOptions.MasterDdTemplateFile))
             {
                 // MasterDdTemplateFile is used as a directory; the file name depends on whether
                 // adaptive import is selected.

@@ -624,6 +624,11 @@ namespace torneTec.TargetLink.ARImpExp
         }
 
         /// <summary>
+        /// The separator of the parts of an AUTOSAR package path, e.g. "/Pkg/SubPkg".
+        /// </summary>
+        internal const char AutosarPathSeparator = '/';
+
+        /// <summary>
         /// Property for private field standardDdPathForVoidScaling
         /// <see cref="standardDdPathForVoidScaling"/>
         /// </summary>

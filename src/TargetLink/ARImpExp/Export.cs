@@ -8,6 +8,7 @@ using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.ARImpExp.Transformation;
 using torneTec.TargetLink.DDAPI;
+using MessageServer = torneTec.TargetLink.ARImpExp.Messages.MessageServer;
 
 namespace torneTec.TargetLink.ARImpExp
 {
@@ -113,10 +114,15 @@ namespace torneTec.TargetLink.ARImpExp
             errorMsg = string.Empty;
 
             // The licence object is disposed right after the check; when the check fails the
-            // export is skipped, and the method returns false with an empty errorMsg.
+            // export is skipped, the licence message goes to the host, and the method returns false
+            // with an empty errorMsg.
             using (var clientLock = new License())
             {
                 state = clientLock.CheckLicense();
+                if (!state)
+                {
+                    new LicenseErrorMessage().Submit();
+                }
             }
 
             if (state)
@@ -481,6 +487,10 @@ namespace torneTec.TargetLink.ARImpExp
             using (var clientLock = new License())
             {
                 state = clientLock.CheckLicense();
+                if (!state)
+                {
+                    new LicenseErrorMessage().Submit();
+                }
             }
 
             if (state)

@@ -149,4 +149,25 @@ namespace torneTec.DomainClasses.Autosar.Foundation
             }
         }
     }
+
+    /// <summary>
+    /// Members that all AUTOSAR collections share, reachable through their interfaces.
+    /// </summary>
+    public static class AutosarObjectCollectionExtensions
+    {
+        /// <summary>
+        /// Adds a new element without a short name yet, the way the AddNew(string shortName) methods of the
+        /// named collections do; the caller gives the element its short name afterwards.
+        /// </summary>
+        /// <typeparam name="TT">The type of AUTOSAR objects that are contained in the collection.</typeparam>
+        /// <param name="collection">The collection that receives the new element.</param>
+        /// <returns>The new element, attached to the collection.</returns>
+        public static TT AddNew<TT>(this IAutosarObjectCollection<TT> collection) where TT : class, IAutosarObjectBase, new()
+        {
+            TT item = new TT();
+            ((System.Collections.IList)collection).Add(item);
+            item.ParentElement = collection;
+            return item;
+        }
+    }
 }

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
   /// <summary>
   /// Represents an adapter class for IPhysicalDimension.
   /// </summary>
-  public interface IPhysicalDimension : IPackageableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable
+  public interface IPhysicalDimension : IPackageableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable, IArPackage_Element
   {
 
     #region Properties

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Unit with optional factor and offset for conversion from SI.
     /// </summary>
-    public interface IUnit : IPackageableElement
+    public interface IUnit : IPackageableElement, IArPackage_Element
     {
         SingleLanguageUnitNames DisplayName { get; set; }
         Double FactorSiToUnit { get; set; }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Resources;
 using torneTec.TargetLink;
 using torneTec.TargetLink.DDAPI;
-using Si=torneTec.TargetLink.Interfaces;
 
 
 namespace torneTec.TargetLink.ARImpExp.Messages

@@ -1,7 +1,6 @@
 namespace torneTec.TargetLink.ARImpExp.Messages
 {
 
-  using SWCFoundation = torneTec.DomainClasses.Autosar.Foundation.SoftwareComponents;
   using torneTec.DomainClasses.Autosar.Foundation;
   using DDApi = torneTec.TargetLink.DDAPI;
 

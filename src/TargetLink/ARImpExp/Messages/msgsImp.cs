@@ -736,15 +736,15 @@ namespace torneTec.TargetLink.ARImpExp.Messages
       AddParameter(autosarMissingElementRelativePath);
       Prepare();
     }
-    internal ImportMissingAutosarElementErrorMessage(DDObject dsddObject, string autosarParentElementTypeName, string autosarParenElementName, string autosarMissingElementRelativePath)
-      : base(Severity.Error, dsddObject)
+    internal ImportMissingAutosarElementErrorMessage(DDObject destObj, string autosarElementTypeName, string autosarElementPath, string missingAutosarElementTypeAndPropertyInSpecification)
+      : base(Severity.Error, destObj)
     {
       this.MessageCode = 7047;
       this.MessageText = "An error occurred while importing the following %1: %2. " +
         "The mandatory %3 element does not exist or is not specified correctly.";
-      AddParameter(autosarParentElementTypeName);
-      AddParameter(autosarParenElementName);
-      AddParameter(autosarMissingElementRelativePath);
+      AddParameter(autosarElementTypeName);
+      AddParameter(autosarElementPath);
+      AddParameter(missingAutosarElementTypeAndPropertyInSpecification);
       Prepare();
     }
   }
@@ -774,18 +774,18 @@ namespace torneTec.TargetLink.ARImpExp.Messages
 
       Prepare();
     }
-    internal ImportInvalidReferenceErrorMessage(DDObject dsddObject, string refElement, string arReferenceString, string arElementTypeName, string ddPropertyName)
-      : base(Severity.Error, dsddObject)
+    internal ImportInvalidReferenceErrorMessage(DDObject destObj, string sourcePropertyName, string referencePath, string referencedDestinationObjectTypeName, string destinationPropertyName)
+      : base(Severity.Error, destObj)
     { 
       this.MessageCode = 7048;
       this.MessageText = "Could not import the following reference element: %1. " +
        "The %2 AUTOSAR reference does not point to an existing %3 element. " +
        "The following property was not set: %4.";
 
-      AddParameter(refElement);
-      AddParameter(arReferenceString);
-      AddParameter(arElementTypeName);
-      AddParameter(ddPropertyName);
+      AddParameter(sourcePropertyName);
+      AddParameter(referencePath);
+      AddParameter(referencedDestinationObjectTypeName);
+      AddParameter(destinationPropertyName);
 
       Prepare();
     }

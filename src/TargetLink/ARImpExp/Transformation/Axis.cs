@@ -143,13 +143,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
 			// variable is referred to locally.
 			if (this.IRefRPortPrototype == null)
 			{
-				autosarSwVariableRef.LocalVariableRef.Target = this.VariableDataPrototypeIndividual;
+				autosarSwVariableRef.LocalVariableRef.Target = this.VariableDataPrototypeIndividual as VariableDataPrototype;
 			}
 			else
 			{
 				// Use "in" reference for CalPrms and shared calibration for determining axes
 				IVariableInAtomicSwcTypeInstanceRef autosarAtomicVariableRefIRef = autosarSwVariableRef.CreateAutosarVariableIref();
-				autosarAtomicVariableRefIRef.RootVariableDataPrototypeRef.Target = this.VariableDataPrototypeIndividual;	// Note: the interrunnable isn't correct here!
+				autosarAtomicVariableRefIRef.RootVariableDataPrototypeRef.Target = this.VariableDataPrototypeIndividual as VariableDataPrototype;	// Note: the interrunnable isn't correct here!
 				autosarAtomicVariableRefIRef.PortPrototypeRef.Target = this.IRefRPortPrototype;
 			}
 			return;

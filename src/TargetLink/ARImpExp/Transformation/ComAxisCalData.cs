@@ -2,6 +2,8 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.ARImpExp.Transformation.AR40X;
 using torneTec.TargetLink.DDAPI;
+using SwCalprmAxisSet = torneTec.DomainClasses.Autosar.V403.SwCalprmAxisSet;
+using Unit = torneTec.DomainClasses.Autosar.V403.Unit;
 using System;
 using System.Globalization;
 

@@ -162,7 +162,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
         /// <param name="packagePath">the package paths to store these objects</param>
         /// <param name="fileName">the name of the AUTOSAR file in which the object is located</param>
         /// <returns></returns>
-        internal IAutosarReferrableObject DemandPackage(string packagePath, string fileName)
+        internal IAutosarReferrableObject DemandPackage(string packagePath, string fileName = null)
         {
 
             // The path is normalised to a single leading slash. For example, "A/B/" becomes

@@ -364,7 +364,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// the leading slash. Example: "/A/B" read back as "A/B" is rewritten as "//A/B". The
         /// second write always uses variant 0, whatever variant was given.
         /// </summary>
-        internal static ushort MyWriteRefPath2DDK(this DDAPI.DDObject dsddObject, string propertyName, string refPath, ushort variant)
+        internal static ushort MyWriteRefPath2DDK(this DDAPI.DDObject dsddObject, string propertyName, string refPath, ushort variant = 0)
         {
             ushort ret = dsddObject.WriteRefPath2DDK(propertyName, refPath, variant);
             if (ret == 0)
@@ -840,7 +840,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Check if there is a components node
         /// </summary>
         /// <returns></returns>
-        internal static bool HasComponentNode(this DDAPI.Variable dsddVariable)
+        internal static bool HasComponentNode(this DDAPI.DDObject dsddVariable)
         {
             if(dsddVariable.GetChildByPath("/Components") == null)
             {
@@ -894,7 +894,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// Remove Component node
         /// </summary>
         /// <returns></returns>
-        internal static bool RemoveComponentNode(this DDAPI.Variable dsddVariable)
+        internal static bool RemoveComponentNode(this DDAPI.DDObject dsddVariable)
         {
             // Deleting removes all component variables below the node. Always returns true, even
             // when there was no node.
@@ -1845,7 +1845,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             //3. Without type? (may fail when a RecordValueSpecification is unequal a Typedef-Structure)
             if (string.IsNullOrEmpty(componentName) && autosarValueSpecificationSub.ShortLabel != null)
             {
-                componentName = autosarValueSpecificationSub.ShortLabel.Value;
+                componentName = autosarValueSpecificationSub.ShortLabel;
             }
             //4. Create dummy name
             if (string.IsNullOrEmpty(componentName))
@@ -2746,14 +2746,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             if (autosarApplicationValueSpecification.Category != null)
             {
-                if (!string.IsNullOrEmpty(autosarApplicationValueSpecification.Category.Value))
+                if (!string.IsNullOrEmpty(autosarApplicationValueSpecification.Category))
                 {
                     string term2_ty    = string.Empty;
                     dsddApplicationDataType?.GetCategory(ref term2_ty);
 
                     // A MAP value is written as a matrix with identity scaling and returns at
                     // once, ignoring aosIndex and skipping the verbatim checks.
-                    if (autosarApplicationValueSpecification.Category.Value.ToUpper() == "MAP")
+                    if (autosarApplicationValueSpecification.Category.ToUpper() == "MAP")
                     {
                         double[,] map = autosarApplicationValueSpecification.ValuesMap(lsb, offset, dsddVariable);
                         ret = dsddVariable.SetValue(map);
@@ -3289,11 +3289,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             }
             // A category, when present, must be ARRAY.
-            if (autosarApplicationRuleBasedValueSpecificationElement.SwValueCont != null && autosarApplicationRuleBasedValueSpecificationElement.Category != null && !String.IsNullOrEmpty(autosarApplicationRuleBasedValueSpecificationElement.Category.Value))
+            if (autosarApplicationRuleBasedValueSpecificationElement.SwValueCont != null && autosarApplicationRuleBasedValueSpecificationElement.Category != null && !String.IsNullOrEmpty(autosarApplicationRuleBasedValueSpecificationElement.Category))
             {
-                if (autosarApplicationRuleBasedValueSpecificationElement.Category.Value != "ARRAY")
+                if (autosarApplicationRuleBasedValueSpecificationElement.Category != "ARRAY")
                 {
-                    new Messages.ImportValueUnsupportedErrorMessage(dsddVariable, "CATEGORY", autosarApplicationRuleBasedValueSpecificationElement.Category.Value, "ARRAY").Submit();
+                    new Messages.ImportValueUnsupportedErrorMessage(dsddVariable, "CATEGORY", autosarApplicationRuleBasedValueSpecificationElement.Category, "ARRAY").Submit();
                     return false;
                 }
             }

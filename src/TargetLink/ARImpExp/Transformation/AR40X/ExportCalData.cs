@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using torneTec.DomainClasses.Autosar.Foundation.Validation;
+using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using Unit = torneTec.DomainClasses.Autosar.V403.Unit;
+using SwCalprmAxis = torneTec.DomainClasses.Autosar.V403.SwCalprmAxis;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -401,22 +404,22 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (InputVariableRef != null)
             {
-                autosarSwAxisIndividual.InputVariableTypeRef.Target = InputVariableRef;
+                autosarSwAxisIndividual.InputVariableTypeRef.Target = InputVariableRef as ApplicationPrimitiveDataType;
             }
 
             if (CompuMethod != null)
             {
-                autosarSwAxisIndividual.CompuMethodRef.Target = CompuMethod;
+                autosarSwAxisIndividual.CompuMethodRef.Target = CompuMethod as CompuMethod;
             }
 
             if (DataConstr != null)
             {
-                autosarSwAxisIndividual.DataConstrRef.Target = DataConstr;
+                autosarSwAxisIndividual.DataConstrRef.Target = DataConstr as DataConstr;
             }
 
             if (Unit != null)
             {
-                autosarSwAxisIndividual.UnitRef.Target = Unit;
+                autosarSwAxisIndividual.UnitRef.Target = Unit as Unit;
             }
         }
 

@@ -20,7 +20,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       if (this.createdSwcImplementationDictionary.TryGetValue(srcObj.Handle, out swcImplementation1))
         return swcImplementation1;
       // Returns null and caches nothing when no package can be found, so a later call tries again.
-      if (!(this.ExportPackageServer.DemandPackageForSwcImplementation((DDObject) srcObj) is IArPackage arPackage))
+      if (!(this.ExportPackageServer.DemandPackageForSwcImplementation(srcObj) is IArPackage arPackage))
         return (ISwcImplementation) null;
       ISwcImplementation swcImplementation2 = arPackage.Elements.AddNewSwcImplementation();
       this.createdSwcImplementationDictionary.Add(srcObj.Handle, swcImplementation2);

@@ -334,7 +334,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           // A new axis type is created only when the package has none at all.
           axisType = package.Elements.AddNewSwAxisType("EquidistantAxisParameter");
           ILOverviewParagraph para = axisType.CreateDesc().L2s.AddNew();
-          para.L = LEnum.L_EN_UK;
+          para.L = LEnum.EN;
           para.ValueAsString = "Type definitions for equidistant axis: offset, shift and distance";
         }
         concreteAxisParamType = axisType.SwGenericAxisParamTypes.AddNew(typeString);
@@ -417,7 +417,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             IUnit tmpUnit = DemandUnit(srcObj);
-            tmpUnit.PhysicalDimensionRef.Target = physDimensionSpecificUnit;
+            tmpUnit.PhysicalDimensionRef.Target = physDimensionSpecificUnit as PhysicalDimension;
             return tmpUnit;
           }
         case DDAPI.UnitTypeEnum.TLUnitTypeUnitAndPhysicalDimension:
@@ -534,10 +534,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ((IVerbatimStringSimpleObject)compuScale0.CreateChoiceItemAsCompuConst()
          .CreateChoiceItemAsVt()).Value = "FALSE";
         compuScale0.CreateLowerLimit();
-        compuScale0.LowerLimit.IntervalType = IntervalTypeEnum.Closed;
+        compuScale0.LowerLimit.IntervalType = IntervalTypeEnum.CLOSED;
         compuScale0.LowerLimit.ValueAsDouble = 0;
         compuScale0.CreateUpperLimit();
-        compuScale0.UpperLimit.IntervalType = IntervalTypeEnum.Closed;
+        compuScale0.UpperLimit.IntervalType = IntervalTypeEnum.CLOSED;
         compuScale0.UpperLimit.ValueAsDouble = 0;
 
 
@@ -546,10 +546,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         ((IVerbatimStringSimpleObject)compuScale1.CreateChoiceItemAsCompuConst()
          .CreateChoiceItemAsVt()).Value = "TRUE";
         compuScale1.CreateLowerLimit();
-        compuScale1.LowerLimit.IntervalType = IntervalTypeEnum.Closed;
+        compuScale1.LowerLimit.IntervalType = IntervalTypeEnum.CLOSED;
         compuScale1.LowerLimit.ValueAsDouble = 1;
         compuScale1.CreateUpperLimit();
-        compuScale1.UpperLimit.IntervalType = IntervalTypeEnum.Closed;
+        compuScale1.UpperLimit.IntervalType = IntervalTypeEnum.CLOSED;
         compuScale1.UpperLimit.ValueAsDouble = 1;
       }
 

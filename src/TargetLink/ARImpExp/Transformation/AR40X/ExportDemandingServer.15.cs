@@ -2,6 +2,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using Autosar = torneTec.TargetLink.DDAPI.Autosar;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.ARImpExp.Transformation.AR40X;
 using System;

@@ -4,6 +4,9 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwCalprmAxis = torneTec.TargetLink.DDAPI.SwCalprmAxis;
+using SwGenericAxisParam = torneTec.TargetLink.DDAPI.SwGenericAxisParam;
+using SwVariableRefProxy = torneTec.TargetLink.DDAPI.SwVariableRefProxy;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

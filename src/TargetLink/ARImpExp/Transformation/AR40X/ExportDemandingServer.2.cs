@@ -1,4 +1,6 @@
 using torneTec.TargetLink.DDAPI;
+using ClientComSpec = torneTec.TargetLink.DDAPI.ClientComSpec;
+using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;

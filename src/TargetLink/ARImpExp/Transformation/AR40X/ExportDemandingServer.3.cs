@@ -3,6 +3,12 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using ModeRequestTypeMap = torneTec.TargetLink.DDAPI.ModeRequestTypeMap;
+using DataTypeMap = torneTec.TargetLink.DDAPI.DataTypeMap;
+using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
+using ExclusiveArea = torneTec.TargetLink.DDAPI.ExclusiveArea;
+using ModeDeclarationGroup = torneTec.TargetLink.DDAPI.ModeDeclarationGroup;
+using Unit = torneTec.TargetLink.DDAPI.Unit;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -13,29 +19,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// registers the element in DemandedARObjects, so a later Get for the same Handle returns that
     /// same instance.
     /// </summary>
-    internal class ExportDemandingServer
+    internal partial class ExportDemandingServer
     {
-
-        /// <summary>
-        /// Gets the default value server instance.
-        /// </summary>
-        private DefaultValueServer DefaultValueServer { get; }
-
-        /// <summary>
-        /// Gets the package server instance.
-        /// </summary>
-        private ExportPackageServer ExportPackageServer { get; }
-
-        /// <summary>
-        /// Gets the export transformation instance.
-        /// </summary>
-        private ExportTransformation ExportTransformation { get; }
-
-        /// <summary>
-        /// Gets the dictionary that maps TargetLink data dictionary objects to demanded autosar objects.
-        /// </summary>
-        private IDictionary<uint, IAutosarObject> DemandedARObjects { get; }
-
         #region Implementation Data Type Element
 
         /// <summary>

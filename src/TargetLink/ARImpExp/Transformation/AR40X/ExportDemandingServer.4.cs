@@ -1,5 +1,6 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
+    using DomainClasses.Autosar.Foundation;
     using DomainClasses.Autosar.V403;
     using TargetLink.ARImpExp.Messages;
     using DDAPI = torneTec.TargetLink.DDAPI;

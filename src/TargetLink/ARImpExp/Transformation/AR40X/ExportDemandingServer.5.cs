@@ -2,9 +2,15 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using AssemblySwConnector = torneTec.TargetLink.DDAPI.AssemblySwConnector;
+using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
+using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
+using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
+using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
+using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;
 using Assembly = global::System.Reflection.Assembly;
 using DataDictionary = torneTec.TargetLink.DDAPI.DataDictionary;
-using SwArraysize = torneTec.TargetLink.DDAPI.SwArraysize;
 using Version = global::System.Version;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using torneTec.TargetLink.DDAPI;
+using torneTec.DomainClasses.Autosar.Foundation;
 using AR4 = torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;

@@ -2,6 +2,9 @@ using System.Globalization;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwGenericAxisParamType = torneTec.DomainClasses.Autosar.V403.SwGenericAxisParamType;
+using SwCalprmAxis = torneTec.DomainClasses.Autosar.V403.SwCalprmAxis;
+using CalprmAxisCategoryEnum = torneTec.DomainClasses.Autosar.V403.CalprmAxisCategoryEnum;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -93,20 +96,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         AutosarObjectExtensionMethods.SetValueAsString(swAxisIndividual.CreateSwMaxAxisPoints(), this.max.ToString(CultureInfo.InvariantCulture));
         var axisGeneric = swAxisIndividual.CreateSwAxisGeneric();
         var offset = axisGeneric.SwGenericAxisParams.AddNew();
-        offset.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Offset);
+        offset.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Offset) as SwGenericAxisParamType;
         AutosarObjectExtensionMethods.SetValueAsString(offset.Vfs.AddNew(), this.@from.ToString(CultureInfo.InvariantCulture));
         // An arbitrary-factor axis stores its step as a Shift parameter, any other axis as a
         // Distance parameter. Both are always written alongside the Offset.
         if (this.isArbitrary)
         {
           var shift = axisGeneric.SwGenericAxisParams.AddNew();
-          shift.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Shift);
+          shift.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Shift) as SwGenericAxisParamType;
           AutosarObjectExtensionMethods.SetValueAsString(shift.Vfs.AddNew(), this.distanceOrShift.ToString(CultureInfo.InvariantCulture));
         }
         else
         {
           var distance = axisGeneric.SwGenericAxisParams.AddNew();
-          distance.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Distance);
+          distance.SwGenericAxisParamTypeRef.Target = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Distance) as SwGenericAxisParamType;
           AutosarObjectExtensionMethods.SetValueAsString(distance.Vfs.AddNew(), this.distanceOrShift.ToString(CultureInfo.InvariantCulture));
         }
       }

@@ -439,7 +439,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     // Insertion order matters here: the loops below index Keys and Values with
                     // ElementAt(i) and treat position i as nesting depth.
-                    symbolPropsDictionary.Add(symProps.ShortName, symProps.Symbol.Value);
+                    symbolPropsDictionary.Add(symProps.ShortName, symProps.Symbol);
                 }
             }
 

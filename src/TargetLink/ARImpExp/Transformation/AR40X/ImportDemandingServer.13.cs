@@ -758,7 +758,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // created under the same name and parent. Without the delete, the constructor
                     // would meet an occupied path.
                     ret.Delete();
-                    ret = new Variable(cpn, parentHandle, ref result, true);
+                    ret = new Variable(cpn, parentHandle, out result, true);
                 }
                 else
                 {
@@ -773,7 +773,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // Nothing exists at the path, so the entry is created. The constructor reports its
                 // own outcome through result.
-                ret = new Variable(cpn, parentHandle, ref result, true);
+                ret = new Variable(cpn, parentHandle, out result, true);
             }
             else if (result == ErrorCodes._DD_ERROR_OBJECT_IDS_DIFFERENT)
             {
@@ -787,7 +787,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     if (result == 0)
                     {
                         tempDD.Delete();
-                        ret = new Variable(cpn, parentHandle, ref result, true);
+                        ret = new Variable(cpn, parentHandle, out result, true);
                     }
                 }
                 else

@@ -355,7 +355,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         if (ImportStrategy == ImportStrategyOption.Overwrite)
         {
           ddobj.Delete();
-          ddobj = new Variable(shortname, parentHandle, ref result, true);
+          ddobj = new Variable(shortname, parentHandle, out result, true);
         }
         else
         {
@@ -369,7 +369,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // Newly created variables are not added to the keep list here. Only entries that existed
         // before and were kept go into it at this point.
-        ddobj = new Variable(shortname, parentHandle, ref result, true);
+        ddobj = new Variable(shortname, parentHandle, out result, true);
       }
       else if (result == ErrorCodes._DD_ERROR_OBJECT_IDS_DIFFERENT)
       {
@@ -380,7 +380,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           if (result == 0)
           {
             existing_ddobj.Delete();
-            ddobj = new Variable(shortname, parentHandle, ref result, true);
+            ddobj = new Variable(shortname, parentHandle, out result, true);
           }
         }
         else

@@ -300,7 +300,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (typeDef is not null)
             {
                 var defaultBaseType = BaseTypeEnum._RL_BT_VOID;
-                typeDef.GetBaseType(out defaultBaseType);
+                typeDef.GetBaseType(ref defaultBaseType);
                 this.defaultBaseType = defaultBaseType;
             }
         }
@@ -369,7 +369,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // The table holds paths relative to the typedef area. They are made absolute
                 // before the typedef is opened or created.
                 tlObjPathAbs = DDServer.GetServer().ConvertRelative2AbsoluteDDPath(tlObjPath, ObjectKindEnum._RL_KIND_TYPEDEF);
-                tlTypdef = new Typedef(tlObjPathAbs, out rvWord);
+                tlTypdef = new Typedef(tlObjPathAbs, ref rvWord);
                 
                 if (rvWord != 0)
                 {
@@ -757,6 +757,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         public bool TryTransformTrefAsIdt(IAutosarDataType autosarDataTypeTarget, bool dataTypeTargetIsMandatory, DDObject destObj, SetTypeWithVariantDelegate setTypeWithVariantDelegate, SetWidthWithVariantDelegate setWidthWithVariantDelegate)
         {
             return TryTransformTrefAsIdt(autosarDataTypeTarget, dataTypeTargetIsMandatory, destObj, null, setTypeWithVariantDelegate, null, setWidthWithVariantDelegate);
+        }
+
+        /// <summary>
+        /// Overload for objects that take a type but no width: the widths of the type are not
+        /// written.
+        /// </summary>
+        public bool TryTransformTrefAsIdt(IAutosarDataType autosarDataTypeTarget, bool dataTypeTargetIsMandatory, DDObject destObj, SetTypeDelegate setTypeDelegate)
+        {
+            return TryTransformTrefAsIdt(autosarDataTypeTarget, dataTypeTargetIsMandatory, destObj, setTypeDelegate, widths => 0);
         }
     }
 }

@@ -232,7 +232,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             // Starts at the no-error code; the out argument of the constructor below sets it
             // before it is read.
-            var dderr = (ushort)Obsolete.TL.DSDD.ErrorCodes.DD_ERROR_NONE;
+            var dderr = (ushort)ErrorCodes.DD_ERROR_NONE;
 
             // insert object
             var arName = string.Empty;
@@ -263,8 +263,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Lookup by full path: the error code is none if the component exists and not-found if
             // it does not.
-            var newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(ddpath.ToString(), out dderr);
-            if (dderr == (ushort)Obsolete.TL.DSDD.ErrorCodes.DD_ERROR_NONE)
+            var newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(ddpath.ToString(), ref dderr);
+            if (dderr == (ushort)ErrorCodes.DD_ERROR_NONE)
             {
                 // object was found
                 if (this.ImportStrategy == ImportStrategyOption.Overwrite)
@@ -274,19 +274,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // In Overwrite mode an existing element is deleted and rebuilt from the parent
                     // handle and simple name, so its previous contents are discarded; with any
                     // other strategy the found object is returned as it is.
-                    newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(arName, parentHandle, out dderr, true);
+                    newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(arName, parentHandle, ref dderr, true);
                 }
             }
-            else if (dderr == (ushort)Obsolete.TL.DSDD.ErrorCodes.DD_ERROR_OBJECT_NOT_FOUND)
+            else if (dderr == (ushort)ErrorCodes.DD_ERROR_OBJECT_NOT_FOUND)
             {
                 // object not found - try to create - with simple name:
-                newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(arName, parentHandle, out dderr, true);
+                newObject = new torneTec.TargetLink.DDAPI.TypedefComponent(arName, parentHandle, ref dderr, true);
             }
 
             // This check covers the lookup and both creation branches; an error code other than
             // none or not-found skips creation and lands here, so callers get null instead of a
             // partly built object.
-            if (dderr != (ushort)Obsolete.TL.DSDD.ErrorCodes.DD_ERROR_NONE)
+            if (dderr != (ushort)ErrorCodes.DD_ERROR_NONE)
             {
                 // failed.
                 newObject = null;

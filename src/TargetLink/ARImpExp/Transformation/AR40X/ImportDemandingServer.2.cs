@@ -6,6 +6,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.TargetLink.DDAPI;
+    using ApplicationError = torneTec.TargetLink.DDAPI.ApplicationError;
+    using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
 
     internal partial class ImportDemandingServer
     {

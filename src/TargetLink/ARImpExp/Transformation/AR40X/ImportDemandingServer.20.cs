@@ -5,6 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwGenericAxisParam = torneTec.TargetLink.DDAPI.SwGenericAxisParam;
 using System.Text;
 using System.IO;
 

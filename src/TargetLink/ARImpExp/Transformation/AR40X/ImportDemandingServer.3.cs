@@ -4,6 +4,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.TargetLink.DDAPI;
+    using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
+    using Unit = torneTec.TargetLink.DDAPI.Unit;
     using System;
     using System.Text;
 

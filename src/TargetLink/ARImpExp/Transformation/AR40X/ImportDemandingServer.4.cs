@@ -2,6 +2,11 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using AsynchronousServerCallPoint = torneTec.TargetLink.DDAPI.AsynchronousServerCallPoint;
+using AsynchronousServerCallResultPoint = torneTec.TargetLink.DDAPI.AsynchronousServerCallResultPoint;
+using ModeSwitchPoint = torneTec.TargetLink.DDAPI.ModeSwitchPoint;
+using SynchronousServerCallPoint = torneTec.TargetLink.DDAPI.SynchronousServerCallPoint;
+using WaitPoint = torneTec.TargetLink.DDAPI.WaitPoint;
 using System;
 using System.Text;
 

@@ -8,6 +8,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using torneTec.TargetLink.ARImpExp.Transformation;
   using torneTec.TargetLink.ARImpExp.Transformation.AR40X;
   using torneTec.TargetLink.DDAPI;
+  using AssemblySwConnector = torneTec.TargetLink.DDAPI.AssemblySwConnector;
+  using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
+  using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
+  using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
+  using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
   using System.Text;
 
   internal partial class ImportDemandingServer

@@ -1,6 +1,7 @@
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     using torneTec.TargetLink.DDAPI;
+    using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
     using torneTec.DomainClasses.Autosar.V403;
 
     partial class ImportTransformation 
@@ -38,7 +39,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     #region ReceiverPort
 
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         ReceiverPort ddReceiverPort = this.ImportDemandingServer.CreateReceiverPort(port, ddPorts.Handle);
                         // A null result means the server did not create the port; that port is
@@ -51,7 +52,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #endregion ReceiverPort
 
                     #region ClientPort
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ClientPort ddClientPort = this.ImportDemandingServer.CreateClientPort(port, ddPorts.Handle);
                         if (ddClientPort == null)
@@ -61,7 +62,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #endregion ClientPort
 
                     #region RequireCalPrmPort
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         RequireCalPrmPort ddRequireCalPrmPort = this.ImportDemandingServer.CreateRequireCalPrmPort(port, ddPorts.Handle);
                         if (ddRequireCalPrmPort == null)
@@ -71,7 +72,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #endregion RequireCalPrmPort
                     #region ModeRceiverPort
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeReceiverPort ddModeReceiverPort = this.ImportDemandingServer.CreateModeReceiverPort(port, ddPorts.Handle);
                         if (ddModeReceiverPort == null)
@@ -82,7 +83,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #endregion  ModeRceiverPort
 
                     #region NVReceiverPort
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvReceiverPort ddNvReceiverPort = this.ImportDemandingServer.CreateNvReceiverPort(port, ddPorts.Handle);
                         if (ddNvReceiverPort == null)
@@ -92,7 +93,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #endregion NVReceiverPort
                     #region ServiceRequirePort
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceRequirePort ddServiceRequirePort = this.ImportDemandingServer.CreateServiceRequirePort(port, ddPorts.Handle);
                         if (ddServiceRequirePort == null)
@@ -105,7 +106,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #region PersistencyRequirePort
                     // This is the last check in the loop, so a null result here needs no continue
                     // and simply falls through to the next port.
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyRequirePort ddPersistencyRequirePort = this.ImportDemandingServer.CreatePersistencyRequirePort(port, ddPorts.Handle);
                         if (ddPersistencyRequirePort != null)
@@ -121,7 +122,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     #region SenderPort
 
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderPort ddSenderPort = this.ImportDemandingServer.CreateSenderPort(port, ddPorts.Handle);
                         if (ddSenderPort == null)
@@ -133,7 +134,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #region ServerPort
 
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ServerPort ddServerPort = this.ImportDemandingServer.CreateServerPort(port, ddPorts.Handle);
                         if (ddServerPort == null)
@@ -143,7 +144,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #endregion ServerPort
                     #region ProvideCalPrmPort
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         ProvideCalPrmPort ddProvideCalPrmPort = this.ImportDemandingServer.CreateProvideCalPrmPort(port, ddPorts.Handle);
                         if (ddProvideCalPrmPort == null)
@@ -153,7 +154,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #endregion ProvideCalPrmPort
                     #region ModeSenderPort
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeSenderPort ddModeSenderPort = this.ImportDemandingServer.CreateModeSenderPort(port, ddPorts.Handle);
                         if (ddModeSenderPort == null)
@@ -164,7 +165,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #endregion  ModeSenderPort
 
                     #region NVSenderPort
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderPort ddNvSenderPort = this.ImportDemandingServer.CreateNvSenderPort(port, ddPorts.Handle);
                         if (ddNvSenderPort == null)
@@ -174,7 +175,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #endregion NVSenderPort
                     #region ServiceProvidePort
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceProvidePort ddServiceProvidePort = this.ImportDemandingServer.CreateServiceProvidePort(port, ddPorts.Handle);
                         if (ddServiceProvidePort == null)
@@ -185,7 +186,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     #endregion  ServiceProvidePort
 
                     #region PersistencyProvidePort
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvidePort ddPersistencyProvidePort = this.ImportDemandingServer.CreatePersistencyProvidePort(port, ddPorts.Handle);
                         if (ddPersistencyProvidePort == null)
@@ -199,7 +200,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // Both the diagnostic interface kind and the diagnostic property kind produce
                     // a diagnostic provider port.
-                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticInterface || port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticProp)
+                    if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE || port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
                         DiagnosticProvidePort ddDiagnosticProvidePort = this.ImportDemandingServer.CreateDiagnosticProvidePort(port, ddPorts.Handle);
                         if (ddDiagnosticProvidePort != null)
@@ -215,7 +216,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     #region NVSenderReceiverPort
 
-                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderReceiverPort ddNvSRPort = this.ImportDemandingServer.CreateNvSenderReceiverPort(port, ddPorts.Handle);
                         if (ddNvSRPort == null)
@@ -227,7 +228,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #region SenderReceiverPort
 
-                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderReceiverPort ddSRPort = this.ImportDemandingServer.CreateSenderReceiverPort(port, ddPorts.Handle);
                         if (ddSRPort == null)
@@ -239,7 +240,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #region PersistencyProvideRequirePort
 
-                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvideRequirePort ddPersistencyProvideRequirePort = this.ImportDemandingServer.CreatePersistencyProvideRequirePort(port, ddPorts.Handle);
                         if (ddPersistencyProvideRequirePort != null)

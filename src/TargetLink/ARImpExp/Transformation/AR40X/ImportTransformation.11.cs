@@ -100,7 +100,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(port, pRPortPrototype);
                     }
                     //--- PERSISTENCY REQUIRED PORT ---
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pRPortPrototype = ImportDemandingServer.CreatePersistencyRequirePort(port, DDSubObj.Handle);
                         if (pRPortPrototype != null)
@@ -174,7 +174,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(port, pPPortPrototype);
                     }
                     //--- PERSISTENCY PROVIDE PORT ---
-                    else if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    else if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pPPortPrototype = ImportDemandingServer.CreatePersistencyProvidePort(port, DDSubObj.Handle);
                         if (pPPortPrototype == null)
@@ -184,8 +184,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(port, pPPortPrototype);
                     }
                     //--- DIAG PORT ---
-                    else if ((port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_INTERFACE)
-                        || (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_TROUBLE_CODE))
+                    else if ((port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE)
+                        || (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE))
                     {
                         // Diagnostic interfaces and diagnostic trouble codes both become the same
                         // kind of diagnostic provide port.
@@ -227,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(port, pPrPortPrototype);
                     }
                     //--- PERSISTENCY PROVIDE REQUIRE PORT ---
-                    else if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    else if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pPrPortPrototype = ImportDemandingServer.CreatePersistencyProvideRequirePort(port, DDSubObj.Handle);
                         if (pPrPortPrototype != null)
@@ -376,7 +376,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(port, pRPortPrototype);
                     }
                     //--- PERSISTENCY REQUIRED PORT ---
-                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    if (port.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pRPortPrototype = ImportDemandingServer.CreatePersistencyRequirePort(port, DDSubObj.Handle);
                         if (pRPortPrototype != null)
@@ -450,7 +450,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(port, pPPortPrototype);
                     }
                     //--- PERSISTENCY PROVIDE PORT ---
-                    else if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    else if (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pPPortPrototype = ImportDemandingServer.CreatePersistencyProvidePort(port, DDSubObj.Handle);
                         if (pPPortPrototype == null)
@@ -460,8 +460,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(port, pPPortPrototype);
                     }
                     //--- DIAG PORT ---
-                    else if ((port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_INTERFACE)
-                        || (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_TROUBLE_CODE))
+                    else if ((port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE)
+                        || (port.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE))
                     {
                         // Diagnostic interface and diagnostic trouble code share one diagnostic
                         // provide port kind.
@@ -498,7 +498,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(port, pPrPortPrototype);
                     }
                     //--- PERSISTENCY PROVIDE REQUIRE PORT ---
-                    else if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_DATA_INTERFACE)
+                    else if (port.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         var pPrPortPrototype = ImportDemandingServer.CreatePersistencyProvideRequirePort(port, DDSubObj.Handle);
                         if (pPrPortPrototype != null)

@@ -2,6 +2,9 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink;
 using torneTec.TargetLink.DDAPI;
+using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
+using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
+using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
 using System;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -41,7 +44,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // The kinds are tested as separate ifs. A port whose interface kind is none of
                     // the listed ones creates no destination port and is skipped without a
                     // message.
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         ReceiverPort InterfaceDependentport = ImportDemandingServer.CreateReceiverPort(Sourceport, sourcePorts.Handle);
                         // When creation returns null, the loop moves on to the next source port
@@ -51,7 +54,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_RPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CS_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ClientPort InterfaceDependentport = ImportDemandingServer.CreateClientPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -91,7 +94,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_RPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyRequirePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyRequirePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -102,7 +105,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 foreach (IPPortPrototype Sourceport in srcObj.Ports.GetSubcollection<IPPortPrototype>())
                 {
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderPort InterfaceDependentport = ImportDemandingServer.CreateSenderPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -110,7 +113,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CS_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ServerPort InterfaceDependentport = ImportDemandingServer.CreateServerPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -150,7 +153,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvidePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyProvidePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -160,8 +163,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // Both the diagnostic interface and the J1939 trouble code interface become
                     // the same DiagnosticProvidePort kind.
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_INTERFACE
-                        || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_TROUBLE_CODE_FOR_J1939_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE
+                        || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
                         DiagnosticProvidePort InterfaceDependentport = ImportDemandingServer.CreateDiagnosticProvidePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -181,7 +184,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         this.AR2DD_PrPortPrototype(Sourceport, InterfaceDependentport);
                     }
-                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderReceiverPort InterfaceDependentport = ImportDemandingServer.CreateSenderReceiverPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -189,7 +192,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PrPortPrototype(Sourceport, InterfaceDependentport);
                     }
                
-                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvideRequirePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyProvideRequirePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -284,7 +287,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // creates at most one destination port, chosen by its interface kind.
                 foreach (IRPortPrototype Sourceport in srcObj.Ports.GetSubcollection<IRPortPrototype>())
                 {
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         ReceiverPort InterfaceDependentport = ImportDemandingServer.CreateReceiverPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -292,7 +295,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_RPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CS_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ClientPort InterfaceDependentport = ImportDemandingServer.CreateClientPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -332,7 +335,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_RPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyRequirePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyRequirePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -343,7 +346,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 foreach (IPPortPrototype Sourceport in srcObj.Ports.GetSubcollection<IPPortPrototype>())
                 {
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderPort InterfaceDependentport = ImportDemandingServer.CreateSenderPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -351,7 +354,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CS_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ServerPort InterfaceDependentport = ImportDemandingServer.CreateServerPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -391,7 +394,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvidePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyProvidePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -401,8 +404,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // Both the diagnostic interface and the J1939 trouble code interface map to
                     // DiagnosticProvidePort.
-                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_INTERFACE
-                        || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_TROUBLE_CODE_FOR_J1939_INTERFACE)
+                    if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE
+                        || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
                         DiagnosticProvidePort InterfaceDependentport = ImportDemandingServer.CreateDiagnosticProvidePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -421,7 +424,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         this.AR2DD_PrPortPrototype(Sourceport, InterfaceDependentport);
                     }
-                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SR_INTERFACE)
+                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderReceiverPort InterfaceDependentport = ImportDemandingServer.CreateSenderReceiverPort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;
@@ -429,7 +432,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PrPortPrototype(Sourceport, InterfaceDependentport);
                     }
                
-                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_INTERFACE)
+                    if (Sourceport.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvideRequirePort InterfaceDependentport = ImportDemandingServer.CreatePersistencyProvideRequirePort(Sourceport, sourcePorts.Handle);
                         if (InterfaceDependentport == null) continue;

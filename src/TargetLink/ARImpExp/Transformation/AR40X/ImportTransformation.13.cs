@@ -5,6 +5,7 @@ using System.Linq;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
   using DDAPI;
+  using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.V403;
   using torneTec.TargetLink.ARImpExp.Messages;
@@ -43,7 +44,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           // The checks are separate ifs, not else-ifs, but Dest holds one value, so at most one
           // port kind is created per source port. A null result from the creator skips the port
           // without mapping it.
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderPortType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
           {
             SenderPort port = this.ImportDemandingServer.CreateSenderPort(srcportObj, container.Handle);
             if (port == null)
@@ -54,7 +55,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
           {
             ServerPort port = this.ImportDemandingServer.CreateServerPort(srcportObj, container.Handle);
             if (port == null)
@@ -65,7 +66,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
           {
             ProvideCalPrmPort port = (ProvideCalPrmPort)this.ImportDemandingServer.CreateProvideCalPrmPort(srcportObj, container.Handle);
             if (port == null)
@@ -76,7 +77,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
           {
             ModeSenderPort port = (ModeSenderPort)this.ImportDemandingServer.CreateModeSenderPort(srcportObj, container.Handle);
             if (port == null)
@@ -87,7 +88,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
           {
             NvSenderPort port = (NvSenderPort)this.ImportDemandingServer.CreateNvSenderPort(srcportObj, container.Handle);
             if (port == null)
@@ -98,7 +99,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
           {
             ServiceProvidePort port = this.ImportDemandingServer.CreateServiceProvidePort(
               srcportObj,
@@ -111,7 +112,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             this.AR2DD_PPortPrototype(srcportObj, port);
           }
 
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterfaceType)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
           {
             PersistencyProvidePort port = this.ImportDemandingServer.CreatePersistencyProvidePort(srcportObj, container.Handle);
             if (port == null)
@@ -123,8 +124,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           }
 
           // Only supporting providePort of Datatype DiagnosticServiceInterfaceRef
-          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticProvidePortType3 ||
-              srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticProvidePortType4)
+          if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE ||
+              srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
           {
             // A null result here falls through to the next source port. No mapping is done, just
             // as in the branches above that use continue.
@@ -252,7 +253,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       double time;
       // The timeout is written only when the source has one and it parses as a double. Otherwise
       // the acknowledgement keeps its current timeout.
-      if (srcObj.HasTimeout && this.DoubleTryParse(destObj, "Timeout", "Timeout", srcObj.Timeout, out time, false))
+      if (srcObj.HasTimeout && DoubleTryParse(destObj, "Timeout", "Timeout", srcObj.Timeout, out time, false))
       {
         destObj.SetTimeout(time);
       }
@@ -267,7 +268,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       double time;
       // The timeout is written only when the source has one and it parses as a double. Otherwise
       // the acknowledgement keeps its current timeout.
-      if (srcObj.HasTimeout && this.DoubleTryParse(destObj, "Timeout", "Timeout", srcObj.Timeout, out time, false))
+      if (srcObj.HasTimeout && DoubleTryParse(destObj, "Timeout", "Timeout", srcObj.Timeout, out time, false))
       {
         destObj.SetTimeout(time);
       }

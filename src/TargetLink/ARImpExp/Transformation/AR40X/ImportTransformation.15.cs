@@ -28,7 +28,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // as a boolean is written; a parse failure leaves it unchanged as well.
       if (!string.IsNullOrEmpty(srcObj.MayBeUnconnected))
       {
-        if (this.BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
+        if (BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
         {
           destObj.SetMayBeUnconnected(mayBeUnconnected);
         }
@@ -157,7 +157,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       bool mayBeUnconnected;
       if (!string.IsNullOrEmpty(srcObj.MayBeUnconnected))
       {
-        if (this.BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
+        if (BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
         {
           destObj.SetMayBeUnconnected(mayBeUnconnected);
         }
@@ -235,7 +235,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       bool mayBeUnconnected;
       if (!string.IsNullOrEmpty(srcObj.MayBeUnconnected))
       {
-        if (this.BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
+        if (BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
         {
           destObj.SetMayBeUnconnected(mayBeUnconnected);
         }
@@ -311,7 +311,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       bool mayBeUnconnected;
       if (!string.IsNullOrEmpty(srcObj.MayBeUnconnected))
       {
-        if (this.BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
+        if (BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
         {
           destObj.SetMayBeUnconnected(mayBeUnconnected);
         }
@@ -388,7 +388,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       bool mayBeUnconnected;
       if (!string.IsNullOrEmpty(srcObj.MayBeUnconnected))
       {
-        if (this.BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
+        if (BooleanTryParse(destObj, "MayBeUnconnected", "MayBeUnconnected", srcObj.MayBeUnconnected, out mayBeUnconnected, false))
         {
           destObj.SetMayBeUnconnected(mayBeUnconnected);
         }

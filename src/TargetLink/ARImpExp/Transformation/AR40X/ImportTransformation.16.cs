@@ -74,7 +74,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.Rports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
             {
                 IRPortPrototype rPortPrototype;
                 // WhenReferenceInvalid is passed here while the data element lookups pass
@@ -102,7 +102,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvSenderReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 IPrPortPrototype prPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -177,7 +177,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvSenderPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.Pports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
             {
                 IPPortPrototype pPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -201,7 +201,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvSenderReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 IPrPortPrototype prPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -274,7 +274,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // receiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.Rports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
             {
                 IRPortPrototype rPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -298,7 +298,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // senderReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 IPrPortPrototype prPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -372,7 +372,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // senderPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.Pports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
             {
                 IPPortPrototype pPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -396,7 +396,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // senderReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 IPrPortPrototype prPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -470,7 +470,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.Rports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
             {
                 IRPortPrototype rPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef
@@ -494,7 +494,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // nvSenderReceiverPortRef (Composite)
-            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRports)
+            if (null != srcObj.AccessedVariable && null != srcObj.AccessedVariable.AutosarVariableIref && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 IPrPortPrototype prPortPrototype;
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef

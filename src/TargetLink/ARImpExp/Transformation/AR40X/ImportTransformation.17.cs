@@ -54,7 +54,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Only one of the two port branches can run, because Dest holds a single subtype. A
             // port reference whose Dest is neither P nor PR sets no port reference and reports
             // nothing here.
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PPORTPROTOTYPE)
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
             {
                 // The port reference is checked with WhenReferenceInvalid and an empty
                 // source-property name. This differs from the data-prototype lookup above, so a
@@ -74,7 +74,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // The PR-port case writes a different property (NvSenderReceiverPortRef) than the
             // P-port case, so both branches must keep their own Dest check rather than share one.
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRPORTPROTOTYPE)
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out IPrPortPrototype target_PortPrototype, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "NvSenderReceiverPortRef", ""))
                 {
@@ -123,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 new ImportMissingAutosarElementErrorMessage(destObj, srcObj.GetType().Name, destObj.Name, "AccessedVariable.AutosarVariableIref.TargetDataPrototypeRef").Submit();
             }
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PPORTPROTOTYPE)
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
             {
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out IPPortPrototype target_PortPrototype, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderPortRef", ""))
                 {
@@ -138,7 +138,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
             }
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRPORTPROTOTYPE)
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
             {
                 if (srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out IPrPortPrototype target_PortPrototype, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderReceiverPortRef", ""))
                 {

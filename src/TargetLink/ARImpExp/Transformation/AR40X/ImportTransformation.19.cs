@@ -1,5 +1,10 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using EvaluatedVariantSet = torneTec.TargetLink.DDAPI.EvaluatedVariantSet;
+using PredefinedVariant = torneTec.TargetLink.DDAPI.PredefinedVariant;
+using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
+using SwSystemconst = torneTec.TargetLink.DDAPI.SwSystemconst;
+using SwSystemconstantValueSet = torneTec.TargetLink.DDAPI.SwSystemconstantValueSet;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     internal partial class ImportTransformation : IImportTransformation

@@ -2,6 +2,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     using System;
     using torneTec.TargetLink.DDAPI;
+    using ApplicationError = torneTec.TargetLink.DDAPI.ApplicationError;
+    using ClientComSpec = torneTec.TargetLink.DDAPI.ClientComSpec;
+    using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
+    using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.DomainClasses.Autosar.Foundation;
@@ -34,7 +38,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A string that fails to parse is passed to BooleanTryParse first, which gets the
             // destination object and both property names, and nothing is written.
             if (!string.IsNullOrEmpty(srcObj.FireAndForget) &&
-                this.BooleanTryParse(destObj,
+                BooleanTryParse(destObj,
                               "FireAndForget",
                               "FireAndForget",
                               srcObj.FireAndForget,
@@ -418,7 +422,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An empty QueueLength leaves the property unset. A negative value, or one outside the
             // UInt32 range, is not written and is handled inside UInt32TryParse.
             if (!string.IsNullOrEmpty(srcObj.QueueLength) &&
-                this.UInt32TryParse(destObj,
+                UInt32TryParse(destObj,
                               "QueueLength",
                               "QueueLength",
                               srcObj.QueueLength,
@@ -510,13 +514,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // NONE is mapped by removing OutOfRangeBehaviour rather than setting a value, so
                 // the property falls back to the absence of a value.
-                if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.none)
+                if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.NONE)
                 {
                     // Deleting the property also clears any value that an earlier import may have
                     // left.
                     destObj.DeleteProperty("OutOfRangeBehaviour");
                 }
-                else if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.external)
+                else if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.EXTERNAL_REPLACEMENT)
                 {
                     // EXTERNAL-REPLACEMENT has no data dictionary equivalent. An error is reported
                     // and the property is left as it was.
@@ -540,7 +544,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // object, a null string or an empty string all leave UseEndToEndProtection unset.
             if (srcObj.UsesEndToEndProtection?.GetValueAsString() != null &&
                 !string.IsNullOrEmpty(srcObj.UsesEndToEndProtection.GetValueAsString()) &&
-                this.BooleanTryParse(destObj,
+                BooleanTryParse(destObj,
                                      "UseEndToEndProtection",
                                      "UsesEndToEndProtection/Value",
                                      srcObj.UsesEndToEndProtection.GetValueAsString(),
@@ -671,13 +675,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (srcObj.HasHandleOutOfRange)
             {
                 // NONE is mapped by removing OutOfRangeBehaviour, as in the nonqueued sender.
-                if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.none)
+                if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.NONE)
                 {
                     // Deleting the property also clears any value that an earlier import may have
                     // left.
                     destObj.DeleteProperty("OutOfRangeBehaviour");
                 }
-                else if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.external)
+                else if (srcObj.HandleOutOfRange == HandleOutOfRangeEnum.EXTERNAL_REPLACEMENT)
                 {
                     // EXTERNAL-REPLACEMENT is reported as unsupported and the property is left as
                     // it was.
@@ -700,7 +704,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A missing, null or empty EndToEnd value leaves UseEndToEndProtection unset.
             if (srcObj.UsesEndToEndProtection?.GetValueAsString() != null &&
                 !string.IsNullOrEmpty(srcObj.UsesEndToEndProtection.GetValueAsString()) &&
-                this.BooleanTryParse(destObj,
+                BooleanTryParse(destObj,
                                      "UseEndToEndProtection",
                                      "UsesEndToEndProtection/Value",
                                      srcObj.UsesEndToEndProtection.GetValueAsString(),
@@ -814,7 +818,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An empty QueueLength leaves the property unset. Unparseable or out-of-range values
             // are not written.
             if (!string.IsNullOrEmpty(srcObj.QueueLength) &&
-                this.UInt32TryParse(destObj,
+                UInt32TryParse(destObj,
                               "QueueLength",
                               "QueueLength",
                               srcObj.QueueLength,
@@ -885,7 +889,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // HasEndToEndCallResponseTimeout guards the parse. When it is false, the timeout stays
             // unset. Unparseable text is not written.
             if (srcObj.HasEndToEndCallResponseTimeout &&
-                this.DoubleTryParse(destObj,
+                DoubleTryParse(destObj,
                               "EndToEndCallResponseTimeout",
                               "EndToEndCallResponseTimeout",
                               srcObj.EndToEndCallResponseTimeout,
@@ -957,7 +961,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An empty string leaves SupportsAsynchronousModeSwitch unset. Text that is not a
             // Boolean is not written.
             if (!string.IsNullOrEmpty(srcObj.SupportsAsynchronousModeSwitch) &&
-                this.BooleanTryParse(destObj,
+                BooleanTryParse(destObj,
                               "SupportsAsynchronousModeSwitch",
                               "SupportsAsynchronousModeSwitch",
                               srcObj.SupportsAsynchronousModeSwitch,

@@ -1,14 +1,21 @@
-using static torneTec.TargetLink.ARImpExp.Transformation.AR40X.ImportTransformationUtil;
 using System;
 using System.Collections.Generic;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using BuildTypeEnum = torneTec.DomainClasses.Autosar.V403.BuildTypeEnum;
+using ExecutionStateReportingBehaviorEnum = torneTec.DomainClasses.Autosar.V403.ExecutionStateReportingBehaviorEnum;
+using ModeErrorReactionPolicyEnum = torneTec.DomainClasses.Autosar.V403.ModeErrorReactionPolicyEnum;
+using RteApiReturnValueProvisionEnum = torneTec.DomainClasses.Autosar.V403.RteApiReturnValueProvisionEnum;
+using TransmissionModeDefinitionEnum = torneTec.DomainClasses.Autosar.V403.TransmissionModeDefinitionEnum;
+using BindingTimeEnum = torneTec.DomainClasses.Autosar.V403.BindingTimeEnum;
+using CalprmAxisCategoryEnum = torneTec.DomainClasses.Autosar.V403.CalprmAxisCategoryEnum;
+using HandleInvalidEnum = torneTec.DomainClasses.Autosar.V403.HandleInvalidEnum;
+using MonotonyEnum = torneTec.DomainClasses.Autosar.V403.MonotonyEnum;
 using System.Threading;
 using System.Globalization;
 
-using static torneTec.TargetLink.ARImpExp.StaticArguments;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -85,7 +92,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// </summary>
         private Dictionary<ModeActivationKind, ActivationTriggerEnum> arModeActivationKindDictionary = new Dictionary<ModeActivationKind, ActivationTriggerEnum>
         {
-            {ModeActivationKind.ON_ENTRANCE, ActivationTriggerEnum.ACTIVATION_TRIGGER_ON_ENTRANCE},
+            {ModeActivationKind.ON_ENTRY, ActivationTriggerEnum.ACTIVATION_TRIGGER_ON_ENTRANCE},
             {ModeActivationKind.ON_EXIT, ActivationTriggerEnum.ACTIVATION_TRIGGER_ON_EXIT},
             {ModeActivationKind.WHILE_IN, ActivationTriggerEnum.ACTIVATION_TRIGGER_WHILE_IN}
         };
@@ -112,9 +119,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {ServiceProviderEnum.SIGNAL_SERVICE_COMPONENT, ServiceKindEnum.SIGNAL_SERVICE_COMPONENT},
             {ServiceProviderEnum.SWCLIB, ServiceKindEnum.SWC_LIBRARY},
             {ServiceProviderEnum.WDGM, ServiceKindEnum.WATCHDOG_MANAGER},
-            {ServiceProviderEnum.MODECONTROJ, ServiceKindEnum.MODE_CONTROL_MANAGER},
+            {ServiceProviderEnum.MODECONTROL, ServiceKindEnum.MODE_CONTROL_MANAGER},
             {ServiceProviderEnum.FUSA, ServiceKindEnum.FUSA },
-            {ServiceProviderEnum.TRANSFOMATIONAL_SERVICE, ServiceKindEnum.TRANSFORMATIONAL_SERVICE }
+            {ServiceProviderEnum.TRANSFORMATIONAL_SERVICE, ServiceKindEnum.TRANSFORMATIONAL_SERVICE }
         };
 
         /// <summary>
@@ -235,10 +242,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// </summary>
         private Dictionary<BindingTimeEnum, torneTec.TargetLink.DDAPI.BindingTimeEnum> arBindingTimeEnumDictionary = new Dictionary<BindingTimeEnum, torneTec.TargetLink.DDAPI.BindingTimeEnum>()
         {
-            {BindingTimeEnum.LinkTime, torneTec.TargetLink.DDAPI.BindingTimeEnum.LinkTime},
-            {BindingTimeEnum.PostBuild, torneTec.TargetLink.DDAPI.BindingTimeEnum.PostBuild},
-            {BindingTimeEnum.PreCompileTime, torneTec.TargetLink.DDAPI.BindingTimeEnum.PreCompileTime},
-            {BindingTimeEnum.PreConfigurationTime, torneTec.TargetLink.DDAPI.BindingTimeEnum.PreConfigurationTime}
+            {BindingTimeEnum.LINK_TIME, torneTec.TargetLink.DDAPI.BindingTimeEnum.LinkTime},
+            {BindingTimeEnum.POST_BUILD, torneTec.TargetLink.DDAPI.BindingTimeEnum.PostBuild},
+            {BindingTimeEnum.PRE_COMPILE_TIME, torneTec.TargetLink.DDAPI.BindingTimeEnum.PreCompileTime},
+            {BindingTimeEnum.PRE_CONFIGURATION_TIME, torneTec.TargetLink.DDAPI.BindingTimeEnum.PreConfigurationTime}
         };
 
         /// <summary>

@@ -4,6 +4,11 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using PredefinedVariant = torneTec.TargetLink.DDAPI.PredefinedVariant;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
+using SwCalprmAxisSet = torneTec.TargetLink.DDAPI.SwCalprmAxisSet;
+using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;
+using Unit = torneTec.TargetLink.DDAPI.Unit;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 
 using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;

@@ -175,7 +175,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // been imported first.
             switch (autosarApplicationRecordElement.TypeTref.Dest)
             {
-                case ApplicationDataTypeSubtypesEnum.PrimitiveDataType:
+                case ApplicationDataTypeSubtypesEnum.APPLICATION_PRIMITIVE_DATA_TYPE:
                     if(autosarApplicationRecordElement.TypeTref.TryGetTarget<IApplicationPrimitiveDataType>(out var autosarApplicationPrimitiveDataType, dsddApplicationDataTypeComponent, "ApplicationDataTypeRef", "REFERENCE"))
                     {
                         var dsddApplicationPrimitiveDataType = ImportDemandingServer.GetApplicationDataType(autosarApplicationPrimitiveDataType);
@@ -187,7 +187,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     break;
 
-                case ApplicationDataTypeSubtypesEnum.ArrayDataType:
+                case ApplicationDataTypeSubtypesEnum.APPLICATION_ARRAY_DATA_TYPE:
                     if(autosarApplicationRecordElement.TypeTref.TryGetTarget<IApplicationArrayDataType>(out var autosarApplicationArrayDataType, dsddApplicationDataTypeComponent, "ApplicationDataTypeRef", "REFERENCE"))
                     {
                         var dsddApplicationArrayDataType = ImportDemandingServer.GetApplicationDataType(autosarApplicationArrayDataType);
@@ -199,7 +199,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     break;
 
-                case ApplicationDataTypeSubtypesEnum.RecordDataType:
+                case ApplicationDataTypeSubtypesEnum.APPLICATION_RECORD_DATA_TYPE:
                     if(autosarApplicationRecordElement.TypeTref.TryGetTarget<IApplicationRecordDataType>(out var autosarApplicationRecordDataType, dsddApplicationDataTypeComponent, "ApplicationDataTypeRef", "REFERENCE"))
                     {
                         var dsddApplicationRecordDataType = ImportDemandingServer.GetApplicationDataType(autosarApplicationRecordDataType);
@@ -224,7 +224,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     break;
                 // With an unspecified destination the actual target type decides; a target of any
                 // other kind only produces a warning.
-                case ApplicationDataTypeSubtypesEnum.Unspecified:
+                case ApplicationDataTypeSubtypesEnum.APPLICATION_DATA_TYPE:
                     if(autosarApplicationRecordElement.TypeTref.Target is IApplicationPrimitiveDataType)
                     {
                         if (autosarApplicationRecordElement.TypeTref.TryGetTarget<IApplicationPrimitiveDataType>(out var autosarPrimitiveDataType, dsddApplicationDataTypeComponent, "ApplicationDataTypeRef", "REFERENCE"))
@@ -268,7 +268,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     break;
                 // A composite destination accepts only array or record targets; a primitive target
                 // is warned about like any unknown one.
-                case ApplicationDataTypeSubtypesEnum.CompositeDataType:
+                case ApplicationDataTypeSubtypesEnum.APPLICATION_COMPOSITE_DATA_TYPE:
                     if (autosarApplicationRecordElement.TypeTref.Target is IApplicationArrayDataType)
                     {
                         if (autosarApplicationRecordElement.TypeTref.TryGetTarget<IApplicationArrayDataType>(out var autosarArrayDataType, dsddApplicationDataTypeComponent, "ApplicationDataTypeRef", "REFERENCE"))

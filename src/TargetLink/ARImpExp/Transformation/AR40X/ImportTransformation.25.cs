@@ -6,7 +6,6 @@ using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.DDAPI;
 using DSDDAPI = torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Messages;
-using TI = torneTec.TargetLink.Interfaces;
 using System.Numerics;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
@@ -197,7 +196,8 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
                             {                               
                                 // A non-zero error number from the getter means no usable axis set
                                 // was returned.
-                                var dsdd_swcapaxset = dsdd_apdt.GetSwCalprmAxisSet(out UInt16 errReportCreateNumewCalprmAxisSet);
+                                UInt16 errReportCreateNumewCalprmAxisSet = 0;
+                                var dsdd_swcapaxset = dsdd_apdt.GetSwCalprmAxisSet(ref errReportCreateNumewCalprmAxisSet);
                                 if (errReportCreateNumewCalprmAxisSet != 0) return;
                                 Translate_AxisSwCalprmAxisTypeProps(prps.SwCalprmAxisSet, dsdd_swcapaxset);
                             }
@@ -219,7 +219,7 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
             IDataConstr constraints,
             out Double? effPhysUpper,
             out Double? effPhysLower,
-            LinearFunction? internalToPhysicalScaling)
+            LinearFunction? internalToPhysicalScaling = null)
         {
             effPhysUpper = null;
             effPhysLower = null;

@@ -300,7 +300,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     if (argument.Symbol != null)
                     {
-                        globalname.Add(argument.Symbol.Value);
+                        globalname.Add(argument.Symbol);
                     }
                 }
                 destObj.SetFormalArguments(globalname);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp.Messages;
 
@@ -36,7 +37,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     #region srcObj=PPortPrototype
                     // srcObj is PPortPrototype 
-                    case PortPrototypeSubtypesEnum.PPortPrototype:
+                    case PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE:
                         {
                             IPPortPrototype portPrototype;
                             // If the target cannot be resolved, an error message is raised against
@@ -60,7 +61,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     switch ((PortInterfaceSubtypesEnum)portPrototype.ProvidedInterfaceTref.Dest)
                                     {
                                         //srcObj is ProvidedPort and Interface is SenderReceiverInterface
-                                        case PortInterfaceSubtypesEnum.SenderReceiverInterface:
+                                        case PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE:
                                             SenderPort senderPort = this.ImportDemandingServer.GetSenderPort(portPrototype);
                                             if (senderPort != null)
                                             {
@@ -75,7 +76,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is ClientServerInterface
-                                        case PortInterfaceSubtypesEnum.ClientServerInterface:
+                                        case PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE:
                                             ServerPort serverPort = this.ImportDemandingServer.GetServerPort(portPrototype);
                                             if (serverPort != null)
                                             {
@@ -84,7 +85,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is ModeSwitchInterface
-                                        case PortInterfaceSubtypesEnum.ModeSwitchInterface:
+                                        case PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE:
                                             ModeSenderPort modeSenderPort = this.ImportDemandingServer.GetModeSenderPort(portPrototype);
                                             if (modeSenderPort != null)
                                             {
@@ -93,7 +94,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is ParameterInterface
-                                        case PortInterfaceSubtypesEnum.ParameterInterface:
+                                        case PortInterfaceSubtypesEnum.PARAMETER_INTERFACE:
                                             ProvideCalPrmPort provideCalPrmPort = this.ImportDemandingServer.GetProvideCalPrmPort(portPrototype);
                                             if (provideCalPrmPort != null)
                                             {
@@ -102,7 +103,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort(sender) and Interface is NvDataInterface
-                                        case PortInterfaceSubtypesEnum.NvDataInterface:
+                                        case PortInterfaceSubtypesEnum.NV_DATA_INTERFACE:
                                             NvSenderPort nvSenderPort = this.ImportDemandingServer.GetNvSenderPort(portPrototype);
                                             if (nvSenderPort != null)
                                             {
@@ -111,7 +112,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is ServiceInterface
-                                        case PortInterfaceSubtypesEnum.ServiceInterface:
+                                        case PortInterfaceSubtypesEnum.SERVICE_INTERFACE:
                                             ServiceProvidePort serviceProvidePort = this.ImportDemandingServer.GetServiceProvidePort(portPrototype);
                                             if (serviceProvidePort != null)
                                             {
@@ -120,7 +121,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is PersistencyInterface
-                                        case PortInterfaceSubtypesEnum.PersistencyInterface:
+                                        case PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE:
                                             PersistencyProvidePort persistencyProvidePort = this.ImportDemandingServer.GetPersistencyProvidePort(portPrototype);
                                             if (persistencyProvidePort != null)
                                             {
@@ -129,7 +130,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is DiagnosticInterface
-                                        case PortInterfaceSubtypesEnum.DiagnosticInterface:
+                                        case PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE:
                                             DiagnosticProvidePort diagnosticProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
                                             if (diagnosticProvidePort != null)
                                             {
@@ -141,7 +142,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is ProvidedPort and Interface is CertificateInterface
-                                        case PortInterfaceSubtypesEnum.CertificateInterface:
+                                        case PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE:
                                             DiagnosticProvidePort certificateProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
                                             if (certificateProvidePort != null)
                                             {
@@ -161,7 +162,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #region srcObj=RPortPrototype
                     // srcObj is RPortPrototype 
-                    case PortPrototypeSubtypesEnum.RPortPrototype:
+                    case PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE:
                         {
                             IRPortPrototype portPrototype;
                             if (outerPortRef.PortPrototypeRef.TryGetTarget(out portPrototype, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj))
@@ -181,7 +182,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     switch ((PortInterfaceSubtypesEnum)portPrototype.RequiredInterfaceTref.Dest)
                                     {
                                         //srcObj is RequiredPort and Interface is SenderReceiverInterface
-                                        case PortInterfaceSubtypesEnum.SenderReceiverInterface:
+                                        case PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE:
                                             ReceiverPort receiverPort = this.ImportDemandingServer.GetReceiverPort(portPrototype);
                                             if (receiverPort != null)
                                             {
@@ -190,7 +191,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is ClientServerInterface
-                                        case PortInterfaceSubtypesEnum.ClientServerInterface:
+                                        case PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE:
                                             ClientPort clientPort = this.ImportDemandingServer.GetClientPort(portPrototype);
                                             if (clientPort != null)
                                             {
@@ -199,7 +200,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is ModeSwitchInterface
-                                        case PortInterfaceSubtypesEnum.ModeSwitchInterface:
+                                        case PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE:
                                             ModeReceiverPort modeReceiverPort = this.ImportDemandingServer.GetModeReceiverPort(portPrototype);
                                             if (modeReceiverPort != null)
                                             {
@@ -208,7 +209,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is ParameterInterface
-                                        case PortInterfaceSubtypesEnum.ParameterInterface:
+                                        case PortInterfaceSubtypesEnum.PARAMETER_INTERFACE:
                                             RequireCalPrmPort requireCalPrmPort = this.ImportDemandingServer.GetRequireCalPrmPort(portPrototype);
                                             if (requireCalPrmPort != null)
                                             {
@@ -217,7 +218,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is NvDataInterface
-                                        case PortInterfaceSubtypesEnum.NvDataInterface:
+                                        case PortInterfaceSubtypesEnum.NV_DATA_INTERFACE:
                                             NvReceiverPort nvReceiverPort = this.ImportDemandingServer.GetNvReceiverPort(portPrototype);
                                             if (nvReceiverPort != null)
                                             {
@@ -226,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is ServiceInterface
-                                        case PortInterfaceSubtypesEnum.ServiceInterface:
+                                        case PortInterfaceSubtypesEnum.SERVICE_INTERFACE:
                                             ServiceRequirePort serviceRequirePort = this.ImportDemandingServer.GetServiceRequirePort(portPrototype);
                                             if (serviceRequirePort != null)
                                             {
@@ -235,7 +236,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is RequiredPort and Interface is PersistencyInterface
-                                        case PortInterfaceSubtypesEnum.PersistencyInterface:
+                                        case PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE:
                                             PersistencyRequirePort persistencyRequirePort = this.ImportDemandingServer.GetPersistencyRequirePort(portPrototype);
                                             if (persistencyRequirePort != null)
                                             {
@@ -252,7 +253,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     #region srcObj=PRPortPrototype
                     // srcObj is PRPortPrototype
-                    case PortPrototypeSubtypesEnum.PRPortPrototype:
+                    case PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE:
                         {
                             IPrPortPrototype prPortPrototype;
                             if (outerPortRef.PortPrototypeRef.TryGetTarget(out prPortPrototype, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj))
@@ -271,7 +272,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     switch ((PortInterfaceSubtypesEnum)prPortPrototype.ProvidedRequiredInterfaceTref.Dest)
                                     {
                                         //srcObj is PRPort and Interface is NvDataInterface
-                                        case PortInterfaceSubtypesEnum.NvDataInterface:
+                                        case PortInterfaceSubtypesEnum.NV_DATA_INTERFACE:
                                             NvSenderReceiverPort nvSenderReceiverPort = this.ImportDemandingServer.GetNvSenderReceiverPort(prPortPrototype);
                                             if (nvSenderReceiverPort != null)
                                             {
@@ -280,7 +281,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is PRPort and Interface is SenderReceiverInterface
-                                        case PortInterfaceSubtypesEnum.SenderReceiverInterface:
+                                        case PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE:
                                             SenderReceiverPort senderReceiverPort = this.ImportDemandingServer.GetSenderReceiverPort(prPortPrototype);
                                             if (senderReceiverPort != null)
                                             {
@@ -289,7 +290,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             }
                                             break;
                                         //srcObj is PRPort and Interface is PersistencyInterface
-                                        case PortInterfaceSubtypesEnum.PersistencyInterface:
+                                        case PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE:
                                             PersistencyProvideRequirePort persistencyProvideRequirePort = this.ImportDemandingServer.GetPersistencyProvideRequirePort(prPortPrototype);
                                             if (persistencyProvideRequirePort != null)
                                             {
@@ -320,7 +321,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (srcObj.Symbol != null)
             {
-                tmpSymbol = srcObj.Symbol.Value;
+                tmpSymbol = srcObj.Symbol;
             }
 
             // An empty symbol leaves any existing name template on the runnable unchanged.

@@ -5,6 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using AssemblySwConnector = torneTec.TargetLink.DDAPI.AssemblySwConnector;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -73,7 +74,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     if (currentSWCPrototype.TypeTref != null &&
                         currentSWCPrototype.TypeTref.TryGetTarget<ISwComponentType>(out _,
                             AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing,
-                            destinationObject: swComponentComponentStroke,
+                            dsddObject: swComponentComponentStroke,
                             "SoftwareComponentRef",
                             "TypeTref") &&
                         currentSWCPrototype.TypeTref.Target != null)
@@ -359,7 +360,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (srcObj.ProviderIref.ContextComponentRef != null &&
                 srcObj.ProviderIref.ContextComponentRef.TryGetTarget(out ISwComponentPrototype _,
                     AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing,
-                    destinationObject: dd2AsswProvider, "SwComponentPrototypeRef", "ContextComponentRef"))
+                    dsddObject: dd2AsswProvider, "SwComponentPrototypeRef", "ContextComponentRef"))
             {
                 var swComponentPrototypeRef =
                     ImportDemandingServer.GetSwComponentPrototype(srcObj.ProviderIref.ContextComponentRef.Target);
@@ -421,13 +422,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // resolved. A PPortPrototype can map to the server, sender, NvSender, ModeSender or
             // ProvideCalPrm port. Any other kind falls through to the PrPortPrototype branch.
             if (srcObj.ProviderIref.TargetPPortRef != null &&
-                srcObj.ProviderIref.TargetPPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PPortPrototype &&
-                srcObj.ProviderIref.TargetPPortRef.TryGetTarget(out IPPortPrototype targetPPortPrototype, destinationObject: dd2AsswProvider, "SenderPortRef or NvSenderPortRef or ServerPortRef or ModeSenderPortRef or ProvideCalPrmPortRef", "PORT-PROTOTYPE-REF"))
+                srcObj.ProviderIref.TargetPPortRef.Dest == PPortPrototypeSubtypesEnum.P_PORT_PROTOTYPE &&
+                srcObj.ProviderIref.TargetPPortRef.TryGetTarget(out IPPortPrototype targetPPortPrototype, dsddObject: dd2AsswProvider, "SenderPortRef or NvSenderPortRef or ServerPortRef or ModeSenderPortRef or ProvideCalPrmPortRef", "PORT-PROTOTYPE-REF"))
             {
                 // The provided interface kind decides which port reference is written. Interface
                 // kinds not listed here leave the provider without a port ref and raise no
                 // message.
-                if (targetPPortPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.IClientServerInterface)
+                if (targetPPortPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                 {
                     var ddServerPort = ImportDemandingServer.GetServerPort(targetPPortPrototype);
                     // A null lookup result is skipped without a message. The provider then keeps
@@ -438,7 +439,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
                 else if (targetPPortPrototype.ProvidedInterfaceTref.Dest ==
-                         PortInterfaceSubtypesEnum.ISenderReceiverInterface)
+                         PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                 {
                     var ddSenderPort = ImportDemandingServer.GetSenderPort(targetPPortPrototype);
                     if(ddSenderPort != null)
@@ -447,7 +448,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
                 else if (targetPPortPrototype.ProvidedInterfaceTref.Dest ==
-                         PortInterfaceSubtypesEnum.INvDataInterface)
+                         PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                 {
                     var ddNvSenderPort = ImportDemandingServer.GetNvSenderPort(targetPPortPrototype);
                     if (ddNvSenderPort != null)
@@ -456,7 +457,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
                 else if (targetPPortPrototype.ProvidedInterfaceTref.Dest ==
-                         PortInterfaceSubtypesEnum.IModeSwitchInterface)
+                         PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                 {
                     var ddModeSenderPort = ImportDemandingServer.GetModeSenderPort(targetPPortPrototype);
                     if (ddModeSenderPort != null)
@@ -465,7 +466,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
                 else if (targetPPortPrototype.ProvidedInterfaceTref.Dest ==
-                         PortInterfaceSubtypesEnum.IParameterInterface)
+                         PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                 {
                     var ddProvideCalPrmPort = ImportDemandingServer.GetProvideCalPrmPort(targetPPortPrototype);
                      if (ddProvideCalPrmPort != null)
@@ -475,13 +476,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
             else if (srcObj.ProviderIref.TargetPPortRef != null &&
-                     srcObj.ProviderIref.TargetPPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PrPortPrototype &&
-                     srcObj.ProviderIref.TargetPPortRef.TryGetTarget(out IPrPortPrototype targetPrPortPrototype, destinationObject: dd2AsswProvider, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
+                     srcObj.ProviderIref.TargetPPortRef.Dest == PPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE &&
+                     srcObj.ProviderIref.TargetPPortRef.TryGetTarget(out IPrPortPrototype targetPrPortPrototype, dsddObject: dd2AsswProvider, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
             {
                 // A PrPortPrototype can only map to a sender-receiver or NvSender-receiver port.
                 // Other interface kinds leave no reference.
                 if (targetPrPortPrototype.ProvidedRequiredInterfaceTref.Dest ==
-                    PortInterfaceSubtypesEnum.ISenderReceiverInterface)
+                    PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                 {
                     var ddSenderReceiverPort = ImportDemandingServer.GetSenderReceiverPort(targetPrPortPrototype);
                     if (ddSenderReceiverPort != null)
@@ -490,7 +491,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
                 else if (targetPrPortPrototype.ProvidedRequiredInterfaceTref.Dest ==
-                         PortInterfaceSubtypesEnum.INvDataInterface)
+                         PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                 {
                     var ddNvSenderReceiverPort = ImportDemandingServer.GetNvSenderReceiverPort(targetPrPortPrototype);
                     if (ddNvSenderReceiverPort != null)

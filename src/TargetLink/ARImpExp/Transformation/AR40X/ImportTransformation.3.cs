@@ -1,6 +1,7 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using DataFilter = torneTec.TargetLink.DDAPI.DataFilter;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

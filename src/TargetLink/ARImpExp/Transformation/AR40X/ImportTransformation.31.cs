@@ -2,6 +2,7 @@ using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -88,7 +89,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // is created on demand. GetBaseType below needs it to exist.
                     if (baseTypedef == null)
                     {
-                        baseTypedef = ImportDemandingServer.CreateTypedef(foundType as IStdCppImplementationDataType);
+                        baseTypedef = ImportDemandingServer.CreateTypedef(foundType as IStdCppImplementationDataType, ImportPackageServer.DemandTypedefGroup(foundType.GetParent<IArPackage>()).Handle);
                     }
 
                     // The enum branch sets the ENUM base type itself and takes only the underlying
@@ -226,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
 
                         IStdCppImplementationDataType templateTypeAsType = null;
-                        templateArgument.TemplateTypeRef.TryGetTarget(out templateTypeAsType, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, new[] { "AutosarArrayElementRef", "TemplateTypeRef" });
+                        templateArgument.TemplateTypeRef.TryGetTarget(out templateTypeAsType, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "AutosarArrayElementRef", "TemplateTypeRef");
                         // TryGetTarget has already reported an invalid reference, so the import
                         // stops here without a second message.
                         if (templateTypeAsType == null)
@@ -270,7 +271,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     if (templates.Count > 0)
                                     {
                                         // STRUCTURE nested withing an array ; array -> nested array -> struct
-                                        if (templates[0].TemplateTypeRef.TryGetTarget(out IStdCppImplementationDataType arrayElementType, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, new[] { "AutosarArrayElementRef", "TemplateTypeRef" }))
+                                        if (templates[0].TemplateTypeRef.TryGetTarget(out IStdCppImplementationDataType arrayElementType, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "AutosarArrayElementRef", "TemplateTypeRef"))
                                         {
                                             // When the nested array holds a struct, the struct's
                                             // members are copied onto this typedef so that it

@@ -6,6 +6,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
 using TL = torneTec.TargetLink;
 using torneTec.TargetLink.ARImpExp.Messages;
+using Constants = torneTec.TargetLink.ARImpExp.AutosarConstants;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -196,7 +197,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // Code for ARRAY
         List<UInt32> widthsBuffer = new List<UInt32>();
-        IList<IImplementationDataTypeElement> subelement = srcObj.SubElements;
+        IImplementationDataTypeElementCollection subelement = srcObj.SubElements;
         string handlingInfo = string.Format("Array ImplementationDataType {0}", srcObj.ShortName);
 
         do
@@ -510,7 +511,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       torneTec.DomainClasses.Autosar.V403.IDataConstr autosarDataConstr,
       out double? effPhysUpper,
       out double? effPhysLower,
-      torneTec.TargetLink.ARImpExp.Transformation.AR40X.ImportTransformation.LinearFunction? internalToPhysicalScaling,
+      torneTec.TargetLink.ARImpExp.Transformation.AR40X.ImportTransformation.LinearFunction? internalToPhysicalScaling = null,
       bool checkIfBaseTypeConstr = false
       )
     {

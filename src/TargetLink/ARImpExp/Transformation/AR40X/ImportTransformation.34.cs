@@ -3,10 +3,9 @@ using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 using torneTec.TargetLink.ARImpExp.Messages;
 using System.Linq;
-using DDPresentation = torneTec.TargetLink.ModelTypes.DisplayPresentation;
-using DSDDDocument = torneTec.TargetLink.DDAPI.Document;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -252,11 +251,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // A limit without an interval type counts as closed.
             IntervalTypeEnum effIntervalType =
-                limit.HasIntervalType ? limit.IntervalType : IntervalTypeEnum.WHENCLOSED;
+                limit.HasIntervalType ? limit.IntervalType : IntervalTypeEnum.CLOSED;
 
             switch (effIntervalType)
             {
-                case IntervalTypeEnum.WHENCLOSED:
+                case IntervalTypeEnum.CLOSED:
                     // An "inf" or "NaN" text in a closed limit gives no limit instead of an
                     // infinite one; only an INFINITE interval type gives infinity.
                     if (!IsValueInfOrNan(limit.ValueAsString))
@@ -282,7 +281,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 // Open intervals can't be stored as a closed min/max, so the limit is dropped and
                 // an error is submitted.
-                case IntervalTypeEnum.WHENOPEN:
+                case IntervalTypeEnum.OPEN:
                     effLimit = null;
                     new ImportDataTypeUnsupportedIntervalTypeErrorMessage(dsddObject, dsddObject.Name, effIntervalType.ToString()).Submit();
                     return;

@@ -82,7 +82,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // untouched.
             if (swDataDefPropsConditionalTargetPointee.HasSwImplPolicy)
             {
-                if (swDataDefPropsConditionalTargetPointee.SwImplPolicy == SwImplPolicyEnum.Const)
+                if (swDataDefPropsConditionalTargetPointee.SwImplPolicy == SwImplPolicyEnum.CONST)
                 {
                     typedefPointee.WriteBOOLScalar2DDK("Const", true);
                 }
@@ -354,7 +354,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Only Const is mapped; other implementation policies are ignored.
             if (swDataDefPropsConditionalTargetPointee.HasSwImplPolicy)
             {
-                if (swDataDefPropsConditionalTargetPointee.SwImplPolicy == SwImplPolicyEnum.Const)
+                if (swDataDefPropsConditionalTargetPointee.SwImplPolicy == SwImplPolicyEnum.CONST)
                 {
                     typedefPointee.WriteBOOLScalar2DDK("Const", true);
                 }

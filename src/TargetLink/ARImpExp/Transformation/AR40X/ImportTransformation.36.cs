@@ -4,6 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using ModeDeclaration = torneTec.TargetLink.DDAPI.ModeDeclaration;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -278,9 +279,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // Name precedence is a non-empty symbol first, then a verbatim string in a
                     // compu const, then the short label. A compu const that is not verbatim yields
                     // no name, and the short label is not tried.
-                    if (compuScale.Symbol != null && string.IsNullOrEmpty(compuScale.Symbol.Value) == false)
+                    if (compuScale.Symbol != null && string.IsNullOrEmpty(compuScale.Symbol) == false)
                     {
-                        symbolName = compuScale.Symbol.Value;
+                        symbolName = compuScale.Symbol;
                     }
                     else if (compuScale.ChoiceItem is ICompuConst compuConst)
                     {
@@ -289,9 +290,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             symbolName = verbatimString.Value;
                         }
                     }
-                    else if (compuScale.ShortLabel != null && string.IsNullOrEmpty(compuScale.ShortLabel.Value) == false)
+                    else if (compuScale.ShortLabel != null && string.IsNullOrEmpty(compuScale.ShortLabel) == false)
                     {
-                        symbolName = compuScale.ShortLabel.Value;
+                        symbolName = compuScale.ShortLabel;
                     }
                     if (string.IsNullOrEmpty(symbolName) == false && compuScale.LowerLimit != null && string.IsNullOrEmpty(compuScale.LowerLimit.ValueAsString) == false)
                     {
@@ -380,7 +381,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // Without on-transition activation the event needs a single mode, so any second iref
             // is ignored.
-            if (srcObj.HasActivation == false || srcObj.Activation != ModeActivationKind.OnTransition)
+            if (srcObj.HasActivation == false || srcObj.Activation != ModeActivationKind.ON_TRANSITION)
             {
                 return;
             }
@@ -406,7 +407,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// other value is true. For example, "2" becomes true. Anything else submits a conversion
         /// error and returns false.
         /// </summary>
-        internal static bool BooleanTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out bool result, bool zeroCheck)
+        internal static bool BooleanTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out bool result, bool zeroCheck = false)
         {
             if (bool.TryParse(valueString, out result))
             {
@@ -423,7 +424,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             }
         }
-        internal static bool BooleanTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out bool result, bool zeroCheck)
+        internal static bool BooleanTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out bool result, bool zeroCheck = false)
         {
             // The path is made relative to the nearest referrable parent so that the error message
             // can locate the value.
@@ -437,7 +438,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// and surrounding whitespace is allowed. With zeroCheck, a parsed zero is reported as an
         /// invalid numeric value and returns false.
         /// </summary>
-        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out double result, bool zeroCheck)
+        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out double result, bool zeroCheck = false)
         {
             // https://learn.microsoft.com/en-us/dotnet/standard/base-types/parsing-numeric-strings
             if (double.TryParse(valueString, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out result))
@@ -465,7 +466,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             }
         }
-        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out double result, bool zeroCheck)
+        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out double result, bool zeroCheck = false)
         {
             string autosarPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
@@ -475,7 +476,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// The result is 0 whenever false is returned. A zero value with zeroCheck set counts as
         /// failure and gets its own message, distinct from a conversion error.
         /// </summary>
-        internal static bool Int64TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out long result, bool zeroCheck)
+        internal static bool Int64TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out long result, bool zeroCheck = false)
         {
             result = 0;
             //https://learn.microsoft.com/en-us/dotnet/standard/base-types/parsing-numeric-strings
@@ -498,7 +499,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Same contract as the Int64 variant, with "Int32" named in the conversion error.
         /// </summary>
-        internal static bool Int32TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out int result, bool zeroCheck)
+        internal static bool Int32TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out int result, bool zeroCheck = false)
         {
             result = 0;
             //https://learn.microsoft.com/en-us/dotnet/standard/base-types/parsing-numeric-strings
@@ -518,7 +519,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             }
         }
-        internal static bool Int32TryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out int result, bool zeroCheck)
+        internal static bool Int32TryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out int result, bool zeroCheck = false)
         {
             string relPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
@@ -527,7 +528,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Same contract as the Int64 variant, with "UInt32" named in the conversion error.
         /// </summary>
-        internal static bool UInt32TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out uint result, bool zeroCheck)
+        internal static bool UInt32TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out uint result, bool zeroCheck = false)
         {
             result = 0;
             //https://learn.microsoft.com/en-us/dotnet/standard/base-types/parsing-numeric-strings
@@ -547,7 +548,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return false;
             }
         }
-        internal static bool UInt32TryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out uint result, bool zeroCheck)
+        internal static bool UInt32TryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string valueString, out uint result, bool zeroCheck = false)
         {
             string relPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
@@ -556,7 +557,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Same contract as the Int64 variant, with "UInt64" named in the conversion error.
         /// </summary>
-        internal static bool UInt64TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out ulong result, bool zeroCheck)
+        internal static bool UInt64TryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string valueString, out ulong result, bool zeroCheck = false)
         {
             result = 0;
             //https://learn.microsoft.com/en-us/dotnet/standard/base-types/parsing-numeric-strings
@@ -581,12 +582,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// These overloads have the same shape as the parsing overloads and pass the value through
         /// unchanged. They always return true and never submit a message.
         /// </summary>
-        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, double value, out double result, bool zeroCheck)
+        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, double value, out double result, bool zeroCheck = false)
         {
             result = value;
             return true;
         }
-        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, double value, out double result, bool zeroCheck)
+        internal static bool DoubleTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, double value, out double result, bool zeroCheck = false)
         {
             result = value;
             return true;
@@ -594,12 +595,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Passes the string through unchanged, including null or empty. Always returns true.
         /// </summary>
-        internal static bool StringTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string value, out string result, bool zeroCheck)
+        internal static bool StringTryParse(DDObject dsddObject, string dsddPropertyName, string autosarElementRelativePath, string value, out string result, bool zeroCheck = false)
         {
             result = value;
             return true;
         }
-        internal static bool StringTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string value, out string result, bool zeroCheck)
+        internal static bool StringTryParse(DDObject dsddObject, string dsddPropertyName, IAutosarObjectBase autosarObject, string autosarElementName, string value, out string result, bool zeroCheck = false)
         {
             result = value;
             return true;

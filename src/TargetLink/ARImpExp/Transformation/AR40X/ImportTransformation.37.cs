@@ -8,7 +8,6 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 
-using IAutosarDocument = torneTec.DomainClasses.IAutosarDocument;
 #endregion
 
 
@@ -54,7 +53,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             // A provided port fits only write kinds on a sender-receiver
                             // interface, or send kinds on an NV data interface. Read and receive
                             // kinds never match here.
-                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 return true;
                             }
@@ -62,7 +61,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         //Data send points
                         else if (dsddObjectEnum == DDAPI.ObjectKindEnum.arDataSendPoint || dsddObjectEnum == DDAPI.ObjectKindEnum.rteSendXOpMacroReference)
                         {
-                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 return true;
                             }
@@ -77,7 +76,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         //sender and sender receiver
                         if (dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference || dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
                         {
-                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 return true;
                             }
@@ -85,7 +84,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         //Data receive points
                         else if (dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint || dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
                         {
-                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 return true;
                             }
@@ -103,7 +102,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             || dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference
                             || dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 return true;
                             }
@@ -114,7 +113,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             || dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint
                             || dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 return true;
                             }
@@ -187,11 +186,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             // Only arDataReceivePoint (NV) and rteReadXOpMacroReference
                             // (sender-receiver) can make this true. Every other kind returns false
                             // here.
-                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint)
+                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint)
                             {
                                 isRequiredReadAccess = true;
                             }
-                            else if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference)
+                            else if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference)
                             {
                                 isRequiredReadAccess = true;
                             }
@@ -200,11 +199,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         autosarPrPort = dataReadAcces.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TargetAsPrPortPrototype;
                         if (autosarPrPort != null)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataReceivePoint)
                             {
                                 isRequiredReadAccess = true;
                             }
-                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference)
+                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXOpMacroReference)
                             {
                                 isRequiredReadAccess = true;
                             }
@@ -275,11 +274,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         {
                             // Only arDataSendPoint (NV) and rteWriteXOpMacroReference
                             // (sender-receiver) are recognised for write accesses.
-                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataSendPoint)
+                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataSendPoint)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXOpMacroReference)
+                            else if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
@@ -289,11 +288,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         if (autosarPrPort != null)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataSendPoint)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.arDataSendPoint)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXOpMacroReference)
+                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
@@ -359,11 +358,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         autosarPPort = dataWriteAcces.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TargetAsPPortPrototype;
                         if (autosarPPort != null)
                         {
-                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteSendXOpMacroReference)
+                            if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteSendXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXArgInline)
+                            else if (autosarPPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXArgInline)
                             {
                                 isRequiredWriteAccess = true;
                             }
@@ -372,11 +371,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         autosarPrPort = dataWriteAcces.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TargetAsPrPortPrototype;
                         if (autosarPrPort != null)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteSendXOpMacroReference)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteSendXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXArgInline)
+                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteWriteXArgInline)
                             {
                                 isRequiredWriteAccess = true;
                             }
@@ -440,11 +439,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         autosarRPort = dataWriteAcces.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TargetAsRPortPrototype;
                         if (autosarRPort != null)
                         {
-                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
+                            if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
+                            else if (autosarRPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
                             {
                                 isRequiredWriteAccess = true;
                             }
@@ -453,11 +452,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         autosarPrPort = dataWriteAcces.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TargetAsPrPortPrototype;
                         if (autosarPrPort != null)
                         {
-                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
+                            if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReceiveXOpMacroReference)
                             {
                                 isRequiredWriteAccess = true;
                             }
-                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
+                            else if (autosarPrPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE && dsddObjectEnum == DDAPI.ObjectKindEnum.rteReadXArgInline)
                             {
                                 isRequiredWriteAccess = true;
                             }

@@ -315,7 +315,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // A component without a resolvable type keeps its name and index but gets
                         // no type, width or children. The index still advances so later siblings
                         // keep their typedef position.
-                        Runtime.Utility.Diagnostic.Service.Trace("dsddTypedefSub == null");
+                        ARImpExp.Diagnostic.Service.Trace("dsddTypedefSub == null");
                     }
 
                     i++;
@@ -323,7 +323,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                Runtime.Utility.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
+                ARImpExp.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
             }
         }
 
@@ -471,7 +471,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     else
                     {
-                        Runtime.Utility.Diagnostic.Service.Trace("dsddTypedefSub == null");
+                        ARImpExp.Diagnostic.Service.Trace("dsddTypedefSub == null");
                     }
 
                     i++;
@@ -479,7 +479,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                Runtime.Utility.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
+                ARImpExp.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
             }
         }
 
@@ -577,7 +577,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     else
                     {
-                        Runtime.Utility.Diagnostic.Service.Trace("dsddTypedefSub == null");
+                        ARImpExp.Diagnostic.Service.Trace("dsddTypedefSub == null");
                     }
 
                     i++;
@@ -585,7 +585,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                Runtime.Utility.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
+                ARImpExp.Diagnostic.Service.Trace("NO dsddTypeDefComponents");
             }
         }
 

@@ -2,6 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.TargetLink.DDAPI;
+using ModeRequestTypeMap = torneTec.TargetLink.DDAPI.ModeRequestTypeMap;
+using DataTypeMap = torneTec.TargetLink.DDAPI.DataTypeMap;
+using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
+using ExclusiveArea = torneTec.TargetLink.DDAPI.ExclusiveArea;
+using ModeDeclaration = torneTec.TargetLink.DDAPI.ModeDeclaration;
+using ModeDeclarationGroup = torneTec.TargetLink.DDAPI.ModeDeclarationGroup;
+using Unit = torneTec.TargetLink.DDAPI.Unit;
 using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.V403;
@@ -283,7 +290,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A display format that fails to parse is reported by the parser without throwing,
                 // and the format is left unset.
-                if (StringTryParse(destObj, "Format", "DisplayFormat", srcObj.DisplayFormat, out sTemp, throwException:false)) 
+                if (StringTryParse(destObj, "Format", "DisplayFormat", srcObj.DisplayFormat, out sTemp, zeroCheck:false)) 
                 {
                     destObj.SetFormat(sTemp);
                 }
@@ -359,7 +366,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //  MIP_OnTransitionValue_Model
             // ------+--> MIP_OnTransitionValue_DD
-            if (!string.IsNullOrEmpty(srcObj.OnTransitionValue) && UInt32TryParse(destObj, "TransitionValue", "OnTransitionValue", srcObj.OnTransitionValue, out uiTemp, throwException:false))
+            if (!string.IsNullOrEmpty(srcObj.OnTransitionValue) && UInt32TryParse(destObj, "TransitionValue", "OnTransitionValue", srcObj.OnTransitionValue, out uiTemp, zeroCheck:false))
             {
                 destObj.SetTransitionValue(uiTemp);
             }
@@ -494,7 +501,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             //  MIP_ModeDeclaration_Model
             // ------+--> MIP_ModeDeclaration_DD
-            if (!string.IsNullOrEmpty(srcObj.Value) && UInt32TryParse(destObj, "Value", "Value", srcObj.Value, out tempUInt32, throwException:false))
+            if (!string.IsNullOrEmpty(srcObj.Value) && UInt32TryParse(destObj, "Value", "Value", srcObj.Value, out tempUInt32, zeroCheck:false))
             {
                 destObj.SetValue(tempUInt32);
             }   

@@ -2,16 +2,13 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using HandleInvalidEnum = torneTec.DomainClasses.Autosar.V403.HandleInvalidEnum;
+using ModeSwitchInterface = torneTec.TargetLink.DDAPI.ModeSwitchInterface;
+using SenderReceiverInterface = torneTec.TargetLink.DDAPI.SenderReceiverInterface;
 using System;
 using System.IO;
 
-using VerificationState_FATDSDD = torneTec.TargetLink.ARImpExp.VerificationState;
-using VerificationState_FATEcuC = torneTec.DomainClasses.Autosar.FromApplicationToTaskMapping.VerificationState;
-using ProdAdmDataStore = torneTec.DomainClasses.Autosar.V403.ProdAdmDataStore;
-using RefDescription_PerOctet = torneTec.TargetLink.ARImpExp.PerOctetAccess.RefDescription_PerOctet;
-using RefDescription_PerInstTempl = torneTec.TargetLink.ARImpExp.PerInstanceMemAccess.RefDescription_PerInstTempl;
 using System.Linq;
-using ReadOnlyDllAttribute = torneTec.TargetLink.ARImpExp.PerInstanceMemAccess.ReadOnlyDllAttribute;
 using IIdentifiable = torneTec.DomainClasses.Autosar.V403.IIdentifiable;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
@@ -35,7 +32,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     {
       ushort ret = 0;
       // First we collect type defintions from the dsdd data file.
-      DDObject dsddTypeDefComponents = dsddTypedef.GetComponents(out ret);
+      DDObject dsddTypeDefComponents = dsddTypedef.GetComponents(ref ret);
 
       // If there are components accesable we are going to create childs within the project data
       // representation.
@@ -47,7 +44,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         DDObject dsddComponentsObj = ((DDObject)destObj).GetChildByPath("/Components", true);
         if (dsddComponentsObj == null)
         {
-          dsddComponentsObj = destObj.AddComponents(out ret);
+          dsddComponentsObj = destObj.AddComponents(ref ret);
           if ((ret != 0) ||
             (dsddComponentsObj == null))
           {
@@ -62,7 +59,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         // Now we create a name string in order to create the next object
         // below the created components object.
         String newVarDatabasePathDdpara = String.Empty;
-        ret = dsddComponentsObj.GetPath(out newVarDatabasePathDdpara);
+        ret = dsddComponentsObj.GetPath(ref newVarDatabasePathDdpara);
 
         // Now we create some iterators in order to access all components of the (im) global
         // object.
@@ -76,7 +73,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           // Collect the name of the actual child
           String dsddComponentName = string.Empty;
-          dsddTypeDefComponent.GetName(out dsddComponentName);
+          dsddTypeDefComponent.GetName(ref dsddComponentName);
 
           Variable dsddVarToSetType = new Variable(newVarDatabasePathDdpara + "/" + dsddComponentName, out ret);
           if (ret == ErrorCodes._DD_ERROR_OBJECT_NOT_FOUND)
@@ -99,15 +96,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
           // Now we work with the actual target
           // At first we get it from the global variable meanwhile we use the function.
-          Typedef dsddTypedefSubobj = dsddTypeDefComponent.GetTypeTarget(out ret);
+          Typedef dsddTypedefSubobj = dsddTypeDefComponent.GetTypeTarget(ref ret);
 
           if (dsddTypedefSubobj != null)
           {
             BaseTypeEnum dsddCompType = (BaseTypeEnum)0;
-            ret = dsddTypedefSubobj.GetBaseType(out dsddCompType);
+            ret = dsddTypedefSubobj.GetBaseType(ref dsddCompType);
 
             String dsddCompCategory = string.Empty;
-            dsddTypedefSubobj.GetCategory(out dsddCompCategory);
+            dsddTypedefSubobj.GetCategory(ref dsddCompCategory);
 
             // Only structured types may keep a component node. A component whose type changed from
             // struct to scalar or array loses its stale sub-tree here.
@@ -126,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               if (((DDObject)dsddVarToSetType).HasProperty("Value"))
               {
                 string str = string.Empty;
-                ((DDObject)dsddVarToSetType).GetPropertyValue("Value", out str, 0);
+                ((DDObject)dsddVarToSetType).GetPropertyValue("Value", ref str, 0);
                 if (!string.IsNullOrEmpty(str))
                 {
                   if (((DDObject)dsddVarToSetType).PropertyIsOptional("Value"))
@@ -146,8 +143,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // index i matches the position in the source components (0, 1, 2, ...).
             dsddVarToSetType.SetType(((DDObject)dsddTypedefSubobj).NormalizedPath, 0);
 
-            uint[] dsddTypeDefCompDim;
-            ret = dsddTypeDefComponent.GetWidth(out dsddTypeDefCompDim);
+            uint[] dsddTypeDefCompDim = null;
+            ret = dsddTypeDefComponent.GetWidth(ref dsddTypeDefCompDim);
             // The width is only written when the typedef component reports a non-empty dimension
             // vector. A scalar component keeps the emptied width from above.
             if (ret == 0 && dsddTypeDefCompDim != null && dsddTypeDefCompDim.Length > 0)
@@ -160,7 +157,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // ConstantVariableComponentClass, static memory and constant memory keep their own
             // class, and anything else, including an empty parentClass, falls back to
             // ConstantCalVariableComponentClass.
-            if (this.CheckIfVariableShouldBeOverwriten(((DDObject)dsddVarToSetType).NormalizedPath))
+            if (CheckIfVariableShouldBeOverwriten(((DDObject)dsddVarToSetType).NormalizedPath))
             {
               if (!string.IsNullOrEmpty(parentClass) &&
                 (this.DefaultValueServer.PimVariableClass.EndsWith(parentClass) || this.DefaultValueServer.ConstantVariableComponentClass.EndsWith(parentClass)))
@@ -183,7 +180,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The base type is read again here, after SetType and SetWidth. Only structured
             // subtypes recurse, and the same parentClass is passed down, so nested components get
             // the same class mapping as the top level.
-            ret = dsddTypedefSubobj.GetBaseType(out dsddCompType);
+            ret = dsddTypedefSubobj.GetBaseType(ref dsddCompType);
             if (dsddCompType == BaseTypeEnum.BASETYPE_StructuredType)
             {
               GetComponentsFromTypeDefNew(dsddTypedefSubobj, dsddVarToSetType, parentClass);
@@ -212,11 +209,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// each component. When setClass is true, the class is derived from destObj's own Class
     /// property rather than from a passed-in string.
     /// </summary>
-    private void SyncComponentsFromTypedefGeneric<T>(ApplicationDataType dsddApplicationDataType, T destObj, bool setClass) where T : DDObject, new()
+    private void SyncComponentsFromTypedefGeneric<T>(ApplicationDataType dsddApplicationDataType, T destObj, bool setClass = false) where T : DDObject, new()
     {
       ushort ret = 0;
       // First we collect type defintions from the dsdd data file.
-      DDObject dsddApplicationDataTypeComponents = dsddApplicationDataType.GetComponents(out ret);
+      DDObject dsddApplicationDataTypeComponents = dsddApplicationDataType.GetComponents(ref ret);
 
       // If there are components accesable we are going to create childs within the project data
       // representation.
@@ -249,7 +246,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         // Now we create a name string in order to create the next object
         // below the created components object.
         String newVarDatabasePathDdpara = String.Empty;
-        ret = dsddComponentsObj.GetPath(out newVarDatabasePathDdpara);
+        ret = dsddComponentsObj.GetPath(ref newVarDatabasePathDdpara);
 
         // Now we create some iterators in order to access all components of the (im) global
         // object.
@@ -263,7 +260,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           // Collect the name of the actual child
           string dsddComponentName = string.Empty;
-          dsddTypeDefComponent.GetName(out dsddComponentName);
+          dsddTypeDefComponent.GetName(ref dsddComponentName);
 
           T dsddVarToSetType = new T();
           // ConnectToDDObject looks the component up by full path, for example
@@ -288,11 +285,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           if (setClass == true)
           {
             string className = string.Empty;
-            destObj.GetPropertyValue("Class", out className, 0);
+            destObj.GetPropertyValue("Class", ref className, 0);
             // This uses the same suffix mapping as GetComponentsFromTypeDefNew, but the parent
             // class is read from destObj, so an unset Class property selects the calibration
             // fallback.
-            if (this.CheckIfVariableShouldBeOverwriten(dsddVarToSetType.NormalizedPath))
+            if (CheckIfVariableShouldBeOverwriten(dsddVarToSetType.NormalizedPath))
             {
               if (!string.IsNullOrEmpty(className) &&
                 (this.DefaultValueServer.PimVariableClass.EndsWith(className) || this.DefaultValueServer.ConstantVariableComponentClass.EndsWith(className)))
@@ -317,13 +314,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
           // Now we work with the actual target
           // At first we get it from the global variable meanwhile we use the function.
-          ApplicationDataType dsddApplicationDataTypeSub = dsddTypeDefComponent.GetApplicationDataTypeRefTarget(out ret);
+          ApplicationDataType dsddApplicationDataTypeSub = dsddTypeDefComponent.GetApplicationDataTypeRefTarget(ref ret);
           // dsddApplicationDataTypeSub is dereferenced without a null check, so every component
           // must reference an existing application data type.
           ret = dsddVarToSetType.MyWriteRefPath2DDK("ApplicationDataTypeRef", dsddApplicationDataTypeSub.NormalizedPath, 0);
           
           ApplicationDataTypeKindEnum dsddCompType = (ApplicationDataTypeKindEnum)0;
-          ret = dsddApplicationDataTypeSub.GetApplicationDataTypeKind(out dsddCompType);
+          ret = dsddApplicationDataTypeSub.GetApplicationDataTypeKind(ref dsddCompType);
           switch(dsddCompType)
           {
             // A primitive component must carry neither a width nor children. A leftover child tree
@@ -333,7 +330,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (dsddVarToSetType.HasProperty("Width") == true)
                 {
                   string widthStr = string.Empty;
-                  dsddVarToSetType.GetPropertyValue("Width" , out widthStr, 0);
+                  dsddVarToSetType.GetPropertyValue("Width" , ref widthStr, 0);
                   if(string.IsNullOrEmpty(widthStr) == false)
                   {
                     if(dsddVarToSetType.PropertyIsOptional("Width") == true)
@@ -381,7 +378,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (dsddVarToSetType.HasProperty("Width") == true)
                 {
                   string widthStr = string.Empty;
-                  dsddVarToSetType.GetPropertyValue("Width" , out widthStr, 0);
+                  dsddVarToSetType.GetPropertyValue("Width" , ref widthStr, 0);
                   if(string.IsNullOrEmpty(widthStr) == false)
                   {
                     if(dsddVarToSetType.PropertyIsOptional("Width") == true)
@@ -411,15 +408,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// Follows the array's element reference one level. Components are synced only when the element
     /// type is a structure; a missing target or a lookup error does nothing.
     /// </summary>
-    private void SyncComponentsFromTypedefGenericIfAoS<T>(ApplicationDataType dsddApplicationDataType, T destObj, bool setClass) where T : DDObject, new()
+    private void SyncComponentsFromTypedefGenericIfAoS<T>(ApplicationDataType dsddApplicationDataType, T destObj, bool setClass = false) where T : DDObject, new()
     {
-      ushort ret;
+      ushort ret = 0;
       // If the following type is an arrray we have to go one level deeper in the typedefs
-      ApplicationDataType subDsddApplicationDataType = dsddApplicationDataType.GetApplicationDataTypeRefTarget(out ret);
+      ApplicationDataType subDsddApplicationDataType = dsddApplicationDataType.GetApplicationDataTypeRefTarget(ref ret);
       if (subDsddApplicationDataType != null && ret == (ushort)0)
       {
         ApplicationDataTypeKindEnum subDsddCompType = (ApplicationDataTypeKindEnum)0 ;
-        ret = subDsddApplicationDataType.GetApplicationDataTypeKind(out subDsddCompType);
+        ret = subDsddApplicationDataType.GetApplicationDataTypeKind(ref subDsddCompType);
         if(subDsddCompType ==  ApplicationDataTypeKindEnum.AAST_STRUCTURE)
         {
           SyncComponentsFromTypedefGeneric<T>(subDsddApplicationDataType, destObj, setClass);

@@ -483,7 +483,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // and name template.
                     if (ddObjectCreated == true && varKind == IBVariableKind.SaticM)
                     {
-                        this.AddVariableToExistingVariablesBeforeImport(dsddVariable.NormalizedPath);
+                        AddVariableToExistingVariablesBeforeImport(dsddVariable.NormalizedPath);
                     }
 
                     // Notes: 1. only override the properties when the TL Object does not existed in current DD. otherwise, delete info.
@@ -555,7 +555,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // mirrors the static-memory case in the variable path.
                     if (ddObjectCreated == true && varKind == IBVariableKind.ConstantM)
                     {
-                        this.AddVariableToExistingVariablesBeforeImport(dsddVariable.NormalizedPath);
+                        AddVariableToExistingVariablesBeforeImport(dsddVariable.NormalizedPath);
                     }
 
                     // Notes: 1. only override the properties when the TL Object does not existed in current DD. otherwise, delete info.

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
-using Action = torneTec.TargetLink.DDAPI.Action;
 using RteApiReturnValueProvisionEnum = torneTec.TargetLink.DDAPI.RteApiReturnValueProvisionEnum;
 using Variable = torneTec.TargetLink.DDAPI.Variable;
 using VariableClass = torneTec.TargetLink.DDAPI.VariableClass;
@@ -308,9 +308,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
             }
-            if (srcObj.SymbolProps != null && srcObj.SymbolProps.Symbol != null && !string.IsNullOrEmpty(srcObj.SymbolProps.Symbol.Value))
+            if (srcObj.SymbolProps != null && srcObj.SymbolProps.Symbol != null && !string.IsNullOrEmpty(srcObj.SymbolProps.Symbol))
             {
-                destObj.SetSymbolicName(srcObj.SymbolProps.Symbol.Value);
+                destObj.SetSymbolicName(srcObj.SymbolProps.Symbol);
             }
 
             // The admin data is translated before the internal behavior is imported, and the

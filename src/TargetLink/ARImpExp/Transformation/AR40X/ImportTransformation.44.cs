@@ -1,6 +1,11 @@
 using System;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using AsynchronousServerCallResultPoint = torneTec.TargetLink.DDAPI.AsynchronousServerCallResultPoint;
+using ClientComSpec = torneTec.TargetLink.DDAPI.ClientComSpec;
+using IncludedDataTypeSet = torneTec.TargetLink.DDAPI.IncludedDataTypeSet;
+using InternalTriggeringPoint = torneTec.TargetLink.DDAPI.InternalTriggeringPoint;
+using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
 using System.Linq;
 using torneTec.TargetLink.ARImpExp.Messages;
 using System.IO;
@@ -202,7 +207,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // NO_SUPPORT removes the property from the destination instead of storing a value
                 // for it.
-                if (srcObj.HandleTerminationAndRestart == HandleTerminationAndRestartEnum.NO_SUPPORT_2)
+                if (srcObj.HandleTerminationAndRestart == HandleTerminationAndRestartEnum.NO_SUPPORT)
                 {
                     destObj.DeleteProperty("TerminationAndRestart");
                 }
@@ -613,11 +618,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             switch (srcObj.SwImplPolicy)
             {
-                case SwImplPolicyEnum.QUEUED_3:
+                case SwImplPolicyEnum.QUEUED:
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.ImplementationPolicy_Queued);
                     break;
 
-                case SwImplPolicyEnum.STANDARD_4:
+                case SwImplPolicyEnum.STANDARD:
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.ImplementationPolicy_Standard);
                     break;
 

@@ -240,9 +240,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         // positions 0, 2, 3 and so on are written and position 1 is never used. With three options
         // the writes land at 0, 2 and 3.
         int counter = 1;
-        foreach (AUTOSAR.IIdentifier ident in srcObj.Options)
+        foreach (string ident in srcObj.Options)
         {
-          string value = ident.Value;
+          string value = ident;
           if (counter == 1)
           {         
             destObj.SetOption(counter - 1, value);
@@ -341,7 +341,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         if(srcObj.ShortLabel != null)
         {        
-          string value = srcObj.ShortLabel.Value;
+          string value = srcObj.ShortLabel;
           if(!string.IsNullOrEmpty(value))
             destObj.WriteString2DDK("ShortLabel", value);
         }
@@ -350,7 +350,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         
         if(srcObj.SwRecordLayoutComponent != null)
         {         
-          string value = srcObj.SwRecordLayoutComponent.Value;
+          string value = srcObj.SwRecordLayoutComponent;
           if (!string.IsNullOrEmpty(value))
             destObj.SetComponentName(value);
         }
@@ -374,7 +374,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       }
       if (srcObj.ShortLabel != null)
       {        
-        string value = srcObj.ShortLabel.Value;
+        string value = srcObj.ShortLabel;
         if (!string.IsNullOrEmpty(value))
           destObj.WriteString2DDK("ShortLabel", value);
       }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -409,7 +409,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             double invalidValue;
             // A token, if present, takes precedence over the numeric value, so only one of the two
             // is ever written.
-            if(srcSwDataDefProps.TryGetInvalidValue(out invalidValue, ref invalidValueToken, destObj))
+            if(srcSwDataDefProps.TryGetInvalidValue(out invalidValue, ref invalidValueToken, destObj, destObj.Name))
             {
                 if (!String.IsNullOrEmpty(invalidValueToken))
                 {

@@ -2,6 +2,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using Unit = torneTec.TargetLink.DDAPI.Unit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -243,16 +244,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     else { strings.Add(string.Empty); }
 
-                    if (compuScale.ShortLabel != null && !string.IsNullOrEmpty(compuScale.ShortLabel.Value))
+                    if (compuScale.ShortLabel != null && !string.IsNullOrEmpty(compuScale.ShortLabel))
                     {
-                        labels.Add(compuScale.ShortLabel.Value);
+                        labels.Add(compuScale.ShortLabel);
                         havelabels = true;
                     }
                     else { labels.Add(string.Empty); }
 
-                    if (compuScale.Symbol != null && !string.IsNullOrEmpty(compuScale.Symbol.Value))
+                    if (compuScale.Symbol != null && !string.IsNullOrEmpty(compuScale.Symbol))
                     {
-                        symbols.Add(compuScale.Symbol.Value);
+                        symbols.Add(compuScale.Symbol);
                     }
                     else { symbols.Add(string.Empty); }
 
@@ -434,16 +435,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     strings.Add(string.Empty);
                 }
 
-                if (compuScale.ShortLabel != null && !string.IsNullOrEmpty(compuScale.ShortLabel.Value))
+                if (compuScale.ShortLabel != null && !string.IsNullOrEmpty(compuScale.ShortLabel))
                 {
-                    shortlabels.Add(compuScale.ShortLabel.Value);
+                    shortlabels.Add(compuScale.ShortLabel);
                     havelabels = true;
                 }
                 else { shortlabels.Add(string.Empty); }
 
-                if (compuScale.Symbol != null && !string.IsNullOrEmpty(compuScale.Symbol.Value))
+                if (compuScale.Symbol != null && !string.IsNullOrEmpty(compuScale.Symbol))
                 {
-                    symbols.Add(compuScale.Symbol.Value);
+                    symbols.Add(compuScale.Symbol);
                 }
                 else { symbols.Add(string.Empty); }
 

@@ -504,9 +504,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // Label, symbol and description are added even when the value failed to parse,
                     // so these lists can then be longer than the value list and out of line with
                     // it.
-                    if (compuScale.ShortLabel != null && !String.IsNullOrEmpty(compuScale.ShortLabel.Value))
+                    if (compuScale.ShortLabel != null && !String.IsNullOrEmpty(compuScale.ShortLabel))
                     {
-                        compuConstShortLabels.Add(compuScale.ShortLabel.Value);
+                        compuConstShortLabels.Add(compuScale.ShortLabel);
                         useCompuConstShortLabel = true;
                     }
                     else
@@ -514,9 +514,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         compuConstShortLabels.Add(string.Empty);
                     }
 
-                    if (compuScale.Symbol != null && !String.IsNullOrEmpty(compuScale.Symbol.Value))
+                    if (compuScale.Symbol != null && !String.IsNullOrEmpty(compuScale.Symbol))
                     {
-                        compuConstSymbols.Add(compuScale.Symbol.Value);
+                        compuConstSymbols.Add(compuScale.Symbol);
                         useCompuConstSymbol = true;
                     }
                     else

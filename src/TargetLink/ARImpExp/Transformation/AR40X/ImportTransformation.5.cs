@@ -2,13 +2,13 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using AsynchronousServerCallResultPoint = torneTec.TargetLink.DDAPI.AsynchronousServerCallResultPoint;
+using ModeAccessPoint = torneTec.TargetLink.DDAPI.ModeAccessPoint;
+using ModeSwitchPoint = torneTec.TargetLink.DDAPI.ModeSwitchPoint;
+using WaitPoint = torneTec.TargetLink.DDAPI.WaitPoint;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
-    using arRteApiReturnValueProvisionEnum = V4xx.RteApiReturnValueProvisionEnum;
-    using arTransmissionAcknowledge = V4xx.TransmissionAcknowledge;
-    using ReceiverComSpec = V4xx.ReceiverComSpec;
-    using ddTransmissionAcknowledge = DDAPI.TransmissionAcknowledge;
     using TryGetTargetRaiseErrorMessages = AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages;
 
     // ReSharper disable once UnusedType.Global
@@ -24,7 +24,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // WhenReferenceInvalid is used here and in the result point mapping, whereas the mode
             // access and switch points use WhenTargetMissing. This choice decides which failures
             // TryGetTarget reports itself before returning false.
-            if (srcObj.ContextModeDeclarationGroupPrototypeRef.TryGetTarget(out var contextModeDeclarationGroupPrototype, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj,
+            if (srcObj.ContextModeDeclarationGroupPrototypeRef.TryGetTarget(out IModeDeclarationGroupPrototype contextModeDeclarationGroupPrototype, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj,
                 "ModeElementRef", "ContextModeDeclarationGroupPrototypeRef"))
             {
                 // A resolved AUTOSAR element can still lack a counterpart in the data dictionary,
@@ -43,7 +43,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // The context port must map to a mode receiver port in the dictionary. The message
             // names RPortPrototype as the expected target kind.
-            if (srcObj.ContextPortRef.TryGetTarget(out var contextPortRef, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj,
+            if (srcObj.ContextPortRef.TryGetTarget(out IRPortPrototype contextPortRef, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj,
                 "ModeReceiverPortRef", "ContextPortRef"))
             {
                 var modeReceiverPort = ImportDemandingServer.GetModeReceiverPort(contextPortRef);
@@ -59,7 +59,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // The target mode declaration resolves to a single mode inside the group, not to the
             // group itself.
-            if (srcObj.TargetModeDeclarationRef.TryGetTarget(out var targetModeDeclaration, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid , destObj,
+            if (srcObj.TargetModeDeclarationRef.TryGetTarget(out IModeDeclaration targetModeDeclaration, TryGetTargetRaiseErrorMessages.WhenReferenceInvalid , destObj,
                 "ModeDeclarationRef", "TargetModeDeclarationRef"))
             {
                 var modeDeclaration = ImportDemandingServer.GetModeDeclaration(targetModeDeclaration);
@@ -92,7 +92,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // receiver port.
                 if (srcObj.ModeGroupIref is IRModeGroupInAtomicSwcInstanceRef rModeGroupInAtomicSwcInstanceRef)
                 {
-                    if (rModeGroupInAtomicSwcInstanceRef.ContextRPortRef.TryGetTarget(out var contextRPortRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
+                    if (rModeGroupInAtomicSwcInstanceRef.ContextRPortRef.TryGetTarget(out IRPortPrototype contextRPortRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
                         "ModeReceiverPortRef", "ContextRPortRef"))
                     {
                        
@@ -124,7 +124,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 if (srcObj.ModeGroupIref is IRModeGroupInAtomicSwcInstanceRef rModeGroupInAtomicSwcInstanceRef)
                 {
-                    if (rModeGroupInAtomicSwcInstanceRef.TargetModeGroupRef.TryGetTarget(out var targetModeGroupRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
+                    if (rModeGroupInAtomicSwcInstanceRef.TargetModeGroupRef.TryGetTarget(out IModeDeclarationGroupPrototype targetModeGroupRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
                         "ModeElementRef", "TargetModeGroupRef"))
                     {
                         var modeElement = ImportDemandingServer.GetModeElement(targetModeGroupRef);
@@ -169,7 +169,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // element and again below for the sender port.
             if (srcObj.ModeGroupIref != null)
             {
-                if (srcObj.ModeGroupIref.TargetModeGroupRef.TryGetTarget(out var targetModeGroupRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
+                if (srcObj.ModeGroupIref.TargetModeGroupRef.TryGetTarget(out IModeDeclarationGroupPrototype targetModeGroupRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
                     "ModeElementRef", "TargetModeGroupRef"))
                 {
                     var modeElement = ImportDemandingServer.GetModeElement(targetModeGroupRef);
@@ -193,7 +193,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // or either one can fail on its own.
             if (srcObj.ModeGroupIref != null)
             {
-                if (srcObj.ModeGroupIref.ContextPPortRef.TryGetTarget(out var contextPPortRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
+                if (srcObj.ModeGroupIref.ContextPPortRef.TryGetTarget(out IPPortPrototype contextPPortRef, TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj,
                     "ModeSenderPortRef", "ContextPPortRef"))
                 {
                     var modeSenderPort = ImportDemandingServer.GetModeSenderPort(contextPPortRef);
@@ -451,7 +451,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 destObj.SetReturnValueProvision(arRteApiReturnValueProvisionEnumDictionary[srcObj.ReturnValueProvision]);
             }
-            if(srcObj.AsynchronousServerCallPointRef.TryGetTarget(out var asynchronousServerCallPointRef,  TryGetTargetRaiseErrorMessages.WhenReferenceInvalid , destObj,
+            if(srcObj.AsynchronousServerCallPointRef.TryGetTarget(out IAsynchronousServerCallPoint asynchronousServerCallPointRef,  TryGetTargetRaiseErrorMessages.WhenReferenceInvalid , destObj,
                 "AsynchronousServerCallPointRef", "AsynchronousServerCallPointRef"))
             {
                 // The call point must already exist in the dictionary, so call points have to be

@@ -5,6 +5,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.TargetLink.DDAPI;
+    using SwCalprmRefProxy = torneTec.TargetLink.DDAPI.SwCalprmRefProxy;
+    using SwCalprmAxis = torneTec.TargetLink.DDAPI.SwCalprmAxis;
+    using SwCalprmAxisSet = torneTec.TargetLink.DDAPI.SwCalprmAxisSet;
 
 #pragma warning disable SA1649
 
@@ -201,7 +204,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // limits are compared as text further down. A parse failure returns false without
                 // a message from this method; the last argument of Int64TryParse is passed as
                 // false here.
-                if (!checkBitfield && !this.Int64TryParse(dsddObject, "Min", "compuScale.LowerLimit.Value", compuScale.LowerLimit.ValueAsString, out lowerLimit, false))
+                if (!checkBitfield && !Int64TryParse(dsddObject, "Min", "compuScale.LowerLimit.Value", compuScale.LowerLimit.ValueAsString, out lowerLimit, false))
                 {
                     return false;
                 }
@@ -238,7 +241,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // An upper limit of infinity or NaN skips parsing and leaves upperLimit at 0. So
                 // with a lower limit of 0 and an infinite upper limit, the equality test below
                 // passes. With a lower limit of 5, it fails because 5 != 0.
-                if (!this.IsValueInfOrNan(compuScale.UpperLimit.ValueAsString) && !checkBitfield && !this.Int64TryParse(dsddObject, "Max", "compuScale.UpperLimit.Value", compuScale.UpperLimit.ValueAsString, out upperLimit, false))
+                if (!IsValueInfOrNan(compuScale.UpperLimit.ValueAsString) && !checkBitfield && !Int64TryParse(dsddObject, "Max", "compuScale.UpperLimit.Value", compuScale.UpperLimit.ValueAsString, out upperLimit, false))
                 {
                     return false;
                 }
@@ -406,7 +409,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (!string.IsNullOrEmpty(autosarSwCalprmAxis.SwAxisIndex))
             {
                 // An index that does not parse as an unsigned 32-bit integer is not written.
-                if (this.UInt32TryParse(dsddSwCalprmAxis, "SwAxisIndex", "SwAxisIndex", autosarSwCalprmAxis.SwAxisIndex, out uint swAxisIndex, false))
+                if (UInt32TryParse(dsddSwCalprmAxis, "SwAxisIndex", "SwAxisIndex", autosarSwCalprmAxis.SwAxisIndex, out uint swAxisIndex, false))
                 {
                     dsddSwCalprmAxis.SetSwAxisIndex(swAxisIndex);
                 }
@@ -471,7 +474,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (!string.IsNullOrEmpty(autosarSwAxisGrouped.SwAxisIndex))
             {
-                if (this.UInt32TryParse(dsddSwCalprmAxisTypeProps, "SwAxisIndex", "SwAxisIndex", autosarSwAxisGrouped.SwAxisIndex, out uint swAxisIndex, false))
+                if (UInt32TryParse(dsddSwCalprmAxisTypeProps, "SwAxisIndex", "SwAxisIndex", autosarSwAxisGrouped.SwAxisIndex, out uint swAxisIndex, false))
                 {
                     dsddSwCalprmAxisTypeProps.SetSwAxisIndex(swAxisIndex);
                 }

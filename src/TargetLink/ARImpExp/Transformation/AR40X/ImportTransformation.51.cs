@@ -60,7 +60,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          LinearFunction? linearFunction = LinearFunction.Identity;
          // Scaling must be resolved before the data constraint, because its linear function is
          // used to convert the constraint limits.
-         if (autosarSwAxisIndividual.CompuMethodRef.TryGetTarget(out var compuMethodRef,dsddSwAxisIndividual,
+         if (autosarSwAxisIndividual.CompuMethodRef.TryGetTarget(out ICompuMethod compuMethodRef,dsddSwAxisIndividual,
             "ScalingRef", "COMPU-METHOD-REF"))
          {
             // A reference that resolves but yields no scaling is only traced; ScalingRef stays
@@ -76,7 +76,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
          }
 
-         if (autosarSwAxisIndividual.DataConstrRef.TryGetTarget(out var dataConstrRef,dsddSwAxisIndividual,
+         if (autosarSwAxisIndividual.DataConstrRef.TryGetTarget(out IDataConstr dataConstrRef,dsddSwAxisIndividual,
             "Min' and 'Max", "DATA-CONSTR-REF"))
          {
             // Physical limits are preferred; the scaling's linear function is passed in for the
@@ -110,7 +110,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                }
          }
 
-         if (autosarSwAxisIndividual.InputVariableTypeRef.TryGetTarget(out var inputVariableTypeRef, dsddSwAxisIndividual,
+         if (autosarSwAxisIndividual.InputVariableTypeRef.TryGetTarget(out IApplicationPrimitiveDataType inputVariableTypeRef, dsddSwAxisIndividual,
             "InputVariableTypeRef", "INPUT-VARIABLE-TYPE-REF"))
          {
             // The reference is written only when the application data type can be obtained;
@@ -131,7 +131,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                dsddSwAxisIndividual.SetMonotony(arMonotonyEnumDictionary[autosarSwAxisIndividual.Monotony]);
 
          // UnitRef
-         if (autosarSwAxisIndividual.UnitRef.TryGetTarget(out var unitRef,dsddSwAxisIndividual,
+         if (autosarSwAxisIndividual.UnitRef.TryGetTarget(out IUnit unitRef,dsddSwAxisIndividual,
             "UnitRef", "UNIT-REF"))
          {
             // The unit reference is written only when the unit can be obtained.
@@ -158,7 +158,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Failures in resolving the reference are reported against the SwAxisGeneric object
             // rather than the axis props.
-            if (autosarSwAxisIndividual.SwAxisGeneric.SwAxisTypeRef.TryGetTarget(out var swAxisTypeRef,dsddSwAxisGeneric,
+            if (autosarSwAxisIndividual.SwAxisGeneric.SwAxisTypeRef.TryGetTarget(out ISwAxisType swAxisTypeRef,dsddSwAxisGeneric,
                "SwAxisTypeRef", "SW-AXIS-TYPE-REF"))
             {
                SwAxisType swAxisType = ImportDemandingServer.GetSwAxisType(swAxisTypeRef);
@@ -257,7 +257,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
          }
 
-         if (autosarSwGenericAxisParam.SwGenericAxisParamTypeRef.TryGetTarget(out var swGenericAxisParamTypeRef,dsddSwGenericAxisParam,
+         if (autosarSwGenericAxisParam.SwGenericAxisParamTypeRef.TryGetTarget(out ISwGenericAxisParamType swGenericAxisParamTypeRef,dsddSwGenericAxisParam,
             "SwGenericAxisParamTypeRef", "SW-GENERIC-AXIS-PARAM-TYPE-REF"))
          {
             SwGenericAxisParamType swGenericAxisParamType =
@@ -394,7 +394,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          // The target counts as an InterRunnableVariable or a Variable depending on which
          // collection of the owning SwcInternalBehavior holds it. A target under any other parent,
          // or in none of these collections, sets no reference.
-         if (srcObj.TryGetTarget(out var targetADT,destObj,"VariableRef or InterRunnableVariableRef","LOCAL-VARIABLE-REF"))
+         if (srcObj.TryGetTarget(out IVariableDataPrototype targetADT,destObj,"VariableRef or InterRunnableVariableRef","LOCAL-VARIABLE-REF"))
          {
             var parentObject = targetADT.ParentElement as IVariableDataPrototypeCollection;
             if (parentObject != null)

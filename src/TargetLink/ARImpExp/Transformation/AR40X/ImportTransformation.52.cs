@@ -1,6 +1,9 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using SwCalprmAxis = torneTec.TargetLink.DDAPI.SwCalprmAxis;
+using SwCalprmAxisSet = torneTec.TargetLink.DDAPI.SwCalprmAxisSet;
+using SwVariableRefProxy = torneTec.TargetLink.DDAPI.SwVariableRefProxy;
 using System;
 using System.Linq;
 
@@ -24,8 +27,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // Dest is checked before TryGetTarget, so only references of the
                     // VariableDataPrototype kind are resolved here. Any other kind falls through
                     // to the argument branch below.
-                    if (srcObj.TargetDataPrototypeRef.Dest == DataPrototypeSubtypesEnum.VariableDataPrototype
-                        && srcObj.TargetDataPrototypeRef.TryGetTarget(out autosarVariableDataPrototype, destinationDDObject: destObj, propertyDescription: $"DataElementRef or NvDataElementRef or VariableRef", "TARGET-DATA-PROTOTYPE-REF"))
+                    if (srcObj.TargetDataPrototypeRef.Dest == DataPrototypeSubtypesEnum.VARIABLE_DATA_PROTOTYPE
+                        && srcObj.TargetDataPrototypeRef.TryGetTarget(out autosarVariableDataPrototype, dsddObject: destObj, propertyName: $"DataElementRef or NvDataElementRef or VariableRef", "TARGET-DATA-PROTOTYPE-REF"))
                     {
                         // The prototype's owner is its collection, and the collection's owner is
                         // the interface. The interface kind decides whether it becomes a data
@@ -63,8 +66,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // An argument reference is resolved only when Dest says
                         // ArgumentDataPrototype. Any other Dest value leaves the proxy without a
                         // data reference.
-                        if (srcObj.TargetDataPrototypeRef.Dest == DataPrototypeSubtypesEnum.ArgumentDataPrototype
-                            && srcObj.TargetDataPrototypeRef.TryGetTarget(out argumentDataPrototype, destinationDDObject: destObj, propertyDescription: $"OperationArgumentRef", "TARGET-DATA-PROTOTYPE-REF"))
+                        if (srcObj.TargetDataPrototypeRef.Dest == DataPrototypeSubtypesEnum.ARGUMENT_DATA_PROTOTYPE
+                            && srcObj.TargetDataPrototypeRef.TryGetTarget(out argumentDataPrototype, dsddObject: destObj, propertyName: $"OperationArgumentRef", "TARGET-DATA-PROTOTYPE-REF"))
                         {
                             if (argumentDataPrototype.ParentElement is IArgumentDataPrototypeCollection)
                             {
@@ -83,16 +86,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     // The port prototype subtype (provided, required, or both) and the interface
                     // kind together pick which of the eight port reference setters is used.
-                    if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PPortPrototype)
+                    if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
                     {
                         IPPortPrototype ppPrototype;
-                        if (srcObj.PortPrototypeRef.TryGetTarget(out ppPrototype, destinationDDObject: destObj, propertyDescription: $"SenderPortRef or NvSenderPortRef or ServerPortRef", "PORT-PROTOTYPE-REF"))
+                        if (srcObj.PortPrototypeRef.TryGetTarget(out ppPrototype, dsddObject: destObj, propertyName: $"SenderPortRef or NvSenderPortRef or ServerPortRef", "PORT-PROTOTYPE-REF"))
                         {
                             // A provided port with a client-server interface maps to a server
                             // port. With a sender-receiver interface it maps to a sender port, and
                             // with an NvData interface to an NvSender port. Other interface kinds
                             // set nothing.
-                            if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                            if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                             {
                                 ServerPort sp = ImportDemandingServer.GetServerPort(ppPrototype);
                                 if (sp != null)
@@ -103,7 +106,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            else if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            else if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 SenderPort x = ImportDemandingServer.GetSenderPort(ppPrototype);
                                 if (x != null)
@@ -112,7 +115,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            else if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (ppPrototype.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvSenderPort nvSenderPort = ImportDemandingServer.GetNvSenderPort(ppPrototype);
                                 if (nvSenderPort != null)
@@ -123,14 +126,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             }
                         }
                     }
-                    else if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.RPortPrototype)
+                    else if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
                     {
                         IRPortPrototype rPortPrototype;
-                        if (srcObj.PortPrototypeRef.TryGetTarget(out rPortPrototype, destinationDDObject: destObj, propertyDescription: $"ReceiverPortRef or NvReceiverPortRef or ClientPortRef", "PORT-PROTOTYPE-REF"))
+                        if (srcObj.PortPrototypeRef.TryGetTarget(out rPortPrototype, dsddObject: destObj, propertyName: $"ReceiverPortRef or NvReceiverPortRef or ClientPortRef", "PORT-PROTOTYPE-REF"))
                         {
                             // A required port maps to a client, receiver or NvReceiver port in the
                             // same pattern as the provided side.
-                            if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                            if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                             {
                                 ClientPort cp = ImportDemandingServer.GetClientPort(rPortPrototype);
                                 if (cp != null)
@@ -139,7 +142,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            else if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            else if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 ReceiverPort x = ImportDemandingServer.GetReceiverPort(rPortPrototype);
                                 if (x != null)
@@ -148,7 +151,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            else if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (rPortPrototype.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvReceiverPort nvReceiverPort = ImportDemandingServer.GetNvReceiverPort(rPortPrototype);
                                 if (nvReceiverPort != null)
@@ -159,14 +162,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             }
                         }
                     }
-                    else if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PRPortPrototype)
+                    else if (srcObj.PortPrototypeRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
                     {
                         IPrPortPrototype prPortPrototype;
-                        if (srcObj.PortPrototypeRef.TryGetTarget(out prPortPrototype, destinationDDObject: destObj, propertyDescription: $"SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
+                        if (srcObj.PortPrototypeRef.TryGetTarget(out prPortPrototype, dsddObject: destObj, propertyName: $"SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
                             // A provided-required port has no client-server case. Only
                             // sender-receiver and NvData interfaces lead to a reference.
-                            if (prPortPrototype.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (prPortPrototype.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 SenderReceiverPort y = ImportDemandingServer.GetSenderReceiverPort(prPortPrototype);
                                 if (y != null)
@@ -175,7 +178,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            else if (prPortPrototype.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (prPortPrototype.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvSenderReceiverPort nvSenderReceiverPort = ImportDemandingServer.GetNvSenderReceiverPort(prPortPrototype);
                                 if (nvSenderReceiverPort != null)
@@ -252,15 +255,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             int retValue = 0;
             switch (dataDefProps.SwCalibrationAccess)
             {
-                case SwCalibrationAccessEnum.NotAccessible:
+                case SwCalibrationAccessEnum.NOT_ACCESSIBLE:
                     retValue = destObj_SetCalibrationAccess(CalibrationAccessEnum.NotAccessible);
                     break;
 
-                case SwCalibrationAccessEnum.ReadOnly:
+                case SwCalibrationAccessEnum.READ_ONLY:
                     retValue = destObj_SetCalibrationAccess(CalibrationAccessEnum.ReadOnly);
                     break;
 
-                case SwCalibrationAccessEnum.ReadWrite:
+                case SwCalibrationAccessEnum.READ_WRITE:
                     retValue = destObj_SetCalibrationAccess(CalibrationAccessEnum.ReadWrite);
                     break;
 
@@ -310,7 +313,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An invalid reference raises an error message against dsddObject, with the quoted
             // text naming the affected properties. Min, max and constraint level are then all left
             // untouched.
-            if (!dataDefProps.DataConstrRef.TryGetTarget(out var dataConstr, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid,
+            if (!dataDefProps.DataConstrRef.TryGetTarget(out IDataConstr dataConstr, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid,
                                            dsddObject, "Min' and 'Max"))
             {
                 return;
@@ -360,7 +363,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                           SetMaxWithVariantDelegate destObj_SetMax, SetConstrLevelDelegate destObj_SetConstrLevel)
         {
             // Same as the overload above, but for targets whose min and max take an element index.
-            if (!dataDefProps.DataConstrRef.TryGetTarget(out var dataConstr, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid,
+            if (!dataDefProps.DataConstrRef.TryGetTarget(out IDataConstr dataConstr, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid,
                                            dsddObject, "Min' an 'Max"))
             {
                 return;
@@ -491,7 +494,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.INLINED);
                     break;
 
-                case SwImplPolicyEnum.FIXED_ATTRIBUTE:
+                case SwImplPolicyEnum.FIXED:
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.TUNABLE);
                     break;
 
@@ -525,7 +528,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.INLINED);
                     break;
 
-                case SwImplPolicyEnum.FIXED_ATTRIBUTE:
+                case SwImplPolicyEnum.FIXED:
                     destObj.SetImplementationPolicy(ImplementationPolicyEnum.TUNABLE);
                     break;
 

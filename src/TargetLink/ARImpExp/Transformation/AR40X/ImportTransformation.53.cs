@@ -1,10 +1,15 @@
 using torneTec.TargetLink.DDAPI;
+using DataTransformationErrorHandlingEnum = torneTec.TargetLink.DDAPI.DataTransformationErrorHandlingEnum;
+using DataTransformationStatusForwardingEnum = torneTec.TargetLink.DDAPI.DataTransformationStatusForwardingEnum;
+using PersistencyElementLevelUpdateStrategyEnum = torneTec.TargetLink.DDAPI.PersistencyElementLevelUpdateStrategyEnum;
+using SupportBufferLockingEnum = torneTec.TargetLink.DDAPI.SupportBufferLockingEnum;
+using Unit = torneTec.TargetLink.DDAPI.Unit;
+using VariableAccessScopeEnum = torneTec.TargetLink.DDAPI.VariableAccessScopeEnum;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using System;
 using System.Linq;
-using MessageId = torneTec.TargetLink.ARImpExp.Messages.MessageId;
 using TL = torneTec.TargetLink.DDAPI;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -27,7 +27,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // a parse failure sets nothing and does not stop the remaining references.
             if (srcObj.HasTimeout == true
                 && DoubleTryParse(destObj, nameof(destObj.Timeout), nameof(srcObj.Timeout), srcObj.Timeout,
-                                    out timeoutDouble, orAutoObj: false) == true)
+                                    out timeoutDouble, zeroCheck: false) == true)
             {
                 destObj.SetTimeout(timeoutDouble);
             }
@@ -118,7 +118,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             double timeoutDouble = 0;
             if (srcObj.HasTimeout == true
                 && DoubleTryParse(destObj, nameof(destObj.Timeout), nameof(srcObj.Timeout), srcObj.Timeout,
-                                    out timeoutDouble, orAutoObj: false) == true)
+                                    out timeoutDouble, zeroCheck: false) == true)
             {
                 destObj.SetTimeout(timeoutDouble);
             }
@@ -186,7 +186,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // non-empty value that fails to parse goes to the parse helper with its names.
             if (string.IsNullOrEmpty(srcObj.Mask) == false
                 && Int32TryParse(destObj, nameof(destObj.Mask), nameof(srcObj.Mask), srcObj.Mask, 
-                                    out maskInt, orAutoObj: false) == true)
+                                    out maskInt, zeroCheck: false) == true)
             {
                 // The mask parses as a signed Int32, whereas offset and period below parse as
                 // UInt32, so a negative offset or period fails to parse and is left unset.
@@ -198,7 +198,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // than max.
             if (string.IsNullOrEmpty(srcObj.Max) == false
                 && DoubleTryParse(destObj, nameof(destObj.Max), nameof(srcObj.Max), srcObj.Max,
-                                    out maxDouble, orAutoObj: false) == true)
+                                    out maxDouble, zeroCheck: false) == true)
             {
                 destObj.SetMax(maxDouble);
             }
@@ -206,7 +206,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             double minDouble;
             if (string.IsNullOrEmpty(srcObj.Min) == false
                 && DoubleTryParse(destObj, nameof(destObj.Min), nameof(srcObj.Min), srcObj.Min,
-                                    out minDouble, orAutoObj: false) == true)
+                                    out minDouble, zeroCheck: false) == true)
             {
                 destObj.SetMin(minDouble);
             }
@@ -214,7 +214,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             uint offsetUint;
             if (string.IsNullOrEmpty(srcObj.Offset) == false
                 && UInt32TryParse(destObj, nameof(destObj.Offset), nameof(srcObj.Offset), srcObj.Offset,
-                                    out offsetUint, orAutoObj: false) == true)
+                                    out offsetUint, zeroCheck: false) == true)
             {                
                 destObj.SetOffset(offsetUint);
             }
@@ -222,7 +222,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             uint periodUint;
             if (string.IsNullOrEmpty(srcObj.Period) == false
                 && UInt32TryParse(destObj, nameof(destObj.Period), nameof(srcObj.Period), srcObj.Period,
-                                    out periodUint, orAutoObj: false) == true)
+                                    out periodUint, zeroCheck: false) == true)
             {
                 destObj.SetPeriod(periodUint);
             }
@@ -230,7 +230,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             double xDouble;
             if (string.IsNullOrEmpty(srcObj.X) == false
                 && DoubleTryParse(destObj, nameof(destObj.X), nameof(srcObj.X), srcObj.X,
-                                    out xDouble, orAutoObj: false) == true)
+                                    out xDouble, zeroCheck: false) == true)
             {
                 // X is handled like max and min: parsed as a double and set only when it parses.
                 destObj.SetX(xDouble);

@@ -6,7 +6,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using torneTec.DomainClasses.Autosar.Foundation;
   using AR = torneTec.DomainClasses.Autosar.V403;
   using DD = torneTec.TargetLink.DDAPI;
-  using AR2DDHelpers = torneTec.TargetLink.ARImpExp.Messages.AR2DDHelpers;
 
   /// <summary>
   /// Defines the import transformation for AUTOSAR 4.0.x.
@@ -27,8 +26,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // Each optional value is written only if present, non-empty and parseable; otherwise the DD
       // attribute keeps whatever it held before.
       if ((srcObj.LiteralPrefix != null)
-          && (!string.IsNullOrEmpty(srcObj.LiteralPrefix.Value))
-          && (StringTryParse(destObj, "LiteralPrefix", "LiteralPrefix", srcObj.LiteralPrefix.Value, out value, false)))
+          && (!string.IsNullOrEmpty(srcObj.LiteralPrefix))
+          && (StringTryParse(destObj, "LiteralPrefix", "LiteralPrefix", srcObj.LiteralPrefix, out value, false)))
       {
         destObj.SetLiteralPrefix(value);
       }
@@ -701,7 +700,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
       // With WhenTargetMissing, TryGetTarget itself submits the message for a missing target; only
       // a resolved AR domain without a DD counterpart is reported here.
-      if (srcObj.ErrorDomainRef.TryGetTarget(out arErrorDomain, torneTec.DomainClasses.Autosar.Foundation.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "ErrorDomainRef", "ErrorDomainRef"))
+      if (srcObj.ErrorDomainRef.TryGetTarget(out arErrorDomain, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "ErrorDomainRef", "ErrorDomainRef"))
       {
         DD.ApApplicationErrorDomain ddErrorDomain =
           this.ImportDemandingServer.GetApApplicationErrorDomain(arErrorDomain);

@@ -29,7 +29,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // port and moves on to the next one.
                 foreach (IRPortPrototype srcPort in srcObj.Ports.GetSubcollection<IRPortPrototype>())
                 {
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         ReceiverPort destPort = ImportDemandingServer.CreateReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -37,7 +37,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ClientPort destPort = ImportDemandingServer.CreateClientPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -45,7 +45,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         RequireCalPrmPort destPort = ImportDemandingServer.CreateRequireCalPrmPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -53,7 +53,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeReceiverPort destPort = ImportDemandingServer.CreateModeReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -61,7 +61,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvReceiverPort destPort = ImportDemandingServer.CreateNvReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -69,7 +69,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceRequirePort destPort = ImportDemandingServer.CreateServiceRequirePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -77,7 +77,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyRequirePort destPort = ImportDemandingServer.CreatePersistencyRequirePort(srcPort, ddPorts.Handle);
                         if (destPort != null)
@@ -89,7 +89,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // external diagnostic interfaces both become a DiagnosticProvidePort.
                 foreach (IPPortPrototype srcPort in srcObj.Ports.GetSubcollection<IPPortPrototype>())
                 {
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderPort destPort = ImportDemandingServer.CreateSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -97,7 +97,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ServerPort destPort = ImportDemandingServer.CreateServerPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -105,7 +105,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         ProvideCalPrmPort destPort = ImportDemandingServer.CreateProvideCalPrmPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -113,7 +113,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeSenderPort destPort = ImportDemandingServer.CreateModeSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -121,7 +121,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderPort destPort = ImportDemandingServer.CreateNvSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -129,7 +129,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceProvidePort destPort = ImportDemandingServer.CreateServiceProvidePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -137,7 +137,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvidePort destPort = ImportDemandingServer.CreatePersistencyProvidePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -147,7 +147,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // This is the last check in the loop, so a null result needs no continue; the
                     // test is written inline instead.
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticInterface || srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ExternalDiagnosticInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE || srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
                         DiagnosticProvidePort destPort = ImportDemandingServer.CreateDiagnosticProvidePort(srcPort, ddPorts.Handle);
                         if (destPort != null)
@@ -161,7 +161,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // without notice.
                 foreach (IPrPortPrototype srcPort in srcObj.Ports.GetSubcollection<IPrPortPrototype>())
                 {
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderReceiverPort destPort = ImportDemandingServer.CreateNvSenderReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -169,7 +169,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderReceiverPort destPort = ImportDemandingServer.CreateSenderReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -177,7 +177,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvideRequirePort destPort = ImportDemandingServer.CreatePersistencyProvideRequirePort(srcPort, ddPorts.Handle);
                         if (destPort != null)
@@ -264,7 +264,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // port and moves on to the next one.
                 foreach (IRPortPrototype srcPort in srcObj.Ports.GetSubcollection<IRPortPrototype>())
                 {
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         ReceiverPort destPort = ImportDemandingServer.CreateReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -272,7 +272,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ClientPort destPort = ImportDemandingServer.CreateClientPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -280,7 +280,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         RequireCalPrmPort destPort = ImportDemandingServer.CreateRequireCalPrmPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -288,7 +288,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeReceiverPort destPort = ImportDemandingServer.CreateModeReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -296,7 +296,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvReceiverPort destPort = ImportDemandingServer.CreateNvReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -304,7 +304,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceRequirePort destPort = ImportDemandingServer.CreateServiceRequirePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -312,7 +312,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_RPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyRequirePort destPort = ImportDemandingServer.CreatePersistencyRequirePort(srcPort, ddPorts.Handle);
                         if (destPort != null)
@@ -324,7 +324,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // external diagnostic interfaces both become a DiagnosticProvidePort.
                 foreach (IPPortPrototype srcPort in srcObj.Ports.GetSubcollection<IPPortPrototype>())
                 {
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderPort destPort = ImportDemandingServer.CreateSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -332,7 +332,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                     {
                         ServerPort destPort = ImportDemandingServer.CreateServerPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -340,7 +340,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                     {
                         ProvideCalPrmPort destPort = ImportDemandingServer.CreateProvideCalPrmPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -348,7 +348,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                     {
                         ModeSenderPort destPort = ImportDemandingServer.CreateModeSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -356,7 +356,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderPort destPort = ImportDemandingServer.CreateNvSenderPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -364,7 +364,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ServiceInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SERVICE_INTERFACE)
                     {
                         ServiceProvidePort destPort = ImportDemandingServer.CreateServiceProvidePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -372,7 +372,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvidePort destPort = ImportDemandingServer.CreatePersistencyProvidePort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -382,7 +382,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // This is the last check in the loop, so a null result needs no continue; the
                     // test is written inline instead.
-                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DiagnosticInterface || srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ExternalDiagnosticInterface)
+                    if (srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE || srcPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
                         DiagnosticProvidePort destPort = ImportDemandingServer.CreateDiagnosticProvidePort(srcPort, ddPorts.Handle);
                         if (destPort != null)
@@ -395,7 +395,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // without notice.
                 foreach (IPrPortPrototype srcPort in srcObj.Ports.GetSubcollection<IPrPortPrototype>())
                 {
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                     {
                         NvSenderReceiverPort destPort = ImportDemandingServer.CreateNvSenderReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -403,7 +403,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                     {
                         SenderReceiverPort destPort = ImportDemandingServer.CreateSenderReceiverPort(srcPort, ddPorts.Handle);
                         if (destPort == null)
@@ -411,7 +411,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         AR2DD_PrPortPrototype(srcPort, destPort);
                     }
 
-                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PersistencyInterface)
+                    if (srcPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE)
                     {
                         PersistencyProvideRequirePort destPort = ImportDemandingServer.CreatePersistencyProvideRequirePort(srcPort, ddPorts.Handle);
                         if (destPort != null)

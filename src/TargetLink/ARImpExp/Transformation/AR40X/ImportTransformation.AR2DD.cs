@@ -2,7 +2,6 @@ using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
 using ARMM = torneTec.DomainClasses.Autosar.V403;
-using TlDataClass = torneTec.TargetLink.DataClass;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
@@ -423,7 +422,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ARMM.IRPortPrototype receiverPort;
             // Dest is checked before TryGetTarget, so a PR port reference never reaches this
             // branch and never raises a receiver-port error.
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == ARMM.PortPrototypeSubtypesEnum.RPORTPROTOTYPE && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out receiverPort, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ReceiverPortRef"))
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == ARMM.PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out receiverPort, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ReceiverPortRef"))
             {
                 var receiver = ImportDemandingServer.GetReceiverPort(receiverPort);
                 if (receiver is not null)
@@ -440,7 +439,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ARMM.IPrPortPrototype senderReceiverPort;
             // This mirrors the branch above for PR ports. At most one of the two port references
             // is set for a given access.
-            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == ARMM.PortPrototypeSubtypesEnum.PRPORTPROTOTYPE && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out senderReceiverPort, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderReceiverPortRef"))
+            if (srcObj.AccessedVariable != null && srcObj.AccessedVariable.AutosarVariableIref != null && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.Dest == ARMM.PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE && srcObj.AccessedVariable.AutosarVariableIref.PortPrototypeRef.TryGetTarget(out senderReceiverPort, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderReceiverPortRef"))
             {
                 var senderReceiver = ImportDemandingServer.GetSenderReceiverPort(senderReceiverPort);
                 if (senderReceiver is not null)

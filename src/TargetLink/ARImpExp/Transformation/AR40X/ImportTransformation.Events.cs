@@ -81,7 +81,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // reference itself (WhenReferenceInvalid). The mapping of the resolved target to a
             // data dictionary object may still fail, and that case is reported here.
             Autosar.IRunnableEntity srcObjSubObjRef_0;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
             {
                 // Returns null when the runnable has no counterpart imported into the data
                 // dictionary.
@@ -108,7 +108,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The activation reason follows the same two-stage resolution: invalid references are
             // reported by TryGetTarget, unmapped targets below.
             Autosar.IExecutableEntityActivationReason srcObjSubObjRef_1;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
             {
                 var destObjSubObjRef_1 = ImportDemandingServer.GetActivationReason(srcObjSubObjRef_1);
 
@@ -147,7 +147,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Same runnable resolution as for the other events: invalid references are reported by
             // TryGetTarget, and a runnable with no data dictionary counterpart is reported below.
             Autosar.IRunnableEntity srcObjSubObjRef_0;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
             {
                 var destObjSubObjRef_0 = ImportDemandingServer.GetRunnable(srcObjSubObjRef_0);
 
@@ -169,7 +169,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Activation reason resolution, reported the same way as for the background event.
             Autosar.IExecutableEntityActivationReason srcObjSubObjRef_1;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
             {
                 var destObjSubObjRef_1 = ImportDemandingServer.GetActivationReason(srcObjSubObjRef_1);
 
@@ -252,7 +252,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Runnable resolution reports invalid references and unmapped runnables separately.
             Autosar.IRunnableEntity srcObjSubObjRef_0;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
             {
                 var destObjSubObjRef_0 = ImportDemandingServer.GetRunnable(srcObjSubObjRef_0);
 
@@ -274,7 +274,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Activation reason resolution, handled as for the other events.
             Autosar.IExecutableEntityActivationReason srcObjSubObjRef_1;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
             {
                 var destObjSubObjRef_1 = ImportDemandingServer.GetActivationReason(srcObjSubObjRef_1);
 
@@ -302,7 +302,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 Autosar.IPPortPrototype srcObjSubObjRef_2;
                 // Uses WhenTargetMissing, unlike the WhenReferenceInvalid mode used for the
                 // runnable and activation reason references.
-                if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(srcObj.OperationIref.ContextPPortRef, out srcObjSubObjRef_2, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "ServerPortRef", "ContextPPortRef") == true)
+                if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(srcObj.OperationIref.ContextPPortRef, out srcObjSubObjRef_2, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "ServerPortRef", "ContextPPortRef") == true)
                 {
                     var destObjSubObjRef_2 = ImportDemandingServer.GetServerPort(srcObjSubObjRef_2);
 
@@ -338,7 +338,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 Autosar.IClientServerOperation srcObjSubObjRef_3;
                 // Operation resolution uses the WhenTargetMissing reporting mode, like the port
                 // above.
-                if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(srcObj.OperationIref.TargetProvidedOperationRef, out srcObjSubObjRef_3, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "OperationRef", "TargetProvidedOperationRef") == true)
+                if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(srcObj.OperationIref.TargetProvidedOperationRef, out srcObjSubObjRef_3, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "OperationRef", "TargetProvidedOperationRef") == true)
                 {
                     var destObjSubObjRef_3 = ImportDemandingServer.GetOperation(srcObjSubObjRef_3);
 
@@ -429,7 +429,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Runnable resolution reports invalid references and unmapped runnables separately.
             Autosar.IRunnableEntity srcObjSubObjRef_0;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
             {
                 var destObjSubObjRef_0 = ImportDemandingServer.GetRunnable(srcObjSubObjRef_0);
 
@@ -451,7 +451,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // The activation reason is resolved in the same two stages.
             Autosar.IExecutableEntityActivationReason srcObjSubObjRef_1;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
             {
                 var destObjSubObjRef_1 = ImportDemandingServer.GetActivationReason(srcObjSubObjRef_1);
 
@@ -533,7 +533,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Runnable resolution with separate reporting for invalid and unmapped targets.
             Autosar.IRunnableEntity srcObjSubObjRef_0;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IRteEvent)srcObj).StartOnEventRef, out srcObjSubObjRef_0, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "RunnableRef", "StartOnEventRef") == true)
             {
                 var destObjSubObjRef_0 = ImportDemandingServer.GetRunnable(srcObjSubObjRef_0);
 
@@ -555,7 +555,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // Activation reason resolution, handled as for the other events.
             Autosar.IExecutableEntityActivationReason srcObjSubObjRef_1;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(((Autosar.IAbstractEvent)srcObj).ActivationReasonRepresentationRef, out srcObjSubObjRef_1, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ActivationReasonRef", "ActivationReasonRepresentationRef") == true)
             {
                 var destObjSubObjRef_1 = ImportDemandingServer.GetActivationReason(srcObjSubObjRef_1);
 
@@ -578,7 +578,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The triggering point must already be imported, because only its normalized path is
             // stored.
             Autosar.IInternalTriggeringPoint srcObjSubObjRef_2;
-            if (Autosar.AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out srcObjSubObjRef_2, Autosar.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "InternalTriggeringPointRef", "EventSourceRef") == true)
+            if (ARImpExp.AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out srcObjSubObjRef_2, ARImpExp.AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "InternalTriggeringPointRef", "EventSourceRef") == true)
             {
                 var destObjSubObjRef_2 = ImportDemandingServer.GetInternalTriggeringPoint(srcObjSubObjRef_2);
 

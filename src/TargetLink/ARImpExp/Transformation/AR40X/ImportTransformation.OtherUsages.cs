@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using torneTec.TargetLink.DDAPI;
+using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
 using SOp = torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
@@ -97,7 +98,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // The prototype kind of the source reference decides which group of references may
                 // be set. P-ports give provided references, R-ports give required references, and
                 // PR-ports give the combined sender-receiver references.
-                if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.PPortPrototype)
+                if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
                 {
                     // The string names the destination properties this reference may fill and is
                     // passed to TryGetTarget together with the element tag. When no target is
@@ -107,7 +108,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // The kind of the provided interface picks the one matching port from
                         // ImportDemandingServer. An interface kind not listed here sets no
                         // reference.
-                        if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                        if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                         {
                             ServerPort serverPort = ImportDemandingServer.GetServerPort(prPorts);
 
@@ -121,7 +122,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetServerPortRef(serverPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             SenderPort sPort = ImportDemandingServer.GetSenderPort(prPorts);
 
@@ -130,7 +131,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetSenderPortRef(sPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             NvSenderPort nvSender = ImportDemandingServer.GetNvSenderPort(prPorts);
 
@@ -139,7 +140,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetNvSenderPortRef(nvSender.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                         {
                             ModeSenderPort modeSender = ImportDemandingServer.GetModeSenderPort(prPorts);
 
@@ -148,7 +149,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetModeSenderPortRef(modeSender.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                         {
                             ProvideCalPrmPort provideCalPrmPort = ImportDemandingServer.GetProvideCalPrmPort(prPorts);
 
@@ -159,14 +160,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
                     }
                 }
-                else if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.RPortPrototype)
+                else if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
                 {
                     // This is the same pattern as the provided branch, but it reads
                     // RequiredInterfaceTref and sets only client, receiver and calibration-require
                     // references.
                     if (srcObj.OuterPortRef.TryGetTarget(out IRPortPrototype prPorts, oPort, "ReceiverPortRef or NvReceiverPortRef or ClientPortRef or ModeReceiverPortRef or RequireCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                     {
-                        if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                        if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                         {
                             ClientPort clientPort = ImportDemandingServer.GetClientPort(prPorts);
 
@@ -175,7 +176,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetClientPortRef(clientPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             ReceiverPort rPort = ImportDemandingServer.GetReceiverPort(prPorts);
 
@@ -184,7 +185,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetReceiverPortRef(rPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             NvReceiverPort nvReceiver = ImportDemandingServer.GetNvReceiverPort(prPorts);
 
@@ -193,7 +194,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetNvReceiverPortRef(nvReceiver.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                         {
                             ModeReceiverPort modeReceiver = ImportDemandingServer.GetModeReceiverPort(prPorts);
 
@@ -202,7 +203,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetModeReceiverPortRef(modeReceiver.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                         {
                             RequireCalPrmPort requireCalPrmPort = ImportDemandingServer.GetRequireCalPrmPort(prPorts);
 
@@ -217,11 +218,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     // A PR-port can only be linked through a sender-receiver or NV-data interface.
                     // Any other interface kind leaves the outer port with no reference.
-                    if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.PrPortPrototype)
+                    if (srcObj.OuterPortRef.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
                     {
                         if (srcObj.OuterPortRef.TryGetTarget(out IPrPortPrototype prPorts, oPort, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
-                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 SenderReceiverPort srPort = ImportDemandingServer.GetSenderReceiverPort(prPorts);
 
@@ -230,7 +231,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     oPort.SetSenderReceiverPortRef(srPort.NormalizedPath);
                                 }
                             }
-                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvSenderReceiverPort nvSrReceiver = ImportDemandingServer.GetNvSenderReceiverPort(prPorts);
 
@@ -320,12 +321,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 // A provided outer port accepts a P-port or a PR-port. Any other destination kind
                 // leaves the cleared port empty.
-                if (srcObj.ProvidedOuterPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PPortPrototype)
+                if (srcObj.ProvidedOuterPortRef.Dest == PPortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
                 {
                     if (srcObj.ProvidedOuterPortRef.TryGetTarget(out IPPortPrototype prPorts, oPort, "SenderPortRef or NvSenderPortRef or ServerPortRef or ModeSenderPortRef or ProvideCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                     {
 
-                        if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                        if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                         {
                             ServerPort serverPort = ImportDemandingServer.GetServerPort(prPorts);
 
@@ -334,7 +335,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetServerPortRef(serverPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             SenderPort sPort = ImportDemandingServer.GetSenderPort(prPorts);
 
@@ -343,7 +344,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetSenderPortRef(sPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             NvSenderPort nvSender = ImportDemandingServer.GetNvSenderPort(prPorts);
 
@@ -352,7 +353,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetNvSenderPortRef(nvSender.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                         {
                             ModeSenderPort modeSender = ImportDemandingServer.GetModeSenderPort(prPorts);
 
@@ -361,7 +362,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetModeSenderPortRef(modeSender.NormalizedPath);
                             }
                         }
-                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                        else if (prPorts.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                         {
                             ProvideCalPrmPort provideCalPrmPort = ImportDemandingServer.GetProvideCalPrmPort(prPorts);
 
@@ -375,12 +376,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 else
                 {
                     // When the reference is neither a P-port nor a PR-port, nothing is set.
-                    if (srcObj.ProvidedOuterPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PrPortPrototype)
+                    if (srcObj.ProvidedOuterPortRef.Dest == PPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
                     {
                         if (srcObj.ProvidedOuterPortRef.TryGetTarget(out IPrPortPrototype prPorts, oPort, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
 
-                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 SenderReceiverPort srPort = ImportDemandingServer.GetSenderReceiverPort(prPorts);
 
@@ -389,7 +390,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     oPort.SetSenderReceiverPortRef(srPort.NormalizedPath);
                                 }
                             }
-                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvSenderReceiverPort nvSrReceiver = ImportDemandingServer.GetNvSenderReceiverPort(prPorts);
 
@@ -463,12 +464,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 // A required outer port accepts an R-port or a PR-port, and the PR-port case sets
                 // the same combined references as on the provided side.
-                if (srcObj.RequiredOuterPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.RPortPrototype)
+                if (srcObj.RequiredOuterPortRef.Dest == RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
                 {
                     if (srcObj.RequiredOuterPortRef.TryGetTarget(out IRPortPrototype prPorts, oPort, "ReceiverPortRef or NvReceiverPortRef or ClientPortRef or ModeReceiverPortRef or RequireCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                     {
 
-                        if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                        if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                         {
                             ClientPort clientPort = ImportDemandingServer.GetClientPort(prPorts);
 
@@ -477,7 +478,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetClientPortRef(clientPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             ReceiverPort rPort = ImportDemandingServer.GetReceiverPort(prPorts);
 
@@ -486,7 +487,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetReceiverPortRef(rPort.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             NvReceiverPort nvReceiver = ImportDemandingServer.GetNvReceiverPort(prPorts);
 
@@ -495,7 +496,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetNvReceiverPortRef(nvReceiver.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                         {
                             ModeReceiverPort modeReceiver = ImportDemandingServer.GetModeReceiverPort(prPorts);
 
@@ -504,7 +505,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 oPort.SetModeReceiverPortRef(modeReceiver.NormalizedPath);
                             }
                         }
-                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                        else if (prPorts.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                         {
                             RequireCalPrmPort requireCalPrmPort = ImportDemandingServer.GetRequireCalPrmPort(prPorts);
 
@@ -517,12 +518,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    if (srcObj.RequiredOuterPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.PrPortPrototype)
+                    if (srcObj.RequiredOuterPortRef.Dest == RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
                     {
                         if (srcObj.RequiredOuterPortRef.TryGetTarget(out IPrPortPrototype prPorts, oPort, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
 
-                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 SenderReceiverPort srPort = ImportDemandingServer.GetSenderReceiverPort(prPorts);
 
@@ -531,7 +532,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     oPort.SetSenderReceiverPortRef(srPort.NormalizedPath);
                                 }
                             }
-                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            else if (prPorts.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 NvSenderReceiverPort nvSrReceiver = ImportDemandingServer.GetNvSenderReceiverPort(prPorts);
 

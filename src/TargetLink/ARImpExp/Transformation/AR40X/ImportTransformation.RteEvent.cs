@@ -4,6 +4,7 @@ using System;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
+using ModeSwitchPoint = torneTec.TargetLink.DDAPI.ModeSwitchPoint;
 
 
 #endregion

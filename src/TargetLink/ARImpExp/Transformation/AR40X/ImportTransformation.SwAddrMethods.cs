@@ -1,5 +1,6 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -1,5 +1,7 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;
+using SwRecordLayoutGroup = torneTec.TargetLink.DDAPI.SwRecordLayoutGroup;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -96,14 +96,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // and fail, so nothing is set and no message is submitted here. An interface kind
                 // outside these five also sets nothing.
                 if (srcObj.RequesterIref.TargetRPortRef != null
-                    && srcObj.RequesterIref.TargetRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.RPortPrototype)
+                    && srcObj.RequesterIref.TargetRPortRef.Dest == RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
                 {
                     IRPortPrototype destPort;
                     // The requester and the expected property names are handed to the reference
                     // resolution so it can attribute a failed lookup to this object.
                     if (srcObj.RequesterIref.TargetRPortRef.TryGetTarget(out destPort, requester, "ReceiverPortRef or NvReceiverPortRef or ClientPortRef or ModeReceiverPortRef or RequireCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                     {
-                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                         {
                             DDAPI.ClientPort destClientPort = ImportDemandingServer.GetClientPort(destPort);
 
@@ -113,7 +113,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return;
                             }
                         }
-                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             DDAPI.ReceiverPort destClientPort = ImportDemandingServer.GetReceiverPort(destPort);
 
@@ -123,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return;
                             }
                         }
-                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             DDAPI.NvReceiverPort destClientPort = ImportDemandingServer.GetNvReceiverPort(destPort);
 
@@ -133,7 +133,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return;
                             }
                         }
-                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                         {
                             DDAPI.ModeReceiverPort destClientPort = ImportDemandingServer.GetModeReceiverPort(destPort);
 
@@ -143,7 +143,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return;
                             }
                         }
-                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                        if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                         {
                             DDAPI.RequireCalPrmPort destClientPort = ImportDemandingServer.GetRequireCalPrmPort(destPort);
 
@@ -162,10 +162,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // gets no port reference.
                     IPrPortPrototype destPort;
                     if (srcObj.RequesterIref.TargetRPortRef != null
-                    && srcObj.RequesterIref.TargetRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.PrPortPrototype
+                    && srcObj.RequesterIref.TargetRPortRef.Dest == RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE
                     && srcObj.RequesterIref.TargetRPortRef.TryGetTarget(out destPort, destObj, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                     {
-                        if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                        if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                         {
                             DDAPI.SenderReceiverPort destClientPort = ImportDemandingServer.GetSenderReceiverPort(destPort);
 
@@ -177,7 +177,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
                         // This is the last case in the method, so no return is needed after
                         // setting the reference.
-                        if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                        if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                         {
                             DDAPI.NvSenderReceiverPort destClientPort = ImportDemandingServer.GetNvSenderReceiverPort(destPort);
 
@@ -276,12 +276,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // R-port case with the provided-side reference kinds. A null lookup result for
                     // the matching kind falls through without setting any reference.
                     if (srcObj.PPortInCompositionInstanceRef.TargetPPortRef != null
-                        && srcObj.PPortInCompositionInstanceRef.TargetPPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PPortPrototype)
+                        && srcObj.PPortInCompositionInstanceRef.TargetPPortRef.Dest == PPortPrototypeSubtypesEnum.P_PORT_PROTOTYPE)
                     {
                         IPPortPrototype destPort;
                         if (srcObj.PPortInCompositionInstanceRef.TargetPPortRef.TryGetTarget(out destPort, innerPort, "SenderPortRef or NvSenderPortRef or ServerPortRef or ModeSenderPortRef or ProvideCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                         {
-                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                             {
                                 DDAPI.ServerPort destClientPort = ImportDemandingServer.GetServerPort(destPort);
 
@@ -291,7 +291,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 DDAPI.SenderPort destClientPort = ImportDemandingServer.GetSenderPort(destPort);
 
@@ -301,7 +301,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 DDAPI.NvSenderPort destClientPort = ImportDemandingServer.GetNvSenderPort(destPort);
 
@@ -311,7 +311,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                             {
                                 DDAPI.ModeSenderPort destClientPort = ImportDemandingServer.GetModeSenderPort(destPort);
 
@@ -321,7 +321,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                            if (destPort.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                             {
                                 DDAPI.ProvideCalPrmPort destClientPort = ImportDemandingServer.GetProvideCalPrmPort(destPort);
 
@@ -340,10 +340,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // kinds.
                         IPrPortPrototype destPort;
                         if (srcObj.PPortInCompositionInstanceRef.TargetPPortRef != null
-                            && srcObj.PPortInCompositionInstanceRef.TargetPPortRef.Dest == AbstractProvidedPortPrototypeSubtypesEnum.PrPortPrototype
+                            && srcObj.PPortInCompositionInstanceRef.TargetPPortRef.Dest == PPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE
                             && srcObj.PPortInCompositionInstanceRef.TargetPPortRef.TryGetTarget(out destPort, innerPort, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
-                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 DDAPI.SenderReceiverPort destClientPort = ImportDemandingServer.GetSenderReceiverPort(destPort);
 
@@ -353,7 +353,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 DDAPI.NvSenderReceiverPort destClientPort = ImportDemandingServer.GetNvSenderReceiverPort(destPort);
                                 if (destClientPort != null)
@@ -398,12 +398,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // These are the same five required interface kinds as on the assembly
                     // requester, but the reference is written to the inner port.
                     if (srcObj.RPortInCompositionInstanceRef.TargetRPortRef != null
-                    && srcObj.RPortInCompositionInstanceRef.TargetRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.RPortPrototype)
+                    && srcObj.RPortInCompositionInstanceRef.TargetRPortRef.Dest == RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)
                     {
                         IRPortPrototype destPort;
                         if (srcObj.RPortInCompositionInstanceRef.TargetRPortRef.TryGetTarget(out destPort, innerPort, "ReceiverPortRef or NvReceiverPortRef or ClientPortRef or ModeReceiverPortRef or RequireCalPrmPortRef", "PORT-PROTOTYPE-REF"))
                         {
-                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ClientServerInterface)
+                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.CLIENT_SERVER_INTERFACE)
                             {
                                 DDAPI.ClientPort destClientPort = ImportDemandingServer.GetClientPort(destPort);
 
@@ -413,7 +413,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 DDAPI.ReceiverPort destClientPort = ImportDemandingServer.GetReceiverPort(destPort);
 
@@ -423,7 +423,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 DDAPI.NvReceiverPort destClientPort = ImportDemandingServer.GetNvReceiverPort(destPort);
 
@@ -433,7 +433,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ModeSwitchInterface)
+                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
                             {
                                 DDAPI.ModeReceiverPort destClientPort = ImportDemandingServer.GetModeReceiverPort(destPort);
 
@@ -443,7 +443,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     return;
                                 }
                             }
-                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.ParameterInterface)
+                            if (destPort.RequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
                             {
                                 DDAPI.RequireCalPrmPort destClientPort = ImportDemandingServer.GetRequireCalPrmPort(destPort);
 
@@ -461,10 +461,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // reference kinds as in the P-port case. Other port subtypes set nothing.
                         IPrPortPrototype destPort;
                         if (srcObj.RPortInCompositionInstanceRef.TargetRPortRef != null
-                            && srcObj.RPortInCompositionInstanceRef.TargetRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.PrPortPrototype
+                            && srcObj.RPortInCompositionInstanceRef.TargetRPortRef.Dest == RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE
                             && srcObj.RPortInCompositionInstanceRef.TargetRPortRef.TryGetTarget(out destPort, innerPort, "SenderReceiverPortRef or NvSenderReceiverPortRef", "PORT-PROTOTYPE-REF"))
                         {
-                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SenderReceiverInterface)
+                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE)
                             {
                                 DDAPI.SenderReceiverPort destClientPort = ImportDemandingServer.GetSenderReceiverPort(destPort);
 
@@ -475,7 +475,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 }
                             }
                             // This is the final case, so no return follows.
-                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NvDataInterface)
+                            if (destPort.ProvidedRequiredInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
                             {
                                 DDAPI.NvSenderReceiverPort destClientPort = ImportDemandingServer.GetNvSenderReceiverPort(destPort);
                                 if (destClientPort != null)

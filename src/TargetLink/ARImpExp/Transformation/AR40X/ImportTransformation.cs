@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Collections.Generic;
-using TargetLinkCMD = torneTec.TargetLink.DDAPI.TargetLink;
 using torneTec.TargetLink.DDAPI;
+using ApplicationError = torneTec.TargetLink.DDAPI.ApplicationError;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp;
 using IEnumerable = System.Collections.IEnumerable;
@@ -30,7 +30,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             bool bValue;
             if (srcObj.IsService != null)
             {
-                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService.GetValueAsString(), out bValue))
+                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService, out bValue))
                 {
                     destObj.SetIsService(bValue);
                 }
@@ -159,7 +159,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // keeps its value.
             if (srcObj.IsService != null)
             {
-                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService.GetValueAsString(), out bValue))
+                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService, out bValue))
                 {
                     destObj.SetIsService(bValue);
                 }
@@ -255,7 +255,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             bool bValue;
             if (srcObj.IsService != null)
             {
-                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService.GetValueAsString(), out bValue))
+                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService, out bValue))
                 {
                     destObj.SetIsService(bValue);
                 }
@@ -286,7 +286,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             bool bValue;
             if (srcObj.IsService != null)
             {
-                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService.GetValueAsString(), out bValue))
+                if (BooleanTryParse(destObj, "IsService", "IsService", srcObj.IsService, out bValue))
                 {
                     destObj.SetIsService(bValue);
                 }

@@ -4,12 +4,6 @@ using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using DD = torneTec.TargetLink.DDAPI;
-using SYM = torneTec.TargetLink.DDAPI.SymbolicIndexRules.SymbolicIndexRuleEnum;
-using SYM_KEY = torneTec.TargetLink.DDAPI.SymbolicIndexRules.SymbolicIndexRulePropertyKeyEnum;
-using TL_KEY = torneTec.TargetLink.ARImpExp.Transformation.TargetLinkProperty.ApplicationData.ApplicationDataEnumPropertyKey;
-using IR = torneTec.DomainClasses.Autosar.V403.SoftwareArchitecture.InternalBehavior.RunnableEntityInvokeRequest;
-using EK = torneTec.TargetLink.DDAPI.EventKindEnum;
-using BR = torneTec.DomainClasses.Autosar.Foundation.BaseReferences;
 using torneTec.TargetLink.ARImpExp.Messages;
 using Messages = torneTec.TargetLink.ARImpExp.Messages;
 
@@ -120,7 +114,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The context port can be either an R-port or a PR-port. Only the matching branch
             // below runs, so exactly one of ReceiverPortRef or SenderReceiverPortRef is set. If
             // DataIref is null, neither is set.
-            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.RPortPrototype)))
+            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)))
             {
                 if (srcObj.DataIref.ContextRPortRef.TryGetTarget(out IRPortPrototype receiverPortRef, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ReceiverPortRef", "ContextRPortRef"))
                 {
@@ -136,7 +130,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
             // A PR-port context is stored as SenderReceiverPortRef instead of ReceiverPortRef.
-            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.PrPortPrototype)))
+            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)))
             {
                 if (srcObj.DataIref.ContextRPortRef.TryGetTarget(out IPrPortPrototype senderReceiverPortRef, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderReceiverPortRef", "ContextRPortRef"))
                 {
@@ -255,7 +249,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // Only one of the R-port and PR-port branches can match for a given DataIref, so
             // exactly one port reference kind is written.
-            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.RPortPrototype)))
+            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE)))
             {
                 if (srcObj.DataIref.ContextRPortRef.TryGetTarget(out IRPortPrototype receiverPortRef, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "ReceiverPortRef", "ContextRPortRef"))
                 {
@@ -270,7 +264,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
             }
-            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == AbstractRequiredPortPrototypeSubtypesEnum.PrPortPrototype)))
+            if (((srcObj.DataIref != null) && (srcObj.DataIref.ContextRPortRef.Dest == RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)))
             {
                 if (srcObj.DataIref.ContextRPortRef.TryGetTarget(out IPrPortPrototype senderReceiverPortRef, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "SenderReceiverPortRef", "ContextRPortRef"))
                 {

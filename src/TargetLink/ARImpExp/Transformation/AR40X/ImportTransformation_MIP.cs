@@ -74,7 +74,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // Only FIXED_SIZE semantics are accepted. When semantics are absent, fixed
                     // size is assumed.
-                    if ((first.HasArraySizeSemantics) && (first.ArraySizeSemantics != V4xx.ArraySizeSemanticsEnum.MyFIXED_SIZE))
+                    if ((first.HasArraySizeSemantics) && (first.ArraySizeSemantics != V4xx.ArraySizeSemanticsEnum.FIXED_SIZE))
                     {
                         new ImportDataTypeArrayNotFixedSizeErrorMessage(destObj, srcObj.ShortName).Submit();
                         return;

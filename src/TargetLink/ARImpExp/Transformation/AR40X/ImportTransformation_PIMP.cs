@@ -5,6 +5,7 @@ using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 using torneTec.TargetLink.ARImpExp.Messages;
 
 using ArArrayImplPolicyEnum = torneTec.DomainClasses.Autosar.V403.ArrayImplPolicyEnum;
@@ -980,7 +981,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                         destObj.SetBaseType(bte);
                                     }
 
-                                    ApplySwDataDefPropsForCategoryTypeReference(GetSwDataDefPropsConditional(resolvedElementType), destObj, resolvedElementType.ShortName, chainEndTypeName, isNextIteration:true);
+                                    ApplySwDataDefPropsForCategoryTypeReference(GetSwDataDefPropsConditional(resolvedElementType), destObj, resolvedElementType.ShortName, chainEndTypeName, originIsArray:true);
                                     arrayTypeHandled = true;
                                     break;
                                 }

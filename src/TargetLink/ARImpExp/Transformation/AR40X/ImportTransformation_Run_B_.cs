@@ -2,6 +2,11 @@ using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using AsynchronousServerCallPoint = torneTec.TargetLink.DDAPI.AsynchronousServerCallPoint;
+using InternalTriggeringPoint = torneTec.TargetLink.DDAPI.InternalTriggeringPoint;
+using ModeAccessPoint = torneTec.TargetLink.DDAPI.ModeAccessPoint;
+using ModeSwitchPoint = torneTec.TargetLink.DDAPI.ModeSwitchPoint;
+using SynchronousServerCallPoint = torneTec.TargetLink.DDAPI.SynchronousServerCallPoint;
 using torneTec.TargetLink.ARImpExp;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -8,8 +8,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using System.Diagnostics;
     using DD = TargetLink.DDAPI;
     using AR = DomainClasses.Autosar.V403;
-    using ARPP = DomainClasses.Autosar.V403.PropertyProfiles;
-    using Diagnostic = ARTrace.Diagnostic;
+    using Diagnostic = torneTec.TargetLink.ARImpExp.Diagnostic;
     using System.Collections;
 
     internal partial class ImportTransformation : IImportTransformation

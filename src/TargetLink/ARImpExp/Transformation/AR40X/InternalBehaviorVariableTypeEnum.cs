@@ -1,7 +1,5 @@
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
-using SWCFoundation = torneTec.DomainClasses.Autosar.Foundation.SoftwareComponents;
-using SWC = torneTec.DomainClasses.Autosar.V403.SoftwareComponents;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -71,7 +71,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ddobjX.Append(srcObjName);
             // The object is created only to probe the path and is discarded; only the status it
             // writes back matters.
-            new Variable(ddobjX.ToString(), ref tmpUint);
+            new Variable(ddobjX.ToString(), out tmpUint);
             return tmpUint == (ushort) 0;
         }
 

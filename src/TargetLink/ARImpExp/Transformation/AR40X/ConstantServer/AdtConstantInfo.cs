@@ -422,10 +422,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
         private static Variable GetComponent(DDObject variableComponents, string componentPath, string componentName)
         {
             ushort diag = 0;
-            Variable variable4Index = new Variable(componentPath + '/' + componentName, ref diag);
+            Variable variable4Index = new Variable(componentPath + '/' + componentName, out diag);
             if (diag == ErrorCodes._DD_ERROR_OBJECT_NOT_FOUND)
             {
-                variable4Index = new Variable(componentName, variableComponents.Handle, ref diag, true);
+                variable4Index = new Variable(componentName, variableComponents.Handle, out diag, true);
             }
 
             return variable4Index;

@@ -271,7 +271,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
         this.DsddObject4Constant.TransformArrayOfStructValuesIfEqual();
       }
 
-      DDObject rootConstObject = this.DsddObject4Constant;
+      Variable rootConstObject = this.DsddObject4Constant;
       foreach (IdtConstantDefinitionForComSpec uniqueConstObjectDef in uniqueConstObjectDefList)
       {
         // Each group gets its own variable copied from the root constant; the group count is

@@ -1,0 +1,111 @@
+using torneTec.TargetLink.ARImpExp;
+using torneTec.TargetLink.DDAPI;
+using Xunit;
+
+namespace ARImpExp.Tests
+{
+    /// <summary>
+    /// The import job: an ARXML file through <see cref="Import.RunImport(string, out string)"/>
+    /// into the DD stand-in. The module keeps its servers in static singletons, so these tests
+    /// run in one collection, one after the other.
+    /// </summary>
+    [Collection("Module singletons")]
+    public class ImportTests
+    {
+        private const string Arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xsi:schemaLocation=""http://autosar.org/schema/r4.0 AUTOSAR_4-0-3.xsd"">
+  <AR-PACKAGES>
+    <AR-PACKAGE>
+      <SHORT-NAME>Demo</SHORT-NAME>
+      <ELEMENTS>
+        <APPLICATION-PRIMITIVE-DATA-TYPE>
+          <SHORT-NAME>Speed</SHORT-NAME>
+          <CATEGORY>VALUE</CATEGORY>
+        </APPLICATION-PRIMITIVE-DATA-TYPE>
+        <SENDER-RECEIVER-INTERFACE>
+          <SHORT-NAME>SpeedIf</SHORT-NAME>
+          <DATA-ELEMENTS>
+            <VARIABLE-DATA-PROTOTYPE>
+              <SHORT-NAME>Value</SHORT-NAME>
+              <TYPE-TREF DEST=""APPLICATION-PRIMITIVE-DATA-TYPE"">/Demo/Speed</TYPE-TREF>
+            </VARIABLE-DATA-PROTOTYPE>
+          </DATA-ELEMENTS>
+        </SENDER-RECEIVER-INTERFACE>
+        <CONSTANT-SPECIFICATION>
+          <SHORT-NAME>SpeedInit</SHORT-NAME>
+          <VALUE-SPEC>
+            <NUMERICAL-VALUE-SPECIFICATION>
+              <VALUE>0</VALUE>
+            </NUMERICAL-VALUE-SPECIFICATION>
+          </VALUE-SPEC>
+        </CONSTANT-SPECIFICATION>
+        <APPLICATION-SW-COMPONENT-TYPE>
+          <SHORT-NAME>Controller</SHORT-NAME>
+          <PORTS>
+            <P-PORT-PROTOTYPE>
+              <SHORT-NAME>SpeedOut</SHORT-NAME>
+              <PROVIDED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/SpeedIf</PROVIDED-INTERFACE-TREF>
+            </P-PORT-PROTOTYPE>
+            <R-PORT-PROTOTYPE>
+              <SHORT-NAME>SpeedIn</SHORT-NAME>
+              <REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/SpeedIf</REQUIRED-INTERFACE-TREF>
+            </R-PORT-PROTOTYPE>
+          </PORTS>
+        </APPLICATION-SW-COMPONENT-TYPE>
+      </ELEMENTS>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+
+        [Fact]
+        public void ImportWritesComponentPortsInterfaceAndTypesIntoTheDD()
+        {
+            var import = new Import();
+            try
+            {
+                Assert.True(import.RunImport(WriteFile("Demo.arxml", Arxml), out string error), error);
+                Assert.Equal(new[] { "Controller" }, import.GetImportedSWCList());
+
+                DDRoot dd = DDServer.GetServer().Dictionary;
+                foreach (string path in new[]
+                {
+                    "/Pool/Autosar/SoftwareComponents/Demo/Controller",
+                    "/Pool/Autosar/SoftwareComponents/Demo/Controller/Ports/SpeedOut",
+                    "/Pool/Autosar/SoftwareComponents/Demo/Controller/Ports/SpeedIn",
+                    "/Pool/Autosar/Interfaces/Demo/SpeedIf",
+                    "/Pool/Autosar/Interfaces/Demo/SpeedIf/DataElements/Value",
+                    "/Pool/Autosar/ApplicationDataTypes/Demo/Speed",
+                })
+                {
+                    Assert.True(dd.GetChildByPath(path, false) != null, path + " is missing");
+                }
+            }
+            finally
+            {
+                import.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void UnknownReferenceIsReportedToTheHost()
+        {
+            int before = MessageServer.Messages.Count;
+            var import = new Import();
+            import.RunImport(WriteFile("Broken.arxml", Arxml.Replace(">/Demo/SpeedIf</REQUIRED", ">/Demo/Missing</REQUIRED")), out _);
+            import.Shutdown();
+
+            // 7048: the reference does not point to an existing element.
+            Assert.Contains(MessageServer.Messages.Skip(before), m => m.IsError && m.Code == 7048 && m.Text.Contains("/Demo/Missing"));
+        }
+
+        private static string WriteFile(string name, string content)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ImportTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, name);
+            File.WriteAllText(file, content);
+            return file;
+        }
+    }
+}
