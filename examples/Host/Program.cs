@@ -176,7 +176,9 @@ namespace Host
             {
                 foreach (JsonProperty property in properties.EnumerateObject())
                 {
-                    Console.WriteLine(indent + "  ." + property.Name + " = " + property.Value.GetRawText());
+                    JsonElement value = property.Value;
+                    string text = value.ValueKind == JsonValueKind.Object ? "-> " + value.GetProperty("ref").GetString() : value.GetRawText();
+                    Console.WriteLine(indent + "  ." + property.Name + " = " + text);
                 }
             }
 

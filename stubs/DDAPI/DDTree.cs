@@ -36,6 +36,13 @@ namespace torneTec.TargetLink.DDAPI
             this.Root.AddNew("Pool", Pool.Kind, -1);
             this.Root.AddNew("Subsystems", ObjectKindEnum.OBJKIND_PACKAGE, -1);
             this.Root.AddNew("Config", Config.Kind, -1);
+
+            // The host's dictionaries define the default paths of these group kinds themselves.
+            string pool = "//" + this.Root.Name + "/Pool/Autosar/";
+            this.DefaultPaths[ObjectKindEnum.DD_PORTINTERFACETODATATYPEMAPPINGGROUP] = pool + "PortInterfaceToDataTypeMappings";
+            this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORGROUP] = pool + "ApApplicationErrors";
+            this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
+            this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
         }
 
         /// <summary>

@@ -108,9 +108,13 @@ namespace ARImpExp.Tests
                 "<SENDER-RECEIVER-INTERFACE>",
                 "<SERVICE-INTERFACE><SHORT-NAME>SpeedService</SHORT-NAME></SERVICE-INTERFACE>\n<SENDER-RECEIVER-INTERFACE>"));
 
+            int known = MessageServer.Messages.Count;
+
             Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(SampleFile));
+            // The 4.0.3 model has no SERVICE-INTERFACE: the file is not read, so nothing adaptive is found.
             Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(new List<string> { SampleFile, adaptive }));
             ImportAndOptionsFacade.ImportShutdown();
+            Assert.Contains(NewMessages(known), m => m.Code == 7100 && m.Text.Contains(adaptive) && m.Text.Contains("SERVICE-INTERFACE"));
         }
 
         [Fact]
@@ -173,9 +177,9 @@ namespace ARImpExp.Tests
             ImportAndOptionsFacade.ImportShutdown();
             Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7076 && m.Text == "Could not find file " + missing + ".");
 
-            var notWellFormed = Import(null, WriteFile("bad.arxml", "<AUTOSAR xmlns=\"http://autosar.org/schema/r4.0\"><AR-PACKAGES>"));
-            Assert.False(notWellFormed.Ok);
-            Assert.NotEmpty(notWellFormed.Error);
+            known = MessageServer.Messages.Count;
+            Assert.False(Import(null, WriteFile("bad.arxml", "<AUTOSAR xmlns=\"http://autosar.org/schema/r4.0\"><AR-PACKAGES>")).Ok);
+            Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7100 && m.Text.Contains("not closed: AR-PACKAGES, AUTOSAR"));
 
             // A new session after the shutdowns runs as the first one did.
             Assert.True(Import(null, SampleFile).Ok);
@@ -191,13 +195,13 @@ namespace ARImpExp.Tests
             ExportAndOptionsFacade.InitFacade(Bin, Bin, Bin, Bin);
             ExportAndOptionsFacade.SetExpOpForceFileOverwrite(true);
             Assert.False(ExportAndOptionsFacade.CheckAdaptiveAutosarExport());
-            Assert.False(ExportAndOptionsFacade.RunExport(outFile, new List<string> { "//DD0/Pool" }, out string error));
+            Assert.False(ExportAndOptionsFacade.RunExport(outFile, new List<string> { "//DD0/Pool/Autosar/Interfaces" }, out string error));
             Assert.Equal(string.Empty, error);
             Assert.False(ExportAndOptionsFacade.RunExportBldObj(outFile, new List<string>(), string.Empty, out error));
             ExportAndOptionsFacade.ExportShutdown();
 
             Assert.False(File.Exists(outFile));
-            Assert.Empty(NewMessages(known));
+            Assert.Equal(2, NewMessages(known).Count(m => m.IsError && m.Code == 7108 && m.Text.Contains("License")));
         }
     }
 }
