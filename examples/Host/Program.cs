@@ -1,11 +1,7 @@
 // The start of the module: a console program that does the native host tool's part and no more.
-// It calls the static facades as the host does and prints what the host shows: the result, the
+// It calls the static facades as the host does and prints what the host shows: the results, the
 // imported software components, the Data Dictionary tree with its properties and the messages the
 // module handed to the host's message list.
-//
-//   Host import <file.arxml>... [--destination NAME] [--strategy Merge|Overwrite] [--validate]
-//               [--schema FILE] [--transformation FILE]
-//   Host export <out.arxml> <file.arxml>... [same options]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,12 +39,9 @@ namespace Host
             }
 
             string outFile = args[0] == "export" ? files[0] : null;
-            if (outFile != null)
-            {
-                files.RemoveAt(0);
-            }
+            if (outFile != null) files.RemoveAt(0);
 
-            // The host names the folders of its assemblies; here all of them are this program's folder.
+            // The host names the folders of its assemblies; here all four are this program's folder.
             string bin = AppContext.BaseDirectory;
 
             // A destination DD is one the host has open: the host opens a second dictionary under that name.
@@ -65,6 +58,7 @@ namespace Host
                 ok = Export(bin, outFile, options) && ok;
             }
 
+            // The stand-in writes the whole dictionary (objects, kinds, properties) to its file format.
             Console.WriteLine("Data Dictionary:");
             string saved = Path.GetTempFileName();
             new DataDictionary(dictionaryId).Save(saved);
@@ -74,8 +68,9 @@ namespace Host
             }
 
             File.Delete(saved);
-            Console.WriteLine("Messages of the host's list:");
-            foreach (DDMessage message in torneTec.TargetLink.DDAPI.MessageServer.Messages)
+            IReadOnlyList<DDMessage> messages = torneTec.TargetLink.DDAPI.MessageServer.Messages;
+            Console.WriteLine("Messages of the host's list:" + (messages.Count == 0 ? " none" : string.Empty));
+            foreach (DDMessage message in messages)
             {
                 Console.WriteLine("  " + message);
             }
@@ -91,26 +86,11 @@ namespace Host
                 Console.WriteLine("InitFacade: " + loaderErrors);
             }
 
-            if (options.TryGetValue("--destination", out string destination))
-            {
-                ImportAndOptionsFacade.SetImpOpDestinationDD(destination);
-            }
-
-            if (options.TryGetValue("--strategy", out string strategy))
-            {
-                ImportAndOptionsFacade.SetImpOpImportStrategy(Enum.Parse<ImportStrategyOption>(strategy, true));
-            }
-
             ImportAndOptionsFacade.SetImpOpValidate(options.ContainsKey("--validate"));
-            if (options.TryGetValue("--schema", out string schema))
-            {
-                ImportAndOptionsFacade.SetImpOpAutosarSchemaFile(schema);
-            }
-
-            if (options.TryGetValue("--transformation", out string transformation))
-            {
-                ImportAndOptionsFacade.SetImpOpTransformationFile(transformation);
-            }
+            if (options.TryGetValue("--destination", out string destination)) ImportAndOptionsFacade.SetImpOpDestinationDD(destination);
+            if (options.TryGetValue("--strategy", out string strategy)) ImportAndOptionsFacade.SetImpOpImportStrategy(Enum.Parse<ImportStrategyOption>(strategy, true));
+            if (options.TryGetValue("--schema", out string schema)) ImportAndOptionsFacade.SetImpOpAutosarSchemaFile(schema);
+            if (options.TryGetValue("--transformation", out string transformation)) ImportAndOptionsFacade.SetImpOpTransformationFile(transformation);
 
             // The host asks first whether the files are adaptive; the module keeps the answer for the import.
             bool adaptive = files.Count == 1
@@ -137,31 +117,24 @@ namespace Host
             ExportAndOptionsFacade.InitFacade(bin, bin, bin, bin);
             ExportAndOptionsFacade.SetExpOpForceFileOverwrite(true);
             ExportAndOptionsFacade.SetExpOpValidate(options.ContainsKey("--validate"));
-            if (options.TryGetValue("--schema", out string schema))
-            {
-                ExportAndOptionsFacade.SetExpOpAutosarSchemaFile(schema);
-            }
-
-            if (options.TryGetValue("--transformation", out string transformation))
-            {
-                ExportAndOptionsFacade.SetExpOpTransformationFile(transformation);
-            }
+            if (options.TryGetValue("--schema", out string schema)) ExportAndOptionsFacade.SetExpOpAutosarSchemaFile(schema);
+            if (options.TryGetValue("--transformation", out string transformation)) ExportAndOptionsFacade.SetExpOpTransformationFile(transformation);
 
             Console.WriteLine("Adaptive AUTOSAR content in the DD: " + ExportAndOptionsFacade.CheckAdaptiveAutosarExport());
 
-            // The host exports the groups of the pool (types, application types, scalings, interfaces) ...
+            // The host exports the top groups of types, application types, scalings and interfaces ...
             var groupKinds = new[] { ObjectKindEnum.DatatypeGroupKind, ObjectKindEnum.ApplicationTypeGroupKind, ObjectKindEnum.ScalingGroupKind, ObjectKindEnum.InterfaceGroupKind };
-            List<string> groups = new DDTreeTraversator<DDObject>(new DataDictionary(0).GetRootObject())
+            DDRoot root = new DataDictionary(0).GetRootObject();
+            List<string> groups = new DDTreeTraversator<DDObject>(root)
                 .Where(o => groupKinds.Contains(o.ObjectKind) && !groupKinds.Contains(o.Parent.ObjectKind))
                 .Select(o => o.NormalizedPath).ToList();
             bool ok = ExportAndOptionsFacade.RunExport(outFile, groups, out string errorMsg);
             Console.WriteLine("RunExport of " + string.Join(", ", groups) + ": " + ok + " " + errorMsg);
 
-            // ... and the subsystems of the DD as one build object.
-            DDObject subsystems = new DataDictionary(0).GetRootObject().GetSubsystems(out ushort error);
-            List<string> names = new ChildObjectIterator<DDObject>(subsystems).Select(o => o.Name).ToList();
-            bool okBuild = ExportAndOptionsFacade.RunExportBldObj(outFile, names, string.Empty, out errorMsg);
-            Console.WriteLine("RunExportBldObj of [" + string.Join(", ", names) + "]: " + okBuild + " " + errorMsg);
+            // ... and the subsystems of the DD.
+            List<string> subsystems = new ChildObjectIterator<DDObject>(root.GetSubsystems(out ushort error)).Select(o => o.Name).ToList();
+            bool okBuild = ExportAndOptionsFacade.RunExportBldObj(outFile, subsystems, string.Empty, out errorMsg);
+            Console.WriteLine("RunExportBldObj of [" + string.Join(", ", subsystems) + "]: " + okBuild + " " + errorMsg);
 
             // The licence stand-in refuses every licence, so both runs answer false; the host does not go around it.
             Console.WriteLine("Export: " + (ok && okBuild ? "succeeded" : "refused or failed (the licence check refuses in this build)"));

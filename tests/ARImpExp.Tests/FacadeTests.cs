@@ -83,8 +83,18 @@ namespace ARImpExp.Tests
 
         private static List<DDMessage> NewMessages(int known) => MessageServer.Messages.Skip(known).ToList();
 
-        private static T Find<T>(int dictionary, string name) where T : DDObject =>
-            new DDTreeTraversator<T>(new DataDictionary(dictionary).GetRootObject()).SingleOrDefault(o => o.Name == name);
+        private const string Components = "/Pool/Autosar/SoftwareComponents/Demo/";
+
+        private const string SpeedIf = "//DD0/Pool/Autosar/Interfaces/Demo/Interfaces/SpeedIf";
+
+        /// <summary>
+        /// The object of T's kind at the DD path, or null.
+        /// </summary>
+        private static T At<T>(string path) where T : DDObject, new()
+        {
+            var view = new T();
+            return view.ConnectToDDObject(path) == 0 ? view : null;
+        }
 
         [Fact]
         public void OneFileAndAListAreImportedWithTheirComponents()
@@ -92,13 +102,13 @@ namespace ARImpExp.Tests
             var one = Import(null, SampleFile);
             Assert.True(one.Ok, one.Error);
             Assert.Equal(new[] { "Controller" }, one.Components);
-            Assert.NotNull(Find<SoftwareComponent>(0, "Controller"));
-            Assert.NotNull(Find<SenderReceiverInterface>(0, "SpeedIf"));
+            Assert.NotNull(At<SoftwareComponent>("//DD0" + Components + "Components/Controller"));
+            Assert.NotNull(At<SenderReceiverInterface>(SpeedIf));
 
             var list = Import(null, SampleFile, WriteFile("monitor.arxml", MonitorArxml));
             Assert.True(list.Ok, list.Error);
             Assert.Equal(new[] { "Controller", "Monitor" }, list.Components.OrderBy(c => c));
-            Assert.NotNull(Find<SoftwareComponent>(0, "Monitor"));
+            Assert.NotNull(At<SoftwareComponent>("//DD0" + Components + "Monitoring/Monitor"));
         }
 
         [Fact]
@@ -121,13 +131,13 @@ namespace ARImpExp.Tests
         public void MergeKeepsAndOverwriteRecreatesTheObjectsOfASecondImport()
         {
             Assert.True(Import(null, SampleFile).Ok);
-            uint first = Find<SenderReceiverInterface>(0, "SpeedIf").Handle;
+            uint first = At<SenderReceiverInterface>(SpeedIf).Handle;
 
             Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpImportStrategy(ImportStrategyOption.Merge), SampleFile).Ok);
-            Assert.Equal(first, Find<SenderReceiverInterface>(0, "SpeedIf").Handle);
+            Assert.Equal(first, At<SenderReceiverInterface>(SpeedIf).Handle);
 
             Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpImportStrategy(ImportStrategyOption.Overwrite), SampleFile).Ok);
-            Assert.NotEqual(first, Find<SenderReceiverInterface>(0, "SpeedIf").Handle);
+            Assert.NotEqual(first, At<SenderReceiverInterface>(SpeedIf).Handle);
         }
 
         [Fact]
@@ -135,7 +145,7 @@ namespace ARImpExp.Tests
         {
             new DataDictionary(7).GetRootObject().Name = "TargetDD";
             Assert.True(Import(() => ImportAndOptionsFacade.SetImpOpDestinationDD("TargetDD"), SampleFile).Ok);
-            Assert.NotNull(Find<SoftwareComponent>(7, "Controller"));
+            Assert.NotNull(At<SoftwareComponent>("//TargetDD" + Components + "Components/Controller"));
 
             int known = MessageServer.Messages.Count;
             Assert.False(Import(() => ImportAndOptionsFacade.SetImpOpDestinationDD("Nowhere"), SampleFile).Ok);
@@ -183,6 +193,26 @@ namespace ARImpExp.Tests
 
             // A new session after the shutdowns runs as the first one did.
             Assert.True(Import(null, SampleFile).Ok);
+        }
+
+        [Fact]
+        public void TheExportAdaptiveCheckLooksAtTheDD()
+        {
+            Assert.True(Import(null, SampleFile).Ok);
+            ExportAndOptionsFacade.InitFacade(Bin, Bin, Bin, Bin);
+            Assert.False(ExportAndOptionsFacade.CheckAdaptiveAutosarExport());
+
+            ushort error = 0;
+            var service = new ServiceInterface("SpeedService", At<Pool>("//DD0/Pool").Handle, ref error, true);
+            try
+            {
+                Assert.True(ExportAndOptionsFacade.CheckAdaptiveAutosarExport());
+            }
+            finally
+            {
+                service.Delete();
+                ExportAndOptionsFacade.ExportShutdown();
+            }
         }
 
         [Fact]

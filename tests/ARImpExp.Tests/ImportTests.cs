@@ -6,10 +6,8 @@ namespace ARImpExp.Tests
 {
     /// <summary>
     /// The import job: an ARXML file through <see cref="Import.RunImport(string, out string)"/>
-    /// into the DD stand-in. The module keeps its servers in static singletons, so these tests
-    /// run in one collection, one after the other.
+    /// into the DD stand-in.
     /// </summary>
-    [Collection("Module singletons")]
     public class ImportTests
     {
         private const string Arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
@@ -61,6 +59,7 @@ namespace ARImpExp.Tests
         [Fact]
         public void ImportWritesComponentPortsInterfaceAndTypesIntoTheDD()
         {
+            int before = MessageServer.Messages.Count;
             var import = new Import();
             try
             {
@@ -80,11 +79,18 @@ namespace ARImpExp.Tests
                 {
                     Assert.True(dd.GetChildByPath(path, false) != null, path + " is missing");
                 }
+
+                // the ports refer to the imported interface
+                string interfacePath = string.Empty;
+                dd.GetChildByPath("/Pool/Autosar/SoftwareComponents/Demo/Controller/Ports/SpeedIn", false).ReadRefPathFromDDK("SenderReceiverInterfaceRef", ref interfacePath);
+                Assert.EndsWith("/Pool/Autosar/Interfaces/Demo/SpeedIf", interfacePath);
             }
             finally
             {
                 import.Shutdown();
             }
+
+            Assert.DoesNotContain(MessageServer.Messages.Skip(before), m => m.IsError);
         }
 
         [Fact]
@@ -95,8 +101,8 @@ namespace ARImpExp.Tests
             import.RunImport(WriteFile("Broken.arxml", Arxml.Replace(">/Demo/SpeedIf</REQUIRED", ">/Demo/Missing</REQUIRED")), out _);
             import.Shutdown();
 
-            // 7048: the reference does not point to an existing element.
-            Assert.Contains(MessageServer.Messages.Skip(before), m => m.IsError && m.Code == 7048 && m.Text.Contains("/Demo/Missing"));
+            // 7080: the reference path does not point to an existing AUTOSAR object.
+            Assert.Contains(MessageServer.Messages.Skip(before), m => m.IsError && m.Code == 7080 && m.Text.Contains("/Demo/Missing"));
         }
 
         private static string WriteFile(string name, string content)

@@ -179,7 +179,7 @@ namespace ARImpExp.Tests
             Assert.NotEmpty(document.ValidationMessages);
             Assert.Contains("ADMIN-DATA", File.ReadAllText(logFile));
 
-            var error = Assert.Throws<FormatException>(() => document.ReadXmlFile());
+            var error = Assert.Throws<torneTec.DomainClasses.Autosar.Foundation.Validation.FatalValidationEventException>(() => document.ReadXmlFile());
             Assert.Contains("(line=4,col=4)", error.Message);
         }
     }

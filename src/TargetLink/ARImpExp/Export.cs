@@ -188,6 +188,7 @@ namespace torneTec.TargetLink.ARImpExp
         {
             // A dictionary counts as adaptive when any component is a service-oriented
             // implementation component or when any interface of an adaptive-only kind is present.
+            DDServer.GetServer().ConnectToDataDictionary();
             foreach (SoftwareComponent swc in new DDTreeTraversator<SoftwareComponent>(DDServer.GetServer().Dictionary))
             {
                 var componentType = ComponentTypeEnum.Unknown;

@@ -451,8 +451,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                     else
                     {
+                        // The array size is given at the sub-element; further dimensions nest.
                         AR.ImplementationDataTypeElement element = destObj.SubElements.AddNew(GetValidShortName(srcObj.Name + DefaultValueServer.SubElementSuffix));
-                        TranslateImplementationDataTypeElement(srcObj, dsddElementTypedef, widths, element);
+                        element.ArraySizeSemantics = AR.ArraySizeSemanticsEnum.FIXED_SIZE;
+                        element.AddNewArraySize().Value = widths[0].ToString(CultureInfo.InvariantCulture);
+                        TranslateImplementationDataTypeElement(srcObj, dsddElementTypedef, widths.Skip(1).ToArray(), element);
                     }
                     break;
 
@@ -534,8 +537,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Fills a structure member or an array sub-element: a scalar typed by a typedef refers to
-        /// its implementation data type; with widths it becomes an array whose innermost
-        /// sub-element refers to the type. A member typed by the structure itself is rejected.
+        /// its implementation data type; with widths it becomes an array, each dimension a
+        /// sub-element carrying the size, the innermost one referring to the type. A member typed
+        /// by the structure itself is rejected.
         /// </summary>
         private void TranslateImplementationDataTypeElement(DD.Typedef dsddOwner, DD.Typedef dsddTypedef, uint[] widths, AR.IImplementationDataTypeElement destObj)
         {
@@ -553,9 +557,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             foreach (uint width in widths)
             {
                 element.Category = "ARRAY";
+                element = element.SubElements.AddNew(GetValidShortName(element.ShortName + DefaultValueServer.SubElementSuffix));
                 element.ArraySizeSemantics = AR.ArraySizeSemanticsEnum.FIXED_SIZE;
                 element.AddNewArraySize().Value = width.ToString(CultureInfo.InvariantCulture);
-                element = element.SubElements.AddNew(GetValidShortName(element.ShortName + DefaultValueServer.SubElementSuffix));
             }
             element.Category = "TYPE_REFERENCE";
             element.SwDataDefProps = element.SwDataDefProps ?? new AR.SwDataDefProps();
@@ -654,7 +658,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             double offset = 0.0;
             srcObj.GetLSB(ref lsb);
             srcObj.GetOffset(ref offset);
-            bool isTable = conversionType == DD.ConversionTypeEnum.conv_ValueTable || conversionType == DD.ConversionTypeEnum.TABULATION || conversionType == DD.ConversionTypeEnum.ConversionTypeEnum_TEXTTABLE;
+            bool isTable = conversionType == DD.ConversionTypeEnum.conv_ValueTable || conversionType == DD.ConversionTypeEnum.TABULATION;
             string category = compuMethod.Category;
             if (string.IsNullOrEmpty(category))
             {

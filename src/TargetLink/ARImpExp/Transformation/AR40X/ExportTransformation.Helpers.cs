@@ -588,7 +588,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             foreach (PropertyInfo property in kept.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!property.CanRead || property.GetIndexParameters().Length > 0 || property.Name == "ParentElement" || property.Name == "RootElement")
+                // Values (numbers, flags, enumerations) stay those of the kept element; the getters
+                // of unset optional values even throw.
+                if (!property.CanRead || property.PropertyType.IsValueType || property.GetIndexParameters().Length > 0 || property.Name == "ParentElement" || property.Name == "RootElement")
                 {
                     continue;
                 }
