@@ -554,7 +554,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// <param name="fileName">The name of the output file.</param>
         /// <param name="subsystems">The subsystems to be exported.</param>
         /// <returns>True upon success; otherwise, false.</returns>
-        private bool RunExportInternal(string fileName, string[] subsystems)
+        internal bool RunExportInternal(string fileName, string[] subsystems)
         {
             var status = true;
 
