@@ -174,6 +174,12 @@ namespace torneTec.TargetLink.DDAPI
                 return single;
             }
 
+            if (!(value is string) && value is IConvertible)
+            {
+                // A scalar value is a 1x1 matrix.
+                return new double[,] { { Convert.ToDouble(value, CultureInfo.InvariantCulture) } };
+            }
+
             return null;
         }
 

@@ -253,12 +253,12 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// Connects to the object with the given handle; with emptyProperties its properties are
-        /// removed first.
+        /// Connects to the object with the given handle, of any kind (a property value list is a
+        /// view on an object's properties); with emptyProperties its properties are removed first.
         /// </summary>
         public new ushort ConnectToDDObject(uint handle, bool emptyProperties)
         {
-            ushort error = base.ConnectToDDObject(handle);
+            ushort error = this.Connect(DDStore.Find(handle), false);
             if (error == ErrorCodes._DD_ERROR_NO_ERROR && emptyProperties)
             {
                 this.Node.Properties.Clear();
