@@ -81,6 +81,33 @@ namespace ARImpExp.Tests
             </APPLICATION-SW-COMPONENT-TYPE>
           </ELEMENTS>
         </AR-PACKAGE>
+        <AR-PACKAGE>
+          <SHORT-NAME>Ecuc</SHORT-NAME>
+          <ADMIN-DATA>
+            <USED-LANGUAGES>
+              <L-10 L=""EN"" xml:space=""default"">English</L-10>
+              <L-10 L=""DE"" xml:space=""default"">Deutsch</L-10>
+            </USED-LANGUAGES>
+          </ADMIN-DATA>
+          <ELEMENTS>
+            <ECUC-MODULE-DEF>
+              <SHORT-NAME>Filter</SHORT-NAME>
+              <CONTAINERS>
+                <ECUC-PARAM-CONF-CONTAINER-DEF>
+                  <SHORT-NAME>General</SHORT-NAME>
+                  <PARAMETERS>
+                    <ECUC-FLOAT-PARAM-DEF>
+                      <SHORT-NAME>Gain</SHORT-NAME>
+                      <DEFAULT-VALUE>1.5</DEFAULT-VALUE>
+                      <MAX>10.25</MAX>
+                      <MIN>-2</MIN>
+                    </ECUC-FLOAT-PARAM-DEF>
+                  </PARAMETERS>
+                </ECUC-PARAM-CONF-CONTAINER-DEF>
+              </CONTAINERS>
+            </ECUC-MODULE-DEF>
+          </ELEMENTS>
+        </AR-PACKAGE>
       </AR-PACKAGES>
     </AR-PACKAGE>
   </AR-PACKAGES>

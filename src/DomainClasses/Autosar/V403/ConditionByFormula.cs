@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// written and whether the getter throws.
         /// </summary>
         private bool _hasBindingTime = false;
-        private string _value;
 
         #region Construction and destruction
 		

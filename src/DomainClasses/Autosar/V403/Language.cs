@@ -482,8 +482,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
-            base.WriteAsXml(xmlWriter);
-            
             xmlWriter.WriteStartAttribute("L");
             xmlWriter.WriteString(L.ToString().Replace("_", "-"));
             xmlWriter.WriteEndAttribute();            
@@ -492,10 +490,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             // written, as "preserve" when never set.
             if (this.space != null)
             {
-                xmlWriter.WriteStartAttribute("space");
+                xmlWriter.WriteStartAttribute("xml", "space", null);
                 xmlWriter.WriteString(this.space);
                 xmlWriter.WriteEndAttribute();
             }
+            
+            // S and T, then the text: the text comes last, after all attributes.
+            base.WriteAsXml(xmlWriter);
         }
         public override void ReadFromXml(XmlReader xmlReader)
         {

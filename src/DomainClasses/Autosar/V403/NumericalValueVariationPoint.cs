@@ -12,7 +12,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     private string _blueprintValue;
     private string _sd;
     private string _shortLabel;
-    private string _value;
 
     public NumericalValueVariationPoint()
       : base()

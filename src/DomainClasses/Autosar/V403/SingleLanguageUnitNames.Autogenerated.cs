@@ -8,7 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public class SingleLanguageUnitNames : AutosarObject, IPrmChar_ChoiceItem, ISingleLanguageUnitNames
     {
-        private string _value;
 
         public SingleLanguageUnitNames()
         {

@@ -616,7 +616,6 @@ namespace torneTec.DomainClasses.Autosar.V403
         string _blueprintValue;
         string _sd;
         string _shortLabel;
-        string _value;
 
         #region Initialization
         public FloatValueVariationPoint()
@@ -757,7 +756,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndAttribute();
             }
 
-            xmlWriter.WriteString(_value);
+            xmlWriter.WriteString(Value);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
