@@ -161,8 +161,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    // Both the diagnostic interface and the J1939 trouble code interface become
-                    // the same DiagnosticProvidePort kind.
+                    // Both the diagnostic data identifier interface and the diagnostic routine
+                    // interface become the same DiagnosticProvidePort kind.
                     if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE
                         || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {
@@ -402,8 +402,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         this.AR2DD_PPortPrototype(Sourceport, InterfaceDependentport);
                     }
 
-                    // Both the diagnostic interface and the J1939 trouble code interface map to
-                    // DiagnosticProvidePort.
+                    // Both the diagnostic data identifier interface and the diagnostic routine
+                    // interface map to DiagnosticProvidePort.
                     if (Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE
                         || Sourceport.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE)
                     {

@@ -129,25 +129,25 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                                 curIndex[14] = (byte)(curIndex[14] + 1);
                                             }
                                             break;
-                                        //srcObj is ProvidedPort and Interface is DiagnosticInterface
+                                        //srcObj is ProvidedPort and Interface is DiagnosticDataIdentifierInterface
                                         case PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE:
                                             DiagnosticProvidePort diagnosticProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
                                             if (diagnosticProvidePort != null)
                                             {
                                                 destObj.SetDiagnosticProvidePortRef(curIndex[17] == 1 ? 0 : curIndex[17], diagnosticProvidePort.NormalizedPath);
-                                                // Certificate ports are also counted in this slot,
+                                                // Diagnostic routine ports are also counted in this slot,
                                                 // because both cases write diagnostic provide port
                                                 // references.
                                                 curIndex[17] += 1;
                                             }
                                             break;
-                                        //srcObj is ProvidedPort and Interface is CertificateInterface
+                                        //srcObj is ProvidedPort and Interface is DiagnosticRoutineInterface
                                         case PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE:
                                             DiagnosticProvidePort certificateProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
                                             if (certificateProvidePort != null)
                                             {
                                                 // This shares slot 17 with the diagnostic case
-                                                // above, so certificate and diagnostic references
+                                                // above, so routine and data identifier references
                                                 // share one numbering.
                                                 destObj.SetDiagnosticProvidePortRef(curIndex[17] == 1 ? 0 : curIndex[17], certificateProvidePort.NormalizedPath);
                                                 curIndex[17] += 1;
