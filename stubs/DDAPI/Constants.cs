@@ -119,15 +119,6 @@ namespace torneTec.TargetLink.DDAPI
     }
 
     /// <summary>
-    /// "No error" as the module also names it.
-    /// </summary>
-    public static class ErrorConstants
-    {
-        /// <summary>No error.</summary>
-        public const ushort DD_SUCCESS = 0;
-    }
-
-    /// <summary>
     /// The kind of no (or an unconnected) object.
     /// </summary>
     public static class DD_OBJECT_KIND

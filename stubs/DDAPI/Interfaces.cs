@@ -1000,14 +1000,6 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// A view on the object with the given handle.
-        /// </summary>
-        public ModeDeclarationGroup(uint handle)
-            : base(Kind, handle)
-        {
-        }
-
-        /// <summary>
         /// Creates the child name below the object parentHandle (see DDObject.Create);
         /// with throwExceptionOnReturnValueNonZero a failure to create or connect throws.
         /// </summary>
@@ -1124,14 +1116,6 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// A view on the object with the given handle.
-        /// </summary>
-        public ModeDeclaration(uint handle)
-            : base(Kind, handle)
-        {
-        }
-
-        /// <summary>
         /// Creates the child name below the object parentHandle (see DDObject.Create);
         /// with throwExceptionOnReturnValueNonZero a failure to create or connect throws.
         /// </summary>
@@ -1164,14 +1148,6 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public ModeTransition()
             : base(Kind)
-        {
-        }
-
-        /// <summary>
-        /// A view on the object with the given handle.
-        /// </summary>
-        public ModeTransition(uint handle)
-            : base(Kind, handle)
         {
         }
 
