@@ -101,7 +101,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetTransformationComSpecs(ref ushort error)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
+            error = 0;
+            return container;
         }
 
         /// <summary>
@@ -224,7 +228,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetTransformationComSpecs(ref ushort error)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
+            error = 0;
+            return container;
         }
 
         /// <summary>
@@ -754,7 +762,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetTransformationComSpecs(ref ushort error)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
+            error = 0;
+            return container;
         }
 
         /// <summary>
@@ -1389,7 +1401,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetTransformationComSpecs(ref ushort error)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
+            error = 0;
+            return container;
         }
 
         /// <summary>

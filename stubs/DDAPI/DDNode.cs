@@ -106,6 +106,12 @@ namespace torneTec.TargetLink.DDAPI
                 }
             }
 
+            // A new unit has the plain unit type from the start, as the host's units have.
+            if (kind == Unit.Kind)
+            {
+                child.Properties["UnitType"] = UnitTypeEnum.TLUnitTypeUnit;
+            }
+
             return child;
         }
 

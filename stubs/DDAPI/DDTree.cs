@@ -43,6 +43,25 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORGROUP] = pool + "ApApplicationErrors";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
+
+            // They also hold the base typedefs (base type i + 1) and the variable classes the module connects to by fixed path.
+            DDNode typedefs = this.Root.FindChild("Pool").AddNew("Typedefs", TypedefGroup.Kind, -1);
+            string[] baseTypes = { "Bool", "Int8", "UInt8", "Int16", "UInt16", "Int32", "UInt32", "Int64", "UInt64", "Float32", "Float64", "Void" };
+            for (int i = 0; i < baseTypes.Length; i++)
+            {
+                DDNode typedef = typedefs.AddNew(baseTypes[i], Typedef.Kind, -1);
+                typedef.Properties["BaseType"] = (BaseTypeEnum)(i + 1);
+                typedef.Properties["IsBaseType"] = true;
+            }
+
+            DDNode classes = this.Root.FindChild("Pool").AddNew("VariableClasses", ObjectKindEnum.OBJKIND_PACKAGE, -1);
+            classes.AddNew("MERGEABLE_CAL", VariableClass.Kind, -1);
+            classes.AddNew("MERGEABLE_DISP", VariableClass.Kind, -1);
+            DDNode autosarClasses = classes.AddNew("AUTOSAR", ObjectKindEnum.OBJKIND_PACKAGE, -1);
+            foreach (string name in new[] { "EXPLICIT_IRV", "IMPLICIT_IRV", "DISP_EXPLICIT_IRV", "DISP_IMPLICIT_IRV", "PER_INSTANCE_MEMORY", "SHARED_CALPRM", "PER_INSTANCE_CALPRM", "STRUCT_COMPONENT", "CAL_STRUCT_COMPONENT", "CONST_STRUCT", "CONST_STRUCT_COMPONENT", "CONST_VALUE" })
+            {
+                autosarClasses.AddNew(name, VariableClass.Kind, -1);
+            }
         }
 
         /// <summary>

@@ -463,12 +463,15 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// True for an AUTOSAR array of structures: the typedef has AutosarArrayWidth entries.
+        /// True for an AUTOSAR array of structures: the typedef has AutosarArrayWidth entries and
+        /// its element typedef (AutosarArrayElementRef) has components.
         /// </summary>
         public bool IsAutosarStructArrayType()
         {
             uint[] widths = new uint[0];
-            return this.Get(Constants.PropAutosarArrayWidth, ref widths) == ErrorCodes._DD_ERROR_NO_ERROR && widths.Length > 0;
+            ushort error = 0;
+            Typedef element = this.RefTarget<Typedef>(Constants.PropAutosarArrayElementRef, ref error);
+            return this.Get(Constants.PropAutosarArrayWidth, ref widths) == ErrorCodes._DD_ERROR_NO_ERROR && widths.Length > 0 && element?.GetComponents(ref error)?.NumOfChildren > 0;
         }
 
         /// <summary>
@@ -1455,7 +1458,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetDataTypeMaps(ref ushort error)
         {
-            return this.Child<DDObject>("DataTypeMaps", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("DataTypeMaps", ref error);
+            error = 0;
+            return container;
         }
 
         /// <summary>
@@ -1495,7 +1502,11 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetModeRequestTypeMaps(ref ushort error)
         {
-            return this.Child<DDObject>("ModeRequestTypeMaps", ref error);
+            // The module reads error as the container's child count (0: not there yet, create it)
+            // and as an error code: a missing container is null with 0.
+            DDObject container = this.Child<DDObject>("ModeRequestTypeMaps", ref error);
+            error = 0;
+            return container;
         }
     }
 

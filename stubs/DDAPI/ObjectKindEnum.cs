@@ -206,28 +206,28 @@ namespace torneTec.TargetLink.DDAPI
         _DDOBJECT_KIND_SYNCHRONOUS_SERVER_CALL_POINT = 66,
         /// <summary>DataReadAccess.</summary>
         _DDOBJECT_KIND_DATA_READ_ACCESS = 67,
-        rteReadXArgInline = _DDOBJECT_KIND_DATA_READ_ACCESS,
+        rteReadXOpMacroReference = _DDOBJECT_KIND_DATA_READ_ACCESS,
         /// <summary>DataReceivePoint.</summary>
         _DDOBJECT_KIND_DATA_RECEIVE_POINT = 68,
-        rteReadXOpMacroReference = _DDOBJECT_KIND_DATA_RECEIVE_POINT,
+        rteReadXArgInline = _DDOBJECT_KIND_DATA_RECEIVE_POINT,
         /// <summary>DataWriteAccess.</summary>
         _DDOBJECT_KIND_DATA_WRITE_ACCESS = 69,
-        rteWriteXArgInline = _DDOBJECT_KIND_DATA_WRITE_ACCESS,
+        rteWriteXOpMacroReference = _DDOBJECT_KIND_DATA_WRITE_ACCESS,
         /// <summary>DataSendPoint.</summary>
         _DDOBJECT_KIND_DATA_SEND_POINT = 70,
-        rteWriteXOpMacroReference = _DDOBJECT_KIND_DATA_SEND_POINT,
+        rteWriteXArgInline = _DDOBJECT_KIND_DATA_SEND_POINT,
         /// <summary>NvDataReadAccess.</summary>
         _DDOBJECT_KIND_NV_DATA_READ_ACCESS = 71,
-        rteReceiveXOpMacroReference = _DDOBJECT_KIND_NV_DATA_READ_ACCESS,
+        arDataReceivePoint = _DDOBJECT_KIND_NV_DATA_READ_ACCESS,
         /// <summary>NvDataReceivePoint.</summary>
         _DDOBJECT_KIND_NV_DATA_RECEIVE_POINT = 72,
-        arDataReceivePoint = _DDOBJECT_KIND_NV_DATA_RECEIVE_POINT,
+        rteReceiveXOpMacroReference = _DDOBJECT_KIND_NV_DATA_RECEIVE_POINT,
         /// <summary>NvDataWriteAccess.</summary>
         _DDOBJECT_KIND_NV_DATA_WRITE_ACCESS = 73,
-        rteSendXOpMacroReference = _DDOBJECT_KIND_NV_DATA_WRITE_ACCESS,
+        arDataSendPoint = _DDOBJECT_KIND_NV_DATA_WRITE_ACCESS,
         /// <summary>NvDataSendPoint.</summary>
         _DDOBJECT_KIND_NV_DATA_SEND_POINT = 74,
-        arDataSendPoint = _DDOBJECT_KIND_NV_DATA_SEND_POINT,
+        rteSendXOpMacroReference = _DDOBJECT_KIND_NV_DATA_SEND_POINT,
         /// <summary>InternalTriggeringPoint.</summary>
         _DDOBJECT_KIND_INTERNAL_TRIGGERING_POINT = 75,
         /// <summary>InterRunnableVariableReadAccess.</summary>

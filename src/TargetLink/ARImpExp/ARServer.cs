@@ -1142,7 +1142,10 @@ namespace torneTec.TargetLink.ARImpExp
 
                 try
                 {
-                    fileDocument.ReadXmlTransformFile();
+                    if (!fileDocument.ReadXmlTransformFile())
+                    {
+                        return null;
+                    }
                 }
                 catch (AutosarXmlFormatException formatException)
                 {

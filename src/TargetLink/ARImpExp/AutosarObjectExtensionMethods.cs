@@ -2335,22 +2335,22 @@ namespace torneTec.TargetLink.ARImpExp
         /// <summary>
         /// Reads the document either directly, or first through the custom XSLT file set in the
         /// options into a temporary file, which is then read in place of the document's file. A
-        /// missing XSLT file is reported and nothing is read. The document keeps its own file
-        /// name, and the temporary file is deleted after reading.
+        /// missing XSLT file is reported, nothing is read and the answer is false. The document
+        /// keeps its own file name, and the temporary file is deleted after reading.
         /// </summary>
-        internal static void ReadXmlTransformFile(this IAutosarXmlDocument autosarXmlDocument)
+        internal static bool ReadXmlTransformFile(this IAutosarXmlDocument autosarXmlDocument)
         {
             string customXsltFileName = Options.GetOptions().TransformationFile;
             if (string.IsNullOrEmpty(customXsltFileName))
             {
                 autosarXmlDocument.ReadXmlFile();
-                return;
+                return true;
             }
 
             if (!File.Exists(customXsltFileName))
             {
                 new InternalErrorOccuredErrorMessage("IE0109", "Transformation file for the import not found.").Submit();
-                return;
+                return false;
             }
 
             string xmlFile = autosarXmlDocument.XmlFile;
@@ -2363,6 +2363,7 @@ namespace torneTec.TargetLink.ARImpExp
 
                 autosarXmlDocument.XmlFile = transformedFile;
                 autosarXmlDocument.ReadXmlFile();
+                return true;
             }
             finally
             {

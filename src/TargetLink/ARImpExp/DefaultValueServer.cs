@@ -483,6 +483,7 @@ namespace torneTec.TargetLink.ARImpExp
             if (singleInstance == null)
             {
                 singleInstance = new DefaultValueServer();
+                singleInstance.InitDefaultValueServerFromDD(server);
                 // The base type dictionary must be filled before GetServer callers read
                 // BaseTypeProperties; without this call that property returns null.
                 singleInstance.ExtractBaseTypeProperties();

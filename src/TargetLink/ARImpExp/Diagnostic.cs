@@ -22,6 +22,14 @@ namespace torneTec.TargetLink.ARImpExp
         private StringBuilder localStringBuilder;
 
         /// <summary>
+        /// The trace file is written in code page 1252, which .NET has only from this provider.
+        /// </summary>
+        static Diagnostic()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
+        /// <summary>
         /// Constructor must be private because of singleton pattern.
         /// </summary>
         private Diagnostic()

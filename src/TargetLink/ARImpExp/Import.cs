@@ -28,6 +28,12 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         private List<string> importedSoftwareComponents = new List<string>();
 
+        /// <summary>
+        /// The places in the message queue of the messages the adaptive check queued while it read
+        /// the files; an import that reads the files again queues them anew.
+        /// </summary>
+        private (int From, int To) adaptiveCheckMessages;
+
         #endregion
 
         /// <summary>
@@ -180,11 +186,14 @@ namespace torneTec.TargetLink.ARImpExp
             // import that follows does not merge the same files a second time.
             ARServer.Shutdown();
             ARServer.Boot();
-            if (AutosarObjectModel.SearchForAdaptiveElementsInFiles(autosarFiles))
+            int queued = MessageServer.Service.Count;
+            // A missing file is not read here; the import reports it.
+            if (Array.TrueForAll(autosarFiles, File.Exists) && AutosarObjectModel.SearchForAdaptiveElementsInFiles(autosarFiles))
             {
                 AR.IAutosar autosar = AutosarObjectModel.RootElement as AR.IAutosar;
                 isAdaptive = autosar != null && ContainsAdaptiveElements(autosar.ArPackages);
             }
+            adaptiveCheckMessages = (queued, MessageServer.Service.Count);
             ARServer.Shutdown();
             ARServer.Boot();
 
@@ -223,6 +232,8 @@ namespace torneTec.TargetLink.ARImpExp
             {
                 ARServer.Shutdown();
                 ARServer.Boot();
+                MessageServer.Service.Remove(adaptiveCheckMessages.From, adaptiveCheckMessages.To);
+                adaptiveCheckMessages = default;
                 status = AutosarObjectModel.ReadAutosarFiles(autosarFiles);
             }
 

@@ -68,6 +68,19 @@ namespace torneTec.TargetLink.ARImpExp.Messages
             messageQueue = new Queue<ArImpExpMessage>(10);
         }
 
+        /// <summary>
+        /// The number of queued messages.
+        /// </summary>
+        internal int Count => messageQueue.Count;
+
+        /// <summary>
+        /// Takes the queued messages at the places from (inclusive) to (exclusive) out of the queue.
+        /// </summary>
+        internal void Remove(int from, int to)
+        {
+            messageQueue = new Queue<ArImpExpMessage>(messageQueue.Where((message, place) => place < from || place >= to));
+        }
+
         internal void ForwardMessage(ArImpExpMessage msg)
         {
             // The message is traced at once, while the DD log only gets it on Flush.

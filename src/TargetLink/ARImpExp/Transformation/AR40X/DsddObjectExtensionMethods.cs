@@ -2248,6 +2248,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return new TransferValueSpecificationErrorMessage[] { new TransferValueSpecificationErrorMessage() };
             }
             
+            DDAPI.ApplicationDataType dsddApplicationDataType = dsddVariable.GetApplicationDataType();
+            if (dsddApplicationDataType != null)
+            {
+                var compiledScaling = dsddApplicationDataType.GetCompiledScalingRefTarget(ref ret);
+                if (ret == 0 && compiledScaling != null && (compiledScaling.ObjectKind) != DDAPI.ObjectKindEnum.ObjectKind_Unknown)
+                {
+                    dsddVariable.SetScaling(compiledScaling.NormalizedPath);
+                }
+            }
+
             DDAPI.Scaling dsddScaling = dsddVariable.GetCompiledScalingTarget(ref ret);
             double valueAsDouble = autosarTextValueSpecification.Values(dsddScaling, dsddVariable);
             if (aosIndex == -1)

@@ -136,9 +136,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             // node, so the node written for untyped variables during import is not
                             // removed.
                             BaseTypeEnum oldBaseType = default(BaseTypeEnum);
-                            // Assumes the variable already has a typedef; GetTypedef is used
-                            // without a null check.
-                            oldTypedef.GetBaseType(ref oldBaseType);
+                            // A variable that has no typedef yet has no base type.
+                            oldTypedef?.GetBaseType(ref oldBaseType);
 
                             if (oldBaseType != BaseTypeEnum.AR_P_FLOAT64 && variable.HasComponentNode())
                             {

@@ -647,14 +647,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     destObj,
                     "Constraints/Min' and 'Constraints/Max"))
             {
-                ExtractMinMaxFromDataConstrPreferInternal(destObj, autosarElementShortName, dataConstr, out double? min, out double? max, scalingFunction, false);
+                ExtractMinMaxFromDataConstrPreferInternal(destObj, autosarElementShortName, dataConstr, out double? max, out double? min, scalingFunction, false);
 
                 // If both limits and the base type are known and the limits fit the base type,
                 // neither is stored, as the base type already implies them.
                 bool isConstrWithinTypeBounds = false;
                 if (min.HasValue && max.HasValue && dataTypeSwBaseType != null)
                 {
-                    isConstrWithinTypeBounds = CheckIfBaseTypeConstraints(max.Value, min.Value, dataTypeSwBaseType.ShortName);
+                    isConstrWithinTypeBounds = CheckIfBaseTypeConstraints(min.Value, max.Value, dataTypeSwBaseType.ShortName);
                 }
 
                 // A single known limit is always stored, as the bounds check needs both.
