@@ -106,10 +106,16 @@ namespace torneTec.TargetLink.DDAPI
                 }
             }
 
-            // A new unit has the plain unit type from the start, as the host's units have.
+            // A new unit has the plain unit type from the start, as the host's units have, and a
+            // new scaling the identity (LSB 1, offset 0).
             if (kind == Unit.Kind)
             {
                 child.Properties["UnitType"] = UnitTypeEnum.TLUnitTypeUnit;
+            }
+            else if (kind == Scaling.Kind)
+            {
+                child.Properties["LSB"] = 1.0;
+                child.Properties["Offset"] = 0.0;
             }
 
             return child;
