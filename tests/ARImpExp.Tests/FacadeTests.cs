@@ -14,7 +14,9 @@ namespace ARImpExp.Tests
 
         private static readonly string SampleFile = FindSample();
 
-        // A second component in another file; its port refers to the interface of the sample.
+        // A second component in another file; its ports refer to the interface of the sample, its
+        // runnable reads and writes them, and the sample's type is mapped to a constrained
+        // implementation data type.
         private const string MonitorArxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <AUTOSAR xmlns=""http://autosar.org/schema/r4.0"">
   <AR-PACKAGES>
@@ -24,6 +26,45 @@ namespace ARImpExp.Tests
         <AR-PACKAGE>
           <SHORT-NAME>Monitoring</SHORT-NAME>
           <ELEMENTS>
+            <SW-BASE-TYPE>
+              <SHORT-NAME>uint16</SHORT-NAME>
+              <CATEGORY>FIXED_LENGTH</CATEGORY>
+              <BASE-TYPE-SIZE>16</BASE-TYPE-SIZE>
+              <BASE-TYPE-ENCODING>NONE</BASE-TYPE-ENCODING>
+              <NATIVE-DECLARATION>unsigned short</NATIVE-DECLARATION>
+            </SW-BASE-TYPE>
+            <DATA-CONSTR>
+              <SHORT-NAME>LevelLimits</SHORT-NAME>
+              <DATA-CONSTR-RULES>
+                <DATA-CONSTR-RULE>
+                  <INTERNAL-CONSTRS>
+                    <LOWER-LIMIT>2.5</LOWER-LIMIT>
+                    <UPPER-LIMIT>8000</UPPER-LIMIT>
+                  </INTERNAL-CONSTRS>
+                </DATA-CONSTR-RULE>
+              </DATA-CONSTR-RULES>
+            </DATA-CONSTR>
+            <IMPLEMENTATION-DATA-TYPE>
+              <SHORT-NAME>Level</SHORT-NAME>
+              <CATEGORY>VALUE</CATEGORY>
+              <SW-DATA-DEF-PROPS>
+                <SW-DATA-DEF-PROPS-VARIANTS>
+                  <SW-DATA-DEF-PROPS-CONDITIONAL>
+                    <BASE-TYPE-REF DEST=""SW-BASE-TYPE"">/Demo/Monitoring/uint16</BASE-TYPE-REF>
+                    <DATA-CONSTR-REF DEST=""DATA-CONSTR"">/Demo/Monitoring/LevelLimits</DATA-CONSTR-REF>
+                  </SW-DATA-DEF-PROPS-CONDITIONAL>
+                </SW-DATA-DEF-PROPS-VARIANTS>
+              </SW-DATA-DEF-PROPS>
+            </IMPLEMENTATION-DATA-TYPE>
+            <DATA-TYPE-MAPPING-SET>
+              <SHORT-NAME>Mappings</SHORT-NAME>
+              <DATA-TYPE-MAPS>
+                <DATA-TYPE-MAP>
+                  <APPLICATION-DATA-TYPE-REF DEST=""APPLICATION-PRIMITIVE-DATA-TYPE"">/Demo/Types/Speed</APPLICATION-DATA-TYPE-REF>
+                  <IMPLEMENTATION-DATA-TYPE-REF DEST=""IMPLEMENTATION-DATA-TYPE"">/Demo/Monitoring/Level</IMPLEMENTATION-DATA-TYPE-REF>
+                </DATA-TYPE-MAP>
+              </DATA-TYPE-MAPS>
+            </DATA-TYPE-MAPPING-SET>
             <APPLICATION-SW-COMPONENT-TYPE>
               <SHORT-NAME>Monitor</SHORT-NAME>
               <PORTS>
@@ -31,7 +72,46 @@ namespace ARImpExp.Tests
                   <SHORT-NAME>SpeedIn</SHORT-NAME>
                   <REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/Interfaces/SpeedIf</REQUIRED-INTERFACE-TREF>
                 </R-PORT-PROTOTYPE>
+                <P-PORT-PROTOTYPE>
+                  <SHORT-NAME>SpeedOut</SHORT-NAME>
+                  <PROVIDED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/Interfaces/SpeedIf</PROVIDED-INTERFACE-TREF>
+                </P-PORT-PROTOTYPE>
               </PORTS>
+              <INTERNAL-BEHAVIORS>
+                <SWC-INTERNAL-BEHAVIOR>
+                  <SHORT-NAME>MonitorBehavior</SHORT-NAME>
+                  <DATA-TYPE-MAPPING-REFS>
+                    <DATA-TYPE-MAPPING-REF DEST=""DATA-TYPE-MAPPING-SET"">/Demo/Monitoring/Mappings</DATA-TYPE-MAPPING-REF>
+                  </DATA-TYPE-MAPPING-REFS>
+                  <RUNNABLES>
+                    <RUNNABLE-ENTITY>
+                      <SHORT-NAME>Check</SHORT-NAME>
+                      <DATA-READ-ACCESSS>
+                        <VARIABLE-ACCESS>
+                          <SHORT-NAME>ReadSpeed</SHORT-NAME>
+                          <ACCESSED-VARIABLE>
+                            <AUTOSAR-VARIABLE-IREF>
+                              <PORT-PROTOTYPE-REF DEST=""R-PORT-PROTOTYPE"">/Demo/Monitoring/Monitor/SpeedIn</PORT-PROTOTYPE-REF>
+                              <TARGET-DATA-PROTOTYPE-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/Interfaces/SpeedIf/Value</TARGET-DATA-PROTOTYPE-REF>
+                            </AUTOSAR-VARIABLE-IREF>
+                          </ACCESSED-VARIABLE>
+                        </VARIABLE-ACCESS>
+                      </DATA-READ-ACCESSS>
+                      <DATA-WRITE-ACCESSS>
+                        <VARIABLE-ACCESS>
+                          <SHORT-NAME>WriteSpeed</SHORT-NAME>
+                          <ACCESSED-VARIABLE>
+                            <AUTOSAR-VARIABLE-IREF>
+                              <PORT-PROTOTYPE-REF DEST=""P-PORT-PROTOTYPE"">/Demo/Monitoring/Monitor/SpeedOut</PORT-PROTOTYPE-REF>
+                              <TARGET-DATA-PROTOTYPE-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/Interfaces/SpeedIf/Value</TARGET-DATA-PROTOTYPE-REF>
+                            </AUTOSAR-VARIABLE-IREF>
+                          </ACCESSED-VARIABLE>
+                        </VARIABLE-ACCESS>
+                      </DATA-WRITE-ACCESSS>
+                    </RUNNABLE-ENTITY>
+                  </RUNNABLES>
+                </SWC-INTERNAL-BEHAVIOR>
+              </INTERNAL-BEHAVIORS>
             </APPLICATION-SW-COMPONENT-TYPE>
           </ELEMENTS>
         </AR-PACKAGE>
@@ -68,6 +148,10 @@ namespace ARImpExp.Tests
             try
             {
                 setOptions?.Invoke();
+                // The host asks whether the files are adaptive before it imports them.
+                _ = files.Length == 1
+                    ? ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(files[0])
+                    : ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(files.ToList());
                 string error;
                 bool ok = files.Length == 1
                     ? ImportAndOptionsFacade.RunImportStr(files[0], out error)
@@ -105,10 +189,30 @@ namespace ARImpExp.Tests
             Assert.NotNull(At<SoftwareComponent>("//DD0" + Components + "Components/Controller"));
             Assert.NotNull(At<SenderReceiverInterface>(SpeedIf));
 
+            int known = MessageServer.Messages.Count;
             var list = Import(null, SampleFile, WriteFile("monitor.arxml", MonitorArxml));
             Assert.True(list.Ok, list.Error);
+            Assert.Empty(NewMessages(known));
             Assert.Equal(new[] { "Controller", "Monitor" }, list.Components.OrderBy(c => c));
             Assert.NotNull(At<SoftwareComponent>("//DD0" + Components + "Monitoring/Monitor"));
+
+            // The constraint's limits land in their order.
+            var level = At<Typedef>("//DD0/Pool/Typedefs/Demo/Monitoring/Level");
+            string min = string.Empty, max = string.Empty;
+            level.GetPropertyValue("ConstraintsMin", ref min);
+            level.GetPropertyValue("ConstraintsMax", ref max);
+            Assert.Equal(("2.5", "8000"), (min, max));
+
+            // The mapping set with its map.
+            var map = At<DataTypeMap>("//DD0/Pool/Autosar/DataTypeMappingSets/Demo/Monitoring/Mappings/DataTypeMaps/DataTypeMap");
+            string typedef = string.Empty;
+            map.ReadRefPathFromDDK("TypedefRef", ref typedef);
+            Assert.EndsWith("/Pool/Typedefs/Demo/Monitoring/Level", typedef);
+
+            // The runnable's data read and write accesses.
+            string check = "//DD0" + Components + "Monitoring/Monitor/Runnables/Check/";
+            Assert.NotNull(At<DataReadAccess>(check + "DataReadAccesses/ReadSpeed"));
+            Assert.NotNull(At<DataWriteAccess>(check + "DataWriteAccesses/WriteSpeed"));
         }
 
         [Fact]
@@ -187,9 +291,10 @@ namespace ARImpExp.Tests
             ImportAndOptionsFacade.ImportShutdown();
             Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7076 && m.Text == "Could not find file " + missing + ".");
 
+            // The adaptive check reads the file before the import does; the host gets the message once.
             known = MessageServer.Messages.Count;
             Assert.False(Import(null, WriteFile("bad.arxml", "<AUTOSAR xmlns=\"http://autosar.org/schema/r4.0\"><AR-PACKAGES>")).Ok);
-            Assert.Contains(NewMessages(known), m => m.IsError && m.Code == 7100 && m.Text.Contains("not closed: AR-PACKAGES, AUTOSAR"));
+            Assert.Single(NewMessages(known), m => m.IsError && m.Code == 7100 && m.Text.Contains("not closed: AR-PACKAGES, AUTOSAR"));
 
             // A new session after the shutdowns runs as the first one did.
             Assert.True(Import(null, SampleFile).Ok);
