@@ -44,7 +44,8 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
 
-            // They also hold the base typedefs (base type i + 1) and the variable classes the module connects to by fixed path.
+            // They also hold the base typedefs (base type i + 1) and the variable classes that the
+            // module connects to by fixed path.
             DDNode typedefs = this.Root.FindChild("Pool").AddNew("Typedefs", TypedefGroup.Kind, -1);
             string[] baseTypes = { "Bool", "Int8", "UInt8", "Int16", "UInt16", "Int32", "UInt32", "Int64", "UInt64", "Float32", "Float64", "Void" };
             for (int i = 0; i < baseTypes.Length; i++)
