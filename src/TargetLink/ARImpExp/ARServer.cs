@@ -1019,9 +1019,9 @@ namespace torneTec.TargetLink.ARImpExp
 
                 Diagnostic.Service.Trace("Write file: " + autosarFileInfo1.XmlDocument.XmlFile);
 
-                // An existing read-only file is overwritten only when the ForceFileOverwrite
-                // option allows it; otherwise the export stops here.
-                if (File.Exists(fileNameForXmlDocument) && (File.GetAttributes(fileNameForXmlDocument) & FileAttributes.ReadOnly) != 0)
+                // An existing file is overwritten only when the ForceFileOverwrite option allows
+                // it (even a read-only one); otherwise the export stops here.
+                if (File.Exists(fileNameForXmlDocument))
                 {
                     if (!Options.GetOptions().ForceFileOverwrite)
                     {

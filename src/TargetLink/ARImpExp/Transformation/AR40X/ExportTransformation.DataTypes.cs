@@ -65,6 +65,72 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 swDataDefProps.ValueAxisDataTypeRef.Target = ExportDemandingServer.DemandApplicationPrimitiveDataType(dsddValueAxisDataType) as AR.ApplicationPrimitiveDataType;
             }
+            DD.DDObject dsddSwCalprmAxisSet = srcObj.GetChildByPath("/SwCalprmAxisSet", false);
+            if (dsddSwCalprmAxisSet != null)
+            {
+                AR.ISwCalprmAxisSet swCalprmAxisSet = swDataDefProps.CreateSwCalprmAxisSet();
+                foreach (DD.SwCalprmAxis dsddSwCalprmAxis in new DD.ChildObjectIterator<DD.SwCalprmAxis>(dsddSwCalprmAxisSet))
+                {
+                    TranslateSwCalprmAxis(dsddSwCalprmAxis, (AR.SwCalprmAxis)swCalprmAxisSet.SwCalprmAxis.AddNew());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Translate a <see cref="DD.SwCalprmAxis"/> of an application data type: category, axis
+        /// index and either the shared axis type of a grouped axis or the input type, compu
+        /// method, unit and point counts of an individual axis.
+        /// </summary>
+        private void TranslateSwCalprmAxis(DD.SwCalprmAxis srcObj, AR.SwCalprmAxis destObj)
+        {
+            if (TryReadEnumProperty(srcObj, "CalprmAxisCategory", out DD.CalprmAxisCategoryEnum category))
+            {
+                destObj.Category = (AR.CalprmAxisCategoryEnum)Enum.Parse(typeof(AR.CalprmAxisCategoryEnum), category.ToString().Replace("CALPRM_AXIS_", string.Empty));
+            }
+            destObj.SwAxisIndex = ReadOptionalProperty(srcObj, "SwAxisIndex");
+            ushort error = 0;
+            DD.SwCalprmAxisTypeProps dsddTypeProps = srcObj.GetSwCalprmAxisTypeProps(ref error);
+            if (error != 0 || dsddTypeProps == null)
+            {
+                return;
+            }
+            if (TryReadEnumProperty(dsddTypeProps, "AxisKind", out DD.AxisKindEnum axisKind) && axisKind == DD.AxisKindEnum.GROUPED)
+            {
+                AR.ISwAxisGrouped swAxisGrouped = destObj.CreateChoiceItemAsSwAxisGrouped();
+                swAxisGrouped.SwAxisIndex = ReadOptionalProperty(dsddTypeProps, "SwAxisIndex");
+                DD.ApplicationDataType dsddSharedAxisType = ReadReferenceTarget<DD.ApplicationDataType>(dsddTypeProps, "SharedAxisTypeRef");
+                if (dsddSharedAxisType != null)
+                {
+                    swAxisGrouped.SharedAxisTypeRef.Target = ExportDemandingServer.DemandApplicationPrimitiveDataType(dsddSharedAxisType) as AR.ApplicationPrimitiveDataType;
+                }
+                return;
+            }
+            AR.ISwAxisIndividual swAxisIndividual = destObj.CreateChoiceItemAsSwAxisIndividual();
+            DD.ApplicationDataType dsddInputVariableType = ReadReferenceTarget<DD.ApplicationDataType>(dsddTypeProps, "InputVariableTypeRef");
+            if (dsddInputVariableType != null)
+            {
+                swAxisIndividual.InputVariableTypeRef.Target = ExportDemandingServer.DemandApplicationPrimitiveDataType(dsddInputVariableType) as AR.ApplicationPrimitiveDataType;
+            }
+            DD.Scaling dsddAxisScaling = ReadReferenceTarget<DD.Scaling>(dsddTypeProps, "ScalingRef");
+            if (dsddAxisScaling != null)
+            {
+                swAxisIndividual.CompuMethodRef.Target = ExportDemandingServer.DemandCompuMethod(dsddAxisScaling) as AR.CompuMethod;
+            }
+            DD.Unit dsddAxisUnit = ReadReferenceTarget<DD.Unit>(dsddTypeProps, "UnitRef");
+            if (dsddAxisUnit != null)
+            {
+                swAxisIndividual.UnitRef.Target = ExportDemandingServer.DemandUnitAndPhysicalDimension(dsddAxisUnit) as AR.Unit;
+            }
+            double? swMaxAxisPoints = ReadDoubleProperty(dsddTypeProps, "SwMaxAxisPoints");
+            if (swMaxAxisPoints.HasValue)
+            {
+                swAxisIndividual.CreateSwMaxAxisPoints().SetValueAsString(swMaxAxisPoints.Value.ToString(CultureInfo.InvariantCulture));
+            }
+            double? swMinAxisPoints = ReadDoubleProperty(dsddTypeProps, "SwMinAxisPoints");
+            if (swMinAxisPoints.HasValue)
+            {
+                swAxisIndividual.CreateSwMinAxisPoints().SetValueAsString(swMinAxisPoints.Value.ToString(CultureInfo.InvariantCulture));
+            }
         }
 
         /// <summary>
@@ -90,7 +156,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return;
             }
 
-            AR.ApplicationArrayElement element = ((AR.ApplicationArrayDataType)destObj).AddNewElement(GetValidShortName(srcObj.Name + DefaultValueServer.SubElementSuffix));
+            AR.ApplicationArrayElement element = ((AR.ApplicationArrayDataType)destObj).AddNewElement(GetValidShortName(ReadOptionalProperty(srcObj, "AutosarArraySubElementName") ?? srcObj.Name + DefaultValueServer.SubElementSuffix));
             element.ArraySizeSemantics = AR.ArraySizeSemanticsEnum.FIXED_SIZE;
             element.AddNewMaxNumberOfElements().Value = widths[0].ToString(CultureInfo.InvariantCulture);
 
@@ -452,7 +518,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     else
                     {
                         // The array size is given at the sub-element; further dimensions nest.
-                        AR.ImplementationDataTypeElement element = destObj.SubElements.AddNew(GetValidShortName(srcObj.Name + DefaultValueServer.SubElementSuffix));
+                        AR.ImplementationDataTypeElement element = destObj.SubElements.AddNew(GetValidShortName(ReadOptionalProperty(srcObj, "AutosarArraySubElementName") ?? srcObj.Name + DefaultValueServer.SubElementSuffix));
                         element.ArraySizeSemantics = AR.ArraySizeSemanticsEnum.FIXED_SIZE;
                         element.AddNewArraySize().Value = widths[0].ToString(CultureInfo.InvariantCulture);
                         TranslateImplementationDataTypeElement(srcObj, dsddElementTypedef, widths.Skip(1).ToArray(), element);
@@ -919,7 +985,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 destObj.SectionInitializationPolicy = policies[Array.IndexOf(ddPolicies, initializationPolicy)];
                 if ((initializationPolicy == DD.SectionInitializationPolicyEnum.NoInit || initializationPolicy == DD.SectionInitializationPolicyEnum.PowerOnInit)
                     && Options.GetOptions().AutosarVersionString.Contains("-")
-                    && string.CompareOrdinal(Options.GetOptions().AutosarVersionString, "R21-11") >= 0)
+                    && int.TryParse(Options.GetOptions().AutosarVersionString.Replace(".", "").Replace("-", ""), out int version) && version >= 2111)
                 {
                     new ExportSectionInitializationPolicyInvalidWarningMessage(srcObj, srcObj.Name).Submit();
                 }

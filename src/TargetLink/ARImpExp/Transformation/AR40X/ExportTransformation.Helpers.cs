@@ -532,11 +532,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Folds elements and packages with the same short name and kind into the first of them,
-        /// in every package of the model.
+        /// in every package of the model. Same-named root packages belong to different files and
+        /// stay apart.
         /// </summary>
         internal static void MergeDuplicateElements(AR.IAutosar autosar)
         {
-            MergeDuplicates((IList)autosar.ArPackages);
+            foreach (AR.IArPackage package in autosar.ArPackages)
+            {
+                MergeDuplicateElements(package);
+            }
         }
 
         /// <summary>
