@@ -437,6 +437,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     AR.IValueSpecification field = CreateValueSpecification(components[i], constantName, convertToInternalValues, checkWidths, componentApplicationDataType);
                     if (field != null)
                     {
+                        field.ShortLabel = components[i].Name;
                         recordValueSpecification.Fields.Add((AR.IRecordValueSpecification_Field)field);
                     }
                 }
@@ -472,14 +473,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             string category = string.Empty;
             dsddApplicationDataType?.GetCategory(ref category);
-            if (widths.Length > 0 && (category == "CURVE" || category == "MAP" || category == "COM_AXIS"))
+            bool hasAxes = dsddApplicationDataType?.GetChildByPath("/SwCalprmAxisSet", false) != null;
+            if (category == "CURVE" || category == "MAP" || category == "COM_AXIS" || hasAxes)
             {
                 AR.ApplicationValueSpecification applicationValueSpecification = new AR.ApplicationValueSpecification();
                 applicationValueSpecification.Category = category;
                 AR.SwValueCont swValueCont = applicationValueSpecification.AddNewSwValueCont();
                 AR.ValueList arraySize = swValueCont.AddNewSwArraysize();
                 // The sizes are given innermost first: the row length, then the row count.
-                foreach (uint width in widths.Reverse())
+                foreach (uint width in widths.Length > 0 ? widths.Reverse() : new[] { 1u })
                 {
                     AR.NumericalValueVariationPoint size = new AR.NumericalValueVariationPoint();
                     size.Value = width.ToString(CultureInfo.InvariantCulture);
@@ -497,6 +499,22 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (widths.Length == 0)
             {
+                // An application constant of a text table gives the text of its value.
+                DD.Scaling dsddScaling = dsddApplicationDataType?.GetScaling();
+                string scalingCategory = string.Empty;
+                dsddScaling?.GetCategory(ref scalingCategory);
+                if (scalingCategory == "TEXTTABLE")
+                {
+                    double[,] conversionTable = new double[0, 0];
+                    List<string> strings = new List<string>();
+                    dsddScaling.GetConversionTable(ref conversionTable);
+                    dsddScaling.GetConversionStrings(ref strings);
+                    int index = conversionTable.Cast<double>().ToList().IndexOf(flatValues[0]);
+                    if (index >= 0 && ListItem(strings, index).Length > 0)
+                    {
+                        return new AR.TextValueSpecification { Value = strings[index] };
+                    }
+                }
                 return CreateNumericalValueSpecification(flatValues[0]);
             }
             AR.ArrayValueSpecification arrayValueSpecification = new AR.ArrayValueSpecification();
