@@ -12,6 +12,7 @@ namespace ARImpExp.Tests
     public class ExportTests
     {
         private static readonly string SampleFile = Path.Combine(FindRoot(), "examples", "Host", "sample.arxml");
+        private static readonly string CalibrationFile = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "Calibration.arxml");
 
         private static string FindRoot()
         {
@@ -38,11 +39,30 @@ namespace ARImpExp.Tests
         }
 
         /// <summary>
-        /// The elements of all files the export wrote beside its file (one file per package), by short name.
+        /// Imports the calibration types into DD0 and adds the platform typedef their base type
+        /// needs, as a master DD template holds it.
+        /// </summary>
+        private static void ImportCalibrationTypes()
+        {
+            var import = new Import();
+            Assert.True(import.RunImport(CalibrationFile, out string error), error);
+            import.Shutdown();
+            var typedefs = new DDObject();
+            Assert.Equal(0, typedefs.ConnectToDDObject("//DD0/Pool/Typedefs"));
+            typedefs.AddChild("UInt8", ObjectKindEnum.DD_TYPEDEF, -1).WriteString2DDK("BaseType", "uint8");
+            var config = new DDObject();
+            Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
+            config.WriteString2DDK("AutosarPlatform", "Classic");
+        }
+
+        /// <summary>
+        /// The elements of all files the export wrote beside its file (one file per package), by
+        /// short name; each element (path) is written once.
         /// </summary>
         private static Dictionary<string, IAutosarReferrableObject> ReadBack(string exportFile)
         {
             var found = new Dictionary<string, IAutosarReferrableObject>();
+            var paths = new HashSet<string>();
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(exportFile), "*.arxml"))
             {
                 var document = new AutosarXmlDocument(file);
@@ -51,23 +71,24 @@ namespace ARImpExp.Tests
                 document.ReadXmlFile();
                 foreach (V403.IArPackage package in ((V403.Autosar)document.RootElement).ArPackages)
                 {
-                    Walk(package, found);
+                    Walk(package, found, paths);
                 }
             }
 
             return found;
         }
 
-        private static void Walk(V403.IArPackage package, Dictionary<string, IAutosarReferrableObject> found)
+        private static void Walk(V403.IArPackage package, Dictionary<string, IAutosarReferrableObject> found, HashSet<string> paths)
         {
             foreach (IAutosarReferrableObject element in package.Elements)
             {
+                Assert.True(paths.Add(element.ElementPath), element.ElementPath + " is written twice");
                 found[element.ShortName] = element;
             }
 
             foreach (V403.IArPackage sub in package.ArPackages)
             {
-                Walk(sub, found);
+                Walk(sub, found, paths);
             }
         }
 
@@ -117,6 +138,80 @@ namespace ARImpExp.Tests
                 Assert.EndsWith("/SpeedIf", speedIn.RequiredInterfaceTref.TargetPath);
                 Assert.IsType<V403.PPortPrototype>(controller.Ports["SpeedOut"]);
                 Assert.IsType<V403.SenderReceiverInterface>(elements["SpeedIf"]);
+            }
+            finally
+            {
+                subsystem.Delete();
+            }
+        }
+
+        [Fact]
+        public void AnArrayElementKeepsTheNameTheDDHolds()
+        {
+            ImportCalibrationTypes();
+            string groups = OutFile();
+            var export = new Export();
+            Assert.True(export.RunExportObjectsInternal(groups, new[] { "//DD0/Pool/Typedefs/Cal" }));
+            export.Shutdown();
+
+            var array = Assert.IsType<V403.ImplementationDataType>(ReadBack(groups)["Arr_T"]);
+            Assert.Equal("Arr_T_El", Assert.Single(array.SubElements).ShortName);
+        }
+
+        [Fact]
+        public void AParameterAccessToALookupTableIsExportedWithItsAxis()
+        {
+            ImportCalibrationTypes();
+
+            // As code generation leaves it: a runnable's access point to the table, the RTE frame
+            // variable of the table's function values, and the lookup block with a fixed axis.
+            ushort error = 0;
+            var subsystems = new DDObject();
+            subsystems.ConnectToDDObject("//DD0/Subsystems");
+            DDObject subsystem = subsystems.AddChild("Lut", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
+            try
+            {
+                var component = new SoftwareComponent("Controller", subsystem.Handle, ref error, true);
+                component.SetComponentType(ComponentTypeEnum.COMPONENT_APPLICATION);
+                var port = new RequireCalPrmPort("CalIn", component.GetPorts(ref error).Handle, ref error);
+                port.SetCalPrmInterfaceRef("//DD0/Pool/Autosar/Interfaces/Cal/Interfaces/CalIf");
+                component.CreateRunnables();
+                var runnable = new Runnable("Step", component.GetRunnables(ref error).Handle, ref error, true);
+                runnable.CreateCalPrmAccessPoints();
+                var accessPoint = new CalPrmAccessPoint("Tab", runnable.GetCalPrmAccessPoints(ref error).Handle, ref error, true);
+                accessPoint.SetRequireCalPrmPortRef(port.Path);
+                accessPoint.SetCalPrmElementRef("//DD0/Pool/Autosar/Interfaces/Cal/Interfaces/CalIf/CalPrmElements/Tab");
+
+                DDObject block = subsystem.AddChild("Lookup", (ObjectKindEnum)1010, -1); // a lookup block
+                block.WriteString2DDK("BlockType", "ELLIPSIS_LOOKUP_1D");
+                block.WriteString2DDK("Lookup1DSearchMethod", "FIX_AXIS");
+                block.WriteString2DDK("Lookup1DX0", "0");
+                block.WriteString2DDK("Lookup1DXn", "20");
+                block.WriteString2DDK("Lookup1DDistance", "10");
+                DDObject table = block.AddChild("Table", (ObjectKindEnum)1011, -1); // its block variable
+                table.AddChild("AutosarAccessPoint", (ObjectKindEnum)1009, -1).WriteRefPath2DDK("CalPrmAccessPointRef", accessPoint.Path, 0);
+                // The frame variable as a DD file holds it (its keywords are a list).
+                var frame = new Variable("Rte_Tab", subsystem.Handle, out error, true);
+                string frameFile = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "frame.ddjson");
+                File.WriteAllText(frameFile, "{ \"name\": \"Rte_Tab\", \"properties\": { \"Keywords\": [ \"FNC_VALUES\" ], "
+                    + "\"ApplicationDataTypeRef\": { \"ref\": \"//DD0/Pool/Autosar/ApplicationDataTypes/Cal/Adt/Tab\" } }, "
+                    + "\"children\": [ { \"name\": \"BlockVariableRefs\", \"kind\": \"OBJKIND_PACKAGE\", \"properties\": { \"BlockVariableRef\": { \"ref\": \"" + table.Path + "\" } } } ] }");
+                uint frameHandle = frame.Handle;
+                new DataDictionary(0).AutoLoad(frameFile, ref frameHandle);
+                accessPoint.WriteRefPath2DDK("RteFrameVariableRef", frame.Path, 0);
+
+                string components = OutFile();
+                var export = new Export();
+                Assert.True(export.RunExportInternal(components, new[] { "Lut" }));
+                export.Shutdown();
+
+                var elements = ReadBack(components);
+                var controller = Assert.IsType<V403.ApplicationSwComponentType>(elements["Controller"]);
+                Assert.Single(Assert.Single(controller.InternalBehaviors).Runnables["Step"].ParameterAccesss);
+                var tab = Assert.IsType<V403.ApplicationArrayDataType>(elements["Tab"]);
+                var axis = Assert.Single(tab.SwDataDefProps.SwDataDefPropsVariants[0].SwCalprmAxisSet.SwCalprmAxis);
+                Assert.Equal(V403.CalprmAxisCategoryEnum.FIX_AXIS, axis.Category);
+                Assert.Equal("3", ((V403.ISwAxisIndividual)axis.ChoiceItem).SwMaxAxisPoints.GetValueAsString());
             }
             finally
             {

@@ -721,6 +721,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     parameterIref.TargetDataPrototypeRef.Target = ExportDemandingServer.GetParameterDataPrototype(dsddCalPrmElement);
                     access.AccessedParameter = new AutosarParameterRef();
                     access.AccessedParameter.AutosarParameterIref = parameterIref;
+                    TranslateCalibrationData(dsddAccessPoint, access, parameterIref.TargetDataPrototypeRef.Target as IParameterDataPrototype);
                 }
             }
             TranslateLocalParameterAccesses<DD.SharedCalPrmVariableAccess>(GetContainer(srcObj.GetSharedCalPrmVariableAccesses), destObj.ParameterAccesss,
@@ -852,7 +853,30 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     access.AccessedParameter = new AutosarParameterRef();
                     access.AccessedParameter.LocalParameterRef.Target = ExportDemandingServer.GetParameterDataPrototype(dsddVariable);
+                    TranslateCalibrationData(dsddAccess, access, access.AccessedParameter.LocalParameterRef.Target as IParameterDataPrototype);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The calibration data of a parameter access with an RTE frame variable: the axes of a
+        /// lookup table (FNC_VALUES) or a common axis (AXIS_PTS_X, AXIS_PTS_Y) go to the access
+        /// and to the application array data type of the frame variable.
+        /// </summary>
+        private void TranslateCalibrationData(DD.DDObject dsddAccess, IParameterAccess access, IParameterDataPrototype parameter)
+        {
+            DD.Variable dsddRteFrameVariable = ReadReferenceTarget<DD.Variable>(dsddAccess, "RteFrameVariableRef");
+            AbstractCalData calData = dsddRteFrameVariable == null || parameter == null ? null : AbstractCalData.GetCalData(dsddRteFrameVariable);
+            DD.ApplicationDataType dsddApplicationDataType = calData == null ? null : dsddRteFrameVariable.GetApplicationDataType();
+            if (dsddApplicationDataType == null)
+            {
+                return;
+            }
+            ExportDemandingServer.DamandParamterAccessForCalibration(dsddAccess.Handle, access);
+            calData.Analyze(ExportDemandingServer, dsddRteFrameVariable, dsddAccess.Handle, parameter, dsddApplicationDataType);
+            if (DemandAutosarDataType(dsddApplicationDataType, null) is IApplicationArrayDataType applicationArrayDataType)
+            {
+                calData.Write(dsddAccess, ExportDemandingServer, dsddRteFrameVariable, ExportDemandingServer.DamandParamterAccessForCalibration(dsddAccess.Handle, null), applicationArrayDataType);
             }
         }
 
