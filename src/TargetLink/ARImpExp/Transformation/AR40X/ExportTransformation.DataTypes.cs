@@ -23,7 +23,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Translate a primitive <see cref="DD.ApplicationDataType"/>: category and data
         /// definition properties (compu method, unit, limits, display, access, address method,
-        /// record layout).
+        /// record layout, axis set).
         /// </summary>
         internal void DD2AR_ApplicationDataType(DD.ApplicationDataType srcObj, AR.IApplicationPrimitiveDataType destObj)
         {

@@ -407,8 +407,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Writes the physical value of a variable as the value specification of an application
-        /// (ADT) constant; curves and maps of application data types become application value
-        /// specifications.
+        /// (ADT) constant; curves, maps and types with axes become application value
+        /// specifications, values of a text table their text.
         /// </summary>
         internal void MIP_TranslateAdtConstant(DD.Variable srcObj, AR.IConstantSpecification destObj)
         {
@@ -420,9 +420,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Builds the value specification of a variable: a record of its components, or its
-        /// values as a number, an array of numbers or an array of rows. Null when the variable
-        /// holds no value.
+        /// Builds the value specification of a variable: a record of its components (labelled with
+        /// their names), or its values as a number, an array of numbers or an array of rows. Null
+        /// when the variable holds no value.
         /// </summary>
         private AR.IValueSpecification CreateValueSpecification(DD.Variable dsddVariable, string constantName, bool convertToInternalValues, bool checkWidths, DD.ApplicationDataType dsddApplicationDataType)
         {
