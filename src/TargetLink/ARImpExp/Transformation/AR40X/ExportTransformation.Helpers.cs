@@ -407,8 +407,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Writes the physical value of a variable as the value specification of an application
-        /// (ADT) constant; curves and maps of application data types become application value
-        /// specifications.
+        /// (ADT) constant; curves, maps and types with axes become application value
+        /// specifications, values of a text table their text.
         /// </summary>
         internal void MIP_TranslateAdtConstant(DD.Variable srcObj, AR.IConstantSpecification destObj)
         {
@@ -420,9 +420,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Builds the value specification of a variable: a record of its components, or its
-        /// values as a number, an array of numbers or an array of rows. Null when the variable
-        /// holds no value.
+        /// Builds the value specification of a variable: a record of its components (labelled with
+        /// their names), or its values as a number, an array of numbers or an array of rows. Null
+        /// when the variable holds no value.
         /// </summary>
         private AR.IValueSpecification CreateValueSpecification(DD.Variable dsddVariable, string constantName, bool convertToInternalValues, bool checkWidths, DD.ApplicationDataType dsddApplicationDataType)
         {
@@ -437,6 +437,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     AR.IValueSpecification field = CreateValueSpecification(components[i], constantName, convertToInternalValues, checkWidths, componentApplicationDataType);
                     if (field != null)
                     {
+                        field.ShortLabel = components[i].Name;
                         recordValueSpecification.Fields.Add((AR.IRecordValueSpecification_Field)field);
                     }
                 }
@@ -472,14 +473,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             string category = string.Empty;
             dsddApplicationDataType?.GetCategory(ref category);
-            if (widths.Length > 0 && (category == "CURVE" || category == "MAP" || category == "COM_AXIS"))
+            bool hasAxes = dsddApplicationDataType?.GetChildByPath("/SwCalprmAxisSet", false) != null;
+            if (category == "CURVE" || category == "MAP" || category == "COM_AXIS" || hasAxes)
             {
                 AR.ApplicationValueSpecification applicationValueSpecification = new AR.ApplicationValueSpecification();
                 applicationValueSpecification.Category = category;
                 AR.SwValueCont swValueCont = applicationValueSpecification.AddNewSwValueCont();
                 AR.ValueList arraySize = swValueCont.AddNewSwArraysize();
                 // The sizes are given innermost first: the row length, then the row count.
-                foreach (uint width in widths.Reverse())
+                foreach (uint width in widths.Length > 0 ? widths.Reverse() : new[] { 1u })
                 {
                     AR.NumericalValueVariationPoint size = new AR.NumericalValueVariationPoint();
                     size.Value = width.ToString(CultureInfo.InvariantCulture);
@@ -497,6 +499,22 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (widths.Length == 0)
             {
+                // An application constant of a text table gives the text of its value.
+                DD.Scaling dsddScaling = dsddApplicationDataType?.GetScaling();
+                string scalingCategory = string.Empty;
+                dsddScaling?.GetCategory(ref scalingCategory);
+                if (scalingCategory == "TEXTTABLE")
+                {
+                    double[,] conversionTable = new double[0, 0];
+                    List<string> strings = new List<string>();
+                    dsddScaling.GetConversionTable(ref conversionTable);
+                    dsddScaling.GetConversionStrings(ref strings);
+                    int index = conversionTable.Cast<double>().ToList().IndexOf(flatValues[0]);
+                    if (index >= 0 && ListItem(strings, index).Length > 0)
+                    {
+                        return new AR.TextValueSpecification { Value = strings[index] };
+                    }
+                }
                 return CreateNumericalValueSpecification(flatValues[0]);
             }
             AR.ArrayValueSpecification arrayValueSpecification = new AR.ArrayValueSpecification();
@@ -532,11 +550,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Folds elements and packages with the same short name and kind into the first of them,
-        /// in every package of the model.
+        /// in every package of the model. Same-named root packages belong to different files and
+        /// stay apart.
         /// </summary>
         internal static void MergeDuplicateElements(AR.IAutosar autosar)
         {
-            MergeDuplicates((IList)autosar.ArPackages);
+            foreach (AR.IArPackage package in autosar.ArPackages)
+            {
+                MergeDuplicateElements(package);
+            }
         }
 
         /// <summary>
