@@ -138,6 +138,14 @@ namespace ARImpExp.Tests
                 Assert.EndsWith("/SpeedIf", speedIn.RequiredInterfaceTref.TargetPath);
                 Assert.IsType<V403.PPortPrototype>(controller.Ports["SpeedOut"]);
                 Assert.IsType<V403.SenderReceiverInterface>(elements["SpeedIf"]);
+
+                // One file for all packages: that new file is written once and holds the component.
+                string single = OutFile();
+                export = new Export();
+                export.ExportOptions.ExportStrategy = ExportStrategyOption.OneFileForAllPackages;
+                Assert.True(export.RunExportInternal(single, new[] { "Ctrl" }));
+                export.Shutdown();
+                Assert.IsType<V403.ApplicationSwComponentType>(ReadBack(single)["Controller"]);
             }
             finally
             {

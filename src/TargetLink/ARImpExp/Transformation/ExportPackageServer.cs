@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
+using System.IO;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation
 {
@@ -79,7 +80,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                 default:
                     new InternalErrorOccuredErrorMessage(group, "IE023", string.Format(CultureInfo.InvariantCulture, "ExportPackageServer shall demand an AR package for a DD group object, but objetc is of kind: {0}", group.ObjectKind)).Submit();
                     packagePath = DefaultValueServer.GetServer().DefaultPackagePath;
-                    fileName = Options.GetOptions().File;
+                    fileName = Path.GetFileName(Options.GetOptions().File);
                     break;
             }
 
@@ -130,7 +131,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                 default:
                     new InternalErrorOccuredErrorMessage(parent, "IE024", string.Format(CultureInfo.InvariantCulture, "ExportPackageServer shall demand an AR package for a DD group object, but objetc is of kind: {0}", parent.ObjectKind)).Submit();
                     packagePath = DefaultValueServer.GetServer().DefaultPackagePath;
-                    fileName = Options.GetOptions().File;
+                    fileName = Path.GetFileName(Options.GetOptions().File);
                 break;
             }
 
@@ -226,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                     /*Errore handling  case*/
                     new InternalErrorOccuredErrorMessage(group, "IE023", string.Format(CultureInfo.InvariantCulture, "ExportPackageServer shall demand an AR package for a DD group object, but objetc is of kind: {0}", group.ObjectKind)).Submit();
                     packagePath = DefaultValueServer.GetServer().DefaultPackagePath;
-                    fileName = Options.GetOptions().File;
+                    fileName = Path.GetFileName(Options.GetOptions().File);
                     break;
             }
 
@@ -320,7 +321,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                         /*Error handling  case*/
                         new InternalErrorOccuredErrorMessage(packageElement, "IE023", string.Format(CultureInfo.InvariantCulture, "ExportPackageServer shall demand an AR package for a DD group object, but objetc is of kind: {0}", packageElement.ObjectKind)).Submit();
                         packagePath = DefaultValueServer.GetServer().DefaultPackagePath;
-                        fileName = Options.GetOptions().File;
+                        fileName = Path.GetFileName(Options.GetOptions().File);
                         break;
                 }
 
