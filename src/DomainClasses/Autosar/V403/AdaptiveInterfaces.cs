@@ -126,7 +126,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	{
 		string ContractVersion { get; set; }
 		IPersistencyDataElementCollection DataElements { get; }
-		IAutosarObjectCollection<IAutosarDataTypeObjectRef> DataTypeForSerializationRefs { get; }
+		IAutosarObjectCollection<IAbstractImplementationDataTypeObjectRef> DataTypeForSerializationRefs { get; }
 		PersistencyRedundancyEnum Redundancy { get; set; }
 		bool HasRedundancy { get; set; }
 		PersistencyCollectionLevelUpdateStrategyEnum UpdateStrategy { get; set; }

@@ -333,6 +333,34 @@ namespace torneTec.DomainClasses.Autosar.V403
 						aliasNameSet.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is AdaptiveApplicationSwComponentType)
+					{
+						AdaptiveApplicationSwComponentType adaptiveApplicationSwComponentType = (AdaptiveApplicationSwComponentType)element;
+						xmlWriter.WriteStartElement("ADAPTIVE-APPLICATION-SW-COMPONENT-TYPE", XmlFormatHelpers.NamespaceUrl);
+						adaptiveApplicationSwComponentType.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is ApApplicationError)
+					{
+						ApApplicationError apApplicationError = (ApApplicationError)element;
+						xmlWriter.WriteStartElement("AP-APPLICATION-ERROR", XmlFormatHelpers.NamespaceUrl);
+						apApplicationError.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is ApApplicationErrorDomain)
+					{
+						ApApplicationErrorDomain apApplicationErrorDomain = (ApApplicationErrorDomain)element;
+						xmlWriter.WriteStartElement("AP-APPLICATION-ERROR-DOMAIN", XmlFormatHelpers.NamespaceUrl);
+						apApplicationErrorDomain.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is ApApplicationErrorSet)
+					{
+						ApApplicationErrorSet apApplicationErrorSet = (ApApplicationErrorSet)element;
+						xmlWriter.WriteStartElement("AP-APPLICATION-ERROR-SET", XmlFormatHelpers.NamespaceUrl);
+						apApplicationErrorSet.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is ApplicationArrayDataType)
 					{
 						ApplicationArrayDataType applicationArrayDataType = (ApplicationArrayDataType)element;
@@ -473,6 +501,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						constantSpecificationMappingSet.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is CustomCppImplementationDataType)
+					{
+						CustomCppImplementationDataType customCppImplementationDataType = (CustomCppImplementationDataType)element;
+						xmlWriter.WriteStartElement("CUSTOM-CPP-IMPLEMENTATION-DATA-TYPE", XmlFormatHelpers.NamespaceUrl);
+						customCppImplementationDataType.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is DataConstr)
 					{
 						DataConstr dataConstr = (DataConstr)element;
@@ -492,6 +527,20 @@ namespace torneTec.DomainClasses.Autosar.V403
 						DcmIPdu dcmIPdu = (DcmIPdu)element;
 						xmlWriter.WriteStartElement("DCM-I-PDU", XmlFormatHelpers.NamespaceUrl);
 						dcmIPdu.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is DiagnosticDataIdentifierInterface)
+					{
+						DiagnosticDataIdentifierInterface diagnosticDataIdentifierInterface = (DiagnosticDataIdentifierInterface)element;
+						xmlWriter.WriteStartElement("DIAGNOSTIC-DATA-IDENTIFIER-INTERFACE", XmlFormatHelpers.NamespaceUrl);
+						diagnosticDataIdentifierInterface.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is DiagnosticRoutineInterface)
+					{
+						DiagnosticRoutineInterface diagnosticRoutineInterface = (DiagnosticRoutineInterface)element;
+						xmlWriter.WriteStartElement("DIAGNOSTIC-ROUTINE-INTERFACE", XmlFormatHelpers.NamespaceUrl);
+						diagnosticRoutineInterface.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
 					else if (element is Documentation)
@@ -812,6 +861,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						pdurIPduGroup.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is PersistencyKeyValueStorageInterface)
+					{
+						PersistencyKeyValueStorageInterface persistencyKeyValueStorageInterface = (PersistencyKeyValueStorageInterface)element;
+						xmlWriter.WriteStartElement("PERSISTENCY-KEY-VALUE-STORAGE-INTERFACE", XmlFormatHelpers.NamespaceUrl);
+						persistencyKeyValueStorageInterface.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is PhysicalDimension)
 					{
 						PhysicalDimension physicalDimension = (PhysicalDimension)element;
@@ -868,6 +924,20 @@ namespace torneTec.DomainClasses.Autosar.V403
 						sensorActuatorSwComponentType.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is ServiceInterface)
+					{
+						ServiceInterface serviceInterface = (ServiceInterface)element;
+						xmlWriter.WriteStartElement("SERVICE-INTERFACE", XmlFormatHelpers.NamespaceUrl);
+						serviceInterface.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is ServiceInterfacePedigree)
+					{
+						ServiceInterfacePedigree serviceInterfacePedigree = (ServiceInterfacePedigree)element;
+						xmlWriter.WriteStartElement("SERVICE-INTERFACE-PEDIGREE", XmlFormatHelpers.NamespaceUrl);
+						serviceInterfacePedigree.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is ServiceProxySwComponentType)
 					{
 						ServiceProxySwComponentType serviceProxySwComponentType = (ServiceProxySwComponentType)element;
@@ -880,6 +950,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						ServiceSwComponentType serviceSwComponentType = (ServiceSwComponentType)element;
 						xmlWriter.WriteStartElement("SERVICE-SW-COMPONENT-TYPE", XmlFormatHelpers.NamespaceUrl);
 						serviceSwComponentType.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
+					else if (element is StdCppImplementationDataType)
+					{
+						StdCppImplementationDataType stdCppImplementationDataType = (StdCppImplementationDataType)element;
+						xmlWriter.WriteStartElement("STD-CPP-IMPLEMENTATION-DATA-TYPE", XmlFormatHelpers.NamespaceUrl);
+						stdCppImplementationDataType.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
 					else if (element is SwAddrMethod)
@@ -1308,6 +1385,38 @@ namespace torneTec.DomainClasses.Autosar.V403
 							xmlReader.Read();
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "ADAPTIVE-APPLICATION-SW-COMPONENT-TYPE"))
+						{
+							AdaptiveApplicationSwComponentType arPackage_elements = new AdaptiveApplicationSwComponentType(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "AP-APPLICATION-ERROR"))
+						{
+							ApApplicationError arPackage_elements = new ApApplicationError(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "AP-APPLICATION-ERROR-DOMAIN"))
+						{
+							ApApplicationErrorDomain arPackage_elements = new ApApplicationErrorDomain(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "AP-APPLICATION-ERROR-SET"))
+						{
+							ApApplicationErrorSet arPackage_elements = new ApApplicationErrorSet(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
 							&& (xmlReader.LocalName == "APPLICATION-ARRAY-DATA-TYPE"))
 						{
 							ApplicationArrayDataType arPackage_elements = new ApplicationArrayDataType(this);
@@ -1468,6 +1577,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 							xmlReader.Read();
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "CUSTOM-CPP-IMPLEMENTATION-DATA-TYPE"))
+						{
+							CustomCppImplementationDataType arPackage_elements = new CustomCppImplementationDataType(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
 							&& (xmlReader.LocalName == "DATA-CONSTR"))
 						{
 							DataConstr arPackage_elements = new DataConstr(this);
@@ -1487,6 +1604,22 @@ namespace torneTec.DomainClasses.Autosar.V403
 							&& (xmlReader.LocalName == "DCM-I-PDU"))
 						{
 							DcmIPdu arPackage_elements = new DcmIPdu(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "DIAGNOSTIC-DATA-IDENTIFIER-INTERFACE"))
+						{
+							DiagnosticDataIdentifierInterface arPackage_elements = new DiagnosticDataIdentifierInterface(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "DIAGNOSTIC-ROUTINE-INTERFACE"))
+						{
+							DiagnosticRoutineInterface arPackage_elements = new DiagnosticRoutineInterface(this);
 							this.Elements.Add(arPackage_elements);
 							arPackage_elements.ReadFromXml(xmlReader);
 							xmlReader.Read();
@@ -1852,6 +1985,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 							xmlReader.Read();
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "PERSISTENCY-KEY-VALUE-STORAGE-INTERFACE"))
+						{
+							PersistencyKeyValueStorageInterface arPackage_elements = new PersistencyKeyValueStorageInterface(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
 							&& (xmlReader.LocalName == "PHYSICAL-DIMENSION"))
 						{
 							PhysicalDimension arPackage_elements = new PhysicalDimension(this);
@@ -1916,6 +2057,22 @@ namespace torneTec.DomainClasses.Autosar.V403
 							xmlReader.Read();
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "SERVICE-INTERFACE"))
+						{
+							ServiceInterface arPackage_elements = new ServiceInterface(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "SERVICE-INTERFACE-PEDIGREE"))
+						{
+							ServiceInterfacePedigree arPackage_elements = new ServiceInterfacePedigree(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
 							&& (xmlReader.LocalName == "SERVICE-PROXY-SW-COMPONENT-TYPE"))
 						{
 							ServiceProxySwComponentType arPackage_elements = new ServiceProxySwComponentType(this);
@@ -1927,6 +2084,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 							&& (xmlReader.LocalName == "SERVICE-SW-COMPONENT-TYPE"))
 						{
 							ServiceSwComponentType arPackage_elements = new ServiceSwComponentType(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "STD-CPP-IMPLEMENTATION-DATA-TYPE"))
+						{
+							StdCppImplementationDataType arPackage_elements = new StdCppImplementationDataType(this);
 							this.Elements.Add(arPackage_elements);
 							arPackage_elements.ReadFromXml(xmlReader);
 							xmlReader.Read();

@@ -1179,27 +1179,27 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new ApApplicationError. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="ApApplicationError" />; its short name is set when one is given.
 		/// </summary>
 		public IApApplicationError AddNewApApplicationError(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("ApApplicationError");
+			return AddNewItem<ApApplicationError>(shortName);
 		}
 
 		/// <summary>
-		/// Adds a new ApApplicationErrorDomain. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="ApApplicationErrorDomain" />; its short name is set when one is given.
 		/// </summary>
 		public IApApplicationErrorDomain AddNewApApplicationErrorDomain(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("ApApplicationErrorDomain");
+			return AddNewItem<ApApplicationErrorDomain>(shortName);
 		}
 
 		/// <summary>
-		/// Adds a new ApApplicationErrorSet. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="ApApplicationErrorSet" />; its short name is set when one is given.
 		/// </summary>
 		public IApApplicationErrorSet AddNewApApplicationErrorSet(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("ApApplicationErrorSet");
+			return AddNewItem<ApApplicationErrorSet>(shortName);
 		}
 
 		/// <summary>
@@ -1291,19 +1291,19 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new DiagnosticDataIdentifierInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="DiagnosticDataIdentifierInterface" />; its short name is set when one is given.
 		/// </summary>
 		public IDiagnosticDataIdentifierInterface AddNewDiagnosticDataIdentifierInterface(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("DiagnosticDataIdentifierInterface");
+			return AddNewItem<DiagnosticDataIdentifierInterface>(shortName);
 		}
 
 		/// <summary>
-		/// Adds a new DiagnosticRoutineInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="DiagnosticRoutineInterface" />; its short name is set when one is given.
 		/// </summary>
 		public IDiagnosticRoutineInterface AddNewDiagnosticRoutineInterface(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("DiagnosticRoutineInterface");
+			return AddNewItem<DiagnosticRoutineInterface>(shortName);
 		}
 
 		/// <summary>
@@ -1371,11 +1371,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new PersistencyKeyValueStorageInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="PersistencyKeyValueStorageInterface" />; its short name is set when one is given.
 		/// </summary>
 		public IPersistencyKeyValueStorageInterface AddNewPersistencyKeyValueStorageInterface(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("PersistencyKeyValueStorageInterface");
+			return AddNewItem<PersistencyKeyValueStorageInterface>(shortName);
 		}
 
 		/// <summary>
@@ -1419,19 +1419,19 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new ServiceInterface. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="ServiceInterface" />; its short name is set when one is given.
 		/// </summary>
 		public IServiceInterface AddNewServiceInterface(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("ServiceInterface");
+			return AddNewItem<ServiceInterface>(shortName);
 		}
 
 		/// <summary>
-		/// Adds a new ServiceInterfacePedigree. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="ServiceInterfacePedigree" />; its short name is set when one is given.
 		/// </summary>
 		public IServiceInterfacePedigree AddNewServiceInterfacePedigree(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("ServiceInterfacePedigree");
+			return AddNewItem<ServiceInterfacePedigree>(shortName);
 		}
 
 		/// <summary>
@@ -1451,11 +1451,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new StdCppImplementationDataType. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="StdCppImplementationDataType" />; its short name is set when one is given.
 		/// </summary>
 		public IStdCppImplementationDataType AddNewStdCppImplementationDataType(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("StdCppImplementationDataType");
+			return AddNewItem<StdCppImplementationDataType>(shortName);
 		}
 
 		/// <summary>

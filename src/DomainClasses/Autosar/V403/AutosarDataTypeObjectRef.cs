@@ -63,6 +63,10 @@ namespace torneTec.DomainClasses.Autosar.V403
           return TargetAsReferrable as ApplicationRecordDataType;
         if (Dest == AutosarDataTypeSubtypesEnum.IMPLEMENTATION_DATA_TYPE)
           return TargetAsReferrable as ImplementationDataType;
+        if (Dest == AutosarDataTypeSubtypesEnum.STD_CPP_IMPLEMENTATION_DATA_TYPE)
+          return TargetAsReferrable as StdCppImplementationDataType;
+        if (Dest == AutosarDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE)
+          return TargetAsReferrable as CustomCppImplementationDataType;
         if (Dest == AutosarDataTypeSubtypesEnum.AUTOSAR_DATA_TYPE)
           return TargetAsReferrable as torneTec.DomainClasses.Autosar.V403.IAutosarDataType;
         return null;
@@ -82,6 +86,10 @@ namespace torneTec.DomainClasses.Autosar.V403
           Dest = AutosarDataTypeSubtypesEnum.APPLICATION_RECORD_DATA_TYPE;
         else if (value is ImplementationDataType)
           Dest = AutosarDataTypeSubtypesEnum.IMPLEMENTATION_DATA_TYPE;
+        else if (value is StdCppImplementationDataType)
+          Dest = AutosarDataTypeSubtypesEnum.STD_CPP_IMPLEMENTATION_DATA_TYPE;
+        else if (value is CustomCppImplementationDataType)
+          Dest = AutosarDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE;
         else if (value != null)
           Dest = AutosarDataTypeSubtypesEnum.AUTOSAR_DATA_TYPE;
         else

@@ -494,7 +494,14 @@ namespace torneTec.DomainClasses.Autosar.V403
           // The type tests are made in a fixed order, and the first match decides the element
           // name. If one com-spec class derives from another, a subclass placed later in this
           // chain would be written under its base class's tag.
-          if (ienum.Current is ModeSwitchSenderComSpec)
+          if (ienum.Current is FieldSenderComSpec)
+          {
+            FieldSenderComSpec value = (FieldSenderComSpec)ienum.Current;
+            xmlWriter.WriteStartElement("FIELD-SENDER-COM-SPEC", XmlFormatHelpers.NamespaceUrl);
+            value.WriteAsXml(xmlWriter);
+            xmlWriter.WriteEndElement();
+          }
+          else if (ienum.Current is ModeSwitchSenderComSpec)
           {
             ModeSwitchSenderComSpec value = (ModeSwitchSenderComSpec)ienum.Current;
             xmlWriter.WriteStartElement("MODE-SWITCH-SENDER-COM-SPEC", XmlFormatHelpers.NamespaceUrl);
@@ -867,7 +874,14 @@ namespace torneTec.DomainClasses.Autosar.V403
           // collection, and the first element name not listed here ends the loop.
           while (true)
           {
-            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MODE-SWITCH-SENDER-COM-SPEC")
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "FIELD-SENDER-COM-SPEC")
+            {
+              FieldSenderComSpec fieldSenderComSpec = new FieldSenderComSpec(this);
+              this.ProvidedComSpecs.Add(fieldSenderComSpec);
+              fieldSenderComSpec.ReadFromXml(xmlReader);
+              xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MODE-SWITCH-SENDER-COM-SPEC")
             {
               ModeSwitchSenderComSpec annotation9 = new ModeSwitchSenderComSpec(this);
               this.ProvidedComSpecs.Add(annotation9);

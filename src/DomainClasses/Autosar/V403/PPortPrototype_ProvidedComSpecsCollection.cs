@@ -174,11 +174,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		#region AddNew by kind
 
 		/// <summary>
-		/// Adds a new FieldSenderComSpec. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="FieldSenderComSpec" />.
 		/// </summary>
 		public IFieldSenderComSpec AddNewFieldSenderComSpec()
 		{
-			throw DomainClassHelpers.NotInSchema("FieldSenderComSpec");
+			return AddNew<FieldSenderComSpec>();
 		}
 
 		/// <summary>

@@ -61,6 +61,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 					return TargetAsReferrable as SenderReceiverInterface;
 				case PortInterfaceSubtypesEnum.TRIGGER_INTERFACE:
                     return TargetAsReferrable as TriggerInterface;
+				case PortInterfaceSubtypesEnum.SERVICE_INTERFACE:
+					return TargetAsReferrable as ServiceInterface;
+				case PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE:
+					return TargetAsReferrable as PersistencyKeyValueStorageInterface;
+				case PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE:
+					return TargetAsReferrable as DiagnosticDataIdentifierInterface;
+				case PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE:
+					return TargetAsReferrable as DiagnosticRoutineInterface;
                 // PORT_INTERFACE accepts any IPortInterface, so it stands for a target that
                 // matches none of the specific subtypes.
                 case PortInterfaceSubtypesEnum.PORT_INTERFACE:
@@ -89,6 +97,14 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE;
                 else if (value is TriggerInterface)
                     Dest = PortInterfaceSubtypesEnum.TRIGGER_INTERFACE;
+                else if (value is ServiceInterface)
+                    Dest = PortInterfaceSubtypesEnum.SERVICE_INTERFACE;
+                else if (value is PersistencyKeyValueStorageInterface)
+                    Dest = PortInterfaceSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE;
+                else if (value is DiagnosticDataIdentifierInterface)
+                    Dest = PortInterfaceSubtypesEnum.DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE;
+                else if (value is DiagnosticRoutineInterface)
+                    Dest = PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE;
                 else if (value != null)
                     Dest = PortInterfaceSubtypesEnum.PORT_INTERFACE;
 				else

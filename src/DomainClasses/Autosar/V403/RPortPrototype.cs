@@ -600,6 +600,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         x.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (obj is PersistencyDataRequiredComSpec)
+                    {
+                        PersistencyDataRequiredComSpec x = (PersistencyDataRequiredComSpec)obj;
+                        xmlWriter.WriteStartElement("PERSISTENCY-DATA-REQUIRED-COM-SPEC", XmlFormatHelpers.NamespaceUrl);
+                        x.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (obj is QueuedReceiverComSpec)
                     {
                         QueuedReceiverComSpec x = (QueuedReceiverComSpec)obj;
@@ -988,6 +995,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                         else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PARAMETER-REQUIRE-COM-SPEC"))
                         {
                             ParameterRequireComSpec obj = new ParameterRequireComSpec(this);
+                            RequiredComSpecs.Add(obj);
+                            obj.ReadFromXml(xmlReader);
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PERSISTENCY-DATA-REQUIRED-COM-SPEC"))
+                        {
+                            PersistencyDataRequiredComSpec obj = new PersistencyDataRequiredComSpec(this);
                             RequiredComSpecs.Add(obj);
                             obj.ReadFromXml(xmlReader);
                         }

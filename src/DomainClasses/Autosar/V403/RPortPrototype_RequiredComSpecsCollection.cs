@@ -230,11 +230,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new PersistencyDataRequiredComSpec. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="PersistencyDataRequiredComSpec" />.
 		/// </summary>
 		public IPersistencyDataRequiredComSpec AddNewPersistencyDataRequiredComSpec()
 		{
-			throw DomainClassHelpers.NotInSchema("PersistencyDataRequiredComSpec");
+			return AddNew<PersistencyDataRequiredComSpec>();
 		}
 
 		/// <summary>

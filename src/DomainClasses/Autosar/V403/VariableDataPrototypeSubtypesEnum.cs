@@ -5,9 +5,15 @@ namespace torneTec.DomainClasses.Autosar.V403
     public enum VariableDataPrototypeSubtypesEnum
     {
         /// <summary>
-        /// Sole member, so a default-initialized field already holds this value.
+        /// First member, so a default-initialized field already holds this value.
         /// </summary>
-        VARIABLE_DATA_PROTOTYPE
+        VARIABLE_DATA_PROTOTYPE,
+
+        /// <summary>
+        /// A field of a service interface (adaptive platform), the data element of a field sender
+        /// com spec.
+        /// </summary>
+        FIELD
     }
     // ReSharper restore InconsistentNaming
 }

@@ -4,6 +4,7 @@ using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;
+using FieldSenderComSpec = torneTec.TargetLink.DDAPI.FieldSenderComSpec;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

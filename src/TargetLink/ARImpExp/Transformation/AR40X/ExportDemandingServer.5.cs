@@ -12,6 +12,11 @@ using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;
 using Assembly = global::System.Reflection.Assembly;
 using DataDictionary = torneTec.TargetLink.DDAPI.DataDictionary;
 using Version = global::System.Version;
+using ApApplicationError = torneTec.TargetLink.DDAPI.ApApplicationError;
+using ApApplicationErrorDomain = torneTec.TargetLink.DDAPI.ApApplicationErrorDomain;
+using ApApplicationErrorSet = torneTec.TargetLink.DDAPI.ApApplicationErrorSet;
+using PersistencyDataRequiredComSpec = torneTec.TargetLink.DDAPI.PersistencyDataRequiredComSpec;
+using ServiceInterfacePedigree = torneTec.TargetLink.DDAPI.ServiceInterfacePedigree;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -6,6 +6,9 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.ARImpExp.Messages;
+using ApApplicationErrorDomain = torneTec.TargetLink.DDAPI.ApApplicationErrorDomain;
+using DiagnosticRoutineInterface = torneTec.TargetLink.DDAPI.DiagnosticRoutineInterface;
+using ServiceInterface = torneTec.TargetLink.DDAPI.ServiceInterface;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

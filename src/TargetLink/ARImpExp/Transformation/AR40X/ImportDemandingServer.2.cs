@@ -8,6 +8,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.TargetLink.DDAPI;
     using ApplicationError = torneTec.TargetLink.DDAPI.ApplicationError;
     using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
+    using DiagnosticDataIdentifierInterface = torneTec.TargetLink.DDAPI.DiagnosticDataIdentifierInterface;
+    using DiagnosticRoutineInterface = torneTec.TargetLink.DDAPI.DiagnosticRoutineInterface;
 
     internal partial class ImportDemandingServer
     {

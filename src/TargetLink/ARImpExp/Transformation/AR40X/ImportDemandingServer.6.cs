@@ -14,6 +14,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
   using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
   using System.Text;
+  using ServiceInterfacePedigree = torneTec.TargetLink.DDAPI.ServiceInterfacePedigree;
 
   internal partial class ImportDemandingServer
   {

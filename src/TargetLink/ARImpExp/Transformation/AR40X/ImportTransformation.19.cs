@@ -5,6 +5,9 @@ using PredefinedVariant = torneTec.TargetLink.DDAPI.PredefinedVariant;
 using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
 using SwSystemconst = torneTec.TargetLink.DDAPI.SwSystemconst;
 using SwSystemconstantValueSet = torneTec.TargetLink.DDAPI.SwSystemconstantValueSet;
+using ApApplicationError = torneTec.TargetLink.DDAPI.ApApplicationError;
+using ApApplicationErrorSet = torneTec.TargetLink.DDAPI.ApApplicationErrorSet;
+using ServiceInterfacePedigree = torneTec.TargetLink.DDAPI.ServiceInterfacePedigree;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     internal partial class ImportTransformation : IImportTransformation

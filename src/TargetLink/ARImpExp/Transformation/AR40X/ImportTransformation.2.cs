@@ -10,6 +10,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.DomainClasses.Autosar.Foundation;
     using IDomainClass40X = torneTec.DomainClasses.Autosar.V403.IIdentifiable;
+    using ApApplicationError = torneTec.TargetLink.DDAPI.ApApplicationError;
+    using ApApplicationErrorSet = torneTec.TargetLink.DDAPI.ApApplicationErrorSet;
 
     /// <summary>
     /// Default implementation of AUTOSAR 4.0/4.1/4.2 transformation.

@@ -2,6 +2,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using DataFilter = torneTec.TargetLink.DDAPI.DataFilter;
+using FieldSenderComSpec = torneTec.TargetLink.DDAPI.FieldSenderComSpec;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

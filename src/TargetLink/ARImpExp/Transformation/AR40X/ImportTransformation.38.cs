@@ -3,6 +3,7 @@ using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using System;
 using System.Linq;
+using PersistencyDataElement = torneTec.TargetLink.DDAPI.PersistencyDataElement;
 
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X

@@ -3,6 +3,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.DDAPI;
     using System;
+    using PersistencyDataElement = torneTec.TargetLink.DDAPI.PersistencyDataElement;
 
     internal partial class ImportTransformation
     {

@@ -6,6 +6,7 @@ using VariableAccessScopeEnum = torneTec.DomainClasses.Autosar.V403.VariableAcce
 using DataTransformationErrorHandlingEnum = torneTec.DomainClasses.Autosar.V403.DataTransformationErrorHandlingEnum;
 using SupportBufferLockingEnum = torneTec.DomainClasses.Autosar.V403.SupportBufferLockingEnum;
 using DataTransformationStatusForwardingEnum = torneTec.DomainClasses.Autosar.V403.DataTransformationStatusForwardingEnum;
+using PersistencyDataElement = torneTec.TargetLink.DDAPI.PersistencyDataElement;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X {
     /// <summary>

@@ -11,6 +11,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using System;
 using System.Linq;
 using TL = torneTec.TargetLink.DDAPI;
+using PersistencyDataElement = torneTec.TargetLink.DDAPI.PersistencyDataElement;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

@@ -5,6 +5,7 @@ using ApplicationError = torneTec.TargetLink.DDAPI.ApplicationError;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp;
 using IEnumerable = System.Collections.IEnumerable;
+using PersistencyDataElement = torneTec.TargetLink.DDAPI.PersistencyDataElement;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

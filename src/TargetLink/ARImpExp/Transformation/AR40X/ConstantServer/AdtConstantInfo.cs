@@ -7,6 +7,7 @@ using dDObject = torneTec.TargetLink.DDAPI.DDObject;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
 using ErrorCodes = torneTec.TargetLink.DDAPI.ErrorCodes;
+using FieldSenderComSpec = torneTec.TargetLink.DDAPI.FieldSenderComSpec;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
 {

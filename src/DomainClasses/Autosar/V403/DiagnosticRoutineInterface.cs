@@ -1,0 +1,512 @@
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System;
+    using System.Xml;
+    
+
+/// <summary>
+/// Interface to a diagnostic routine of the adaptive platform (DIAGNOSTIC-ROUTINE-INTERFACE): its
+/// request-result, start and stop operations.
+/// </summary>
+public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticRoutineInterface, IArPackage_Element
+{
+	#region Fields
+
+    private VariationPoint _variationPoint;
+    private string _shortNamePattern;
+    private string _isService;
+    private SymbolPropsCollection _namespaces;
+    private ServiceProviderEnum _serviceKind;
+    private bool _hasServiceKind;
+    private ClientServerOperation _requestResult;
+    private ClientServerOperation _start;
+    private ClientServerOperation _stop;
+
+	#endregion Fields
+
+	#region Constructors
+        public DiagnosticRoutineInterface(): base()
+        {
+        }
+        public DiagnosticRoutineInterface(IAutosarObjectBase parent): base(parent)
+        {
+        }
+        public DiagnosticRoutineInterface(string shortName): base(shortName)
+        {
+        }
+	#endregion Constructors
+
+	#region Properties
+	
+	public VariationPoint VariationPoint
+    {
+        get { return _variationPoint; }
+        set 
+        { 
+            _variationPoint = value;
+            if(value != null)
+            {
+                value.ParentElement = this;
+            }
+        }
+    }
+	
+	public string ShortNamePattern
+    {
+        get { return _shortNamePattern; }
+        set { _shortNamePattern = value; }
+    }
+	
+	public string IsService
+    {
+        get { return _isService; }
+        set { _isService = value; }
+    }
+	
+	public ISymbolPropsCollection Namespaces
+    {
+        get 
+        {
+            if(_namespaces == null)
+            {
+                _namespaces = new SymbolPropsCollection(this);
+            }
+            return _namespaces;
+        }
+    }
+	
+	public ServiceProviderEnum ServiceKind
+    {
+        get 
+        {
+            if(this.HasServiceKind == false)
+            {
+                throw new AutosarPropertyValueNotSetException("Getter for optional property 'DiagnosticRoutineInterface.ServiceKind' failed. A value must be assigned first.");
+            }
+            return _serviceKind; 
+        }
+
+        set 
+        {
+            _serviceKind = value;
+            this.HasServiceKind = true;
+        }
+    }
+	
+	public bool HasServiceKind
+    {
+        get { return _hasServiceKind; }
+        set { _hasServiceKind = value; }
+    }
+	
+	public IClientServerOperation RequestResult
+    {
+        get { return _requestResult; } 
+        set 
+        { 
+            _requestResult = (ClientServerOperation)value;
+            if(value != null)
+            {
+                value.ParentElement = this;
+            }
+        }
+    }
+	
+	public IClientServerOperation Start
+    {
+        get { return _start; } 
+        set 
+        { 
+            _start = (ClientServerOperation)value;
+            if(value != null)
+            {
+                value.ParentElement = this;
+            }
+        }
+    }
+	
+	public IClientServerOperation Stop
+    {
+        get { return _stop; } 
+        set 
+        { 
+            _stop = (ClientServerOperation)value;
+            if(value != null)
+            {
+                value.ParentElement = this;
+            }
+        }
+    }
+
+	#endregion Properties
+
+	#region Methods
+
+
+
+	#endregion Methods
+
+	#region XmlMethods
+
+        /// <summary>
+        /// Children are visited in the order they are written to XML.
+        /// </summary>
+        public override void AcceptVisitor(IVisitor visitor)
+        {
+            visitor.Visit(this);
+            visitor.CurrentLevel++;
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.LongName != null)
+            {
+                this.LongName.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.Desc != null)
+            {
+                this.Desc.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.AdminData != null)
+            {
+                this.AdminData.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.Introduction != null)
+            {
+                this.Introduction.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.Annotations.Count > 0)
+            {
+                this.Annotations.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.VariationPoint != null)
+            {
+                this.VariationPoint.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.Namespaces.Count > 0)
+            {
+                this.Namespaces.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && _requestResult != null)
+            {
+                _requestResult.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && _start != null)
+            {
+                _start.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && _stop != null)
+            {
+                _stop.AcceptVisitor(visitor);
+            }
+            visitor.CurrentLevel--;
+        }
+        
+
+        /// <summary>
+        /// The children are written in the sequence that ReadFromXml expects.
+        /// </summary>
+        public override void WriteAsXml(XmlWriter xmlWriter)
+        {
+            // base
+            base.WriteAsXml(xmlWriter);
+	
+            // VariationPoint
+            if(this.VariationPoint != null)
+            {
+                xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
+                this.VariationPoint.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // ShortNamePattern
+            if(this._shortNamePattern != null)
+            {
+                xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._shortNamePattern);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // Namespaces
+            if(this.Namespaces.Count > 0)
+            {
+                xmlWriter.WriteStartElement("NAMESPACES", XmlFormatHelpers.NamespaceUrl);
+                foreach(IAutosarObjectBase item in this.Namespaces)
+                {
+                    if(item is SymbolProps)
+                    {
+                        xmlWriter.WriteStartElement("SYMBOL-PROPS", XmlFormatHelpers.NamespaceUrl);
+                        ((SymbolProps)item).WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
+                }
+                xmlWriter.WriteEndElement();
+            }
+	
+            // ServiceKind
+            if(this.HasServiceKind)
+            {
+                xmlWriter.WriteStartElement("SERVICE-KIND", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this.ServiceKind.ToString().Replace("_", "-"));
+                xmlWriter.WriteEndElement();
+            }
+	
+            // RequestResult
+            if(this._requestResult != null)
+            {
+                xmlWriter.WriteStartElement("REQUEST-RESULT", XmlFormatHelpers.NamespaceUrl);
+                this._requestResult.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // Start
+            if(this._start != null)
+            {
+                xmlWriter.WriteStartElement("START", XmlFormatHelpers.NamespaceUrl);
+                this._start.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // Stop
+            if(this._stop != null)
+            {
+                xmlWriter.WriteStartElement("STOP", XmlFormatHelpers.NamespaceUrl);
+                this._stop.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+        }
+        
+
+        /// <summary>
+        /// Reads the element the reader is positioned on, expecting children in one fixed order. On
+        /// return the reader is left on this element's end tag, or on the element itself when it is
+        /// self-closing.
+        /// </summary>
+        public override void ReadFromXml(XmlReader xmlReader)
+        {
+            // Attributes
+            while(xmlReader.MoveToNextAttribute())
+            {
+                if(xmlReader.LocalName == "S")
+                {
+                    this.S = xmlReader.ReadContentAsString();
+                }
+                else if(xmlReader.LocalName == "T")
+                {
+                    this.T = xmlReader.ReadContentAsString();
+                }
+                else if(xmlReader.LocalName == "UUID")
+                {
+                    this.Uuid = xmlReader.ReadContentAsString();
+                }
+            }
+            xmlReader.MoveToElement();
+            if(xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+            xmlReader.Read();
+
+            // ShortName
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-NAME")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this.ShortName = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
+            // LongName
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "LONG-NAME")
+            {
+                this.LongName = new MultilanguageLongName();
+                this.LongName.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Desc
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DESC")
+            {
+                this.Desc = new MultiLanguageOverviewParagraph();
+                this.Desc.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Category
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "CATEGORY")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this.Category = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
+            // AdminData
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA")
+            {
+                this.AdminData = new AdminData();
+                this.AdminData.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Introduction
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "INTRODUCTION")
+            {
+                this.Introduction = new DocumentationBlock();
+                this.Introduction.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Annotations
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATIONS")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATION")
+                    {
+                        Annotation annotation = new Annotation(this);
+                        this.Annotations.Add((Annotation)annotation); 
+                        annotation.ReadFromXml(xmlReader); 
+
+                        xmlReader.Read();
+                    }
+
+                    if(xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "ANNOTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+	
+            // VariationPoint
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
+            {
+                this.VariationPoint = new VariationPoint();
+                this.VariationPoint.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // ShortNamePattern
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-NAME-PATTERN")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._shortNamePattern = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
+            // Namespaces
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while(xmlReader.NodeType == XmlNodeType.Element && (xmlReader.LocalName == "SYMBOL-PROPS"))
+                    {
+                        if(xmlReader.LocalName == "SYMBOL-PROPS")
+                        {
+                            SymbolProps item = new SymbolProps(this.Namespaces);
+                            this._namespaces.Add(item); 
+                            item.ReadFromXml(xmlReader); 
+                        }
+                        xmlReader.Read();
+                    }
+
+                    if(xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "NAMESPACES")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+	
+            // ServiceKind
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SERVICE-KIND")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this.ServiceKind = (ServiceProviderEnum)Enum.Parse(typeof(ServiceProviderEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                }
+                xmlReader.Read();
+            }
+	
+            // RequestResult
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "REQUEST-RESULT")
+            {
+                _requestResult = new ClientServerOperation(this);
+                _requestResult.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Start
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "START")
+            {
+                _start = new ClientServerOperation(this);
+                _start.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // Stop
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "STOP")
+            {
+                _stop = new ClientServerOperation(this);
+                _stop.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+            if(xmlReader.NodeType != XmlNodeType.EndElement)
+            {
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            }
+        }
+        
+
+	#endregion
+}
+
+}
