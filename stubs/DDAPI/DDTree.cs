@@ -43,6 +43,7 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORGROUP] = pool + "ApApplicationErrors";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
+            this.DefaultPaths[ObjectKindEnum.OkNamespace] = "//" + this.Root.Name + "/Pool/Namespaces";
         }
 
         /// <summary>

@@ -112,19 +112,44 @@ namespace ARImpExp.Tests
         }
 
         [Fact]
-        public void AdaptiveCheckReadsTheFiles()
+        public void AdaptiveFileIsFoundAndImported()
         {
-            string adaptive = WriteFile("adaptive.arxml", File.ReadAllText(SampleFile).Replace(
-                "<SENDER-RECEIVER-INTERFACE>",
-                "<SERVICE-INTERFACE><SHORT-NAME>SpeedService</SHORT-NAME></SERVICE-INTERFACE>\n<SENDER-RECEIVER-INTERFACE>"));
-
-            int known = MessageServer.Messages.Count;
+            string adaptive = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(SampleFile))), "tests", "ARImpExp.Tests", "adaptive.arxml");
 
             Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(SampleFile));
-            // The 4.0.3 model has no SERVICE-INTERFACE: the file is not read, so nothing adaptive is found.
-            Assert.False(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(new List<string> { SampleFile, adaptive }));
+            Assert.True(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(new List<string> { SampleFile, adaptive }));
             ImportAndOptionsFacade.ImportShutdown();
-            Assert.Contains(NewMessages(known), m => m.Code == 7100 && m.Text.Contains(adaptive) && m.Text.Contains("SERVICE-INTERFACE"));
+
+            try
+            {
+                var result = Import(() => Assert.True(ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(adaptive)), adaptive);
+                Assert.True(result.Ok, result.Error);
+                Assert.Equal(new[] { "Navigator" }, result.Components);
+
+                const string interfaces = "//DD0/Pool/Autosar/Interfaces/Ap/Interfaces/";
+                Assert.Equal("2", Value(At<ServiceInterface>(interfaces + "Navigation"), "MinorVersion"));
+                Assert.Equal("true", Value(At<ArField>(interfaces + "Navigation/Fields/Speed"), "HasGetter"));
+                Assert.Equal("1024", Value(At<PersistencyKeyValueDatabaseInterface>(interfaces + "Settings"), "MinimumSustainedSize"));
+                Assert.Equal("4711", Value(At<ApApplicationErrorDomain>("//DD0/Pool/Autosar/ApApplicationErrorDomains/Ap/Errors/NavDomain"), "Value"));
+                Assert.Equal("STRUCTURE", Value(At<Typedef>("//DD0/Pool/Typedefs/Ap/Types/Position"), "Category"));
+                Assert.Equal("COMPONENT_ADAPTIVE_APPLICATION", Value(At<SoftwareComponent>("//DD0/Pool/Autosar/SoftwareComponents/Ap/Components/Navigator"), "ComponentType"));
+            }
+            finally
+            {
+                // The other tests share the dictionary and expect no adaptive content in it.
+                foreach (string group in new[] { "Autosar/Interfaces/Ap", "Autosar/SoftwareComponents/Ap", "Typedefs/Ap", "Namespaces",
+                    "Autosar/ApApplicationErrorDomains", "Autosar/ApApplicationErrors", "Autosar/ApApplicationErrorSets" })
+                {
+                    At<DDObject>("//DD0/Pool/" + group)?.Delete();
+                }
+            }
+        }
+
+        private static string Value(DDObject obj, string property)
+        {
+            string value = null;
+            obj.GetPropertyValue(property, ref value);
+            return value;
         }
 
         [Fact]
