@@ -281,4 +281,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 	{
 		IApApplicationErrorSet Target { get; set; }
 	}
+
+	/// <summary>
+	/// Collection of references to sets of application errors.
+	/// </summary>
+	public interface IApApplicationErrorSetObjectRefCollection : IAutosarObjectCollection<IApApplicationErrorSetObjectRef>
+	{
+		IApApplicationErrorSetObjectRef AddNew();
+	}
 }

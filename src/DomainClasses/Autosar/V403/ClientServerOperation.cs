@@ -18,6 +18,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 		
 		// possible-error-ref := POSSIBLE-ERROR-REF // 0:*
         private IApplicationErrorObjectRefCollection _possibleErrorRefs;
+        private IApApplicationErrorObjectRefCollection _possibleApErrorRefs;
+        private IApApplicationErrorSetObjectRefCollection _possibleApErrorSetRefs;
 		
 		// variation-point := VARIATION-POINT // 0:1
         private VariationPoint _variationPoint;
@@ -72,6 +74,36 @@ namespace torneTec.DomainClasses.Autosar.V403
                     _possibleErrorRefs = new ApplicationErrorObjectRefCollection(this);
                 }
                 return _possibleErrorRefs; 
+            }
+        }
+		
+		/// <summary>
+        /// The application errors of the adaptive platform that the method may answer.
+        /// </summary>
+        public IApApplicationErrorObjectRefCollection PossibleApErrorRefs
+        {
+            get
+            {
+                if(_possibleApErrorRefs == null)
+                {
+                    _possibleApErrorRefs = new ApApplicationErrorObjectRefCollection(this);
+                }
+                return _possibleApErrorRefs;
+            }
+        }
+
+		/// <summary>
+        /// The sets of application errors of the adaptive platform that the method may answer.
+        /// </summary>
+        public IApApplicationErrorSetObjectRefCollection PossibleApErrorSetRefs
+        {
+            get
+            {
+                if(_possibleApErrorSetRefs == null)
+                {
+                    _possibleApErrorSetRefs = new ApApplicationErrorSetObjectRefCollection(this);
+                }
+                return _possibleApErrorSetRefs;
             }
         }
 		
@@ -243,6 +275,30 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndElement();
             }
   
+            // Writing POSSIBLE-AP-ERROR-REFS and POSSIBLE-AP-ERROR-SET-REFS
+            if (PossibleApErrorRefs.Count > 0)
+            {
+                xmlWriter.WriteStartElement("POSSIBLE-AP-ERROR-REFS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ApApplicationErrorObjectRef child in PossibleApErrorRefs)
+                {
+                    xmlWriter.WriteStartElement("POSSIBLE-AP-ERROR-REF", XmlFormatHelpers.NamespaceUrl);
+                    child.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
+            if (PossibleApErrorSetRefs.Count > 0)
+            {
+                xmlWriter.WriteStartElement("POSSIBLE-AP-ERROR-SET-REFS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ApApplicationErrorSetObjectRef child in PossibleApErrorSetRefs)
+                {
+                    xmlWriter.WriteStartElement("POSSIBLE-AP-ERROR-SET-REF", XmlFormatHelpers.NamespaceUrl);
+                    child.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
+
             // Writing POSSIBLE-ERROR-REFS with possibleErrorRefs
             if (PossibleErrorRefs.Count > 0)
             {
@@ -396,6 +452,46 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "ARGUMENTS")
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ARGUMENTS'.");
+                    }
+                }
+                xmlReader.Read(); // move over end element
+            }
+
+            // handling for tags 'POSSIBLE-AP-ERROR-REFS' and 'POSSIBLE-AP-ERROR-SET-REFS'
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "POSSIBLE-AP-ERROR-REFS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "POSSIBLE-AP-ERROR-REF")
+                    {
+                        ApApplicationErrorObjectRef curApApplicationErrorObjectRef = new ApApplicationErrorObjectRef(this);
+                        ((ApApplicationErrorObjectRefCollection)this.PossibleApErrorRefs).Add(curApApplicationErrorObjectRef);
+                        curApApplicationErrorObjectRef.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "POSSIBLE-AP-ERROR-REFS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'POSSIBLE-AP-ERROR-REFS'.");
+                    }
+                }
+                xmlReader.Read(); // move over end element
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "POSSIBLE-AP-ERROR-SET-REFS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "POSSIBLE-AP-ERROR-SET-REF")
+                    {
+                        ApApplicationErrorSetObjectRef curApApplicationErrorSetObjectRef = new ApApplicationErrorSetObjectRef(this);
+                        ((ApApplicationErrorSetObjectRefCollection)this.PossibleApErrorSetRefs).Add(curApApplicationErrorSetObjectRef);
+                        curApApplicationErrorSetObjectRef.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "POSSIBLE-AP-ERROR-SET-REFS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'POSSIBLE-AP-ERROR-SET-REFS'.");
                     }
                 }
                 xmlReader.Read(); // move over end element

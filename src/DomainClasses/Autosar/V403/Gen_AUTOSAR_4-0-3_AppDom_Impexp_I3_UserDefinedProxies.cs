@@ -143,10 +143,10 @@ namespace torneTec.DomainClasses.Autosar.V403
 		VariationPoint VariationPoint { get; set; }
 		/// <summary>FireAndForget (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
 		string FireAndForget { get { return null; } }
-		/// <summary>PossibleApErrorRefs (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		NotInSchemaCollection<IApApplicationErrorObjectRef> PossibleApErrorRefs { get { return new NotInSchemaCollection<IApApplicationErrorObjectRef>(this); } }
-		/// <summary>PossibleApErrorSetRefs (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		NotInSchemaCollection<IApApplicationErrorSetObjectRef> PossibleApErrorSetRefs { get { return new NotInSchemaCollection<IApApplicationErrorSetObjectRef>(this); } }
+		/// <summary>PossibleApErrorRefs (adaptive platform): the application errors the method may answer.</summary>
+		IApApplicationErrorObjectRefCollection PossibleApErrorRefs { get; }
+		/// <summary>PossibleApErrorSetRefs (adaptive platform): the sets of application errors the method may answer.</summary>
+		IApApplicationErrorSetObjectRefCollection PossibleApErrorSetRefs { get; }
 	}
 	/// <summary>
 	/// The string indexer gets and sets operations by short name; AddNew needs a short name because

@@ -86,7 +86,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Demands the AUTOSAR data type of a DD element: its application data type when it has
-        /// one, otherwise the implementation data type of its typedef.
+        /// one, otherwise the implementation data type of its typedef (a C++ implementation data
+        /// type in an adaptive export).
         /// </summary>
         private IAutosarDataType DemandAutosarDataType(DD.ApplicationDataType dsddApplicationDataType, DD.Typedef dsddTypedef)
         {
@@ -105,7 +106,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             if (dsddTypedef != null)
             {
-                return ExportDemandingServer.DemandImplementationDataType(dsddTypedef);
+                return Options.GetOptions().IsExportAdaptive
+                    ? ExportDemandingServer.DemandStdCppImplementationDataType(dsddTypedef)
+                    : ExportDemandingServer.DemandImplementationDataType(dsddTypedef);
             }
             return null;
         }
@@ -294,6 +297,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     destObj.PossibleErrorRefs.AddNew().Target = applicationError as ApplicationError;
                 }
+            }
+
+            // The application errors of the adaptive platform, with their sets and domains.
+            foreach (DD.ApApplicationError dsddApApplicationError in ReadReferenceTargets<DD.ApApplicationError>(srcObj, "PossibleApErrorRef"))
+            {
+                destObj.PossibleApErrorRefs.AddNew().Target = ExportDemandingServer.DemandApApplicationError(dsddApApplicationError);
+            }
+            foreach (DD.ApApplicationErrorSet dsddApApplicationErrorSet in ReadReferenceTargets<DD.ApApplicationErrorSet>(srcObj, "PossibleApErrorSetRef"))
+            {
+                destObj.PossibleApErrorSetRefs.AddNew().Target = ExportDemandingServer.DemandApApplicationErrorSet(dsddApApplicationErrorSet);
             }
         }
 
