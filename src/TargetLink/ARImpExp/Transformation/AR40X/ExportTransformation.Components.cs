@@ -93,7 +93,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Reports a DD object whose AUTOSAR element the 4.0.3 model cannot hold (provide-require
-        /// ports, ports of adaptive interfaces, events added after 4.0.3); the object is left out.
+        /// ports, diagnostic ports, events added after 4.0.3); the object is left out.
         /// </summary>
         private static void ReportObjectInvalidForRelease(DD.DDObject dsddObject)
         {
@@ -344,14 +344,59 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 TranslateNvSenderComSpecs(dsddPort, port.ProvidedComSpecs);
             }
 
-            // The 4.0.3 model has no provide-require ports and no adaptive port interfaces.
+            // The ports of service and persistency interfaces (adaptive platform).
+            foreach (DD.ServiceRequirePort dsddPort in new DD.ChildObjectIterator<DD.ServiceRequirePort>(ports))
+            {
+                IRPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreateRPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.ServiceInterface dsddInterface = ReadReferenceTarget<DD.ServiceInterface>(dsddPort, "ServiceInterfaceRef");
+                SetPortInterface(port.RequiredInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandServiceInterface(dsddInterface), dsddPort, "ServiceInterfaceRef");
+            }
+            foreach (DD.PersistencyRequirePort dsddPort in new DD.ChildObjectIterator<DD.PersistencyRequirePort>(ports))
+            {
+                IRPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreateRPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.PersistencyKeyValueDatabaseInterface dsddInterface = ReadReferenceTarget<DD.PersistencyKeyValueDatabaseInterface>(dsddPort, "PersistencyKeyValueDatabaseInterfaceRef");
+                SetPortInterface(port.RequiredInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandPersistencyKeyValueStorageInterface(dsddInterface), dsddPort, "PersistencyKeyValueDatabaseInterfaceRef");
+                foreach (DD.PersistencyDataRequiredComSpec dsddComSpec in new DD.ChildObjectIterator<DD.PersistencyDataRequiredComSpec>(dsddPort))
+                {
+                    IPersistencyDataRequiredComSpec comSpec = ExportDemandingServer.CreatePersistencyDataRequiredComSpec(dsddComSpec, port.RequiredComSpecs);
+                    DD.PersistencyDataElement dsddDataElement = ReadReferenceTarget<DD.PersistencyDataElement>(dsddComSpec, "PersistencyDataElementRef");
+                    if (comSpec != null && dsddDataElement != null)
+                    {
+                        comSpec.DataElementRef.Target = ExportDemandingServer.GetPersistencyDataElement(dsddDataElement);
+                    }
+                }
+            }
+            foreach (DD.ServiceProvidePort dsddPort in new DD.ChildObjectIterator<DD.ServiceProvidePort>(ports))
+            {
+                IPPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreatePPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.ServiceInterface dsddInterface = ReadReferenceTarget<DD.ServiceInterface>(dsddPort, "ServiceInterfaceRef");
+                SetPortInterface(port.ProvidedInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandServiceInterface(dsddInterface), dsddPort, "ServiceInterfaceRef");
+                foreach (DD.FieldSenderComSpec dsddComSpec in new DD.ChildObjectIterator<DD.FieldSenderComSpec>(dsddPort))
+                {
+                    IFieldSenderComSpec comSpec = ExportDemandingServer.CreateFieldSenderComSpec(dsddComSpec, port.ProvidedComSpecs);
+                    DD.ArField dsddField = ReadReferenceTarget<DD.ArField>(dsddComSpec, "FieldRef");
+                    if (comSpec != null && dsddField != null)
+                    {
+                        comSpec.DataElementRef.TargetAsReferrable = ExportDemandingServer.GetField(dsddField);
+                        comSpec.DataElementRef.Dest = VariableDataPrototypeSubtypesEnum.FIELD;
+                    }
+                }
+            }
+            foreach (DD.PersistencyProvidePort dsddPort in new DD.ChildObjectIterator<DD.PersistencyProvidePort>(ports))
+            {
+                IPPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreatePPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.PersistencyKeyValueDatabaseInterface dsddInterface = ReadReferenceTarget<DD.PersistencyKeyValueDatabaseInterface>(dsddPort, "PersistencyKeyValueDatabaseInterfaceRef");
+                SetPortInterface(port.ProvidedInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandPersistencyKeyValueStorageInterface(dsddInterface), dsddPort, "PersistencyKeyValueDatabaseInterfaceRef");
+            }
+
+            // The 4.0.3 model has no provide-require ports, and diagnostic ports are not exported.
             foreach (DD.DDObject dsddPort in new DD.ChildObjectIterator<DD.SenderReceiverPort>(ports).Cast<DD.DDObject>()
                 .Concat(new DD.ChildObjectIterator<DD.NvSenderReceiverPort>(ports))
                 .Concat(new DD.ChildObjectIterator<DD.PersistencyProvideRequirePort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.ServiceRequirePort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.ServiceProvidePort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.PersistencyRequirePort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.PersistencyProvidePort>(ports))
                 .Concat(new DD.ChildObjectIterator<DD.DiagnosticProvidePort>(ports)))
             {
                 ReportObjectInvalidForRelease(dsddPort);
