@@ -14,9 +14,9 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
 	#region Fields
 
     private VariableDataPrototypeObjectRef _dataElementRef;
-    private SwDataDefProps _networkRepresentation;
     private HandleOutOfRangeEnum _handleOutOfRange;
     private bool _hasHandleOutOfRange;
+    private SwDataDefProps _networkRepresentation;
     private TransmissionAcknowledgementRequest _transmissionAcknowledge;
     private BooleanValueVariationPoint _usesEndToEndProtection;
     private IValueSpecification _initValue;
@@ -49,19 +49,6 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
         }
     }
 	
-	public SwDataDefProps NetworkRepresentation
-    {
-        get { return _networkRepresentation; } 
-        set 
-        { 
-            _networkRepresentation = (SwDataDefProps)value;
-            if(value != null)
-            {
-                value.ParentElement = this;
-            }
-        }
-    }
-	
 	public HandleOutOfRangeEnum HandleOutOfRange
     {
         get 
@@ -84,6 +71,19 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
     {
         get { return _hasHandleOutOfRange; }
         set { _hasHandleOutOfRange = value; }
+    }
+	
+	public SwDataDefProps NetworkRepresentation
+    {
+        get { return _networkRepresentation; } 
+        set 
+        { 
+            _networkRepresentation = (SwDataDefProps)value;
+            if(value != null)
+            {
+                value.ParentElement = this;
+            }
+        }
     }
 	
 	public TransmissionAcknowledgementRequest TransmissionAcknowledge
@@ -186,19 +186,19 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
                 xmlWriter.WriteEndElement();
             }
 	
-            // NetworkRepresentation
-            if(this._networkRepresentation != null)
-            {
-                xmlWriter.WriteStartElement("NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
-                this._networkRepresentation.WriteAsXml(xmlWriter);
-                xmlWriter.WriteEndElement();
-            }
-	
             // HandleOutOfRange
             if(this.HasHandleOutOfRange)
             {
                 xmlWriter.WriteStartElement("HANDLE-OUT-OF-RANGE", XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.HandleOutOfRange.ToString().Replace("_", "-"));
+                xmlWriter.WriteEndElement();
+            }
+	
+            // NetworkRepresentation
+            if(this._networkRepresentation != null)
+            {
+                xmlWriter.WriteStartElement("NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                this._networkRepresentation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -298,14 +298,6 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
                 xmlReader.Read();
             }
 	
-            // NetworkRepresentation
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NETWORK-REPRESENTATION")
-            {
-                _networkRepresentation = new SwDataDefProps(this);
-                _networkRepresentation.ReadFromXml(xmlReader); 
-                xmlReader.Read();
-            }
-	
             // HandleOutOfRange
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "HANDLE-OUT-OF-RANGE")
             {
@@ -318,6 +310,14 @@ public class FieldSenderComSpec: AutosarObject, IFieldSenderComSpec, ISenderComS
                     }
                     this.HandleOutOfRange = (HandleOutOfRangeEnum)Enum.Parse(typeof(HandleOutOfRangeEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
                 }
+                xmlReader.Read();
+            }
+	
+            // NetworkRepresentation
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NETWORK-REPRESENTATION")
+            {
+                _networkRepresentation = new SwDataDefProps(this);
+                _networkRepresentation.ReadFromXml(xmlReader); 
                 xmlReader.Read();
             }
 	
