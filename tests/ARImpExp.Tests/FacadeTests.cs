@@ -132,6 +132,7 @@ namespace ARImpExp.Tests
                 Assert.Equal("1024", Value(At<PersistencyKeyValueDatabaseInterface>(interfaces + "Settings"), "MinimumSustainedSize"));
                 Assert.Equal("4711", Value(At<ApApplicationErrorDomain>("//DD0/Pool/Autosar/ApApplicationErrorDomains/Ap/Errors/NavDomain"), "Value"));
                 Assert.Equal("STRUCTURE", Value(At<Typedef>("//DD0/Pool/Typedefs/Ap/Types/Position"), "Category"));
+                Assert.Equal("ARRAY", Value(At<Typedef>("//DD0/Pool/Typedefs/Ap/Types/Route"), "Category"));
                 Assert.Equal("COMPONENT_ADAPTIVE_APPLICATION", Value(At<SoftwareComponent>("//DD0/Pool/Autosar/SoftwareComponents/Ap/Components/Navigator"), "ComponentType"));
             }
             finally

@@ -508,7 +508,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     // Only the first template argument is read as the array element type; an empty
                     // argument list throws here.
-                    ICppTemplateArgument arg = ((IList<ICppTemplateArgument>)type.TemplateArguments)[0];
+                    ICppTemplateArgument arg = type.TemplateArguments[0];
                     if (arg != null && arg.TemplateTypeRef.TargetAsStdCppImplementationDataType != null)
                     {
                         IStdCppImplementationDataType childType = arg.TemplateTypeRef.TargetAsStdCppImplementationDataType;
