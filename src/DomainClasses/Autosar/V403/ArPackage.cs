@@ -627,6 +627,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						evaluatedVariantSet.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is Executable)
+					{
+						Executable executable = (Executable)element;
+						xmlWriter.WriteStartElement("EXECUTABLE", XmlFormatHelpers.NamespaceUrl);
+						executable.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is FlatMap)
 					{
 						FlatMap flatMap = (FlatMap)element;
@@ -1716,6 +1723,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 							&& (xmlReader.LocalName == "EVALUATED-VARIANT-SET"))
 						{
 							EvaluatedVariantSet arPackage_elements = new EvaluatedVariantSet(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "EXECUTABLE"))
+						{
+							Executable arPackage_elements = new Executable(this);
 							this.Elements.Add(arPackage_elements);
 							arPackage_elements.ReadFromXml(xmlReader);
 							xmlReader.Read();

@@ -1323,11 +1323,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new Executable. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="Executable" />; its short name is set when one is given.
 		/// </summary>
 		public IExecutable AddNewExecutable(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("Executable");
+			return AddNewItem<Executable>(shortName);
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ using SwSystemconstantValueSet = torneTec.TargetLink.DDAPI.SwSystemconstantValue
 using ApApplicationError = torneTec.TargetLink.DDAPI.ApApplicationError;
 using ApApplicationErrorSet = torneTec.TargetLink.DDAPI.ApApplicationErrorSet;
 using ServiceInterfacePedigree = torneTec.TargetLink.DDAPI.ServiceInterfacePedigree;
+using Executable = torneTec.TargetLink.DDAPI.Executable;
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
     internal partial class ImportTransformation : IImportTransformation
