@@ -93,7 +93,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Reports a DD object whose AUTOSAR element the 4.0.3 model cannot hold (provide-require
-        /// ports, diagnostic ports, events added after 4.0.3); the object is left out.
+        /// ports, events added after 4.0.3); the object is left out.
         /// </summary>
         private static void ReportObjectInvalidForRelease(DD.DDObject dsddObject)
         {
@@ -393,11 +393,21 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 SetPortInterface(port.ProvidedInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandPersistencyKeyValueStorageInterface(dsddInterface), dsddPort, "PersistencyKeyValueDatabaseInterfaceRef");
             }
 
-            // The 4.0.3 model has no provide-require ports, and diagnostic ports are not exported.
+            foreach (DD.DiagnosticProvidePort dsddPort in new DD.ChildObjectIterator<DD.DiagnosticProvidePort>(ports))
+            {
+                IPPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreatePPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.DiagnosticDataIdentifierInterface dsddDataIdentifierInterface = ReadReferenceTarget<DD.DiagnosticDataIdentifierInterface>(dsddPort, "DiagnosticDataIdentifierInterfaceRef");
+                DD.DiagnosticRoutineInterface dsddRoutineInterface = ReadReferenceTarget<DD.DiagnosticRoutineInterface>(dsddPort, "DiagnosticRoutineInterfaceRef");
+                SetPortInterface(port.ProvidedInterfaceTref, dsddDataIdentifierInterface != null
+                    ? ExportDemandingServer.DemandDiagnosticDataIdentifierInterface(dsddDataIdentifierInterface)
+                    : dsddRoutineInterface == null ? null : ExportDemandingServer.DemandDiagnosticRoutineInterface(dsddRoutineInterface), dsddPort, "DiagnosticDataIdentifierInterfaceRef");
+            }
+
+            // The 4.0.3 model has no provide-require ports.
             foreach (DD.DDObject dsddPort in new DD.ChildObjectIterator<DD.SenderReceiverPort>(ports).Cast<DD.DDObject>()
                 .Concat(new DD.ChildObjectIterator<DD.NvSenderReceiverPort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.PersistencyProvideRequirePort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.DiagnosticProvidePort>(ports)))
+                .Concat(new DD.ChildObjectIterator<DD.PersistencyProvideRequirePort>(ports)))
             {
                 ReportObjectInvalidForRelease(dsddPort);
             }
