@@ -43,6 +43,7 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORGROUP] = pool + "ApApplicationErrors";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
+            this.DefaultPaths[ObjectKindEnum.OkNamespace] = "//" + this.Root.Name + "/Pool/Namespaces";
 
             // They also hold the base typedefs (base type i + 1) and the variable classes that the
             // module connects to by fixed path.

@@ -126,7 +126,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	{
 		string ContractVersion { get; set; }
 		IPersistencyDataElementCollection DataElements { get; }
-		IAutosarObjectCollection<IAutosarDataTypeObjectRef> DataTypeForSerializationRefs { get; }
+		IAutosarObjectCollection<IAbstractImplementationDataTypeObjectRef> DataTypeForSerializationRefs { get; }
 		PersistencyRedundancyEnum Redundancy { get; set; }
 		bool HasRedundancy { get; set; }
 		PersistencyCollectionLevelUpdateStrategyEnum UpdateStrategy { get; set; }
@@ -280,5 +280,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IApApplicationErrorSetObjectRef : IAutosarObjectRef
 	{
 		IApApplicationErrorSet Target { get; set; }
+	}
+
+	/// <summary>
+	/// Collection of references to sets of application errors.
+	/// </summary>
+	public interface IApApplicationErrorSetObjectRefCollection : IAutosarObjectCollection<IApApplicationErrorSetObjectRef>
+	{
+		IApApplicationErrorSetObjectRef AddNew();
 	}
 }
