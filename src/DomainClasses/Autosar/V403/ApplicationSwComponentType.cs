@@ -422,7 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 while (enumerator.MoveNext())
                 {
                    // Each port's wrapper element name is chosen by its runtime type. An item that
-                   // is neither PPortPrototype nor RPortPrototype is written as nothing.
+                   // is no P, R or PR port prototype is written as nothing.
                    if (enumerator.Current is PPortPrototype)
                     { 
                         PPortPrototype item = (PPortPrototype)enumerator.Current;
@@ -436,6 +436,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                        xmlWriter.WriteStartElement("R-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
                        item.WriteAsXml(xmlWriter);
                        xmlWriter.WriteEndElement(); 
+                   }
+                   else if (enumerator.Current is PrPortPrototype)
+                   {
+                       PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+                       xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                       prPortPrototype.WriteAsXml(xmlWriter);
+                       xmlWriter.WriteEndElement();
                    }
                 }
                 xmlWriter.WriteEndElement();
@@ -659,6 +666,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                           RPortPrototype item = new RPortPrototype(this);
                           Ports.Add(item);
                           item.ReadFromXml(xmlReader);
+                          xmlReader.Read();
+                       }
+                       else if (xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+                       {
+                          PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                          Ports.Add(prPortPrototype);
+                          prPortPrototype.ReadFromXml(xmlReader);
                           xmlReader.Read();
                        }
                        else 

@@ -351,6 +351,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             item.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                         }
+                        else if (enumerator.Current is PrPortPrototype)
+                        {
+                            PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+                            xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                            prPortPrototype.WriteAsXml(xmlWriter);
+                            xmlWriter.WriteEndElement();
+                        }
                     }
                 }
                 xmlWriter.WriteEndElement();
@@ -583,7 +590,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     // loop and triggers the PORTS end-element error.
                     for (; ((xmlReader.NodeType == XmlNodeType.Element) 
                                 && ((xmlReader.LocalName == "P-PORT-PROTOTYPE") 
-                                || (xmlReader.LocalName == "R-PORT-PROTOTYPE"))); )
+                                || (xmlReader.LocalName == "R-PORT-PROTOTYPE")
+                                || (xmlReader.LocalName == "PR-PORT-PROTOTYPE"))); )
                     {
                         if ((xmlReader.NodeType == XmlNodeType.Element))
                         {
@@ -601,6 +609,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                                     RPortPrototype itemR = new RPortPrototype(this);
                                     this.Ports.Add(itemR);
                                     itemR.ReadFromXml(xmlReader);
+                                    xmlReader.Read();
+                                }
+                                else if ((xmlReader.LocalName == "PR-PORT-PROTOTYPE"))
+                                {
+                                    PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                                    this.Ports.Add(prPortPrototype);
+                                    prPortPrototype.ReadFromXml(xmlReader);
                                     xmlReader.Read();
                                 }
                             }

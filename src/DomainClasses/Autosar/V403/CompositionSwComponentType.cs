@@ -254,7 +254,7 @@ public override void WriteAsXml(XmlWriter xmlWriter)
       System.Collections.IEnumerator enumerator = this.Ports.GetEnumerator();
       while (enumerator.MoveNext())
       {
-         // Only P and R port prototypes are written; an entry of any other type is passed over
+         // Only P, R and PR port prototypes are written; an entry of any other type is passed over
          // without output.
          if (enumerator.Current is PPortPrototype)
          {
@@ -268,6 +268,13 @@ public override void WriteAsXml(XmlWriter xmlWriter)
             RPortPrototype item = (RPortPrototype)(enumerator.Current);
             xmlWriter.WriteStartElement("R-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
             item.WriteAsXml(xmlWriter);
+            xmlWriter.WriteEndElement();
+         }
+         else if (enumerator.Current is PrPortPrototype)
+         {
+            PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+            xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+            prPortPrototype.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
       }
@@ -305,8 +312,8 @@ public override void WriteAsXml(XmlWriter xmlWriter)
       System.Collections.IEnumerator enumerator = this.Connectors.GetEnumerator();
       while (enumerator.MoveNext())
       {
-         // Only assembly and delegation connectors are written; any other connector type in the
-         // collection is passed over without output.
+         // Only assembly, delegation and pass-through connectors are written; any other connector
+         // type in the collection is passed over without output.
          if (enumerator.Current is AssemblySwConnector)
          {
             AssemblySwConnector item = (AssemblySwConnector)(enumerator.Current);
@@ -318,6 +325,13 @@ public override void WriteAsXml(XmlWriter xmlWriter)
          {
             DelegationSwConnector item = (DelegationSwConnector)(enumerator.Current);
             xmlWriter.WriteStartElement("DELEGATION-SW-CONNECTOR", XmlFormatHelpers.NamespaceUrl);
+            item.WriteAsXml(xmlWriter);
+            xmlWriter.WriteEndElement();
+         }
+         else if (enumerator.Current is PassThroughSwConnector)
+         {
+            PassThroughSwConnector item = (PassThroughSwConnector)(enumerator.Current);
+            xmlWriter.WriteStartElement("PASS-THROUGH-SW-CONNECTOR", XmlFormatHelpers.NamespaceUrl);
             item.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
@@ -513,6 +527,13 @@ public override void ReadFromXml(XmlReader xmlReader)
                rPortPrototype.ReadFromXml(xmlReader);
                xmlReader.Read();
             }
+            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+            {
+               PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+               this.Ports.Add(prPortPrototype);
+               prPortPrototype.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
             else break;
          }
          if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "PORTS")
@@ -579,6 +600,14 @@ public override void ReadFromXml(XmlReader xmlReader)
                delegationSwConnector = new DelegationSwConnector(this);
                this.Connectors.Add(delegationSwConnector);
                delegationSwConnector.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PASS-THROUGH-SW-CONNECTOR")
+            {
+               PassThroughSwConnector passThroughSwConnector;
+               passThroughSwConnector = new PassThroughSwConnector(this);
+               this.Connectors.Add(passThroughSwConnector);
+               passThroughSwConnector.ReadFromXml(xmlReader);
                xmlReader.Read();
             }
             else break;

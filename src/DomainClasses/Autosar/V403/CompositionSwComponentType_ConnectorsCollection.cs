@@ -125,11 +125,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new PassThroughSwConnector. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="PassThroughSwConnector" />; its short name is set when one is given.
 		/// </summary>
 		public IPassThroughSwConnector AddNewPassThroughSwConnector(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("PassThroughSwConnector");
+			return AddNewItem<PassThroughSwConnector>(shortName);
 		}
 
 		/// <summary>

@@ -363,6 +363,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						rPortPrototype.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (enumerator.Current is PrPortPrototype)
+					{
+						PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+						xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+						prPortPrototype.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 				}
 				xmlWriter.WriteEndElement();
 			}
@@ -576,13 +583,19 @@ namespace torneTec.DomainClasses.Autosar.V403
 					xmlReader.Read();
 					// PORTS mixes two element kinds, and a single loop keeps them in document
 					// order. WriteAsXml writes them back in the same enumeration order.
-					while ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "P-PORT-PROTOTYPE" || xmlReader.LocalName == "R-PORT-PROTOTYPE"))
+					while ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "P-PORT-PROTOTYPE" || xmlReader.LocalName == "R-PORT-PROTOTYPE" || xmlReader.LocalName == "PR-PORT-PROTOTYPE"))
 					{
 						if (xmlReader.LocalName == "P-PORT-PROTOTYPE")
 						{
 							PPortPrototype pPortPrototype = new PPortPrototype(this);
 							Ports.Add(pPortPrototype);
 							pPortPrototype.ReadFromXml(xmlReader);
+						}
+						else if (xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+						{
+							PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+							Ports.Add(prPortPrototype);
+							prPortPrototype.ReadFromXml(xmlReader);
 						}
 						else
 						{

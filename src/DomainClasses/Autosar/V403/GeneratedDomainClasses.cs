@@ -478,6 +478,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         rPortPrototype.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (_InternalswComponentType_PortsPrototypeEnum.Current is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)_InternalswComponentType_PortsPrototypeEnum.Current;
+                        xmlWriter.WriteStartElement(@"PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -666,7 +673,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                     // P- and R-ports may interleave in any order inside PORTS. Each port is added
                     // before it is read, like the annotations.
-                    while (((xmlReader.NodeType == XmlNodeType.Element) && ((xmlReader.LocalName == @"P-PORT-PROTOTYPE") || (xmlReader.LocalName == @"R-PORT-PROTOTYPE"))))
+                    while (((xmlReader.NodeType == XmlNodeType.Element) && ((xmlReader.LocalName == @"P-PORT-PROTOTYPE") || (xmlReader.LocalName == @"R-PORT-PROTOTYPE") || (xmlReader.LocalName == @"PR-PORT-PROTOTYPE"))))
                     {
                         if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == @"P-PORT-PROTOTYPE"))
                         {
@@ -680,6 +687,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             RPortPrototype rPortPrototype = new RPortPrototype(this);
                             this.Ports.Add(rPortPrototype);
                             rPortPrototype.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == @"PR-PORT-PROTOTYPE"))
+                        {
+                            PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                            this.Ports.Add(prPortPrototype);
+                            prPortPrototype.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
                     }

@@ -94,6 +94,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 			: base(parent)
 		{
 		}
+
+		/// <summary>
+		/// Adds a new <see cref="ModeTransition" />.
+		/// </summary>
+		public new IModeTransition AddNew()
+		{
+			ModeTransition item = new ModeTransition(ParentElement);
+			Add(item);
+			return item;
+		}
 	}
 
 	/// <summary>

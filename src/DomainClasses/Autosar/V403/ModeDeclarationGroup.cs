@@ -101,6 +101,23 @@ namespace torneTec.DomainClasses.Autosar.V403
                 return _modeDeclarations;
             }
         }
+
+        private ModeTransitionCollection _modeTransitions;
+        /// <summary>
+        /// The mode transitions (AUTOSAR 4.1 and later); created on first access, and an empty
+        /// collection is not written.
+        /// </summary>
+        public ModeTransitionCollection ModeTransitions
+        {
+            get
+            {
+                if (_modeTransitions == null)
+                {
+                    _modeTransitions = new ModeTransitionCollection(this);
+                }
+                return _modeTransitions;
+            }
+        }
 	
         public string OnTransitionValue
         {
@@ -228,6 +245,17 @@ namespace torneTec.DomainClasses.Autosar.V403
 					ModeDeclaration objModeDeclarations = (ModeDeclaration)ie.Current;
 					xmlWriter.WriteStartElement("MODE-DECLARATION", XmlFormatHelpers.NamespaceUrl);
 					objModeDeclarations.WriteAsXml(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
+				xmlWriter.WriteEndElement();
+			}
+			if (ModeTransitions.Count > 0)
+			{
+				xmlWriter.WriteStartElement("MODE-TRANSITIONS", XmlFormatHelpers.NamespaceUrl);
+				foreach (ModeTransition modeTransition in ModeTransitions)
+				{
+					xmlWriter.WriteStartElement("MODE-TRANSITION", XmlFormatHelpers.NamespaceUrl);
+					modeTransition.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -395,6 +423,25 @@ namespace torneTec.DomainClasses.Autosar.V403
 					}
 				}
 				// Move to end element of MODE-DECLARATIONS element.
+				xmlReader.Read();
+			}
+			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "MODE-TRANSITIONS"))
+			{
+				if (!xmlReader.IsEmptyElement)
+				{
+					xmlReader.Read();
+					while ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "MODE-TRANSITION"))
+					{
+						ModeTransition modeTransition = new ModeTransition(this);
+						ModeTransitions.Add(modeTransition);
+						modeTransition.ReadFromXml(xmlReader);
+						xmlReader.Read();
+					}
+					if ((xmlReader.NodeType != System.Xml.XmlNodeType.EndElement) || (xmlReader.LocalName != "MODE-TRANSITIONS"))
+					{
+						XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'MODE-TRANSITIONS'.");
+					}
+				}
 				xmlReader.Read();
 			}
 			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "ON-TRANSITION-VALUE"))

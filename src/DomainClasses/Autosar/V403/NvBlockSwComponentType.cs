@@ -335,6 +335,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 		        rPortPrototype.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (element is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)element;
+                        xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -535,7 +542,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 		    // P and R ports may be interleaved. The loop continues while either one is next, and
 		    // the file order is kept in Ports.
 		    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE" || 
-		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE")
+		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE" ||
+		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE")
                         {
@@ -549,6 +557,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             RPortPrototype rPortPrototype = new RPortPrototype(this);
                             Ports.Add(rPortPrototype);
                             rPortPrototype.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+                        {
+                            PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                            Ports.Add(prPortPrototype);
+                            prPortPrototype.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
                     }

@@ -250,6 +250,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         rPortPrototype.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (iEnumerator.Current is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)iEnumerator.Current;
+                        xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -479,6 +486,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         this.Ports.Add(rPortPrototype);
                         rPortPrototype.ReadFromXml(xmlReader);
                          xmlReader.Read();
+                    }
+                    else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PR-PORT-PROTOTYPE"))
+                    {
+                        PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                        this.Ports.Add(prPortPrototype);
+                        prPortPrototype.ReadFromXml(xmlReader);
+                        xmlReader.Read();
                     }
                     else break;
                 }

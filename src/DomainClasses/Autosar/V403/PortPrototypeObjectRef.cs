@@ -39,6 +39,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     return this.TargetAsReferrable as RPortPrototype;
                 }
+                if (this.Dest == PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE)
+                {
+                    return this.TargetAsReferrable as PrPortPrototype;
+                }
                 if (this.Dest == PortPrototypeSubtypesEnum.PORT_PROTOTYPE)
                 {
                     return this.TargetAsReferrable as IPortPrototype;
@@ -58,6 +62,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (value is RPortPrototype)
                 {
                     this.Dest = PortPrototypeSubtypesEnum.R_PORT_PROTOTYPE;
+                    return;
+                }
+                if (value is PrPortPrototype)
+                {
+                    this.Dest = PortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE;
                     return;
                 }
                 if (value != null)

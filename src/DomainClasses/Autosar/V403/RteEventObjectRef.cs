@@ -85,6 +85,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 					return TargetAsReferrable as TimingEvent;
 				else if (Dest == RteEventSubtypesEnum.RTE_EVENT)
 					return TargetAsReferrable as IRteEvent;
+				else if (Dest == RteEventSubtypesEnum.INIT_EVENT)
+					return TargetAsReferrable as InitEvent;
+				else if (Dest == RteEventSubtypesEnum.OS_TASK_EXECUTION_EVENT)
+					return TargetAsReferrable as OsTaskExecutionEvent;
+				else if (Dest == RteEventSubtypesEnum.TRANSFORMER_HARD_ERROR_EVENT)
+					return TargetAsReferrable as TransformerHardErrorEvent;
 				else
 					return null;
 			}
@@ -120,6 +126,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 					Dest = RteEventSubtypesEnum.SWC_MODE_SWITCH_EVENT;
 				else if (value is TimingEvent)
 					Dest = RteEventSubtypesEnum.TIMING_EVENT;
+				else if (value is InitEvent)
+					Dest = RteEventSubtypesEnum.INIT_EVENT;
+				else if (value is OsTaskExecutionEvent)
+					Dest = RteEventSubtypesEnum.OS_TASK_EXECUTION_EVENT;
+				else if (value is TransformerHardErrorEvent)
+					Dest = RteEventSubtypesEnum.TRANSFORMER_HARD_ERROR_EVENT;
 				else if (value != null)
 					Dest = RteEventSubtypesEnum.RTE_EVENT;
 				else

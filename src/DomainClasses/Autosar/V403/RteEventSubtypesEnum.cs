@@ -1,8 +1,9 @@
 namespace torneTec.DomainClasses.Autosar.V403
 { 
    /// <summary>
-   /// There are 13 kinds, numbered 0 to 12 alphabetically. These numbers differ from the same names
-   /// in ReferrableSubtypesEnum, so map between the two by name.
+   /// The 13 kinds of AUTOSAR 4.0.3 are numbered 0 to 12 alphabetically; the events of later
+   /// schemas follow from 13. These numbers differ from the same names in ReferrableSubtypesEnum,
+   /// so map between the two by name.
    /// </summary>
    public enum  RteEventSubtypesEnum
    {
@@ -19,5 +20,8 @@ namespace torneTec.DomainClasses.Autosar.V403
       RTE_EVENT = 10,
       SWC_MODE_SWITCH_EVENT = 11,
       TIMING_EVENT = 12,
+      INIT_EVENT = 13,
+      OS_TASK_EXECUTION_EVENT = 14,
+      TRANSFORMER_HARD_ERROR_EVENT = 15,
    }
 }

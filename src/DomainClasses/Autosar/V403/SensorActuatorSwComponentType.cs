@@ -375,6 +375,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (enumerator.Current is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+                        xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -596,6 +603,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             RPortPrototype element = new RPortPrototype(this);
                             this.Ports.Add(element);
                             element.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PR-PORT-PROTOTYPE"))
+                        {
+                            PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                            this.Ports.Add(prPortPrototype);
+                            prPortPrototype.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
                         else

@@ -282,6 +282,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         item.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (enumerator.Current is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)enumerator.Current;
+                        xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -508,6 +515,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             RPortPrototype item = new RPortPrototype(this);
                             this.Ports.Add(item);
                             item.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+                        {
+                            PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                            this.Ports.Add(prPortPrototype);
+                            prPortPrototype.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
                         else

@@ -135,11 +135,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new PrPortPrototype. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="PrPortPrototype" />; its short name is set when one is given.
 		/// </summary>
 		public IPrPortPrototype AddNewPrPortPrototype(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("PrPortPrototype");
+			return AddNewItem<PrPortPrototype>(shortName);
 		}
 
 		/// <summary>

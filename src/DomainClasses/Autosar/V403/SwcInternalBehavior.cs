@@ -743,6 +743,27 @@ namespace torneTec.DomainClasses.Autosar.V403
                         subElement2.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (subElement is InitEvent)
+                    {
+                        InitEvent subElement2 = (InitEvent) subElement;
+                        xmlWriter.WriteStartElement("INIT-EVENT", XmlFormatHelpers.NamespaceUrl);
+                        subElement2.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
+                    else if (subElement is OsTaskExecutionEvent)
+                    {
+                        OsTaskExecutionEvent subElement2 = (OsTaskExecutionEvent) subElement;
+                        xmlWriter.WriteStartElement("OS-TASK-EXECUTION-EVENT", XmlFormatHelpers.NamespaceUrl);
+                        subElement2.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
+                    else if (subElement is TransformerHardErrorEvent)
+                    {
+                        TransformerHardErrorEvent subElement2 = (TransformerHardErrorEvent) subElement;
+                        xmlWriter.WriteStartElement("TRANSFORMER-HARD-ERROR-EVENT", XmlFormatHelpers.NamespaceUrl);
+                        subElement2.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -1278,6 +1299,27 @@ namespace torneTec.DomainClasses.Autosar.V403
                             else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TIMING-EVENT")
                             {
                                 TimingEvent subElement = new TimingEvent(this);
+                                Events.Add(subElement);
+                                subElement.ReadFromXml(xmlReader);
+                                xmlReader.Read();
+                            }
+                            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "INIT-EVENT")
+                            {
+                                InitEvent subElement = new InitEvent(this);
+                                Events.Add(subElement);
+                                subElement.ReadFromXml(xmlReader);
+                                xmlReader.Read();
+                            }
+                            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "OS-TASK-EXECUTION-EVENT")
+                            {
+                                OsTaskExecutionEvent subElement = new OsTaskExecutionEvent(this);
+                                Events.Add(subElement);
+                                subElement.ReadFromXml(xmlReader);
+                                xmlReader.Read();
+                            }
+                            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TRANSFORMER-HARD-ERROR-EVENT")
+                            {
+                                TransformerHardErrorEvent subElement = new TransformerHardErrorEvent(this);
                                 Events.Add(subElement);
                                 subElement.ReadFromXml(xmlReader);
                                 xmlReader.Read();

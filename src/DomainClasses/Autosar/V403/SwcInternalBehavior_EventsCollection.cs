@@ -441,11 +441,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new InitEvent. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="InitEvent" />; its short name is set when one is given.
 		/// </summary>
 		public IInitEvent AddNewInitEvent(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("InitEvent");
+			return AddNewItem<InitEvent>(shortName);
 		}
 
 		/// <summary>
@@ -473,11 +473,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new OsTaskExecutionEvent. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="OsTaskExecutionEvent" />; its short name is set when one is given.
 		/// </summary>
 		public IOsTaskExecutionEvent AddNewOsTaskExecutionEvent(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("OsTaskExecutionEvent");
+			return AddNewItem<OsTaskExecutionEvent>(shortName);
 		}
 
 		/// <summary>
@@ -497,11 +497,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new TransformerHardErrorEvent. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="TransformerHardErrorEvent" />; its short name is set when one is given.
 		/// </summary>
 		public ITransformerHardErrorEvent AddNewTransformerHardErrorEvent(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("TransformerHardErrorEvent");
+			return AddNewItem<TransformerHardErrorEvent>(shortName);
 		}
 
 		/// <summary>

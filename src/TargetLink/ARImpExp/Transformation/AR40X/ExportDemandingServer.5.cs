@@ -4,6 +4,7 @@ using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using AssemblySwConnector = torneTec.TargetLink.DDAPI.AssemblySwConnector;
 using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
+using PassThroughSwConnector = torneTec.TargetLink.DDAPI.PassThroughSwConnector;
 using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
 using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;

@@ -10,6 +10,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
   using torneTec.TargetLink.DDAPI;
   using AssemblySwConnector = torneTec.TargetLink.DDAPI.AssemblySwConnector;
   using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
+  using PassThroughSwConnector = torneTec.TargetLink.DDAPI.PassThroughSwConnector;
   using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
   using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
   using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;

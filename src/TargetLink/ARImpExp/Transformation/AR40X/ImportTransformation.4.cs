@@ -8,6 +8,7 @@ using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
 using ExclusiveArea = torneTec.TargetLink.DDAPI.ExclusiveArea;
 using ModeDeclaration = torneTec.TargetLink.DDAPI.ModeDeclaration;
 using ModeDeclarationGroup = torneTec.TargetLink.DDAPI.ModeDeclarationGroup;
+using ModeTransition = torneTec.TargetLink.DDAPI.ModeTransition;
 using Unit = torneTec.TargetLink.DDAPI.Unit;
 using torneTec.TargetLink.ARImpExp.Exceptions;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -427,8 +428,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 ushort numChildren = 0;
 
                 modeTransitions = destObj.GetModeTransitions(ref numChildren);
-                // The transitions container is created on demand, as for the mapping sets.
-                if (numChildren == 0)
+                // The transitions container is created on demand: when the fetch reports an error.
+                if (numChildren != 0)
                 {
                     numChildren = destObj.CreateModeTransitions();
                     modeTransitions = destObj.GetModeTransitions(ref numChildren);

@@ -5,6 +5,7 @@ using AsynchronousServerCallResultPoint = torneTec.TargetLink.DDAPI.Asynchronous
 using ClientComSpec = torneTec.TargetLink.DDAPI.ClientComSpec;
 using IncludedDataTypeSet = torneTec.TargetLink.DDAPI.IncludedDataTypeSet;
 using InternalTriggeringPoint = torneTec.TargetLink.DDAPI.InternalTriggeringPoint;
+using ModeTransition = torneTec.TargetLink.DDAPI.ModeTransition;
 using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
 using System.Linq;
 using torneTec.TargetLink.ARImpExp.Messages;

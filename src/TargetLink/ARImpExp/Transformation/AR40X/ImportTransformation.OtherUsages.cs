@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using torneTec.TargetLink.DDAPI;
 using DelegationSwConnector = torneTec.TargetLink.DDAPI.DelegationSwConnector;
+using PassThroughSwConnector = torneTec.TargetLink.DDAPI.PassThroughSwConnector;
 using SOp = torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.DomainClasses.Autosar.Foundation;
