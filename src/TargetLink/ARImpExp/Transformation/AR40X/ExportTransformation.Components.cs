@@ -92,8 +92,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Reports a DD object whose AUTOSAR element the 4.0.3 model cannot hold (provide-require
-        /// ports, ports of adaptive interfaces, events added after 4.0.3); the object is left out.
+        /// Reports a DD object whose AUTOSAR element is not exported here (ports of adaptive
+        /// interfaces); the object is left out.
         /// </summary>
         private static void ReportObjectInvalidForRelease(DD.DDObject dsddObject)
         {
@@ -166,6 +166,33 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 foreach (DD.DataTypeMappingSet dsddDataTypeMappingSet in ReadReferenceTargets<DD.DataTypeMappingSet>(srcObj, "DataTypeMappingSetRef"))
                 {
                     composition.DataTypeMappingRefs.AddNew().Target = ExportDemandingServer.DemandDataTypeMappingSet(dsddDataTypeMappingSet) as DataTypeMappingSet;
+                }
+                DD.DDObject connectors = GetContainer(srcObj.GetConnectors);
+                if (connectors != null)
+                {
+                    foreach (DD.PassThroughSwConnector dsddConnector in new DD.ChildObjectIterator<DD.PassThroughSwConnector>(connectors))
+                    {
+                        IPassThroughSwConnector connector = ExportDemandingServer.CreatePassThroughSwConnector(dsddConnector, composition.Connectors);
+                        if (connector == null) { continue; }
+                        ushort errorCode = 0;
+                        DD.DDObject outerPortProvided = dsddConnector.GetProvidedOuterPort(ref errorCode);
+                        IAutosarReferrableObject providedPort = outerPortProvided == null ? null : Find<IAutosarReferrableObject>(outerPortProvided, context,
+                            "ServerPortRef", "SenderPortRef", "NvSenderPortRef", "ModeSenderPortRef", "ProvideCalPrmPortRef", "SenderReceiverPortRef", "NvSenderReceiverPortRef");
+                        if (providedPort != null)
+                        {
+                            connector.ProvidedOuterPortRef.TargetAsReferrable = providedPort;
+                            connector.ProvidedOuterPortRef.Dest = providedPort is IPrPortPrototype ? PPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE : PPortPrototypeSubtypesEnum.P_PORT_PROTOTYPE;
+                        }
+                        errorCode = 0;
+                        DD.DDObject outerPortRequired = dsddConnector.GetRequiredOuterPort(ref errorCode);
+                        IAutosarReferrableObject requiredPort = outerPortRequired == null ? null : Find<IAutosarReferrableObject>(outerPortRequired, context,
+                            "ClientPortRef", "ReceiverPortRef", "NvReceiverPortRef", "ModeReceiverPortRef", "RequireCalPrmPortRef", "SenderReceiverPortRef", "NvSenderReceiverPortRef");
+                        if (requiredPort != null)
+                        {
+                            connector.RequiredOuterPortRef.TargetAsReferrable = requiredPort;
+                            connector.RequiredOuterPortRef.Dest = requiredPort is IPrPortPrototype ? RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE : RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE;
+                        }
+                    }
                 }
             }
         }
@@ -344,10 +371,27 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 TranslateNvSenderComSpecs(dsddPort, port.ProvidedComSpecs);
             }
 
-            // The 4.0.3 model has no provide-require ports and no adaptive port interfaces.
-            foreach (DD.DDObject dsddPort in new DD.ChildObjectIterator<DD.SenderReceiverPort>(ports).Cast<DD.DDObject>()
-                .Concat(new DD.ChildObjectIterator<DD.NvSenderReceiverPort>(ports))
-                .Concat(new DD.ChildObjectIterator<DD.PersistencyProvideRequirePort>(ports))
+            foreach (DD.SenderReceiverPort dsddPort in new DD.ChildObjectIterator<DD.SenderReceiverPort>(ports))
+            {
+                IPrPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreatePrPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.SenderReceiverInterface dsddInterface = ReadReferenceTarget<DD.SenderReceiverInterface>(dsddPort, "SenderReceiverInterfaceRef");
+                SetPortInterface(port.ProvidedRequiredInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandSenderReceiverInterface(dsddInterface), dsddPort, "SenderReceiverInterfaceRef");
+                TranslateSenderComSpecs(dsddPort, port.ProvidedComSpecs, context);
+                TranslateReceiverComSpecs(dsddPort, port.RequiredComSpecs, context);
+            }
+            foreach (DD.NvSenderReceiverPort dsddPort in new DD.ChildObjectIterator<DD.NvSenderReceiverPort>(ports))
+            {
+                IPrPortPrototype port = context.Add(dsddPort, ExportDemandingServer.CreatePrPortPrototype(dsddPort, destObj.Ports));
+                if (port == null) { continue; }
+                DD.NvDataInterface dsddInterface = ReadReferenceTarget<DD.NvDataInterface>(dsddPort, "NvDataInterfaceRef");
+                SetPortInterface(port.ProvidedRequiredInterfaceTref, dsddInterface == null ? null : ExportDemandingServer.DemandNvDataInterface(dsddInterface), dsddPort, "NvDataInterfaceRef");
+                TranslateNvSenderComSpecs(dsddPort, port.ProvidedComSpecs);
+                TranslateNvReceiverComSpecs(dsddPort, port.RequiredComSpecs);
+            }
+
+            // The ports of adaptive port interfaces are not exported here.
+            foreach (DD.DDObject dsddPort in new DD.ChildObjectIterator<DD.PersistencyProvideRequirePort>(ports).Cast<DD.DDObject>()
                 .Concat(new DD.ChildObjectIterator<DD.ServiceRequirePort>(ports))
                 .Concat(new DD.ChildObjectIterator<DD.ServiceProvidePort>(ports))
                 .Concat(new DD.ChildObjectIterator<DD.PersistencyRequirePort>(ports))
@@ -916,9 +960,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     rteEvent = ExportDemandingServer.CreateBackgroundEvent(srcObj, events);
                     break;
                 case DD.RteEventKindEnum.INIT_EVENT:
+                    rteEvent = ExportDemandingServer.CreateInitEvent(srcObj, events);
+                    break;
                 case DD.RteEventKindEnum.OS_TASK_EXECUTION_EVENT:
+                    rteEvent = ExportDemandingServer.CreateOsTaskExecutionEvent(srcObj, events);
+                    break;
                 case DD.RteEventKindEnum.TRANSFORMER_HARD_ERROR_EVENT:
-                    ReportObjectInvalidForRelease(srcObj);
+                    rteEvent = ExportDemandingServer.CreateTransformerHardErrorEvent(srcObj, events);
                     break;
                 case DD.RteEventKindEnum.OPERATION_INVOKED_EVENT:
                     IOperationInvokedEvent operationInvokedEvent = ExportDemandingServer.CreateOperationInvokedEvent(srcObj, events);
