@@ -66,6 +66,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 			: base(parent)
 		{
 		}
+
+		/// <summary>
+		/// Adds a new <see cref="ExecutableEntityActivationReason" />.
+		/// </summary>
+		public new IExecutableEntityActivationReason AddNew()
+		{
+			ExecutableEntityActivationReason item = new ExecutableEntityActivationReason(ParentElement);
+			Add(item);
+			return item;
+		}
 	}
 
 	/// <summary>
@@ -79,6 +89,34 @@ namespace torneTec.DomainClasses.Autosar.V403
 		public ExclusiveAreaNestingOrderCollection(IAutosarObjectBase parent)
 			: base(parent)
 		{
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ExclusiveAreaNestingOrder" />.
+		/// </summary>
+		public new IExclusiveAreaNestingOrder AddNew()
+		{
+			ExclusiveAreaNestingOrder item = new ExclusiveAreaNestingOrder(ParentElement);
+			Add(item);
+			return item;
+		}
+
+		/// <summary>
+		/// The nesting order of the given short name, or null.
+		/// </summary>
+		public IExclusiveAreaNestingOrder this[string shortName]
+		{
+			get
+			{
+				foreach (IExclusiveAreaNestingOrder item in this)
+				{
+					if (item.ShortName == shortName)
+					{
+						return item;
+					}
+				}
+				return null;
+			}
 		}
 	}
 

@@ -102,6 +102,42 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
+        private ModeErrorBehavior _modeManagerErrorBehavior;
+        /// <summary>
+        /// What the mode manager does on a mode error (AUTOSAR 4.2 and later); null when not set.
+        /// </summary>
+        public IModeErrorBehavior ModeManagerErrorBehavior
+        {
+            get { return _modeManagerErrorBehavior; }
+        }
+
+        /// <summary>
+        /// Creates the MODE-MANAGER-ERROR-BEHAVIOR child, replacing any existing one.
+        /// </summary>
+        public IModeErrorBehavior CreateModeManagerErrorBehavior()
+        {
+            _modeManagerErrorBehavior = new ModeErrorBehavior(this);
+            return _modeManagerErrorBehavior;
+        }
+
+        private ModeErrorBehavior _modeUserErrorBehavior;
+        /// <summary>
+        /// What the mode users do on a mode error (AUTOSAR 4.2 and later); null when not set.
+        /// </summary>
+        public IModeErrorBehavior ModeUserErrorBehavior
+        {
+            get { return _modeUserErrorBehavior; }
+        }
+
+        /// <summary>
+        /// Creates the MODE-USER-ERROR-BEHAVIOR child, replacing any existing one.
+        /// </summary>
+        public IModeErrorBehavior CreateModeUserErrorBehavior()
+        {
+            _modeUserErrorBehavior = new ModeErrorBehavior(this);
+            return _modeUserErrorBehavior;
+        }
+
         private ModeTransitionCollection _modeTransitions;
         /// <summary>
         /// The mode transitions (AUTOSAR 4.1 and later); created on first access, and an empty
@@ -249,6 +285,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 				}
 				xmlWriter.WriteEndElement();
 			}
+			if (_modeManagerErrorBehavior != null)
+			{
+				xmlWriter.WriteStartElement("MODE-MANAGER-ERROR-BEHAVIOR", XmlFormatHelpers.NamespaceUrl);
+				_modeManagerErrorBehavior.WriteAsXml(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 			if (ModeTransitions.Count > 0)
 			{
 				xmlWriter.WriteStartElement("MODE-TRANSITIONS", XmlFormatHelpers.NamespaceUrl);
@@ -258,6 +300,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 					modeTransition.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
+				xmlWriter.WriteEndElement();
+			}
+			if (_modeUserErrorBehavior != null)
+			{
+				xmlWriter.WriteStartElement("MODE-USER-ERROR-BEHAVIOR", XmlFormatHelpers.NamespaceUrl);
+				_modeUserErrorBehavior.WriteAsXml(xmlWriter);
 				xmlWriter.WriteEndElement();
 			}
             if (_onTransitionValue != null)
@@ -425,6 +473,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 				// Move to end element of MODE-DECLARATIONS element.
 				xmlReader.Read();
 			}
+			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "MODE-MANAGER-ERROR-BEHAVIOR"))
+			{
+				CreateModeManagerErrorBehavior();
+				_modeManagerErrorBehavior.ReadFromXml(xmlReader);
+				xmlReader.Read();
+			}
 			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "MODE-TRANSITIONS"))
 			{
 				if (!xmlReader.IsEmptyElement)
@@ -442,6 +496,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 						XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'MODE-TRANSITIONS'.");
 					}
 				}
+				xmlReader.Read();
+			}
+			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "MODE-USER-ERROR-BEHAVIOR"))
+			{
+				CreateModeUserErrorBehavior();
+				_modeUserErrorBehavior.ReadFromXml(xmlReader);
 				xmlReader.Read();
 			}
 			if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "ON-TRANSITION-VALUE"))

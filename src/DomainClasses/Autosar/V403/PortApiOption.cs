@@ -100,6 +100,22 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
+        private NotInSchemaCollection<ICommunicationBufferLocking> _supportedFeatures;
+        /// <summary>
+        /// The supported features of the port (AUTOSAR 4.2 and later); created on first access.
+        /// </summary>
+        public NotInSchemaCollection<ICommunicationBufferLocking> SupportedFeatures
+        {
+            get
+            {
+                if (_supportedFeatures == null)
+                {
+                    _supportedFeatures = new NotInSchemaCollection<ICommunicationBufferLocking>(this);
+                }
+                return _supportedFeatures;
+            }
+        }
+
         /// <summary>
         /// Gets or sets the variation point.
         /// </summary>
@@ -199,6 +215,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndElement();
             }
 
+            if (SupportedFeatures.Count > 0)
+            {
+                xmlWriter.WriteStartElement("SUPPORTED-FEATURES", XmlFormatHelpers.NamespaceUrl);
+                foreach (CommunicationBufferLocking feature in SupportedFeatures)
+                {
+                    xmlWriter.WriteStartElement("COMMUNICATION-BUFFER-LOCKING", XmlFormatHelpers.NamespaceUrl);
+                    feature.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
+
             if (VariationPoint != null)
             {
                 xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
@@ -286,6 +314,26 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // PORT-REF is read straight into the lazily created reference and has no wrapper
                 // element.
                 PortRef.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SUPPORTED-FEATURES")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "COMMUNICATION-BUFFER-LOCKING")
+                    {
+                        CommunicationBufferLocking feature = new CommunicationBufferLocking(this);
+                        SupportedFeatures.Add(feature);
+                        feature.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "SUPPORTED-FEATURES")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'SUPPORTED-FEATURES'.");
+                    }
+                }
                 xmlReader.Read();
             }
 

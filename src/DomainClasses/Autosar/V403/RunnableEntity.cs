@@ -640,6 +640,17 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 
             // RunnableEntity
 
+            // ACTIVATION-REASONS (AUTOSAR 4.2 and later)
+            if (ActivationReasons.Count > 0) {
+              xmlWriter.WriteStartElement("ACTIVATION-REASONS", XmlFormatHelpers.NamespaceUrl);
+              foreach (ExecutableEntityActivationReason item in ActivationReasons) {
+                xmlWriter.WriteStartElement("EXECUTABLE-ENTITY-ACTIVATION-REASON", XmlFormatHelpers.NamespaceUrl);
+                item.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+              }
+              xmlWriter.WriteEndElement();
+            }
+
             // CAN-ENTER-EXCLUSIVE-AREA-REFS of type ExclusiveAreaObjectRefCollection
             // multiple rolenames as default set.
             if (CanEnterExclusiveAreaRefs.Count > 0) {
@@ -657,6 +668,17 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 
               }
               xmlWriter.WriteEndElement(); // CAN-ENTER-EXCLUSIVE-AREA-REFS
+            }
+
+            // EXCLUSIVE-AREA-NESTING-ORDER-REFS (AUTOSAR 4.1 and later)
+            if (ExclusiveAreaNestingOrderRefs.Count > 0) {
+              xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDER-REFS", XmlFormatHelpers.NamespaceUrl);
+              foreach (ExclusiveAreaNestingOrderObjectRef item in ExclusiveAreaNestingOrderRefs) {
+                xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDER-REF", XmlFormatHelpers.NamespaceUrl);
+                item.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+              }
+              xmlWriter.WriteEndElement();
             }
 
             // MINIMUM-START-INTERVAL of type Float
@@ -1120,6 +1142,25 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlReader.Read();
             }
 
+            // ACTIVATION-REASONS (AUTOSAR 4.2 and later)
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "ACTIVATION-REASONS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXECUTABLE-ENTITY-ACTIVATION-REASON"))) {
+                        ExecutableEntityActivationReason item = new ExecutableEntityActivationReason(this);
+                        this.ActivationReasons.Add(item);
+                        item.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "ACTIVATION-REASONS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ACTIVATION-REASONS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
             // CAN-ENTER-EXCLUSIVE-AREA-REFS of type ExclusiveAreaObjectRefCollection
             // multiple rolenames as default set.
 
@@ -1137,6 +1178,25 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     if ((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "CAN-ENTER-EXCLUSIVE-AREA-REFS")) {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'CAN-ENTER-EXCLUSIVE-AREA-REFS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+            // EXCLUSIVE-AREA-NESTING-ORDER-REFS (AUTOSAR 4.1 and later)
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER-REFS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER-REF"))) {
+                        ExclusiveAreaNestingOrderObjectRef item = new ExclusiveAreaNestingOrderObjectRef(this);
+                        this.ExclusiveAreaNestingOrderRefs.Add(item);
+                        item.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "EXCLUSIVE-AREA-NESTING-ORDER-REFS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'EXCLUSIVE-AREA-NESTING-ORDER-REFS\'.");
                     }
                 }
                 xmlReader.Read();
@@ -1598,6 +1658,38 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 		public IExclusiveAreaObjectRefCollection RunsInsides
 		{
 			get { return RunsInsideExclusiveAreaRefs; }
+		}
+
+		private ExecutableEntityActivationReasonCollection _activationReasons;
+		/// <summary>
+		/// The activation reasons (AUTOSAR 4.2 and later); created on first access.
+		/// </summary>
+		public ExecutableEntityActivationReasonCollection ActivationReasons
+		{
+			get
+			{
+				if (_activationReasons == null)
+				{
+					_activationReasons = new ExecutableEntityActivationReasonCollection(this);
+				}
+				return _activationReasons;
+			}
+		}
+
+		private NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> _exclusiveAreaNestingOrderRefs;
+		/// <summary>
+		/// The exclusive area nesting orders this runnable uses (AUTOSAR 4.1 and later); created on first access.
+		/// </summary>
+		public NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> ExclusiveAreaNestingOrderRefs
+		{
+			get
+			{
+				if (_exclusiveAreaNestingOrderRefs == null)
+				{
+					_exclusiveAreaNestingOrderRefs = new NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef>(this);
+				}
+				return _exclusiveAreaNestingOrderRefs;
+			}
 		}
 
 		/// <summary>

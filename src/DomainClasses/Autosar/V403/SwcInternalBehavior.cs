@@ -378,6 +378,9 @@ namespace torneTec.DomainClasses.Autosar.V403
                 aux = ExclusiveAreas[shortName];
                 if (aux != null)
                     return aux;
+                aux = ExclusiveAreaNestingOrders[shortName] as IAutosarReferrableObject;
+                if (aux != null)
+                    return aux;
                 aux = StaticMemorys[shortName];
                 if (aux != null)
                     return aux;
@@ -628,6 +631,17 @@ namespace torneTec.DomainClasses.Autosar.V403
                 }
                 xmlWriter.WriteEndElement();
             }
+            if (ExclusiveAreaNestingOrders.Count > 0)
+            {
+                xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDERS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ExclusiveAreaNestingOrder subElement in ExclusiveAreaNestingOrders)
+                {
+                    xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDER", XmlFormatHelpers.NamespaceUrl);
+                    subElement.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             if (StaticMemorys.Count > 0)
             {
                 xmlWriter.WriteStartElement("STATIC-MEMORYS", XmlFormatHelpers.NamespaceUrl);
@@ -764,6 +778,17 @@ namespace torneTec.DomainClasses.Autosar.V403
                         subElement2.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                }
+                xmlWriter.WriteEndElement();
+            }
+            if (ExclusiveAreaPolicys.Count > 0)
+            {
+                xmlWriter.WriteStartElement("EXCLUSIVE-AREA-POLICYS", XmlFormatHelpers.NamespaceUrl);
+                foreach (SwcExclusiveAreaPolicy subElement in ExclusiveAreaPolicys)
+                {
+                    xmlWriter.WriteStartElement("SWC-EXCLUSIVE-AREA-POLICY", XmlFormatHelpers.NamespaceUrl);
+                    subElement.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -1150,6 +1175,27 @@ namespace torneTec.DomainClasses.Autosar.V403
                     }
                     xmlReader.Read();
                 }
+                // Subelement list ExclusiveAreaNestingOrder (AUTOSAR 4.1 and later)
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDERS")
+                {
+                    if (!xmlReader.IsEmptyElement)
+                    {
+                        xmlReader.Read();
+                        while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER")
+                        {
+                            ExclusiveAreaNestingOrder subElement = new ExclusiveAreaNestingOrder(this);
+                            ExclusiveAreaNestingOrders.Add(subElement);
+                            subElement.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "EXCLUSIVE-AREA-NESTING-ORDERS")
+                        {
+                            XmlFormatHelpers.HandleXmlFormatError(xmlReader,
+                                "EndElement node expected for 'EXCLUSIVE-AREA-NESTING-ORDERS'.");
+                        }
+                    }
+                    xmlReader.Read();
+                }
                 // Subelement list VariableDataPrototype
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "STATIC-MEMORYS")
                 {
@@ -1333,6 +1379,27 @@ namespace torneTec.DomainClasses.Autosar.V403
                         {
                             XmlFormatHelpers.HandleXmlFormatError(xmlReader,
                                 "EndElement node expected for 'EVENTS'.");
+                        }
+                    }
+                    xmlReader.Read();
+                }
+                // Subelement list SwcExclusiveAreaPolicy (AUTOSAR 4.1 and later)
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "EXCLUSIVE-AREA-POLICYS")
+                {
+                    if (!xmlReader.IsEmptyElement)
+                    {
+                        xmlReader.Read();
+                        while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SWC-EXCLUSIVE-AREA-POLICY")
+                        {
+                            SwcExclusiveAreaPolicy subElement = new SwcExclusiveAreaPolicy(this);
+                            ExclusiveAreaPolicys.Add(subElement);
+                            subElement.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+                        if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "EXCLUSIVE-AREA-POLICYS")
+                        {
+                            XmlFormatHelpers.HandleXmlFormatError(xmlReader,
+                                "EndElement node expected for 'EXCLUSIVE-AREA-POLICYS'.");
                         }
                     }
                     xmlReader.Read();

@@ -5,6 +5,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using PredefinedVariant = torneTec.TargetLink.DDAPI.PredefinedVariant;
+using RootSwComponentPrototype = torneTec.TargetLink.DDAPI.RootSwComponentPrototype;
 using SwAddrMethod = torneTec.TargetLink.DDAPI.SwAddrMethod;
 using SwCalprmAxisSet = torneTec.TargetLink.DDAPI.SwCalprmAxisSet;
 using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;

@@ -6,6 +6,7 @@ using ModeRequestTypeMap = torneTec.TargetLink.DDAPI.ModeRequestTypeMap;
 using DataTypeMap = torneTec.TargetLink.DDAPI.DataTypeMap;
 using DataTypeMappingSet = torneTec.TargetLink.DDAPI.DataTypeMappingSet;
 using ExclusiveArea = torneTec.TargetLink.DDAPI.ExclusiveArea;
+using ExclusiveAreaNestingOrder = torneTec.TargetLink.DDAPI.ExclusiveAreaNestingOrder;
 using ModeDeclaration = torneTec.TargetLink.DDAPI.ModeDeclaration;
 using ModeDeclarationGroup = torneTec.TargetLink.DDAPI.ModeDeclarationGroup;
 using ModeTransition = torneTec.TargetLink.DDAPI.ModeTransition;
