@@ -76,6 +76,24 @@ namespace torneTec.DomainClasses.Autosar.V403
 			Add(item);
 			return item;
 		}
+
+		/// <summary>
+		/// The activation reason of the given short name, or null.
+		/// </summary>
+		public IExecutableEntityActivationReason this[string shortName]
+		{
+			get
+			{
+				foreach (IExecutableEntityActivationReason item in this)
+				{
+					if (item.ShortName == shortName)
+					{
+						return item;
+					}
+				}
+				return null;
+			}
+		}
 	}
 
 	/// <summary>

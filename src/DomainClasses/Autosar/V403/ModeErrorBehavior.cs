@@ -50,7 +50,12 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public ModeErrorReactionPolicyEnum ErrorReactionPolicy
     {
-      get { return this._errorReactionPolicy; } set { this._errorReactionPolicy = value; this._hasErrorReactionPolicy = true; }
+      get { return this._errorReactionPolicy; }
+      set
+      {
+        this._errorReactionPolicy = value;
+        this._hasErrorReactionPolicy = true;
+      }
     }
 
     /// <summary>
@@ -58,7 +63,11 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public bool HasErrorReactionPolicy
     {
-      get { return this._hasErrorReactionPolicy; } set { this._hasErrorReactionPolicy = value; }
+      get { return this._hasErrorReactionPolicy; }
+      set
+      {
+        this._hasErrorReactionPolicy = value;
+      }
     }
 
     /// <summary>Accepts a visitor object and invokes the visitor's Visit method for this element,

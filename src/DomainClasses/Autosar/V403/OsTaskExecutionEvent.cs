@@ -36,6 +36,22 @@ namespace torneTec.DomainClasses.Autosar.V403
     {
     }
 
+    private ExecutableEntityActivationReasonObjectRef _activationReasonRepresentationRef;
+    /// <summary>
+    /// Gets the ACTIVATION-REASON-REPRESENTATION-REF child; created on first access, so the getter never returns null.
+    /// </summary>
+    public IAutosarObjectRef ActivationReasonRepresentationRef
+    {
+      get
+      {
+        if (this._activationReasonRepresentationRef == null)
+        {
+          this._activationReasonRepresentationRef = new ExecutableEntityActivationReasonObjectRef(this);
+        }
+        return this._activationReasonRepresentationRef;
+      }
+    }
+
     private RModeInAtomicSwcInstanceRefCollection _disabledModeIrefs;
     /// <summary>
     /// Gets the DISABLED-MODE-IREFS child; created on first access.
@@ -112,6 +128,10 @@ namespace torneTec.DomainClasses.Autosar.V403
       {
         this.Annotations.AcceptVisitor(visitor);
       }
+      if (visitor.CurrentLevel < visitor.MaxLevel && this.ActivationReasonRepresentationRef != null)
+      {
+        this.ActivationReasonRepresentationRef.AcceptVisitor(visitor);
+      }
       if (visitor.CurrentLevel < visitor.MaxLevel && this.DisabledModeIrefs.Count > 0)
       {
         this.DisabledModeIrefs.AcceptVisitor(visitor);
@@ -134,6 +154,12 @@ namespace torneTec.DomainClasses.Autosar.V403
     public override void WriteAsXml(XmlWriter xmlWriter)
     {
       base.WriteAsXml(xmlWriter);
+      if (this.ActivationReasonRepresentationRef != null && !String.IsNullOrEmpty(this.ActivationReasonRepresentationRef.TargetPath))
+      {
+        xmlWriter.WriteStartElement("ACTIVATION-REASON-REPRESENTATION-REF", XmlFormatHelpers.NamespaceUrl);
+        this.ActivationReasonRepresentationRef.WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
       if (this.DisabledModeIrefs.Count > 0)
       {
         xmlWriter.WriteStartElement("DISABLED-MODE-IREFS", XmlFormatHelpers.NamespaceUrl);
@@ -258,6 +284,11 @@ namespace torneTec.DomainClasses.Autosar.V403
             XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
           }
         }
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ACTIVATION-REASON-REPRESENTATION-REF")
+      {
+        this.ActivationReasonRepresentationRef.ReadFromXml(xmlReader);
         xmlReader.Read();
       }
       if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DISABLED-MODE-IREFS")

@@ -519,6 +519,11 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 if ((tempObj != null)) {
                     return tempObj;
                 }
+                // Look in the ActivationReasons
+                tempObj = ActivationReasons[shortName] as IAutosarReferrableObject;
+                if ((tempObj != null)) {
+                    return tempObj;
+                }
                 
                 // Not found
                 return tempObj;

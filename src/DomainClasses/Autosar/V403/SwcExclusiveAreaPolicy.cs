@@ -34,7 +34,12 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public ApiPrincipleEnum ApiPrinciple
     {
-      get { return this._apiPrinciple; } set { this._apiPrinciple = value; this._hasApiPrinciple = true; }
+      get { return this._apiPrinciple; }
+      set
+      {
+        this._apiPrinciple = value;
+        this._hasApiPrinciple = true;
+      }
     }
 
     /// <summary>
@@ -42,7 +47,11 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// </summary>
     public bool HasApiPrinciple
     {
-      get { return this._hasApiPrinciple; } set { this._hasApiPrinciple = value; }
+      get { return this._hasApiPrinciple; }
+      set
+      {
+        this._hasApiPrinciple = value;
+      }
     }
 
     private ExclusiveAreaObjectRef _exclusiveAreaRef;
