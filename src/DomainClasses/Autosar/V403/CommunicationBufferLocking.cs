@@ -64,16 +64,22 @@ namespace torneTec.DomainClasses.Autosar.V403
       base.WriteAsXml(xmlWriter);
       if (this.HasSupportBufferLocking)
       {
-        xmlWriter.WriteStartElement("SUPPORT-BUFFER-LOCKING", XmlFormatHelpers.NamespaceUrl);
+        string text = null;
         if (this._supportBufferLocking == SupportBufferLockingEnum.BLOCKING)
         {
-          xmlWriter.WriteString("BLOCKING");
+          text = "BLOCKING";
         }
         else if (this._supportBufferLocking == SupportBufferLockingEnum.NON_BLOCKING)
         {
-          xmlWriter.WriteString("NON-BLOCKING");
+          text = "NON-BLOCKING";
         }
-        xmlWriter.WriteEndElement();
+        // A value the schema has no literal for is left out.
+        if (text != null)
+        {
+          xmlWriter.WriteStartElement("SUPPORT-BUFFER-LOCKING", XmlFormatHelpers.NamespaceUrl);
+          xmlWriter.WriteString(text);
+          xmlWriter.WriteEndElement();
+        }
       }
     }
 

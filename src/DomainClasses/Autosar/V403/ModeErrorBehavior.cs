@@ -99,16 +99,22 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
       if (this.HasErrorReactionPolicy)
       {
-        xmlWriter.WriteStartElement("ERROR-REACTION-POLICY", XmlFormatHelpers.NamespaceUrl);
+        string text = null;
         if (this._errorReactionPolicy == ModeErrorReactionPolicyEnum.ModeErrorSwitchToDefaultMode)
         {
-          xmlWriter.WriteString("DEFAULT-MODE");
+          text = "DEFAULT-MODE";
         }
         else if (this._errorReactionPolicy == ModeErrorReactionPolicyEnum.ModeErrorKeepInLastMode)
         {
-          xmlWriter.WriteString("LAST-MODE");
+          text = "LAST-MODE";
         }
-        xmlWriter.WriteEndElement();
+        // A value the schema has no literal for is left out.
+        if (text != null)
+        {
+          xmlWriter.WriteStartElement("ERROR-REACTION-POLICY", XmlFormatHelpers.NamespaceUrl);
+          xmlWriter.WriteString(text);
+          xmlWriter.WriteEndElement();
+        }
       }
     }
 

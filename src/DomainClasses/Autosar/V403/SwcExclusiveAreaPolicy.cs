@@ -93,16 +93,22 @@ namespace torneTec.DomainClasses.Autosar.V403
       base.WriteAsXml(xmlWriter);
       if (this.HasApiPrinciple)
       {
-        xmlWriter.WriteStartElement("API-PRINCIPLE", XmlFormatHelpers.NamespaceUrl);
+        string text = null;
         if (this._apiPrinciple == ApiPrincipleEnum.Alias)
         {
-          xmlWriter.WriteString("ALIAS");
+          text = "ALIAS";
         }
         else if (this._apiPrinciple == ApiPrincipleEnum.Copy)
         {
-          xmlWriter.WriteString("COPY");
+          text = "COPY";
         }
-        xmlWriter.WriteEndElement();
+        // A value the schema has no literal for is left out.
+        if (text != null)
+        {
+          xmlWriter.WriteStartElement("API-PRINCIPLE", XmlFormatHelpers.NamespaceUrl);
+          xmlWriter.WriteString(text);
+          xmlWriter.WriteEndElement();
+        }
       }
       if (this.ExclusiveAreaRef != null && !String.IsNullOrEmpty(this.ExclusiveAreaRef.TargetPath))
       {
