@@ -649,7 +649,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (!xmlReader.IsEmptyElement)
                 {			
                     xmlReader.Read();
-                    // Loops while child elements are P or R port prototypes. The first element
+                    // Loops while child elements are P, R or PR port prototypes. The first element
                     // with any other name breaks out, and the EndElement check that follows then
                     // reports it.
                     while (xmlReader.NodeType == XmlNodeType.Element)

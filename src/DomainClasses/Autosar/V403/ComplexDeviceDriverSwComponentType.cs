@@ -585,7 +585,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.IsEmptyElement == false))
                 {
                     xmlReader.Read();
-                    // The loop runs only while the current element is one of the two port kinds,
+                    // The loop runs only while the current element is one of the port kinds,
                     // so the inner type checks always match one branch. Any other element ends the
                     // loop and triggers the PORTS end-element error.
                     for (; ((xmlReader.NodeType == XmlNodeType.Element) 

@@ -507,7 +507,7 @@ public override void ReadFromXml(XmlReader xmlReader)
       if (!xmlReader.IsEmptyElement)
       {
          xmlReader.Read();
-         // Reads P and R port prototypes in any mixed order until something else appears, and
+         // Reads P, R and PR port prototypes in any mixed order until something else appears, and
          // keeps the order they had in the file.
          while (true)
          {

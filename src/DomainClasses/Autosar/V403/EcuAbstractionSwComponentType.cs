@@ -581,7 +581,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				if (!xmlReader.IsEmptyElement)
 				{
 					xmlReader.Read();
-					// PORTS mixes two element kinds, and a single loop keeps them in document
+					// PORTS mixes the port kinds, and a single loop keeps them in document
 					// order. WriteAsXml writes them back in the same enumeration order.
 					while ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "P-PORT-PROTOTYPE" || xmlReader.LocalName == "R-PORT-PROTOTYPE" || xmlReader.LocalName == "PR-PORT-PROTOTYPE"))
 					{

@@ -539,7 +539,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     xmlReader.Read(); // Move to content
 
-		    // P and R ports may be interleaved. The loop continues while either one is next, and
+		    // P, R and PR ports may be interleaved. The loop continues while any of them is next, and
 		    // the file order is kept in Ports.
 		    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE" || 
 		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE" ||
@@ -568,7 +568,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                         }
                     }
 
-                    // An element inside PORTS that is neither P nor R stops the loop and is
+                    // An element inside PORTS that is no P, R or PR port stops the loop and is
                     // reported here.
                     if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "PORTS")
 		                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'PORTS'.");
