@@ -1188,6 +1188,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlReader.Read();
             }
 
+            // CAN-ENTERS (AUTOSAR 4.1 and later): each EXCLUSIVE-AREA-REF-CONDITIONAL holds one EXCLUSIVE-AREA-REF
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "CAN-ENTERS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF-CONDITIONAL"))) {
+                        ReadExclusiveAreaRefConditional(xmlReader, this.CanEnterExclusiveAreaRefs);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "CAN-ENTERS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'CAN-ENTERS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
             // EXCLUSIVE-AREA-NESTING-ORDER-REFS (AUTOSAR 4.1 and later)
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER-REFS")) {
                 if ((xmlReader.IsEmptyElement == false)) {
@@ -1240,6 +1257,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     if ((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "RUNS-INSIDE-EXCLUSIVE-AREA-REFS")) {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'RUNS-INSIDE-EXCLUSIVE-AREA-REFS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+            // RUNS-INSIDES (AUTOSAR 4.1 and later): each EXCLUSIVE-AREA-REF-CONDITIONAL holds one EXCLUSIVE-AREA-REF
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "RUNS-INSIDES")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF-CONDITIONAL"))) {
+                        ReadExclusiveAreaRefConditional(xmlReader, this.RunsInsideExclusiveAreaRefs);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "RUNS-INSIDES")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'RUNS-INSIDES\'.");
                     }
                 }
                 xmlReader.Read();
@@ -1663,6 +1697,30 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 		public IExclusiveAreaObjectRefCollection RunsInsides
 		{
 			get { return RunsInsideExclusiveAreaRefs; }
+		}
+
+		/// <summary>
+		/// Reads the EXCLUSIVE-AREA-REF of an EXCLUSIVE-AREA-REF-CONDITIONAL into the given references;
+		/// the reader is left on the conditional's end tag.
+		/// </summary>
+		private void ReadExclusiveAreaRefConditional(XmlReader xmlReader, IExclusiveAreaObjectRefCollection refs)
+		{
+			if (xmlReader.IsEmptyElement)
+			{
+				return;
+			}
+			xmlReader.Read();
+			if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF"))
+			{
+				ExclusiveAreaObjectRef item = new ExclusiveAreaObjectRef(this);
+				refs.Add(item);
+				item.ReadFromXml(xmlReader);
+				xmlReader.Read();
+			}
+			if ((xmlReader.NodeType != XmlNodeType.EndElement) || (xmlReader.LocalName != "EXCLUSIVE-AREA-REF-CONDITIONAL"))
+			{
+				XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'EXCLUSIVE-AREA-REF-CONDITIONAL'.");
+			}
 		}
 
 		private ExecutableEntityActivationReasonCollection _activationReasons;
