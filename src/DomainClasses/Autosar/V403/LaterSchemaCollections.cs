@@ -66,6 +66,34 @@ namespace torneTec.DomainClasses.Autosar.V403
 			: base(parent)
 		{
 		}
+
+		/// <summary>
+		/// Adds a new <see cref="ExecutableEntityActivationReason" />.
+		/// </summary>
+		public new IExecutableEntityActivationReason AddNew()
+		{
+			ExecutableEntityActivationReason item = new ExecutableEntityActivationReason(ParentElement);
+			Add(item);
+			return item;
+		}
+
+		/// <summary>
+		/// The activation reason of the given short name, or null.
+		/// </summary>
+		public IExecutableEntityActivationReason this[string shortName]
+		{
+			get
+			{
+				foreach (IExecutableEntityActivationReason item in this)
+				{
+					if (item.ShortName == shortName)
+					{
+						return item;
+					}
+				}
+				return null;
+			}
+		}
 	}
 
 	/// <summary>
@@ -80,6 +108,34 @@ namespace torneTec.DomainClasses.Autosar.V403
 			: base(parent)
 		{
 		}
+
+		/// <summary>
+		/// Adds a new <see cref="ExclusiveAreaNestingOrder" />.
+		/// </summary>
+		public new IExclusiveAreaNestingOrder AddNew()
+		{
+			ExclusiveAreaNestingOrder item = new ExclusiveAreaNestingOrder(ParentElement);
+			Add(item);
+			return item;
+		}
+
+		/// <summary>
+		/// The nesting order of the given short name, or null.
+		/// </summary>
+		public IExclusiveAreaNestingOrder this[string shortName]
+		{
+			get
+			{
+				foreach (IExclusiveAreaNestingOrder item in this)
+				{
+					if (item.ShortName == shortName)
+					{
+						return item;
+					}
+				}
+				return null;
+			}
+		}
 	}
 
 	/// <summary>
@@ -93,6 +149,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 		public ModeTransitionCollection(IAutosarObjectBase parent)
 			: base(parent)
 		{
+		}
+
+		/// <summary>
+		/// Adds a new <see cref="ModeTransition" />.
+		/// </summary>
+		public new IModeTransition AddNew()
+		{
+			ModeTransition item = new ModeTransition(ParentElement);
+			Add(item);
+			return item;
 		}
 	}
 

@@ -335,6 +335,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 		        rPortPrototype.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (element is PrPortPrototype)
+                    {
+                        PrPortPrototype prPortPrototype = (PrPortPrototype)element;
+                        xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                        prPortPrototype.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                 }
                 xmlWriter.WriteEndElement();
             }
@@ -532,10 +539,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     xmlReader.Read(); // Move to content
 
-		    // P and R ports may be interleaved. The loop continues while either one is next, and
+		    // P, R and PR ports may be interleaved. The loop continues while any of them is next, and
 		    // the file order is kept in Ports.
 		    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE" || 
-		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE")
+		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE" ||
+		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE")
                         {
@@ -551,9 +559,16 @@ namespace torneTec.DomainClasses.Autosar.V403
                             rPortPrototype.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
+                        else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+                        {
+                            PrPortPrototype prPortPrototype = new PrPortPrototype(this);
+                            Ports.Add(prPortPrototype);
+                            prPortPrototype.ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
                     }
 
-                    // An element inside PORTS that is neither P nor R stops the loop and is
+                    // An element inside PORTS that is no P, R or PR port stops the loop and is
                     // reported here.
                     if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "PORTS")
 		                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'PORTS'.");

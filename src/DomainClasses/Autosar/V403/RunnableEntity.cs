@@ -519,6 +519,11 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 if ((tempObj != null)) {
                     return tempObj;
                 }
+                // Look in the ActivationReasons
+                tempObj = ActivationReasons[shortName] as IAutosarReferrableObject;
+                if ((tempObj != null)) {
+                    return tempObj;
+                }
                 
                 // Not found
                 return tempObj;
@@ -640,6 +645,17 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 
             // RunnableEntity
 
+            // ACTIVATION-REASONS (AUTOSAR 4.2 and later)
+            if (ActivationReasons.Count > 0) {
+              xmlWriter.WriteStartElement("ACTIVATION-REASONS", XmlFormatHelpers.NamespaceUrl);
+              foreach (ExecutableEntityActivationReason item in ActivationReasons) {
+                xmlWriter.WriteStartElement("EXECUTABLE-ENTITY-ACTIVATION-REASON", XmlFormatHelpers.NamespaceUrl);
+                item.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+              }
+              xmlWriter.WriteEndElement();
+            }
+
             // CAN-ENTER-EXCLUSIVE-AREA-REFS of type ExclusiveAreaObjectRefCollection
             // multiple rolenames as default set.
             if (CanEnterExclusiveAreaRefs.Count > 0) {
@@ -657,6 +673,17 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 
               }
               xmlWriter.WriteEndElement(); // CAN-ENTER-EXCLUSIVE-AREA-REFS
+            }
+
+            // EXCLUSIVE-AREA-NESTING-ORDER-REFS (AUTOSAR 4.1 and later)
+            if (ExclusiveAreaNestingOrderRefs.Count > 0) {
+              xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDER-REFS", XmlFormatHelpers.NamespaceUrl);
+              foreach (ExclusiveAreaNestingOrderObjectRef item in ExclusiveAreaNestingOrderRefs) {
+                xmlWriter.WriteStartElement("EXCLUSIVE-AREA-NESTING-ORDER-REF", XmlFormatHelpers.NamespaceUrl);
+                item.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+              }
+              xmlWriter.WriteEndElement();
             }
 
             // MINIMUM-START-INTERVAL of type Float
@@ -1120,6 +1147,25 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlReader.Read();
             }
 
+            // ACTIVATION-REASONS (AUTOSAR 4.2 and later)
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "ACTIVATION-REASONS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXECUTABLE-ENTITY-ACTIVATION-REASON"))) {
+                        ExecutableEntityActivationReason item = new ExecutableEntityActivationReason(this);
+                        this.ActivationReasons.Add(item);
+                        item.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "ACTIVATION-REASONS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'ACTIVATION-REASONS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
             // CAN-ENTER-EXCLUSIVE-AREA-REFS of type ExclusiveAreaObjectRefCollection
             // multiple rolenames as default set.
 
@@ -1137,6 +1183,42 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     if ((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "CAN-ENTER-EXCLUSIVE-AREA-REFS")) {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'CAN-ENTER-EXCLUSIVE-AREA-REFS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+            // CAN-ENTERS (AUTOSAR 4.1 and later): each EXCLUSIVE-AREA-REF-CONDITIONAL holds one EXCLUSIVE-AREA-REF
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "CAN-ENTERS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF-CONDITIONAL"))) {
+                        ReadExclusiveAreaRefConditional(xmlReader, this.CanEnterExclusiveAreaRefs);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "CAN-ENTERS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'CAN-ENTERS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+            // EXCLUSIVE-AREA-NESTING-ORDER-REFS (AUTOSAR 4.1 and later)
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER-REFS")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-NESTING-ORDER-REF"))) {
+                        ExclusiveAreaNestingOrderObjectRef item = new ExclusiveAreaNestingOrderObjectRef(this);
+                        this.ExclusiveAreaNestingOrderRefs.Add(item);
+                        item.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "EXCLUSIVE-AREA-NESTING-ORDER-REFS")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'EXCLUSIVE-AREA-NESTING-ORDER-REFS\'.");
                     }
                 }
                 xmlReader.Read();
@@ -1175,6 +1257,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     if ((xmlReader.NodeType != XmlNodeType.EndElement) 
                                 || (xmlReader.LocalName != "RUNS-INSIDE-EXCLUSIVE-AREA-REFS")) {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'RUNS-INSIDE-EXCLUSIVE-AREA-REFS\'.");
+                    }
+                }
+                xmlReader.Read();
+            }
+
+            // RUNS-INSIDES (AUTOSAR 4.1 and later): each EXCLUSIVE-AREA-REF-CONDITIONAL holds one EXCLUSIVE-AREA-REF
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "RUNS-INSIDES")) {
+                if ((xmlReader.IsEmptyElement == false)) {
+                    xmlReader.Read();
+                    while (((xmlReader.NodeType == XmlNodeType.Element) 
+                                && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF-CONDITIONAL"))) {
+                        ReadExclusiveAreaRefConditional(xmlReader, this.RunsInsideExclusiveAreaRefs);
+                        xmlReader.Read();
+                    }
+                    if ((xmlReader.NodeType != XmlNodeType.EndElement) 
+                                || (xmlReader.LocalName != "RUNS-INSIDES")) {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for \'RUNS-INSIDES\'.");
                     }
                 }
                 xmlReader.Read();
@@ -1598,6 +1697,62 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 		public IExclusiveAreaObjectRefCollection RunsInsides
 		{
 			get { return RunsInsideExclusiveAreaRefs; }
+		}
+
+		/// <summary>
+		/// Reads the EXCLUSIVE-AREA-REF of an EXCLUSIVE-AREA-REF-CONDITIONAL into the given references;
+		/// the reader is left on the conditional's end tag.
+		/// </summary>
+		private void ReadExclusiveAreaRefConditional(XmlReader xmlReader, IExclusiveAreaObjectRefCollection refs)
+		{
+			if (xmlReader.IsEmptyElement)
+			{
+				return;
+			}
+			xmlReader.Read();
+			if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF"))
+			{
+				ExclusiveAreaObjectRef item = new ExclusiveAreaObjectRef(this);
+				refs.Add(item);
+				item.ReadFromXml(xmlReader);
+				xmlReader.Read();
+			}
+			if ((xmlReader.NodeType != XmlNodeType.EndElement) || (xmlReader.LocalName != "EXCLUSIVE-AREA-REF-CONDITIONAL"))
+			{
+				XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'EXCLUSIVE-AREA-REF-CONDITIONAL'.");
+			}
+		}
+
+		private ExecutableEntityActivationReasonCollection _activationReasons;
+		/// <summary>
+		/// The activation reasons (AUTOSAR 4.2 and later); created on first access.
+		/// </summary>
+		public ExecutableEntityActivationReasonCollection ActivationReasons
+		{
+			get
+			{
+				if (_activationReasons == null)
+				{
+					_activationReasons = new ExecutableEntityActivationReasonCollection(this);
+				}
+				return _activationReasons;
+			}
+		}
+
+		private NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> _exclusiveAreaNestingOrderRefs;
+		/// <summary>
+		/// The exclusive area nesting orders this runnable uses (AUTOSAR 4.1 and later); created on first access.
+		/// </summary>
+		public NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> ExclusiveAreaNestingOrderRefs
+		{
+			get
+			{
+				if (_exclusiveAreaNestingOrderRefs == null)
+				{
+					_exclusiveAreaNestingOrderRefs = new NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef>(this);
+				}
+				return _exclusiveAreaNestingOrderRefs;
+			}
 		}
 
 		/// <summary>
