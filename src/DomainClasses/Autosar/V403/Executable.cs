@@ -6,8 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     
 
 /// <summary>
-/// Executable of an adaptive application (EXECUTABLE). Its ROOT-SW-COMPONENT-PROTOTYPE is not read yet:
-/// the root component prototype has no class in this model, so RootSwComponentPrototype answers null.
+/// Executable of an adaptive application (EXECUTABLE).
 /// </summary>
 public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Element
 {
@@ -21,7 +20,7 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
     private ExecutionStateReportingBehaviorEnum _reportingBehavior;
     private bool _hasReportingBehavior;
     private string _version;
-    private IRootSwComponentPrototype _rootSwComponentPrototype;
+    private RootSwComponentPrototype _rootSwComponentPrototype;
 
 	#endregion Fields
 
@@ -219,6 +218,14 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
                 xmlWriter.WriteEndElement();
             }
 	
+            // RootSwComponentPrototype
+            if(this._rootSwComponentPrototype != null)
+            {
+                xmlWriter.WriteStartElement("ROOT-SW-COMPONENT-PROTOTYPE", XmlFormatHelpers.NamespaceUrl);
+                this._rootSwComponentPrototype.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+	
             // Version
             if(this._version != null)
             {
@@ -395,6 +402,14 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
                     }
                     this.ReportingBehavior = (ExecutionStateReportingBehaviorEnum)Enum.Parse(typeof(ExecutionStateReportingBehaviorEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
                 }
+                xmlReader.Read();
+            }
+	
+            // RootSwComponentPrototype
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ROOT-SW-COMPONENT-PROTOTYPE")
+            {
+                this._rootSwComponentPrototype = new RootSwComponentPrototype(this);
+                this._rootSwComponentPrototype.ReadFromXml(xmlReader); 
                 xmlReader.Read();
             }
 	

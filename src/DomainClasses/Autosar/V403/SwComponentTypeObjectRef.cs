@@ -59,6 +59,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     return TargetAsReferrable as ServiceSwComponentType;
                 else if (Dest == SwComponentTypeSubtypesEnum.SW_COMPONENT_TYPE)
                     return TargetAsReferrable as ISwComponentType;
+                else if (Dest == SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE)
+                    return TargetAsReferrable as AdaptiveApplicationSwComponentType;
                 else
                     return null;
             }
@@ -77,6 +79,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = SwComponentTypeSubtypesEnum.APPLICATION_SW_COMPONENT_TYPE;
                 else if (value is ComplexDeviceDriverSwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.COMPLEX_DEVICE_DRIVER_SW_COMPONENT_TYPE;
+                else if (value is AdaptiveApplicationSwComponentType)
+                    Dest = SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE;
                 else if (value is IAtomicSwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
                 else if (value is CompositionSwComponentType)

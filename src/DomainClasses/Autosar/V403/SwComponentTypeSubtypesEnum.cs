@@ -17,5 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       SERVICE_PROXY_SW_COMPONENT_TYPE = 8,
       SERVICE_SW_COMPONENT_TYPE = 9,
       SW_COMPONENT_TYPE = 10,
+      /// <summary>An element of later schemas (adaptive platform), numbered after the 11 kinds above.</summary>
+      ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE = 11,
    }
 }
