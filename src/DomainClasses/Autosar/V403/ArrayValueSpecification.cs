@@ -213,6 +213,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         (obj).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (iter.Current is NotAvailableValueSpecification)
+                    {
+                        NotAvailableValueSpecification obj = (NotAvailableValueSpecification)iter.Current;
+                        xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        (obj).WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (iter.Current is RecordValueSpecification)
                     {
                         RecordValueSpecification obj = (RecordValueSpecification)iter.Current;
@@ -348,6 +355,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification obj = new NumericalValueSpecification(this);
+                            Elements.Add(obj);
+                            (obj).ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                        {
+                            NotAvailableValueSpecification obj = new NotAvailableValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();

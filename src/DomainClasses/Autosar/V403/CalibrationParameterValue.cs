@@ -400,6 +400,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (ApplInitValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ApplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (ApplInitValue is RecordValueSpecification)
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -445,6 +451,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if (ImplInitValue is NumericalValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ImplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (ImplInitValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     this.ImplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -543,6 +555,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    this.ApplInitValue = new NotAvailableValueSpecification();
+                    this.ApplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
 
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "RECORD-VALUE-SPECIFICATION")
                 {
@@ -600,6 +618,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     this.ImplInitValue = new NumericalValueSpecification();
+                    this.ImplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    this.ImplInitValue = new NotAvailableValueSpecification();
                     this.ImplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

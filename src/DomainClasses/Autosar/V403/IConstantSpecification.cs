@@ -585,6 +585,12 @@ public partial interface IConstantSpecification : IArPackage_Element
           ValueSpec.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
+        if (ValueSpec is NotAvailableValueSpecification)
+        {
+          xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
         if (ValueSpec is RecordValueSpecification)
         {
           xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -774,6 +780,13 @@ public partial interface IConstantSpecification : IArPackage_Element
           (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
         {
           ValueSpec = new NumericalValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new NotAvailableValueSpecification();
           ValueSpec.ReadFromXml(xmlReader);
           xmlReader.Read();
         }

@@ -536,6 +536,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (InitValue is torneTec.DomainClasses.Autosar.V403.NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (InitValue is torneTec.DomainClasses.Autosar.V403.RecordValueSpecification)
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -734,6 +740,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    InitValue = new NotAvailableValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

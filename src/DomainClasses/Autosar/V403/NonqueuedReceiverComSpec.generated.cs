@@ -13,6 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         private bool _hasHandleOutOfRangeStatus;
         private PositiveIntegerValueVariationPoint _maxDeltaCounterInit;
         private SwDataDefProps _networkRepresentation;
+        private ReceptionComSpecProps _receptionProps;
         private BooleanValueVariationPoint _usesEndToEndProtection;
         private double _aliveTimeout;
         private bool _hasAliveTimeout;
@@ -476,6 +477,11 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 this.NetworkRepresentation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
+            if ((this.ReceptionProps != null)) {
+                xmlWriter.WriteStartElement("RECEPTION-PROPS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                this.ReceptionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
             if ((this.UsesEndToEndProtection != null)) {
                 xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.UsesEndToEndProtection.WriteAsXml(xmlWriter);
@@ -531,6 +537,11 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 }
                 if ((this.InitValue is NumericalValueSpecification)) {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((this.InitValue is NotAvailableValueSpecification)) {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -641,6 +652,11 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlReader.Read();
             }
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                        && (xmlReader.LocalName == "RECEPTION-PROPS"))) {
+                this.CreateReceptionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                         && (xmlReader.LocalName == "USES-END-TO-END-PROTECTION"))) {
                 this.UsesEndToEndProtection = new BooleanValueVariationPoint();
                 this.UsesEndToEndProtection.ReadFromXml(xmlReader);
@@ -736,6 +752,12 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                 }
                 if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new NotAvailableValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                             && (xmlReader.LocalName == "RECORD-VALUE-SPECIFICATION"))) {
                     this.InitValue = new RecordValueSpecification();
                     this.InitValue.ReadFromXml(xmlReader);
@@ -774,6 +796,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 		public DataFilter CreateFilter()
 		{
 			return AddNewFilter();
+		}
+
+		/// <summary>
+		/// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
+		/// </summary>
+		public IReceptionComSpecProps ReceptionProps
+		{
+			get { return _receptionProps; }
+		}
+
+		/// <summary>
+		/// Replaces any existing reception properties with fresh empty ones.
+		/// </summary>
+		public IReceptionComSpecProps CreateReceptionProps()
+		{
+			_receptionProps = new ReceptionComSpecProps(this);
+			return _receptionProps;
 		}
     }
 }

@@ -16,6 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         private bool _hasHandleOutOfRange;
         private SwDataDefProps _networkRepresentation;
         private TransmissionAcknowledgementRequest _transmissionAcknowledge;
+        private TransmissionComSpecProps _transmissionProps;
         private BooleanValueVariationPoint _usesEndToEndProtection;
         private INonqueuedSenderComSpec_InitValue _initValue;
 
@@ -105,6 +106,23 @@ namespace torneTec.DomainClasses.Autosar.V403
                     value.ParentElement = this;
                 }
             }
+        }
+
+        /// <summary>
+        /// The transmission properties (TRANSMISSION-PROPS, AUTOSAR 4.1 and later); null when not set.
+        /// </summary>
+        public ITransmissionComSpecProps TransmissionProps
+        {
+            get { return _transmissionProps; }
+        }
+
+        /// <summary>
+        /// Replaces any existing transmission properties with fresh empty ones.
+        /// </summary>
+        public ITransmissionComSpecProps CreateTransmissionProps()
+        {
+            _transmissionProps = new TransmissionComSpecProps(this);
+            return _transmissionProps;
         }
 
         public BooleanValueVariationPoint UsesEndToEndProtection
@@ -311,6 +329,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 TransmissionAcknowledge.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
+            if (TransmissionProps != null)
+            {
+                xmlWriter.WriteStartElement("TRANSMISSION-PROPS", XmlFormatHelpers.NamespaceUrl);
+                TransmissionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
             if (UsesEndToEndProtection != null)
             {
                 xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", XmlFormatHelpers.NamespaceUrl);
@@ -343,6 +367,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (InitValue is NumericalValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -435,6 +465,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                 TransmissionAcknowledge.ReadFromXml(xmlReader);
                 xmlReader.Read();
             }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TRANSMISSION-PROPS")
+            {
+                CreateTransmissionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "USES-END-TO-END-PROTECTION")
             {
                 UsesEndToEndProtection = new BooleanValueVariationPoint();
@@ -467,6 +502,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    InitValue = new NotAvailableValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -328,6 +328,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((RamBlockInitValue is NotAvailableValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((RamBlockInitValue is RecordValueSpecification))
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -375,6 +381,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((RomBlockInitValue is NumericalValueSpecification))
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((RomBlockInitValue is NotAvailableValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -482,6 +494,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                 }
                 if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    this.RamBlockInitValue = new NotAvailableValueSpecification();
+                    ((AutosarObject)(RamBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
                             && (xmlReader.LocalName == "RECORD-VALUE-SPECIFICATION"))
                 {
                     this.RamBlockInitValue = new RecordValueSpecification();
@@ -541,6 +560,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.RomBlockInitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    this.RomBlockInitValue = new NotAvailableValueSpecification();
                     ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -205,6 +205,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((InitValue is NotAvailableValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((InitValue is RecordValueSpecification))
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -297,6 +303,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new NotAvailableValueSpecification();
                     ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

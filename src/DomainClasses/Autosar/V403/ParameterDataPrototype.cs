@@ -419,6 +419,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                this.InitValue.WriteAsXml(xmlWriter);
                xmlWriter.WriteEndElement();
             }
+            if (this.InitValue is NotAvailableValueSpecification)
+            {
+               xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+               this.InitValue.WriteAsXml(xmlWriter);
+               xmlWriter.WriteEndElement();
+            }
             if (this.InitValue is RecordValueSpecification)
             {
                xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -620,6 +626,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
             {
                this.InitValue = new NumericalValueSpecification();
+               this.InitValue.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+            {
+               this.InitValue = new NotAvailableValueSpecification();
                this.InitValue.ReadFromXml(xmlReader);
                xmlReader.Read();
             }

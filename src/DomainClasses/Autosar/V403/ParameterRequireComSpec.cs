@@ -270,6 +270,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (InitValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (InitValue is RecordValueSpecification)
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -368,6 +374,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    InitValue = new NotAvailableValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

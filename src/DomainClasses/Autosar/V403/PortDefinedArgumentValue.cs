@@ -331,6 +331,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 					Value.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
+				if (Value is NotAvailableValueSpecification)
+				{
+					xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+					Value.WriteAsXml(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
 				if (Value is RecordValueSpecification)
 				{
 					xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -421,6 +427,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
 				{
 					Value = new NumericalValueSpecification();
+					Value.ReadFromXml(xmlReader);
+					xmlReader.Read();
+				}
+				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+				{
+					Value = new NotAvailableValueSpecification();
 					Value.ReadFromXml(xmlReader);
 					xmlReader.Read();
 				}

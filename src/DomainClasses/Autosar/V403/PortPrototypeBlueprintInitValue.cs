@@ -247,6 +247,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (Value is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    Value.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
 
                 if (Value is RecordValueSpecification)
                 {
@@ -333,6 +339,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 } // if NUMERICAL-VALUE-SPECIFICATION
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    Value = new NotAvailableValueSpecification();
+                    Value.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                } // if NOT-AVAILABLE-VALUE-SPECIFICATION
 
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "RECORD-VALUE-SPECIFICATION")
                 {

@@ -20,6 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         PositiveIntegerValueVariationPoint _maxDeltaCounterInit;
         SwDataDefProps _networkRepresentation;
         BooleanValueVariationPoint _usesEndToEndProtection;
+        ReceptionComSpecProps _receptionProps;
         /// <summary>
         /// Kept as a string so the positive-integer check works on the text, with no overflow of a
         /// numeric type.
@@ -142,6 +143,23 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
             get { return _networkRepresentation; }
             set { _networkRepresentation = value; if (value != null) { value.ParentElement = this; } }
+        }
+
+        /// <summary>
+        /// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
+        /// </summary>
+        public IReceptionComSpecProps ReceptionProps
+        {
+            get { return _receptionProps; }
+        }
+
+        /// <summary>
+        /// Replaces any existing reception properties with fresh empty ones.
+        /// </summary>
+        public IReceptionComSpecProps CreateReceptionProps()
+        {
+            _receptionProps = new ReceptionComSpecProps(this);
+            return _receptionProps;
         }
 
         /// <summary>
@@ -280,6 +298,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 NetworkRepresentation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
+            if (ReceptionProps != null)
+            {
+                xmlWriter.WriteStartElement("RECEPTION-PROPS", XmlFormatHelpers.NamespaceUrl);
+                ReceptionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
             if (UsesEndToEndProtection != null)
             {
                 xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", XmlFormatHelpers.NamespaceUrl);
@@ -370,6 +394,11 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 NetworkRepresentation = new SwDataDefProps();
                 NetworkRepresentation.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "RECEPTION-PROPS")
+            {
+                CreateReceptionProps().ReadFromXml(xmlReader);
                 xmlReader.Read();
             }
             if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "USES-END-TO-END-PROTECTION")

@@ -225,6 +225,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         specificItem.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (item is NotAvailableValueSpecification)
+                    {
+                        NotAvailableValueSpecification specificItem = (NotAvailableValueSpecification) item;
+                        xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        specificItem.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (item is RecordValueSpecification)
                     {
                         RecordValueSpecification specificItem = (RecordValueSpecification) item;
@@ -365,6 +372,15 @@ namespace torneTec.DomainClasses.Autosar.V403
                             (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification numericalValueSpecification = new NumericalValueSpecification(this);
+                            this.Fields.Add(numericalValueSpecification);
+                            numericalValueSpecification.ReadFromXml(xmlReader);
+                            
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) &&
+                            (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                        {
+                            NotAvailableValueSpecification numericalValueSpecification = new NotAvailableValueSpecification(this);
                             this.Fields.Add(numericalValueSpecification);
                             numericalValueSpecification.ReadFromXml(xmlReader);
                             

@@ -122,6 +122,16 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
     }
 
+    private TransmissionComSpecProps _transmissionProps;
+
+    /// <summary>
+    /// The transmission properties (TRANSMISSION-PROPS, AUTOSAR 4.1 and later); null when not set.
+    /// </summary>
+    public ITransmissionComSpecProps TransmissionProps
+    {
+      get { return _transmissionProps; }
+    }
+
     private BooleanValueVariationPoint _usesEndToEndProtection;
 
     /// <remarks>Multiplicity 0..1</remarks>
@@ -237,6 +247,12 @@ namespace torneTec.DomainClasses.Autosar.V403
         TransmissionAcknowledge.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
+      if (TransmissionProps != null)
+      {
+        xmlWriter.WriteStartElement("TRANSMISSION-PROPS", XmlFormatHelpers.NamespaceUrl);
+        TransmissionProps.WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
       if (UsesEndToEndProtection != null)
       {
         xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", XmlFormatHelpers.NamespaceUrl);
@@ -316,6 +332,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         TransmissionAcknowledge.ReadFromXml(xmlReader);
         xmlReader.Read();
       }
+      if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "TRANSMISSION-PROPS")
+      {
+        CreateTransmissionProps().ReadFromXml(xmlReader);
+        xmlReader.Read();
+      }
       if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "USES-END-TO-END-PROTECTION")
       {
         UsesEndToEndProtection = new BooleanValueVariationPoint();
@@ -339,6 +360,15 @@ namespace torneTec.DomainClasses.Autosar.V403
 		public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
 		{
 			return AddNewTransmissionAcknowledge();
+		}
+
+		/// <summary>
+		/// Replaces any existing transmission properties with fresh empty ones.
+		/// </summary>
+		public ITransmissionComSpecProps CreateTransmissionProps()
+		{
+			_transmissionProps = new TransmissionComSpecProps(this);
+			return _transmissionProps;
 		}
   }
   #endregion // QueuedSenderComSpec

@@ -1241,6 +1241,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.InvalidValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (this.InvalidValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.InvalidValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 // Serialize concrete element 'RECORD-VALUE-SPECIFICATION'.
                 if (this.InvalidValue is RecordValueSpecification)
                 {
@@ -1690,6 +1696,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InvalidValue = new NumericalValueSpecification();
+                    this.InvalidValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    this.InvalidValue = new NotAvailableValueSpecification();
                     this.InvalidValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

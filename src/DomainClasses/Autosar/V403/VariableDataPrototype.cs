@@ -464,6 +464,12 @@ public override void AcceptVisitor(IVisitor visitor)
 					InitValue.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
+				if (InitValue is NotAvailableValueSpecification)
+				{
+					xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+					InitValue.WriteAsXml(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
 				if (InitValue is RecordValueSpecification)
 				{
 					xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -648,6 +654,12 @@ public override void AcceptVisitor(IVisitor visitor)
 				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
 				{
 					InitValue = new NumericalValueSpecification();
+					InitValue.ReadFromXml(xmlReader);
+					xmlReader.Read();
+				}
+				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+				{
+					InitValue = new NotAvailableValueSpecification();
 					InitValue.ReadFromXml(xmlReader);
 					xmlReader.Read();
 				}

@@ -6,6 +6,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     using ClientComSpec = torneTec.TargetLink.DDAPI.ClientComSpec;
     using PortGroup = torneTec.TargetLink.DDAPI.PortGroup;
     using ServerComSpec = torneTec.TargetLink.DDAPI.ServerComSpec;
+    using TransmissionComSpecProps = torneTec.TargetLink.DDAPI.TransmissionComSpecProps;
     using torneTec.DomainClasses.Autosar.V403;
     using torneTec.TargetLink.ARImpExp.Messages;
     using torneTec.DomainClasses.Autosar.Foundation;

@@ -2,6 +2,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using DataFilter = torneTec.TargetLink.DDAPI.DataFilter;
+using ReceptionComSpecProps = torneTec.TargetLink.DDAPI.ReceptionComSpecProps;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {

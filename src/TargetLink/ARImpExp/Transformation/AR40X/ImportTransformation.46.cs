@@ -6,6 +6,7 @@ using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
+using TransmissionComSpecProps = torneTec.TargetLink.DDAPI.TransmissionComSpecProps;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
