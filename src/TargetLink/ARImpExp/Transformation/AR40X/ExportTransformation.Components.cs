@@ -428,6 +428,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     comSpec.HandleNeverReceived = handleNeverReceived ? "true" : "false";
                 }
+                DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
+                if (errorCode == 0 && dsddReceptionProps != null)
+                {
+                    TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
+                }
             }
             foreach (DD.EventReceiverComSpec dsddComSpec in new DD.ChildObjectIterator<DD.EventReceiverComSpec>(dsddPort))
             {
@@ -440,6 +445,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
                 comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
+                if (errorCode == 0 && dsddReceptionProps != null)
+                {
+                    TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
+                }
             }
         }
 
@@ -460,6 +470,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedSenderComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
+                DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
+                if (errorCode == 0 && dsddTransmissionProps != null)
+                {
+                    TranslateTransmissionProps(dsddTransmissionProps, ExportDemandingServer.CreateTransmissionComSpecProps(dsddTransmissionProps, comSpec));
+                }
             }
             foreach (DD.EventSenderComSpec dsddComSpec in new DD.ChildObjectIterator<DD.EventSenderComSpec>(dsddPort))
             {
@@ -469,8 +484,46 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (comSpec != null && errorCode == 0 && dsddDataElement != null)
                 {
                     comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                    DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
+                    if (errorCode == 0 && dsddTransmissionProps != null)
+                    {
+                        TranslateTransmissionProps(dsddTransmissionProps, ExportDemandingServer.CreateTransmissionComSpecProps(dsddTransmissionProps, comSpec));
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// Transmission properties of a sender ComSpec (AUTOSAR 4.1 and later), the inverse of the
+        /// import's AR2DD_TransmissionComSpecProps; null props (a repeated demand) are skipped.
+        /// </summary>
+        private static void TranslateTransmissionProps(DD.TransmissionComSpecProps srcObj, ITransmissionComSpecProps destObj)
+        {
+            if (destObj == null)
+            {
+                return;
+            }
+            destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
+            destObj.MinimumSendInterval = ReadOptionalProperty(srcObj, "MinimumSendInterval");
+            if (TryReadEnumProperty(srcObj, "TransmissionMode", out DD.TransmissionModeDefinitionEnum transmissionMode))
+            {
+                // OTHER_ACKNOWLEDGED is OtherAcknowledged, and so on.
+                destObj.TransmissionMode = (TransmissionModeDefinitionEnum)Enum.Parse(typeof(TransmissionModeDefinitionEnum), transmissionMode.ToString().Replace("_", string.Empty), true);
+            }
+        }
+
+        /// <summary>
+        /// Reception properties of a receiver ComSpec (AUTOSAR 4.1 and later), the inverse of the
+        /// import's AR2DD_ReceptionComSpecProps; null props (a repeated demand) are skipped.
+        /// </summary>
+        private static void TranslateReceptionProps(DD.ReceptionComSpecProps srcObj, IReceptionComSpecProps destObj)
+        {
+            if (destObj == null)
+            {
+                return;
+            }
+            destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
+            destObj.Timeout = ReadOptionalProperty(srcObj, "Timeout");
         }
 
         /// <summary>

@@ -412,6 +412,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// </summary>
         internal void MIP_TranslateAdtConstant(DD.Variable srcObj, AR.IConstantSpecification destObj)
         {
+            // A constant imported from a not-available value (AUTOSAR 4.2 and later) keeps its
+            // default pattern, and is written back as a not-available value.
+            string defaultPattern = ReadOptionalProperty(srcObj, "DefaultPattern");
+            if (defaultPattern != null)
+            {
+                destObj.ValueSpec = new AR.NotAvailableValueSpecification { DefaultPattern = defaultPattern };
+                return;
+            }
             AR.IValueSpecification valueSpecification = CreateValueSpecification(srcObj, destObj.ShortName, false, true, srcObj.GetApplicationDataType());
             if (valueSpecification != null)
             {

@@ -1155,6 +1155,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                 return true;
             }
 
+            if (valueSpecification is INotAvailableValueSpecification)
+            {
+                return true;
+            }
+
             if (isArrayElement) // rule-based specification is supported only within an array value specification
             {
                 if (valueSpecification is IApplicationRuleBasedValueSpecification)
