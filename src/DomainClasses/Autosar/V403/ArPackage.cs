@@ -826,6 +826,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						portInterfaceMappingSet.WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 					}
+					else if (element is PortInterfaceToDataTypeMapping)
+					{
+						PortInterfaceToDataTypeMapping portInterfaceToDataTypeMapping = (PortInterfaceToDataTypeMapping)element;
+						xmlWriter.WriteStartElement("PORT-INTERFACE-TO-DATA-TYPE-MAPPING", XmlFormatHelpers.NamespaceUrl);
+						portInterfaceToDataTypeMapping.WriteAsXml(xmlWriter);
+						xmlWriter.WriteEndElement();
+					}
 					else if (element is PortPrototypeBlueprint)
 					{
 						PortPrototypeBlueprint portPrototypeBlueprint = (PortPrototypeBlueprint)element;
@@ -1863,6 +1870,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 							&& (xmlReader.LocalName == "PORT-INTERFACE-MAPPING-SET"))
 						{
 							PortInterfaceMappingSet arPackage_elements = new PortInterfaceMappingSet(this);
+							this.Elements.Add(arPackage_elements);
+							arPackage_elements.ReadFromXml(xmlReader);
+							xmlReader.Read();
+						}
+						else if ((xmlReader.NodeType == XmlNodeType.Element)
+							&& (xmlReader.LocalName == "PORT-INTERFACE-TO-DATA-TYPE-MAPPING"))
+						{
+							PortInterfaceToDataTypeMapping arPackage_elements = new PortInterfaceToDataTypeMapping(this);
 							this.Elements.Add(arPackage_elements);
 							arPackage_elements.ReadFromXml(xmlReader);
 							xmlReader.Read();

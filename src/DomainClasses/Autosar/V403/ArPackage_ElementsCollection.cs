@@ -1387,11 +1387,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Adds a new PortInterfaceToDataTypeMapping. The AUTOSAR 4.0.3 schema has no such element, so this throws <see cref="System.NotSupportedException" />.
+		/// Adds a new <see cref="PortInterfaceToDataTypeMapping" /> (AUTOSAR 4.3 and later); its short name is set when one is given.
 		/// </summary>
 		public IPortInterfaceToDataTypeMapping AddNewPortInterfaceToDataTypeMapping(string shortName = null)
 		{
-			throw DomainClassHelpers.NotInSchema("PortInterfaceToDataTypeMapping");
+			return AddNewItem<PortInterfaceToDataTypeMapping>(shortName);
 		}
 
 		/// <summary>

@@ -9,6 +9,7 @@ using SwAxisType = torneTec.TargetLink.DDAPI.SwAxisType;
 using SwComponentPrototype = torneTec.TargetLink.DDAPI.SwComponentPrototype;
 using SwGenericAxisParamType = torneTec.TargetLink.DDAPI.SwGenericAxisParamType;
 using SwRecordLayout = torneTec.TargetLink.DDAPI.SwRecordLayout;
+using PortInterfaceToDataTypeMapping = torneTec.TargetLink.DDAPI.PortInterfaceToDataTypeMapping;
 using Assembly = global::System.Reflection.Assembly;
 using DataDictionary = torneTec.TargetLink.DDAPI.DataDictionary;
 using Version = global::System.Version;

@@ -1,5 +1,6 @@
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.DDAPI;
+using PortInterfaceToDataTypeMapping = torneTec.TargetLink.DDAPI.PortInterfaceToDataTypeMapping;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
