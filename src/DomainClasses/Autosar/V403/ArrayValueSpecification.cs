@@ -213,6 +213,20 @@ namespace torneTec.DomainClasses.Autosar.V403
                         (obj).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (iter.Current is ApplicationRuleBasedValueSpecification)
+                    {
+                        ApplicationRuleBasedValueSpecification obj = (ApplicationRuleBasedValueSpecification)iter.Current;
+                        xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        (obj).WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
+                    else if (iter.Current is NumericalRuleBasedValueSpecification)
+                    {
+                        NumericalRuleBasedValueSpecification obj = (NumericalRuleBasedValueSpecification)iter.Current;
+                        xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        (obj).WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (iter.Current is NotAvailableValueSpecification)
                     {
                         NotAvailableValueSpecification obj = (NotAvailableValueSpecification)iter.Current;
@@ -355,6 +369,20 @@ namespace torneTec.DomainClasses.Autosar.V403
 						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification obj = new NumericalValueSpecification(this);
+                            Elements.Add(obj);
+                            (obj).ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            ApplicationRuleBasedValueSpecification obj = new ApplicationRuleBasedValueSpecification(this);
+                            Elements.Add(obj);
+                            (obj).ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            NumericalRuleBasedValueSpecification obj = new NumericalRuleBasedValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();

@@ -400,6 +400,18 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (ApplInitValue is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ApplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (ApplInitValue is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ApplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (ApplInitValue is NotAvailableValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -451,6 +463,18 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if (ImplInitValue is NumericalValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ImplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (ImplInitValue is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ImplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (ImplInitValue is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     this.ImplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -555,6 +579,18 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ApplInitValue = new ApplicationRuleBasedValueSpecification();
+                    this.ApplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ApplInitValue = new NumericalRuleBasedValueSpecification();
+                    this.ApplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
                 {
                     this.ApplInitValue = new NotAvailableValueSpecification();
@@ -618,6 +654,18 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     this.ImplInitValue = new NumericalValueSpecification();
+                    this.ImplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ImplInitValue = new ApplicationRuleBasedValueSpecification();
+                    this.ImplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ImplInitValue = new NumericalRuleBasedValueSpecification();
                     this.ImplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

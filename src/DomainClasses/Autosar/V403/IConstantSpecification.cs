@@ -585,6 +585,18 @@ public partial interface IConstantSpecification : IArPackage_Element
           ValueSpec.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
+        if (ValueSpec is ApplicationRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        if (ValueSpec is NumericalRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
         if (ValueSpec is NotAvailableValueSpecification)
         {
           xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -780,6 +792,20 @@ public partial interface IConstantSpecification : IArPackage_Element
           (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
         {
           ValueSpec = new NumericalValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new ApplicationRuleBasedValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new NumericalRuleBasedValueSpecification();
           ValueSpec.ReadFromXml(xmlReader);
           xmlReader.Read();
         }

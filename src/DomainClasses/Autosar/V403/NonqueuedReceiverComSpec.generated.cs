@@ -540,6 +540,16 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((this.InitValue is ApplicationRuleBasedValueSpecification)) {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((this.InitValue is NumericalRuleBasedValueSpecification)) {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((this.InitValue is NotAvailableValueSpecification)) {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
@@ -748,6 +758,18 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))) {
                     this.InitValue = new NumericalValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new ApplicationRuleBasedValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new NumericalRuleBasedValueSpecification();
                     this.InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -328,6 +328,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((RamBlockInitValue is ApplicationRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((RamBlockInitValue is NumericalRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((RamBlockInitValue is NotAvailableValueSpecification))
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -381,6 +393,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((RomBlockInitValue is NumericalValueSpecification))
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((RomBlockInitValue is ApplicationRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((RomBlockInitValue is NumericalRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -494,6 +518,20 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                 }
                 if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RamBlockInitValue = new ApplicationRuleBasedValueSpecification();
+                    ((AutosarObject)(RamBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RamBlockInitValue = new NumericalRuleBasedValueSpecification();
+                    ((AutosarObject)(RamBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
                             && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
                 {
                     this.RamBlockInitValue = new NotAvailableValueSpecification();
@@ -560,6 +598,20 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.RomBlockInitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RomBlockInitValue = new ApplicationRuleBasedValueSpecification();
+                    ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RomBlockInitValue = new NumericalRuleBasedValueSpecification();
                     ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -205,6 +205,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((InitValue is ApplicationRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((InitValue is NumericalRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((InitValue is NotAvailableValueSpecification))
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -303,6 +315,20 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new ApplicationRuleBasedValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new NumericalRuleBasedValueSpecification();
                     ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -419,6 +419,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                this.InitValue.WriteAsXml(xmlWriter);
                xmlWriter.WriteEndElement();
             }
+            if (this.InitValue is ApplicationRuleBasedValueSpecification)
+            {
+               xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+               this.InitValue.WriteAsXml(xmlWriter);
+               xmlWriter.WriteEndElement();
+            }
+            if (this.InitValue is NumericalRuleBasedValueSpecification)
+            {
+               xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+               this.InitValue.WriteAsXml(xmlWriter);
+               xmlWriter.WriteEndElement();
+            }
             if (this.InitValue is NotAvailableValueSpecification)
             {
                xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -626,6 +638,18 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
             {
                this.InitValue = new NumericalValueSpecification();
+               this.InitValue.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+            {
+               this.InitValue = new ApplicationRuleBasedValueSpecification();
+               this.InitValue.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+            {
+               this.InitValue = new NumericalRuleBasedValueSpecification();
                this.InitValue.ReadFromXml(xmlReader);
                xmlReader.Read();
             }

@@ -270,6 +270,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (InitValue is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (InitValue is NotAvailableValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -374,6 +386,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    InitValue = new ApplicationRuleBasedValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    InitValue = new NumericalRuleBasedValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -247,6 +247,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (Value is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    Value.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (Value is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    Value.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (Value is NotAvailableValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -339,6 +351,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 } // if NUMERICAL-VALUE-SPECIFICATION
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    Value = new ApplicationRuleBasedValueSpecification();
+                    Value.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                } // if APPLICATION-RULE-BASED-VALUE-SPECIFICATION
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    Value = new NumericalRuleBasedValueSpecification();
+                    Value.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                } // if NUMERICAL-RULE-BASED-VALUE-SPECIFICATION
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
                 {
                     Value = new NotAvailableValueSpecification();

@@ -225,6 +225,20 @@ namespace torneTec.DomainClasses.Autosar.V403
                         specificItem.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (item is ApplicationRuleBasedValueSpecification)
+                    {
+                        ApplicationRuleBasedValueSpecification specificItem = (ApplicationRuleBasedValueSpecification) item;
+                        xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        specificItem.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
+                    else if (item is NumericalRuleBasedValueSpecification)
+                    {
+                        NumericalRuleBasedValueSpecification specificItem = (NumericalRuleBasedValueSpecification) item;
+                        xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        specificItem.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (item is NotAvailableValueSpecification)
                     {
                         NotAvailableValueSpecification specificItem = (NotAvailableValueSpecification) item;
@@ -372,6 +386,24 @@ namespace torneTec.DomainClasses.Autosar.V403
                             (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification numericalValueSpecification = new NumericalValueSpecification(this);
+                            this.Fields.Add(numericalValueSpecification);
+                            numericalValueSpecification.ReadFromXml(xmlReader);
+                            
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) &&
+                            (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            ApplicationRuleBasedValueSpecification numericalValueSpecification = new ApplicationRuleBasedValueSpecification(this);
+                            this.Fields.Add(numericalValueSpecification);
+                            numericalValueSpecification.ReadFromXml(xmlReader);
+                            
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) &&
+                            (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            NumericalRuleBasedValueSpecification numericalValueSpecification = new NumericalRuleBasedValueSpecification(this);
                             this.Fields.Add(numericalValueSpecification);
                             numericalValueSpecification.ReadFromXml(xmlReader);
                             

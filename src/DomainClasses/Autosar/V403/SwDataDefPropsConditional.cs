@@ -1241,6 +1241,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.InvalidValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (this.InvalidValue is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.InvalidValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (this.InvalidValue is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.InvalidValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (this.InvalidValue is NotAvailableValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -1696,6 +1708,18 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InvalidValue = new NumericalValueSpecification();
+                    this.InvalidValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InvalidValue = new ApplicationRuleBasedValueSpecification();
+                    this.InvalidValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InvalidValue = new NumericalRuleBasedValueSpecification();
                     this.InvalidValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -26,6 +26,19 @@ namespace torneTec.DomainClasses.Autosar.V403
     ///</summary>
     private SwValues _swValuesPhys;
 
+    private RuleBasedValueSpecification _ruleBasedValues;
+
+    ///<summary>
+    /// The rule-based values (RULE-BASED-VALUES, AUTOSAR 4.2 and later); null when not set.
+    ///</summary>
+    public IRuleBasedValueSpecification RuleBasedValues
+    {
+      get
+      {
+        return _ruleBasedValues;
+      }
+    }
+
     ///<summary>
     /// Constructor without parameters.
     ///</summary>
@@ -204,6 +217,12 @@ namespace torneTec.DomainClasses.Autosar.V403
         SwArraysize.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
+      if (RuleBasedValues != null)
+      {
+        xmlWriter.WriteStartElement("RULE-BASED-VALUES", XmlFormatHelpers.NamespaceUrl);
+        RuleBasedValues.WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
       if (SwValuesPhys != null)
       {
         xmlWriter.WriteStartElement("SW-VALUES-PHYS", XmlFormatHelpers.NamespaceUrl);
@@ -250,6 +269,12 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
             SwArraysize = new ValueList();
             SwArraysize.ReadFromXml(xmlReader);
+            xmlReader.Read();
+        }
+        if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "RULE-BASED-VALUES")
+        {
+            _ruleBasedValues = new RuleBasedValueSpecification(this);
+            _ruleBasedValues.ReadFromXml(xmlReader);
             xmlReader.Read();
         }
         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SW-VALUES-PHYS")

@@ -1,0 +1,159 @@
+using System.Xml;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V403
+{
+    /// <summary>
+    /// A rule-based numerical value (NUMERICAL-RULE-BASED-VALUE-SPECIFICATION, AUTOSAR 4.2 and
+    /// later): an optional label and the rule-based values, each written only when set.
+    /// </summary>
+    public class NumericalRuleBasedValueSpecification : AutosarObject, INumericalRuleBasedValueSpecification, IPortPrototypeBlueprintInitValue_Value, IISignal_InitValue, IConstantSpecification_ValueSpec, ICalibrationParameterValue_ImplInitValue, ICalibrationParameterValue_ApplInitValue, IPortDefinedArgumentValue_Value, IVariableDataPrototype_InitValue, IParameterDataPrototype_InitValue, IParameterRequireComSpec_InitValue, INvRequireComSpec_InitValue, INonqueuedReceiverComSpec_InitValue, IParameterProvideComSpec_InitValue, INvProvideComSpec_RomBlockInitValue, INvProvideComSpec_RamBlockInitValue, INonqueuedSenderComSpec_InitValue, IRecordValueSpecification_Field, IArrayValueSpecification_Element, ISwDataDefPropsContent_InvalidValue, IValueSpecification
+    {
+        private string _shortLabel;
+        private VariationPoint _variationPoint;
+        private RuleBasedValueSpecification _ruleBasedValues;
+
+        public NumericalRuleBasedValueSpecification()
+        {
+        }
+
+        public NumericalRuleBasedValueSpecification(IAutosarObjectBase parent)
+            : base(parent)
+        {
+        }
+
+        public string ShortLabel
+        {
+            get
+            {
+                return _shortLabel;
+            }
+            set
+            {
+                // The label must pass the identifier check; a failed check throws and keeps the old label.
+                if (!DomainClassHelpers.CheckIdentifierFacets(value))
+                {
+                    throw new AutosarArgumentOutOfRangeException("The value for property NumericalRuleBasedValueSpecification.ShortLabel is invalid or out of range.");
+                }
+                _shortLabel = value;
+            }
+        }
+
+        public VariationPoint VariationPoint
+        {
+            get
+            {
+                return _variationPoint;
+            }
+            set
+            {
+                _variationPoint = value;
+                if (value != null)
+                {
+                    value.ParentElement = this;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The rule-based values; null when not set.
+        /// </summary>
+        public IRuleBasedValueSpecification RuleBasedValues
+        {
+            get
+            {
+                return _ruleBasedValues;
+            }
+        }
+
+        // Visitor
+        public override void AcceptVisitor(IVisitor visitor)
+        {
+            visitor.Visit(this);
+            visitor.CurrentLevel++;
+            if (visitor.CurrentLevel < visitor.MaxLevel && VariationPoint != null)
+            {
+                VariationPoint.AcceptVisitor(visitor);
+            }
+            visitor.CurrentLevel--;
+        }
+
+        // IO
+        public override void WriteAsXml(XmlWriter xmlWriter)
+        {
+            // Elements are written as label, variation point, rule-based values, the order ReadFromXml accepts.
+            base.WriteAsXml(xmlWriter);
+            if (_shortLabel != null)
+            {
+                xmlWriter.WriteStartElement("SHORT-LABEL", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(ShortLabel);
+                xmlWriter.WriteEndElement();
+            }
+            if (VariationPoint != null)
+            {
+                xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
+                VariationPoint.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (_ruleBasedValues != null)
+            {
+                xmlWriter.WriteStartElement("RULE-BASED-VALUES", XmlFormatHelpers.NamespaceUrl);
+                _ruleBasedValues.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+        }
+
+        public override void ReadFromXml(XmlReader xmlReader)
+        {
+            while (xmlReader.MoveToNextAttribute())
+            {
+                if (xmlReader.LocalName == "S")
+                {
+                    S = xmlReader.ReadContentAsString();
+                }
+                else if (xmlReader.LocalName == "T")
+                {
+                    T = xmlReader.ReadContentAsString();
+                }
+            }
+            xmlReader.MoveToElement();
+            if (xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+            xmlReader.Read();
+
+            // Children are optional but order matters; a misplaced one ends in the end-element check.
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-LABEL")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if (xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    ShortLabel = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
+            {
+                VariationPoint = new VariationPoint();
+                VariationPoint.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "RULE-BASED-VALUES")
+            {
+                _ruleBasedValues = new RuleBasedValueSpecification(this);
+                _ruleBasedValues.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            // After the last known child the reader must be on this element's end tag.
+            if (xmlReader.NodeType != XmlNodeType.EndElement)
+            {
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
+            }
+        }
+    }
+}
