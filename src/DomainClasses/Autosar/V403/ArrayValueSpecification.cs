@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// Array value specification: an optional short label, an optional variation point and an
     /// ordered list of mixed value elements.
     /// </summary>
-    public class ArrayValueSpecification : AutosarObject, IArrayValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue
+    public class ArrayValueSpecification : AutosarObject, IArrayValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue, ICompositeRuleBasedValueSpecification_Argument
     {
         #region Fields
         
@@ -213,6 +213,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         (obj).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (iter.Current is CompositeRuleBasedValueSpecification)
+                    {
+                        CompositeRuleBasedValueSpecification obj = (CompositeRuleBasedValueSpecification)iter.Current;
+                        xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        (obj).WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (iter.Current is ApplicationRuleBasedValueSpecification)
                     {
                         ApplicationRuleBasedValueSpecification obj = (ApplicationRuleBasedValueSpecification)iter.Current;
@@ -369,6 +376,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification obj = new NumericalValueSpecification(this);
+                            Elements.Add(obj);
+                            (obj).ReadFromXml(xmlReader);
+                            xmlReader.Read();
+                        }
+						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            CompositeRuleBasedValueSpecification obj = new CompositeRuleBasedValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();

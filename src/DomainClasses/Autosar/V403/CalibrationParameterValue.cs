@@ -400,6 +400,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (ApplInitValue is CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ApplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (ApplInitValue is ApplicationRuleBasedValueSpecification)
                 {
                     xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -463,6 +469,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if (ImplInitValue is NumericalValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.ImplInitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (ImplInitValue is CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     this.ImplInitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -579,6 +591,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                     this.ApplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ApplInitValue = new CompositeRuleBasedValueSpecification();
+                    this.ApplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
                 {
                     this.ApplInitValue = new ApplicationRuleBasedValueSpecification();
@@ -654,6 +672,12 @@ isCollection = false, baseClass = typeof(AutosarObject))]
                 if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     this.ImplInitValue = new NumericalValueSpecification();
+                    this.ImplInitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if  (xmlReader.NodeType ==  XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    this.ImplInitValue = new CompositeRuleBasedValueSpecification();
                     this.ImplInitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

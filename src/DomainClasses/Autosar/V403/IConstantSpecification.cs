@@ -585,6 +585,12 @@ public partial interface IConstantSpecification : IArPackage_Element
           ValueSpec.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
+        if (ValueSpec is CompositeRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
         if (ValueSpec is ApplicationRuleBasedValueSpecification)
         {
           xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -792,6 +798,13 @@ public partial interface IConstantSpecification : IArPackage_Element
           (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
         {
           ValueSpec = new NumericalValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new CompositeRuleBasedValueSpecification();
           ValueSpec.ReadFromXml(xmlReader);
           xmlReader.Read();
         }

@@ -536,6 +536,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (InitValue is torneTec.DomainClasses.Autosar.V403.CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (InitValue is torneTec.DomainClasses.Autosar.V403.NumericalRuleBasedValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -752,6 +758,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    InitValue = new CompositeRuleBasedValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

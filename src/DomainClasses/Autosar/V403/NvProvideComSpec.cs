@@ -328,6 +328,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((RamBlockInitValue is CompositeRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RamBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((RamBlockInitValue is ApplicationRuleBasedValueSpecification))
                 {
                     xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -393,6 +399,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((RomBlockInitValue is NumericalValueSpecification))
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((RomBlockInitValue is CompositeRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     ((AutosarObject)(RomBlockInitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -518,6 +530,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                 }
                 if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RamBlockInitValue = new CompositeRuleBasedValueSpecification();
+                    ((AutosarObject)(RamBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
                             && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
                 {
                     this.RamBlockInitValue = new ApplicationRuleBasedValueSpecification();
@@ -598,6 +617,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.RomBlockInitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.RomBlockInitValue = new CompositeRuleBasedValueSpecification();
                     ((AutosarObject)(RomBlockInitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -205,6 +205,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((InitValue is CompositeRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((InitValue is ApplicationRuleBasedValueSpecification))
                 {
                     xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -315,6 +321,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new CompositeRuleBasedValueSpecification();
                     ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -419,6 +419,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                this.InitValue.WriteAsXml(xmlWriter);
                xmlWriter.WriteEndElement();
             }
+            if (this.InitValue is CompositeRuleBasedValueSpecification)
+            {
+               xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+               this.InitValue.WriteAsXml(xmlWriter);
+               xmlWriter.WriteEndElement();
+            }
             if (this.InitValue is ApplicationRuleBasedValueSpecification)
             {
                xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -638,6 +644,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
             {
                this.InitValue = new NumericalValueSpecification();
+               this.InitValue.ReadFromXml(xmlReader);
+               xmlReader.Read();
+            }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+            {
+               this.InitValue = new CompositeRuleBasedValueSpecification();
                this.InitValue.ReadFromXml(xmlReader);
                xmlReader.Read();
             }

@@ -331,6 +331,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 					Value.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
+				if (Value is CompositeRuleBasedValueSpecification)
+				{
+					xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+					Value.WriteAsXml(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
 				if (Value is ApplicationRuleBasedValueSpecification)
 				{
 					xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -439,6 +445,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
 				{
 					Value = new NumericalValueSpecification();
+					Value.ReadFromXml(xmlReader);
+					xmlReader.Read();
+				}
+				if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+				{
+					Value = new CompositeRuleBasedValueSpecification();
 					Value.ReadFromXml(xmlReader);
 					xmlReader.Read();
 				}

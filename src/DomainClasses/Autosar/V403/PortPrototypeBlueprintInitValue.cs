@@ -247,6 +247,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (Value is CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    Value.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (Value is ApplicationRuleBasedValueSpecification)
                 {
                     xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -351,6 +357,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Value.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 } // if NUMERICAL-VALUE-SPECIFICATION
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    Value = new CompositeRuleBasedValueSpecification();
+                    Value.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                } // if COMPOSITE-RULE-BASED-VALUE-SPECIFICATION
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
                 {
                     Value = new ApplicationRuleBasedValueSpecification();

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// A RecordValueSpecification contains fields which have their own ValueSpecification. Different values are specified with regard to the variation point in which the elements of this element are used.
     /// </summary>
-    public class RecordValueSpecification : AutosarObject, IRecordValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue
+    public class RecordValueSpecification : AutosarObject, IRecordValueSpecification, IArrayValueSpecification_Element, ICalibrationParameterValue_ApplInitValue, ICalibrationParameterValue_ImplInitValue, IConstantSpecification_ValueSpec, IISignal_InitValue, INonqueuedReceiverComSpec_InitValue, INonqueuedSenderComSpec_InitValue, INvProvideComSpec_RamBlockInitValue, INvProvideComSpec_RomBlockInitValue, INvRequireComSpec_InitValue, IParameterDataPrototype_InitValue, IParameterProvideComSpec_InitValue, IParameterRequireComSpec_InitValue, IPortDefinedArgumentValue_Value, IPortPrototypeBlueprintInitValue_Value, IRecordValueSpecification_Field, ISwDataDefPropsContent_InvalidValue, IVariableDataPrototype_InitValue, ICompositeRuleBasedValueSpecification_Argument
     {
         #region Constructors
         
@@ -225,6 +225,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                         specificItem.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                     }
+                    else if (item is CompositeRuleBasedValueSpecification)
+                    {
+                        CompositeRuleBasedValueSpecification specificItem = (CompositeRuleBasedValueSpecification) item;
+                        xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                        specificItem.WriteAsXml(xmlWriter);
+                        xmlWriter.WriteEndElement();
+                    }
                     else if (item is ApplicationRuleBasedValueSpecification)
                     {
                         ApplicationRuleBasedValueSpecification specificItem = (ApplicationRuleBasedValueSpecification) item;
@@ -386,6 +393,15 @@ namespace torneTec.DomainClasses.Autosar.V403
                             (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                         {
                             NumericalValueSpecification numericalValueSpecification = new NumericalValueSpecification(this);
+                            this.Fields.Add(numericalValueSpecification);
+                            numericalValueSpecification.ReadFromXml(xmlReader);
+                            
+                            xmlReader.Read();
+                        }
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) &&
+                            (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                        {
+                            CompositeRuleBasedValueSpecification numericalValueSpecification = new CompositeRuleBasedValueSpecification(this);
                             this.Fields.Add(numericalValueSpecification);
                             numericalValueSpecification.ReadFromXml(xmlReader);
                             

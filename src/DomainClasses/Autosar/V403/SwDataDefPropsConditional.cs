@@ -1241,6 +1241,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.InvalidValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if (this.InvalidValue is CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    this.InvalidValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if (this.InvalidValue is ApplicationRuleBasedValueSpecification)
                 {
                     xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -1708,6 +1714,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InvalidValue = new NumericalValueSpecification();
+                    this.InvalidValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InvalidValue = new CompositeRuleBasedValueSpecification();
                     this.InvalidValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }
