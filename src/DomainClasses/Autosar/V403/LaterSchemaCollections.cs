@@ -52,6 +52,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 			: base(parent)
 		{
 		}
+
+		/// <summary>
+		/// Adds a new empty <see cref="CompositeNetworkRepresentation" /> and returns it.
+		/// </summary>
+		public new ICompositeNetworkRepresentation AddNew()
+		{
+			CompositeNetworkRepresentation item = new CompositeNetworkRepresentation(this);
+			Add(item);
+			return item;
+		}
 	}
 
 	/// <summary>

@@ -432,11 +432,40 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         }
         
         /// <summary>
+        /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+        /// later); never null, created on first access.
+        /// </summary>
+        public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+        {
+            get
+            {
+                if (_compositeNetworkRepresentations == null)
+                {
+                    _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+                }
+                return _compositeNetworkRepresentations;
+            }
+        }
+
+        private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
+        /// <summary>
         /// Elements are written in a fixed order that ReadFromXml relies on. Absent or unset
         /// properties are omitted entirely.
         /// </summary>
         public override void WriteAsXml(System.Xml.XmlWriter xmlWriter) {
             base.WriteAsXml(xmlWriter);
+            if (CompositeNetworkRepresentations.Count > 0)
+            {
+                xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             // A reference without a target path is skipped, so a lazily created empty reference
             // produces no element.
             if (((this.DataElementRef != null) 
@@ -609,6 +638,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             // Moves past the start tag to the first child, or to the end tag if there are no
             // children. Each branch below expects to begin on an element node.
             xmlReader.Read();
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+                    {
+                        CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                         && (xmlReader.LocalName == "DATA-ELEMENT-REF"))) {
                 // The lazy getter creates the reference object on first access, so no explicit

@@ -296,11 +296,40 @@ namespace torneTec.DomainClasses.Autosar.V403
             visitor.CurrentLevel -= 1;
         }
 
+        /// <summary>
+        /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+        /// later); never null, created on first access.
+        /// </summary>
+        public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+        {
+            get
+            {
+                if (_compositeNetworkRepresentations == null)
+                {
+                    _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+                }
+                return _compositeNetworkRepresentations;
+            }
+        }
+
+        private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
             // The base output comes first, so anything it writes precedes every child element
             // below.
             base.WriteAsXml(xmlWriter);
+            if (CompositeNetworkRepresentations.Count > 0)
+            {
+                xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             // Elements are written in a fixed order that ReadFromXml expects. A reference with a
             // null or empty target path is omitted entirely.
             if (DataElementRef != null && !string.IsNullOrEmpty(DataElementRef.TargetPath))
@@ -444,6 +473,23 @@ namespace torneTec.DomainClasses.Autosar.V403
             // matched only in the fixed order the writer uses. An element out of that order is
             // left unconsumed and reaches the end-element check.
             xmlReader.Read();
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+                    {
+                        CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DATA-ELEMENT-REF")
             {
                 // The child's reader stops on its own end tag, and the following Read advances to

@@ -212,6 +212,24 @@ namespace torneTec.DomainClasses.Autosar.V403
       visitor.CurrentLevel--;
     }
     /// <summary>
+    /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+    /// later); never null, created on first access.
+    /// </summary>
+    public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+    {
+      get
+      {
+        if (_compositeNetworkRepresentations == null)
+        {
+          _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+        }
+        return _compositeNetworkRepresentations;
+      }
+    }
+
+    private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
+    /// <summary>
     /// Writes the current instance as XML.
     /// </summary>
     /// <param name="xmlWriter">XmlWriter.
@@ -219,6 +237,17 @@ namespace torneTec.DomainClasses.Autosar.V403
     public override void WriteAsXml(System.Xml.XmlWriter xmlWriter)
     {
       base.WriteAsXml(xmlWriter);
+      if (CompositeNetworkRepresentations.Count > 0)
+      {
+        xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+        foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+        {
+          xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+          item.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        xmlWriter.WriteEndElement();
+      }
       // A reference without a target path is left out of the XML entirely, though the getter
       // always supplies an instance.
       if (DataElementRef != null && !String.IsNullOrEmpty(DataElementRef.TargetPath))
@@ -295,6 +324,23 @@ namespace torneTec.DomainClasses.Autosar.V403
       xmlReader.Read();
       // Child elements are matched in a fixed sequence, each checked once; an element out of this
       // order is not consumed and ends up reported by the EndElement check below.
+      if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+          {
+            CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+            xmlReader.Read();
+          }
+          if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+          {
+            XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+          }
+        }
+        xmlReader.Read();
+      }
       if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "DATA-ELEMENT-REF")
       {
         DataElementRef.ReadFromXml(xmlReader);
