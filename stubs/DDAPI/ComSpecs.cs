@@ -97,11 +97,14 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
+            return container;
         }
 
         /// <summary>
@@ -220,11 +223,14 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
+            return container;
         }
 
         /// <summary>
@@ -750,11 +756,14 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
+            return container;
         }
 
         /// <summary>
@@ -1385,11 +1394,14 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            return this.Child<DDObject>("TransformationComSpecs", ref error);
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
+            return container;
         }
 
         /// <summary>

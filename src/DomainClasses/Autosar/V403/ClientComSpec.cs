@@ -77,6 +77,24 @@ namespace torneTec.DomainClasses.Autosar.V403
       visitor.CurrentLevel--;
     }
 
+    /// <summary>
+    /// The transformer settings (TRANSFORMATION-COM-SPEC-PROPSS, AUTOSAR 4.2 and later); never null,
+    /// created on first access.
+    /// </summary>
+    public TransformationComSpecPropsCollection TransformationComSpecPropss
+    {
+      get
+      {
+        if (_transformationComSpecPropss == null)
+        {
+          _transformationComSpecPropss = new TransformationComSpecPropsCollection(this);
+        }
+        return _transformationComSpecPropss;
+      }
+    }
+
+    private TransformationComSpecPropsCollection _transformationComSpecPropss;
+
     //-------------------------------------------------------------------------------
     // Methods for XML format
     //-------------------------------------------------------------------------------
@@ -93,6 +111,17 @@ namespace torneTec.DomainClasses.Autosar.V403
       {
         xmlWriter.WriteStartElement(@"OPERATION-REF", XmlFormatHelpers.NamespaceUrl);
         OperationRef.WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
+      if (TransformationComSpecPropss.Count > 0)
+      {
+        xmlWriter.WriteStartElement("TRANSFORMATION-COM-SPEC-PROPSS", XmlFormatHelpers.NamespaceUrl);
+        foreach (IIdentifiable item in TransformationComSpecPropss)
+        {
+          xmlWriter.WriteStartElement(item is EndToEndTransformationComSpecProps ? "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS" : "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS", XmlFormatHelpers.NamespaceUrl);
+          item.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
         xmlWriter.WriteEndElement();
       }
     }
@@ -130,6 +159,34 @@ namespace torneTec.DomainClasses.Autosar.V403
       {
         OperationRef.ReadFromXml(xmlReader);
         // The reference reader stops on its end tag; this Read moves to what follows it.
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "TRANSFORMATION-COM-SPEC-PROPSS")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          while (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
+          {
+            if (xmlReader.LocalName == "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS")
+            {
+              TransformationComSpecPropss.AddNewEndToEndTransformationComSpecProps().ReadFromXml(xmlReader);
+            }
+            else if (xmlReader.LocalName == "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS")
+            {
+              TransformationComSpecPropss.AddNewUserDefinedTransformationComSpecProps().ReadFromXml(xmlReader);
+            }
+            else
+            {
+              break;
+            }
+            xmlReader.Read();
+          }
+          if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "TRANSFORMATION-COM-SPEC-PROPSS")
+          {
+            XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'TRANSFORMATION-COM-SPEC-PROPSS'.");
+          }
+        }
         xmlReader.Read();
       }
 

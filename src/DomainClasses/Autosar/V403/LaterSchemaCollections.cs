@@ -107,8 +107,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 	}
 
 	/// <summary>
-	/// Transformer settings of a communication specification (AUTOSAR 4.2 and later). Both kinds of
-	/// settings are later-schema elements, so adding either throws.
+	/// Transformer settings of a communication specification (AUTOSAR 4.2 and later): end-to-end and
+	/// user-defined settings.
 	/// </summary>
 	public class TransformationComSpecPropsCollection : NotInSchemaCollection<IIdentifiable>, IClientComSpec_TransformationComSpecPropssCollection,
 		IServerComSpec_TransformationComSpecPropssCollection, IReceiverComSpec_TransformationComSpecPropssCollection
@@ -122,19 +122,23 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 
 		/// <summary>
-		/// Throws <see cref="NotSupportedException" />: the AUTOSAR 4.0.3 schema has no such element.
+		/// Adds new empty <see cref="EndToEndTransformationComSpecProps" /> and returns them.
 		/// </summary>
 		public IEndToEndTransformationComSpecProps AddNewEndToEndTransformationComSpecProps()
 		{
-			throw DomainClassHelpers.NotInSchema("EndToEndTransformationComSpecProps");
+			EndToEndTransformationComSpecProps item = new EndToEndTransformationComSpecProps(this);
+			Add(item);
+			return item;
 		}
 
 		/// <summary>
-		/// Throws <see cref="NotSupportedException" />: the AUTOSAR 4.0.3 schema has no such element.
+		/// Adds new empty <see cref="UserDefinedTransformationComSpecProps" /> and returns them.
 		/// </summary>
 		public IUserDefinedTransformationComSpecProps AddNewUserDefinedTransformationComSpecProps()
 		{
-			throw DomainClassHelpers.NotInSchema("UserDefinedTransformationComSpecProps");
+			UserDefinedTransformationComSpecProps item = new UserDefinedTransformationComSpecProps(this);
+			Add(item);
+			return item;
 		}
 	}
 

@@ -450,6 +450,24 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
 
         /// <summary>
+        /// The transformer settings (TRANSFORMATION-COM-SPEC-PROPSS, AUTOSAR 4.2 and later); never null,
+        /// created on first access.
+        /// </summary>
+        public TransformationComSpecPropsCollection TransformationComSpecPropss
+        {
+            get
+            {
+                if (_transformationComSpecPropss == null)
+                {
+                    _transformationComSpecPropss = new TransformationComSpecPropsCollection(this);
+                }
+                return _transformationComSpecPropss;
+            }
+        }
+
+        private TransformationComSpecPropsCollection _transformationComSpecPropss;
+
+        /// <summary>
         /// Elements are written in a fixed order that ReadFromXml relies on. Absent or unset
         /// properties are omitted entirely.
         /// </summary>
@@ -509,6 +527,17 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             if ((this.ReceptionProps != null)) {
                 xmlWriter.WriteStartElement("RECEPTION-PROPS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.ReceptionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (TransformationComSpecPropss.Count > 0)
+            {
+                xmlWriter.WriteStartElement("TRANSFORMATION-COM-SPEC-PROPSS", XmlFormatHelpers.NamespaceUrl);
+                foreach (IIdentifiable item in TransformationComSpecPropss)
+                {
+                    xmlWriter.WriteStartElement(item is EndToEndTransformationComSpecProps ? "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS" : "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 xmlWriter.WriteEndElement();
             }
             if ((this.UsesEndToEndProtection != null)) {
@@ -715,6 +744,34 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                         && (xmlReader.LocalName == "RECEPTION-PROPS"))) {
                 this.CreateReceptionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "TRANSFORMATION-COM-SPEC-PROPSS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
+                    {
+                        if (xmlReader.LocalName == "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewEndToEndTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else if (xmlReader.LocalName == "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewUserDefinedTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else
+                        {
+                            break;
+                        }
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "TRANSFORMATION-COM-SPEC-PROPSS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'TRANSFORMATION-COM-SPEC-PROPSS'.");
+                    }
+                }
                 xmlReader.Read();
             }
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
