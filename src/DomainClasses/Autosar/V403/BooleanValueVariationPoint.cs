@@ -160,7 +160,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
       // The text content goes after the attributes, because the writer cannot add attributes once
       // content has been written.
-      xmlWriter.WriteString(Value); 
+      MixedContentItems.WriteItems(xmlWriter); 
     }
 
     /// <summary>
@@ -186,10 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
       //--- Text node members
       xmlReader.Read();
-      if (xmlReader.NodeType == XmlNodeType.Text && !xmlReader.IsEmptyElement)
-      {
-        Value = xmlReader.ReadContentAsString();
-      }
+      MixedContentItems.ReadItems(xmlReader);
       if (xmlReader.NodeType != XmlNodeType.EndElement)
       {
         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");

@@ -109,25 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
 
             //Write the text and the system constant references in their order.
-            foreach (IConditionByFormula_MixedContentItem item in MixedContentItems)
-            {
-                if (item is SwSystemconstSyscStringObjectRef)
-                {
-                    xmlWriter.WriteStartElement("SYSC-STRING-REF", XmlFormatHelpers.NamespaceUrl);
-                    item.WriteAsXml(xmlWriter);
-                    xmlWriter.WriteEndElement();
-                }
-                else if (item is SwSystemconstSyscObjectRef)
-                {
-                    xmlWriter.WriteStartElement("SYSC-REF", XmlFormatHelpers.NamespaceUrl);
-                    item.WriteAsXml(xmlWriter);
-                    xmlWriter.WriteEndElement();
-                }
-                else if (item is StringObject)
-                {
-                    xmlWriter.WriteString((item as StringObject).Value);
-                }
-            }
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         /// <summary>
@@ -166,32 +148,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
             //Read the text and the system constant references (SYSC-REF, SYSC-STRING-REF, AUTOSAR 4.1 and
             //later) in their order.
-            while (true)
-            {
-                if (xmlReader.NodeType == XmlNodeType.Text)
-                {
-                    // ReadContentAsString leaves the reader past the text.
-                    MixedContentItems.AddNewStringObject().Value = xmlReader.ReadContentAsString();
-                }
-                else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SYSC-REF")
-                {
-                    SwSystemconstSyscObjectRef item = new SwSystemconstSyscObjectRef(this);
-                    MixedContentItems.Add(item);
-                    item.ReadFromXml(xmlReader);
-                    xmlReader.Read();
-                }
-                else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SYSC-STRING-REF")
-                {
-                    SwSystemconstSyscStringObjectRef item = new SwSystemconstSyscStringObjectRef(this);
-                    MixedContentItems.Add(item);
-                    item.ReadFromXml(xmlReader);
-                    xmlReader.Read();
-                }
-                else
-                {
-                    break;
-                }
-            }
+            MixedContentItems.ReadItems(xmlReader);
             //Determine if and how the next call of method Read() will change the parsing state of the XML stream and check if this is expected.
             //If not then this indicates a problem with the AUTOSAR schema file.
             if (xmlReader.NodeType != XmlNodeType.EndElement)

@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				xmlWriter.WriteEndAttribute();
 			}
 			
-			xmlWriter.WriteString(Value);
+			MixedContentItems.WriteItems(xmlWriter);
 		}
 		
 		public override void ReadFromXml(System.Xml.XmlReader xmlReader)
@@ -163,10 +163,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			
 			// Without a text node, as in an element holding only a closing tag, Value is left
 			// unchanged.
-			if (xmlReader.NodeType == System.Xml.XmlNodeType.Text && !xmlReader.IsEmptyElement)
-			{
-				Value = xmlReader.ReadContentAsString();
-			}
+			MixedContentItems.ReadItems(xmlReader);
 			
 			if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement)
 			{

@@ -1,4 +1,5 @@
 using System.Text;
+using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
@@ -27,6 +28,53 @@ namespace torneTec.DomainClasses.Autosar.V403
 			Add(item);
 			item.ParentElement = this;
 			return item;
+		}
+
+		/// <summary>
+		/// Reads the text and the system constant references (SYSC-REF, SYSC-STRING-REF, AUTOSAR 4.1 and
+		/// later) of the element the reader is in, in their order, up to the first other node.
+		/// </summary>
+		public void ReadItems(XmlReader xmlReader)
+		{
+			while (true)
+			{
+				if (xmlReader.NodeType == XmlNodeType.Text)
+				{
+					// ReadContentAsString leaves the reader past the text.
+					AddNewStringObject().Value = xmlReader.ReadContentAsString();
+				}
+				else if (xmlReader.NodeType == XmlNodeType.Element && (xmlReader.LocalName == "SYSC-REF" || xmlReader.LocalName == "SYSC-STRING-REF"))
+				{
+					SwSystemconstObjectRef item = xmlReader.LocalName == "SYSC-REF" ? (SwSystemconstObjectRef)new SwSystemconstSyscObjectRef(ParentElement) : new SwSystemconstSyscStringObjectRef(ParentElement);
+					Add((TT)(object)item);
+					item.ReadFromXml(xmlReader);
+					xmlReader.Read();
+				}
+				else
+				{
+					break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Writes the text and the system constant references in their order.
+		/// </summary>
+		public void WriteItems(XmlWriter xmlWriter)
+		{
+			foreach (object item in this)
+			{
+				if (item is SwSystemconstSyscStringObjectRef || item is SwSystemconstSyscObjectRef)
+				{
+					xmlWriter.WriteStartElement(item is SwSystemconstSyscStringObjectRef ? "SYSC-STRING-REF" : "SYSC-REF", XmlFormatHelpers.NamespaceUrl);
+					(item as SwSystemconstObjectRef).WriteAsXml(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
+				else if (item is StringObject)
+				{
+					xmlWriter.WriteString((item as StringObject).Value);
+				}
+			}
 		}
 
 		/// <summary>

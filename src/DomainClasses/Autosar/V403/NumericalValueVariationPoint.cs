@@ -150,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 
       // The value is written as element text after all attributes, because attributes can no
       // longer be written once content has started.
-      xmlWriter.WriteString(Value);
+      MixedContentItems.WriteItems(xmlWriter);
     }
 
     public override void ReadFromXml(XmlReader xmlReader)
@@ -201,10 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       xmlReader.Read(); //move to first element of content
 
       //-----derived class-----
-      if (xmlReader.NodeType == XmlNodeType.Text && !xmlReader.IsEmptyElement)
-      {
-        Value = xmlReader.ReadContentAsString();
-      }
+      MixedContentItems.ReadItems(xmlReader);
 
       //wait for end of class contents
       if (xmlReader.NodeType != XmlNodeType.EndElement)

@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
 
             // The value is plain text content that may be null.
-            xmlWriter.WriteString(this.Value);
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -163,10 +163,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
 
             xmlReader.Read();
-            if (xmlReader.NodeType == XmlNodeType.Text && !xmlReader.IsEmptyElement)
-            {
-                this.Value = xmlReader.ReadContentAsString();
-            }
+            MixedContentItems.ReadItems(xmlReader);
 
             if (xmlReader.NodeType != XmlNodeType.EndElement)
             {

@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndAttribute();
             }
             // Value is written as text without any check, after all attributes have been written.
-            xmlWriter.WriteString(Value);
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -185,10 +185,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 return;
             }
             xmlReader.Read();
-            if ((xmlReader.NodeType == XmlNodeType.Text) && (xmlReader.IsEmptyElement == false))
-            {
-                Value = xmlReader.ReadContentAsString();
-            }
+            MixedContentItems.ReadItems(xmlReader);
             if (xmlReader.NodeType != XmlNodeType.EndElement)
             {
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
