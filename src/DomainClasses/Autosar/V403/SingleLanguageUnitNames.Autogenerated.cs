@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
             base.WriteAsXml(xmlWriter);
-            xmlWriter.WriteString(Value);
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -59,11 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             //// Skip start tag
             xmlReader.Read();
             //// value
-            if (xmlReader.NodeType == XmlNodeType.Text &&
-                !xmlReader.IsEmptyElement)
-            {
-                Value = xmlReader.ReadContentAsString();
-            }
+            MixedContentItems.ReadItems(xmlReader);
             // After reading the text the reader must be on the end tag; any nested element is
             // reported here.
             if (xmlReader.NodeType != XmlNodeType.EndElement)

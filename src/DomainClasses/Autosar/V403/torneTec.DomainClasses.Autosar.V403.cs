@@ -757,7 +757,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndAttribute();
             }
 
-            xmlWriter.WriteString(_value);
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -783,8 +783,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 return;
             xmlReader.Read();
 
-            if ((xmlReader.NodeType == XmlNodeType.Text) && (xmlReader.IsEmptyElement == false))
-                Value = xmlReader.ReadContentAsString();
+            MixedContentItems.ReadItems(xmlReader);
 
             if (xmlReader.NodeType != XmlNodeType.EndElement)
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");
