@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// space delimiter, cf. <see cref="PrmChar.Value"/>. Hence an additional &quot;box&quot; is
     /// required for this optional &quot;string object&quot;.
     /// </remarks>
-    public class StringObject : AutosarObject, IPrmChar_ChoiceItem, IStringObject, IBooleanValueVariationPoint_MixedContentItem, IPositiveIntegerValueVariationPoint_MixedContentItem, IIntegerValueVariationPoint_MixedContentItem, INumericalValueVariationPoint_MixedContentItem, IFloatValueVariationPoint_MixedContentItem, IUnlimitedIntegerValueVariationPoint_MixedContentItem, ISingleLanguageUnitNames_MixedContentItem, IConditionByFormula_MixedContentItem
+    public class StringObject : AutosarObject, IPrmChar_ChoiceItem, IStringObject, IBooleanValueVariationPoint_MixedContentItem, IPositiveIntegerValueVariationPoint_MixedContentItem, IIntegerValueVariationPoint_MixedContentItem, INumericalValueVariationPoint_MixedContentItem, IFloatValueVariationPoint_MixedContentItem, ITimeValueValueVariationPoint_MixedContentItem, IUnlimitedIntegerValueVariationPoint_MixedContentItem, ISingleLanguageUnitNames_MixedContentItem, IConditionByFormula_MixedContentItem
     {
         /// <summary>
         /// Null means unset. No validation is applied to the text.

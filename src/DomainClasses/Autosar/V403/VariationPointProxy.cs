@@ -187,6 +187,17 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
         /// <summary>
+        /// The value access as a time value (AUTOSAR 4.1 and later); null when it holds another value kind.
+        /// </summary>
+        public ITimeValueValueVariationPoint TimeValueValueVariationPoint
+        {
+            get
+            {
+                return this.ValueAccess as TimeValueValueVariationPoint;
+            }
+        }
+
+        /// <summary>
         /// Gets or sets the derived 'UnlimitedIntegerValueVariationPoint' property
         /// </summary>
         /// <value>[0..1]</value>
@@ -391,6 +402,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (this.ValueAccess is FloatValueVariationPoint)
                 {
                     xmlWriter.WriteStartElement("FLOAT-VALUE-VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
+                    this.ValueAccess.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (this.ValueAccess is TimeValueValueVariationPoint)
+                {
+                    xmlWriter.WriteStartElement("TIME-VALUE-VALUE-VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
                     this.ValueAccess.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -619,6 +636,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "POSITIVE-INTEGER-VALUE-VARIATION-POINT")
                     {
                         this.ValueAccess = new PositiveIntegerValueVariationPoint();
+                        this.ValueAccess.ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TIME-VALUE-VALUE-VARIATION-POINT")
+                    {
+                        this.ValueAccess = new TimeValueValueVariationPoint();
                         this.ValueAccess.ReadFromXml(xmlReader);
                         xmlReader.Read();
                     }

@@ -616,7 +616,6 @@ namespace torneTec.DomainClasses.Autosar.V403
         string _blueprintValue;
         string _sd;
         string _shortLabel;
-        string _value;
 
         #region Initialization
         public FloatValueVariationPoint()
