@@ -97,14 +97,13 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
-            error = 0;
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
             return container;
         }
 
@@ -224,14 +223,13 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
-            error = 0;
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
             return container;
         }
 
@@ -758,14 +756,13 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
-            error = 0;
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
             return container;
         }
 
@@ -1397,14 +1394,13 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The sub-object TransformationComSpecs.
+        /// The sub-object TransformationComSpecs; the module reads the number of such containers
+        /// (0 or 1) from the ref parameter.
         /// </summary>
-        public DDObject GetTransformationComSpecs(ref ushort error)
+        public DDObject GetTransformationComSpecs(ref ushort count)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref error);
-            error = 0;
+            DDObject container = this.Child<DDObject>("TransformationComSpecs", ref count);
+            count = (ushort)(container == null ? 0 : 1);
             return container;
         }
 

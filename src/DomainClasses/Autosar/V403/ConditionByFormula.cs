@@ -107,8 +107,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndAttribute();
             }
 
-            //Write Value to file
-            xmlWriter.WriteString(this.Value);
+            //Write the text and the system constant references in their order.
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         /// <summary>
@@ -145,13 +145,9 @@ namespace torneTec.DomainClasses.Autosar.V403
             { return; }
             xmlReader.Read();
 
-            //Read text content.
-            if ((xmlReader.NodeType == XmlNodeType.Text) && (!xmlReader.IsEmptyElement))
-            {
-                // ReadContentAsString leaves the reader past the text, on the closing tag checked
-                // next.
-                this.Value = xmlReader.ReadContentAsString();
-            }
+            //Read the text and the system constant references (SYSC-REF, SYSC-STRING-REF, AUTOSAR 4.1 and
+            //later) in their order.
+            MixedContentItems.ReadItems(xmlReader);
             //Determine if and how the next call of method Read() will change the parsing state of the XML stream and check if this is expected.
             //If not then this indicates a problem with the AUTOSAR schema file.
             if (xmlReader.NodeType != XmlNodeType.EndElement)

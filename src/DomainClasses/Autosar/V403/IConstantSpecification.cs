@@ -585,6 +585,30 @@ public partial interface IConstantSpecification : IArPackage_Element
           ValueSpec.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
+        if (ValueSpec is CompositeRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        if (ValueSpec is ApplicationRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        if (ValueSpec is NumericalRuleBasedValueSpecification)
+        {
+          xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        if (ValueSpec is NotAvailableValueSpecification)
+        {
+          xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+          ValueSpec.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
         if (ValueSpec is RecordValueSpecification)
         {
           xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -774,6 +798,34 @@ public partial interface IConstantSpecification : IArPackage_Element
           (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
         {
           ValueSpec = new NumericalValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new CompositeRuleBasedValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new ApplicationRuleBasedValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new NumericalRuleBasedValueSpecification();
+          ValueSpec.ReadFromXml(xmlReader);
+          xmlReader.Read();
+        }
+        if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) &&
+          (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+        {
+          ValueSpec = new NotAvailableValueSpecification();
           ValueSpec.ReadFromXml(xmlReader);
           xmlReader.Read();
         }

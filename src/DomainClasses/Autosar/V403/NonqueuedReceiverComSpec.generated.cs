@@ -13,6 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         private bool _hasHandleOutOfRangeStatus;
         private PositiveIntegerValueVariationPoint _maxDeltaCounterInit;
         private SwDataDefProps _networkRepresentation;
+        private ReceptionComSpecProps _receptionProps;
         private BooleanValueVariationPoint _usesEndToEndProtection;
         private double _aliveTimeout;
         private bool _hasAliveTimeout;
@@ -431,11 +432,58 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         }
         
         /// <summary>
+        /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+        /// later); never null, created on first access.
+        /// </summary>
+        public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+        {
+            get
+            {
+                if (_compositeNetworkRepresentations == null)
+                {
+                    _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+                }
+                return _compositeNetworkRepresentations;
+            }
+        }
+
+        private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
+        /// <summary>
+        /// The transformer settings (TRANSFORMATION-COM-SPEC-PROPSS, AUTOSAR 4.2 and later); never null,
+        /// created on first access.
+        /// </summary>
+        public TransformationComSpecPropsCollection TransformationComSpecPropss
+        {
+            get
+            {
+                if (_transformationComSpecPropss == null)
+                {
+                    _transformationComSpecPropss = new TransformationComSpecPropsCollection(this);
+                }
+                return _transformationComSpecPropss;
+            }
+        }
+
+        private TransformationComSpecPropsCollection _transformationComSpecPropss;
+
+        /// <summary>
         /// Elements are written in a fixed order that ReadFromXml relies on. Absent or unset
         /// properties are omitted entirely.
         /// </summary>
         public override void WriteAsXml(System.Xml.XmlWriter xmlWriter) {
             base.WriteAsXml(xmlWriter);
+            if (CompositeNetworkRepresentations.Count > 0)
+            {
+                xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             // A reference without a target path is skipped, so a lazily created empty reference
             // produces no element.
             if (((this.DataElementRef != null) 
@@ -474,6 +522,22 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             if ((this.NetworkRepresentation != null)) {
                 xmlWriter.WriteStartElement("NETWORK-REPRESENTATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                 this.NetworkRepresentation.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if ((this.ReceptionProps != null)) {
+                xmlWriter.WriteStartElement("RECEPTION-PROPS", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                this.ReceptionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (TransformationComSpecPropss.Count > 0)
+            {
+                xmlWriter.WriteStartElement("TRANSFORMATION-COM-SPEC-PROPSS", XmlFormatHelpers.NamespaceUrl);
+                foreach (IIdentifiable item in TransformationComSpecPropss)
+                {
+                    xmlWriter.WriteStartElement(item is EndToEndTransformationComSpecProps ? "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS" : "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 xmlWriter.WriteEndElement();
             }
             if ((this.UsesEndToEndProtection != null)) {
@@ -534,6 +598,26 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     this.InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((this.InitValue is CompositeRuleBasedValueSpecification)) {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((this.InitValue is ApplicationRuleBasedValueSpecification)) {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((this.InitValue is NumericalRuleBasedValueSpecification)) {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((this.InitValue is NotAvailableValueSpecification)) {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
+                    this.InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((this.InitValue is RecordValueSpecification)) {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", torneTec.DomainClasses.Autosar.V403.XmlFormatHelpers.NamespaceUrl);
                     this.InitValue.WriteAsXml(xmlWriter);
@@ -583,6 +667,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             // Moves past the start tag to the first child, or to the end tag if there are no
             // children. Each branch below expects to begin on an element node.
             xmlReader.Read();
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+                    {
+                        CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                         && (xmlReader.LocalName == "DATA-ELEMENT-REF"))) {
                 // The lazy getter creates the reference object on first access, so no explicit
@@ -638,6 +739,39 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                         && (xmlReader.LocalName == "NETWORK-REPRESENTATION"))) {
                 this.NetworkRepresentation = new SwDataDefProps();
                 this.NetworkRepresentation.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                        && (xmlReader.LocalName == "RECEPTION-PROPS"))) {
+                this.CreateReceptionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "TRANSFORMATION-COM-SPEC-PROPSS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
+                    {
+                        if (xmlReader.LocalName == "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewEndToEndTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else if (xmlReader.LocalName == "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewUserDefinedTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else
+                        {
+                            break;
+                        }
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "TRANSFORMATION-COM-SPEC-PROPSS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'TRANSFORMATION-COM-SPEC-PROPSS'.");
+                    }
+                }
                 xmlReader.Read();
             }
             if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
@@ -736,6 +870,30 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                     xmlReader.Read();
                 }
                 if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new CompositeRuleBasedValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new ApplicationRuleBasedValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new NumericalRuleBasedValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))) {
+                    this.InitValue = new NotAvailableValueSpecification();
+                    this.InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (((xmlReader.NodeType == System.Xml.XmlNodeType.Element) 
                             && (xmlReader.LocalName == "RECORD-VALUE-SPECIFICATION"))) {
                     this.InitValue = new RecordValueSpecification();
                     this.InitValue.ReadFromXml(xmlReader);
@@ -774,6 +932,23 @@ namespace torneTec.DomainClasses.Autosar.V403 {
 		public DataFilter CreateFilter()
 		{
 			return AddNewFilter();
+		}
+
+		/// <summary>
+		/// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
+		/// </summary>
+		public IReceptionComSpecProps ReceptionProps
+		{
+			get { return _receptionProps; }
+		}
+
+		/// <summary>
+		/// Replaces any existing reception properties with fresh empty ones.
+		/// </summary>
+		public IReceptionComSpecProps CreateReceptionProps()
+		{
+			_receptionProps = new ReceptionComSpecProps(this);
+			return _receptionProps;
 		}
     }
 }

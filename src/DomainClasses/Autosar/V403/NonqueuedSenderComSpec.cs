@@ -16,6 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         private bool _hasHandleOutOfRange;
         private SwDataDefProps _networkRepresentation;
         private TransmissionAcknowledgementRequest _transmissionAcknowledge;
+        private TransmissionComSpecProps _transmissionProps;
         private BooleanValueVariationPoint _usesEndToEndProtection;
         private INonqueuedSenderComSpec_InitValue _initValue;
 
@@ -105,6 +106,23 @@ namespace torneTec.DomainClasses.Autosar.V403
                     value.ParentElement = this;
                 }
             }
+        }
+
+        /// <summary>
+        /// The transmission properties (TRANSMISSION-PROPS, AUTOSAR 4.1 and later); null when not set.
+        /// </summary>
+        public ITransmissionComSpecProps TransmissionProps
+        {
+            get { return _transmissionProps; }
+        }
+
+        /// <summary>
+        /// Replaces any existing transmission properties with fresh empty ones.
+        /// </summary>
+        public ITransmissionComSpecProps CreateTransmissionProps()
+        {
+            _transmissionProps = new TransmissionComSpecProps(this);
+            return _transmissionProps;
         }
 
         public BooleanValueVariationPoint UsesEndToEndProtection
@@ -278,11 +296,40 @@ namespace torneTec.DomainClasses.Autosar.V403
             visitor.CurrentLevel -= 1;
         }
 
+        /// <summary>
+        /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+        /// later); never null, created on first access.
+        /// </summary>
+        public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+        {
+            get
+            {
+                if (_compositeNetworkRepresentations == null)
+                {
+                    _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+                }
+                return _compositeNetworkRepresentations;
+            }
+        }
+
+        private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
             // The base output comes first, so anything it writes precedes every child element
             // below.
             base.WriteAsXml(xmlWriter);
+            if (CompositeNetworkRepresentations.Count > 0)
+            {
+                xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             // Elements are written in a fixed order that ReadFromXml expects. A reference with a
             // null or empty target path is omitted entirely.
             if (DataElementRef != null && !string.IsNullOrEmpty(DataElementRef.TargetPath))
@@ -309,6 +356,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 xmlWriter.WriteStartElement("TRANSMISSION-ACKNOWLEDGE", XmlFormatHelpers.NamespaceUrl);
                 TransmissionAcknowledge.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (TransmissionProps != null)
+            {
+                xmlWriter.WriteStartElement("TRANSMISSION-PROPS", XmlFormatHelpers.NamespaceUrl);
+                TransmissionProps.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (UsesEndToEndProtection != null)
@@ -343,6 +396,30 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (InitValue is NumericalValueSpecification)
                 {
                     xmlWriter.WriteStartElement("NUMERICAL-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is CompositeRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is ApplicationRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is NumericalRuleBasedValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    InitValue.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if (InitValue is NotAvailableValueSpecification)
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
                     InitValue.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -396,6 +473,23 @@ namespace torneTec.DomainClasses.Autosar.V403
             // matched only in the fixed order the writer uses. An element out of that order is
             // left unconsumed and reaches the end-element check.
             xmlReader.Read();
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+                    {
+                        CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DATA-ELEMENT-REF")
             {
                 // The child's reader stops on its own end tag, and the following Read advances to
@@ -435,6 +529,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                 TransmissionAcknowledge.ReadFromXml(xmlReader);
                 xmlReader.Read();
             }
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TRANSMISSION-PROPS")
+            {
+                CreateTransmissionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "USES-END-TO-END-PROTECTION")
             {
                 UsesEndToEndProtection = new BooleanValueVariationPoint();
@@ -467,6 +566,30 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION")
                 {
                     InitValue = new NumericalValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    InitValue = new CompositeRuleBasedValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    InitValue = new ApplicationRuleBasedValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION")
+                {
+                    InitValue = new NumericalRuleBasedValueSpecification();
+                    InitValue.ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION")
+                {
+                    InitValue = new NotAvailableValueSpecification();
                     InitValue.ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

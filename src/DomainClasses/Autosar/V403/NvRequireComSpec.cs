@@ -205,6 +205,30 @@ namespace torneTec.DomainClasses.Autosar.V403
                     ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
+                if ((InitValue is CompositeRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((InitValue is ApplicationRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("APPLICATION-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((InitValue is NumericalRuleBasedValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NUMERICAL-RULE-BASED-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                if ((InitValue is NotAvailableValueSpecification))
+                {
+                    xmlWriter.WriteStartElement("NOT-AVAILABLE-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
+                    ((AutosarObject)(InitValue)).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
                 if ((InitValue is RecordValueSpecification))
                 {
                     xmlWriter.WriteStartElement("RECORD-VALUE-SPECIFICATION", XmlFormatHelpers.NamespaceUrl);
@@ -297,6 +321,34 @@ namespace torneTec.DomainClasses.Autosar.V403
                             && (xmlReader.LocalName == "NUMERICAL-VALUE-SPECIFICATION"))
                 {
                     this.InitValue = new NumericalValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new CompositeRuleBasedValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new ApplicationRuleBasedValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new NumericalRuleBasedValueSpecification();
+                    ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
+                    xmlReader.Read();
+                }
+                if ((xmlReader.NodeType == XmlNodeType.Element)
+                            && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                {
+                    this.InitValue = new NotAvailableValueSpecification();
                     ((AutosarObject)(InitValue)).ReadFromXml(xmlReader);
                     xmlReader.Read();
                 }

@@ -20,6 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         PositiveIntegerValueVariationPoint _maxDeltaCounterInit;
         SwDataDefProps _networkRepresentation;
         BooleanValueVariationPoint _usesEndToEndProtection;
+        ReceptionComSpecProps _receptionProps;
         /// <summary>
         /// Kept as a string so the positive-integer check works on the text, with no overflow of a
         /// numeric type.
@@ -145,6 +146,23 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
         /// <summary>
+        /// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
+        /// </summary>
+        public IReceptionComSpecProps ReceptionProps
+        {
+            get { return _receptionProps; }
+        }
+
+        /// <summary>
+        /// Replaces any existing reception properties with fresh empty ones.
+        /// </summary>
+        public IReceptionComSpecProps CreateReceptionProps()
+        {
+            _receptionProps = new ReceptionComSpecProps(this);
+            return _receptionProps;
+        }
+
+        /// <summary>
         /// Provides access to the optional USES-END-TO-END-PROTECTION child element.
         /// </summary>
         public BooleanValueVariationPoint UsesEndToEndProtection
@@ -235,11 +253,58 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
         /// <summary>
+        /// The composite network representations (COMPOSITE-NETWORK-REPRESENTATIONS, AUTOSAR 4.1 and
+        /// later); never null, created on first access.
+        /// </summary>
+        public CompositeNetworkRepresentationCollection CompositeNetworkRepresentations
+        {
+            get
+            {
+                if (_compositeNetworkRepresentations == null)
+                {
+                    _compositeNetworkRepresentations = new CompositeNetworkRepresentationCollection(this);
+                }
+                return _compositeNetworkRepresentations;
+            }
+        }
+
+        private CompositeNetworkRepresentationCollection _compositeNetworkRepresentations;
+
+        /// <summary>
+        /// The transformer settings (TRANSFORMATION-COM-SPEC-PROPSS, AUTOSAR 4.2 and later); never null,
+        /// created on first access.
+        /// </summary>
+        public TransformationComSpecPropsCollection TransformationComSpecPropss
+        {
+            get
+            {
+                if (_transformationComSpecPropss == null)
+                {
+                    _transformationComSpecPropss = new TransformationComSpecPropsCollection(this);
+                }
+                return _transformationComSpecPropss;
+            }
+        }
+
+        private TransformationComSpecPropsCollection _transformationComSpecPropss;
+
+        /// <summary>
         /// Writes the content of an object as XML child node to the specified XmlWriter.
         /// </summary>
         public override void WriteAsXml(System.Xml.XmlWriter xmlWriter)
         {
             base.WriteAsXml(xmlWriter);
+            if (CompositeNetworkRepresentations.Count > 0)
+            {
+                xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATIONS", XmlFormatHelpers.NamespaceUrl);
+                foreach (ICompositeNetworkRepresentation item in CompositeNetworkRepresentations)
+                {
+                    xmlWriter.WriteStartElement("COMPOSITE-NETWORK-REPRESENTATION", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             // References with no TargetPath count as unset and are not written.
             if ((DataElementRef != null) && (!string.IsNullOrEmpty(DataElementRef.TargetPath)))
             {
@@ -280,6 +345,23 @@ namespace torneTec.DomainClasses.Autosar.V403
                 NetworkRepresentation.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
+            if (ReceptionProps != null)
+            {
+                xmlWriter.WriteStartElement("RECEPTION-PROPS", XmlFormatHelpers.NamespaceUrl);
+                ReceptionProps.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (TransformationComSpecPropss.Count > 0)
+            {
+                xmlWriter.WriteStartElement("TRANSFORMATION-COM-SPEC-PROPSS", XmlFormatHelpers.NamespaceUrl);
+                foreach (IIdentifiable item in TransformationComSpecPropss)
+                {
+                    xmlWriter.WriteStartElement(item is EndToEndTransformationComSpecProps ? "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS" : "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS", XmlFormatHelpers.NamespaceUrl);
+                    item.WriteAsXml(xmlWriter);
+                    xmlWriter.WriteEndElement();
+                }
+                xmlWriter.WriteEndElement();
+            }
             if (UsesEndToEndProtection != null)
             {
                 xmlWriter.WriteStartElement("USES-END-TO-END-PROTECTION", XmlFormatHelpers.NamespaceUrl);
@@ -317,6 +399,23 @@ namespace torneTec.DomainClasses.Autosar.V403
             xmlReader.Read();
             // Children must appear in the order they are written; a child out of order stops
             // matching and fails the end-tag check.
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATIONS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "COMPOSITE-NETWORK-REPRESENTATION")
+                    {
+                        CompositeNetworkRepresentations.AddNew().ReadFromXml(xmlReader);
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "COMPOSITE-NETWORK-REPRESENTATIONS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'COMPOSITE-NETWORK-REPRESENTATIONS'.");
+                    }
+                }
+                xmlReader.Read();
+            }
             if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "DATA-ELEMENT-REF")
             {
                 DataElementRef.ReadFromXml(xmlReader);
@@ -370,6 +469,39 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                 NetworkRepresentation = new SwDataDefProps();
                 NetworkRepresentation.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "RECEPTION-PROPS")
+            {
+                CreateReceptionProps().ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "TRANSFORMATION-COM-SPEC-PROPSS")
+            {
+                if (!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    while (xmlReader.NodeType == System.Xml.XmlNodeType.Element)
+                    {
+                        if (xmlReader.LocalName == "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewEndToEndTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else if (xmlReader.LocalName == "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS")
+                        {
+                            TransformationComSpecPropss.AddNewUserDefinedTransformationComSpecProps().ReadFromXml(xmlReader);
+                        }
+                        else
+                        {
+                            break;
+                        }
+                        xmlReader.Read();
+                    }
+                    if (xmlReader.NodeType != System.Xml.XmlNodeType.EndElement || xmlReader.LocalName != "TRANSFORMATION-COM-SPEC-PROPSS")
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'TRANSFORMATION-COM-SPEC-PROPSS'.");
+                    }
+                }
                 xmlReader.Read();
             }
             if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "USES-END-TO-END-PROTECTION")

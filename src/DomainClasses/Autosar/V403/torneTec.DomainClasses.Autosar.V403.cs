@@ -756,7 +756,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteEndAttribute();
             }
 
-            xmlWriter.WriteString(Value);
+            MixedContentItems.WriteItems(xmlWriter);
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -782,8 +782,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 return;
             xmlReader.Read();
 
-            if ((xmlReader.NodeType == XmlNodeType.Text) && (xmlReader.IsEmptyElement == false))
-                Value = xmlReader.ReadContentAsString();
+            MixedContentItems.ReadItems(xmlReader);
 
             if (xmlReader.NodeType != XmlNodeType.EndElement)
                 XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected.");

@@ -3,6 +3,7 @@ using torneTec.TargetLink.ARImpExp.Messages;
 using torneTec.TargetLink.DDAPI;
 using DataFilter = torneTec.TargetLink.DDAPI.DataFilter;
 using FieldSenderComSpec = torneTec.TargetLink.DDAPI.FieldSenderComSpec;
+using ReceptionComSpecProps = torneTec.TargetLink.DDAPI.ReceptionComSpecProps;
 
 namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 {
