@@ -29,6 +29,14 @@ namespace ARImpExp.Tests
             </VARIABLE-DATA-PROTOTYPE>
           </DATA-ELEMENTS>
         </SENDER-RECEIVER-INTERFACE>
+        <CONSTANT-SPECIFICATION>
+          <SHORT-NAME>SpeedNa</SHORT-NAME>
+          <VALUE-SPEC>
+            <NOT-AVAILABLE-VALUE-SPECIFICATION>
+              <DEFAULT-PATTERN>255</DEFAULT-PATTERN>
+            </NOT-AVAILABLE-VALUE-SPECIFICATION>
+          </VALUE-SPEC>
+        </CONSTANT-SPECIFICATION>
         <MODE-DECLARATION-GROUP>
           <SHORT-NAME>DriveMode</SHORT-NAME>
           <INITIAL-MODE-REF DEST=""MODE-DECLARATION"">/Demo/DriveMode/Off</INITIAL-MODE-REF>
@@ -53,6 +61,16 @@ namespace ARImpExp.Tests
           <PORTS>
             <PR-PORT-PROTOTYPE>
               <SHORT-NAME>SpeedInOut</SHORT-NAME>
+              <REQUIRED-COM-SPECS>
+                <NONQUEUED-RECEIVER-COM-SPEC>
+                  <DATA-ELEMENT-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/SpeedIf/Value</DATA-ELEMENT-REF>
+                  <INIT-VALUE>
+                    <CONSTANT-REFERENCE>
+                      <CONSTANT-REF DEST=""CONSTANT-SPECIFICATION"">/Demo/SpeedNa</CONSTANT-REF>
+                    </CONSTANT-REFERENCE>
+                  </INIT-VALUE>
+                </NONQUEUED-RECEIVER-COM-SPEC>
+              </REQUIRED-COM-SPECS>
               <PROVIDED-REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/SpeedIf</PROVIDED-REQUIRED-INTERFACE-TREF>
             </PR-PORT-PROTOTYPE>
           </PORTS>
@@ -135,6 +153,11 @@ namespace ARImpExp.Tests
                 string enteredMode = string.Empty;
                 transition.ReadRefPathFromDDK("EnteredModeRef", ref enteredMode);
                 Assert.EndsWith("/DriveMode/Modes/On", enteredMode);
+                var notAvailable = new Variable();
+                Assert.Equal(0, notAvailable.ConnectToDDObject("//DD0/Pool/Variables/Demo/SpeedNa"));
+                string defaultPattern = string.Empty;
+                notAvailable.ReadStringFromDDK("DefaultPattern", ref defaultPattern);
+                Assert.Equal("255", defaultPattern);
             }
             finally
             {
