@@ -111,7 +111,8 @@ namespace ARImpExp.Tests
             Assert.IsType<V403.ApplicationPrimitiveDataType>(elements["Speed"]);
             Assert.IsType<V403.CompuMethod>(elements["Speed_Linear"]);
 
-            // A subsystem whose component has the imported ports, as code generation leaves it in the DD.
+            // A subsystem whose component, in its component group, has the imported ports, as code
+            // generation leaves it in the DD.
             ushort error = 0;
             var subsystems = new DDObject();
             subsystems.ConnectToDDObject("//DD0/Subsystems");
@@ -120,7 +121,8 @@ namespace ARImpExp.Tests
             {
                 var imported = new SoftwareComponent();
                 Assert.Equal(0, imported.ConnectToDDObject("//DD0/Pool/Autosar/SoftwareComponents/Demo/Components/Controller"));
-                var component = new SoftwareComponent("Controller", subsystem.Handle, ref error, true);
+                DDObject group = subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Demo", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Components", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1);
+                var component = new SoftwareComponent("Controller", group.Handle, ref error, true);
                 component.SetComponentType(ComponentTypeEnum.COMPONENT_APPLICATION);
                 uint ports = component.GetPorts(ref error).Handle;
                 string speedIfPath = "//DD0/Pool/Autosar/Interfaces/Demo/Interfaces/SpeedIf";
@@ -128,12 +130,15 @@ namespace ARImpExp.Tests
                 new SenderPort("SpeedOut", ports, ref error, true).SetSenderReceiverInterfaceRef(speedIfPath);
 
                 string components = OutFile();
+                int known = MessageServer.Messages.Count;
                 export = new Export();
                 Assert.True(export.RunExportInternal(components, new[] { "Ctrl" }));
                 export.Shutdown();
+                Assert.DoesNotContain(MessageServer.Messages.Skip(known), m => m.Code == 7000); // no internal error
 
                 elements = ReadBack(components);
                 var controller = Assert.IsType<V403.ApplicationSwComponentType>(elements["Controller"]);
+                Assert.Equal("/Demo/Components/Controller", controller.ElementPath);
                 var speedIn = Assert.IsType<V403.RPortPrototype>(controller.Ports["SpeedIn"]);
                 Assert.EndsWith("/SpeedIf", speedIn.RequiredInterfaceTref.TargetPath);
                 Assert.IsType<V403.PPortPrototype>(controller.Ports["SpeedOut"]);
@@ -179,7 +184,8 @@ namespace ARImpExp.Tests
             DDObject subsystem = subsystems.AddChild("Lut", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
             try
             {
-                var component = new SoftwareComponent("Controller", subsystem.Handle, ref error, true);
+                DDObject group = subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Cal", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1);
+                var component = new SoftwareComponent("Controller", group.Handle, ref error, true);
                 component.SetComponentType(ComponentTypeEnum.COMPONENT_APPLICATION);
                 var port = new RequireCalPrmPort("CalIn", component.GetPorts(ref error).Handle, ref error);
                 port.SetCalPrmInterfaceRef("//DD0/Pool/Autosar/Interfaces/Cal/Interfaces/CalIf");

@@ -189,7 +189,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Exports the software components below the subsystem; everything else (interfaces, data
         /// types, constants) is demanded from there. A subsystem without a software component
-        /// exports nothing and fails.
+        /// exports nothing and fails. Each component gets its catalog, which the written files join.
         /// </summary>
         public bool RunExportTransformation(IAutosarRootElement autosarRoot, DD.Subsystem dsddSubsystem)
         {
@@ -236,6 +236,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         break;
                 }
                 result &= autosarSoftwareComponent != null;
+                localCatalogServer.RegisterSoftwareComponentAsCatalog(dsddSoftwareComponent);
             }
             if (!softwareComponentFound)
             {
