@@ -234,6 +234,7 @@ namespace ARImpExp.Tests
                 Assert.Equal("2", Value(At<ServiceInterface>(interfaces + "Navigation"), "MinorVersion"));
                 Assert.Equal("true", Value(At<ArField>(interfaces + "Navigation/Fields/Speed"), "HasGetter"));
                 Assert.Equal("1024", Value(At<PersistencyKeyValueDatabaseInterface>(interfaces + "Settings"), "MinimumSustainedSize"));
+                Assert.Equal("NonRedundant", Value(At<PersistencyKeyValueDatabaseInterface>(interfaces + "Settings"), "PersistencyRedundancy"));
                 Assert.Equal("4711", Value(At<ApApplicationErrorDomain>("//DD0/Pool/Autosar/ApApplicationErrorDomains/Ap/Errors/NavDomain"), "Value"));
                 Assert.Equal("STRUCTURE", Value(At<Typedef>("//DD0/Pool/Typedefs/Ap/Types/Position"), "Category"));
                 Assert.Equal("ARRAY", Value(At<Typedef>("//DD0/Pool/Typedefs/Ap/Types/Route"), "Category"));

@@ -67,11 +67,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         string text = null;
         if (this._supportBufferLocking == SupportBufferLockingEnum.BLOCKING)
         {
-          text = "BLOCKING";
+          text = "SUPPORTS-BUFFER-LOCKING";
         }
         else if (this._supportBufferLocking == SupportBufferLockingEnum.NON_BLOCKING)
         {
-          text = "NON-BLOCKING";
+          text = "DOES-NOT-SUPPORT-BUFFER-LOCKING";
         }
         // A value the schema has no literal for is left out.
         if (text != null)
@@ -119,12 +119,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
           }
           string text = xmlReader.ReadContentAsString();
-          if (text == "BLOCKING")
+          if (text == "SUPPORTS-BUFFER-LOCKING")
           {
             this._supportBufferLocking = SupportBufferLockingEnum.BLOCKING;
             this._hasSupportBufferLocking = true;
           }
-          else if (text == "NON-BLOCKING")
+          else if (text == "DOES-NOT-SUPPORT-BUFFER-LOCKING")
           {
             this._supportBufferLocking = SupportBufferLockingEnum.NON_BLOCKING;
             this._hasSupportBufferLocking = true;

@@ -195,10 +195,11 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
             }
 	
             // BuildType
-            if(this.HasBuildType)
+            // Only Production has a schema literal (BUILD-TYPE-RELEASE); MsrOverrideProd is left out.
+            if(this.HasBuildType && this.BuildType == BuildTypeEnum.Production)
             {
                 xmlWriter.WriteStartElement("BUILD-TYPE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this.BuildType.ToString().Replace("_", "-"));
+                xmlWriter.WriteString("BUILD-TYPE-RELEASE");
                 xmlWriter.WriteEndElement();
             }
 	
@@ -214,7 +215,7 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
             if(this.HasReportingBehavior)
             {
                 xmlWriter.WriteStartElement("REPORTING-BEHAVIOR", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this.ReportingBehavior.ToString().Replace("_", "-"));
+                xmlWriter.WriteString(this.ReportingBehavior == ExecutionStateReportingBehaviorEnum.ALLOWED ? "REPORTS-EXECUTION-STATE" : "DOES-NOT-REPORT-EXECUTION-STATE");
                 xmlWriter.WriteEndElement();
             }
 	
@@ -370,7 +371,11 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    this.BuildType = (BuildTypeEnum)Enum.Parse(typeof(BuildTypeEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                    // BUILD-TYPE-DEBUG has no member in BuildTypeEnum and is left unread.
+                    if(xmlReader.ReadContentAsString() == "BUILD-TYPE-RELEASE")
+                    {
+                        this.BuildType = BuildTypeEnum.Production;
+                    }
                 }
                 xmlReader.Read();
             }
@@ -400,7 +405,15 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    this.ReportingBehavior = (ExecutionStateReportingBehaviorEnum)Enum.Parse(typeof(ExecutionStateReportingBehaviorEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                    string text = xmlReader.ReadContentAsString();
+                    if(text == "REPORTS-EXECUTION-STATE")
+                    {
+                        this.ReportingBehavior = ExecutionStateReportingBehaviorEnum.ALLOWED;
+                    }
+                    else if(text == "DOES-NOT-REPORT-EXECUTION-STATE")
+                    {
+                        this.ReportingBehavior = ExecutionStateReportingBehaviorEnum.FORBIDDEN;
+                    }
                 }
                 xmlReader.Read();
             }

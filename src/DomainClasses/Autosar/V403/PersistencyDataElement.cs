@@ -180,13 +180,8 @@ public class PersistencyDataElement: AutosarIdentifiableObject, IPersistencyData
                 xmlWriter.WriteEndElement();
             }
 	
-            // UpdateStrategy
-            if(this.HasUpdateStrategy)
-            {
-                xmlWriter.WriteStartElement("UPDATE-STRATEGY", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this.UpdateStrategy.ToString().Replace("_", "-"));
-                xmlWriter.WriteEndElement();
-            }
+            // UpdateStrategy: no member of PersistencyElementLevelUpdateStrategyEnum has a schema literal
+            // (DELETE, KEEP-EXISTING, OVERWRITE), so it is not written.
         }
         
 
@@ -340,7 +335,8 @@ public class PersistencyDataElement: AutosarIdentifiableObject, IPersistencyData
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    this.UpdateStrategy = (PersistencyElementLevelUpdateStrategyEnum)Enum.Parse(typeof(PersistencyElementLevelUpdateStrategyEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                    // DELETE, KEEP-EXISTING and OVERWRITE have no member in PersistencyElementLevelUpdateStrategyEnum and are left unread.
+                    xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

@@ -325,20 +325,16 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
             }
 	
             // Redundancy
-            if(this.HasRedundancy)
+            // Only NonRedundant has a schema literal (NONE); the other members are left out.
+            if(this.HasRedundancy && this.Redundancy == PersistencyRedundancyEnum.NonRedundant)
             {
                 xmlWriter.WriteStartElement("REDUNDANCY", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this.Redundancy.ToString().Replace("_", "-"));
+                xmlWriter.WriteString("NONE");
                 xmlWriter.WriteEndElement();
             }
 	
-            // UpdateStrategy
-            if(this.HasUpdateStrategy)
-            {
-                xmlWriter.WriteStartElement("UPDATE-STRATEGY", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this.UpdateStrategy.ToString().Replace("_", "-"));
-                xmlWriter.WriteEndElement();
-            }
+            // UpdateStrategy: no member of PersistencyCollectionLevelUpdateStrategyEnum has a schema literal
+            // (DELETE, KEEP-EXISTING), so it is not written.
 	
             // DataElements
             if(this.DataElements.Count > 0)
@@ -608,7 +604,11 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    this.Redundancy = (PersistencyRedundancyEnum)Enum.Parse(typeof(PersistencyRedundancyEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                    // REDUNDANT and REDUNDANT-PER-ELEMENT have no member in PersistencyRedundancyEnum and are left unread.
+                    if(xmlReader.ReadContentAsString() == "NONE")
+                    {
+                        this.Redundancy = PersistencyRedundancyEnum.NonRedundant;
+                    }
                 }
                 xmlReader.Read();
             }
@@ -623,7 +623,8 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    this.UpdateStrategy = (PersistencyCollectionLevelUpdateStrategyEnum)Enum.Parse(typeof(PersistencyCollectionLevelUpdateStrategyEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                    // DELETE and KEEP-EXISTING have no member in PersistencyCollectionLevelUpdateStrategyEnum and are left unread.
+                    xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

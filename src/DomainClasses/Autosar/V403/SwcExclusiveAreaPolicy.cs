@@ -91,25 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     public override void WriteAsXml(XmlWriter xmlWriter)
     {
       base.WriteAsXml(xmlWriter);
-      if (this.HasApiPrinciple)
-      {
-        string text = null;
-        if (this._apiPrinciple == ApiPrincipleEnum.Alias)
-        {
-          text = "ALIAS";
-        }
-        else if (this._apiPrinciple == ApiPrincipleEnum.Copy)
-        {
-          text = "COPY";
-        }
-        // A value the schema has no literal for is left out.
-        if (text != null)
-        {
-          xmlWriter.WriteStartElement("API-PRINCIPLE", XmlFormatHelpers.NamespaceUrl);
-          xmlWriter.WriteString(text);
-          xmlWriter.WriteEndElement();
-        }
-      }
+      // API-PRINCIPLE is not written: neither Alias nor Copy has a schema literal (COMMON, PER-EXECUTABLE).
       if (this.ExclusiveAreaRef != null && !String.IsNullOrEmpty(this.ExclusiveAreaRef.TargetPath))
       {
         xmlWriter.WriteStartElement("EXCLUSIVE-AREA-REF", XmlFormatHelpers.NamespaceUrl);
@@ -153,17 +135,8 @@ namespace torneTec.DomainClasses.Autosar.V403
           {
             XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
           }
-          string text = xmlReader.ReadContentAsString();
-          if (text == "ALIAS")
-          {
-            this._apiPrinciple = ApiPrincipleEnum.Alias;
-            this._hasApiPrinciple = true;
-          }
-          else if (text == "COPY")
-          {
-            this._apiPrinciple = ApiPrincipleEnum.Copy;
-            this._hasApiPrinciple = true;
-          }
+          // COMMON and PER-EXECUTABLE have no member in ApiPrincipleEnum and are left unread.
+          xmlReader.ReadContentAsString();
         }
         xmlReader.Read();
       }

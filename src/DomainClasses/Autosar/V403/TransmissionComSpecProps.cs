@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 
@@ -114,14 +113,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlWriter.WriteString(MinimumSendInterval);
                 xmlWriter.WriteEndElement();
             }
-            if (HasTransmissionMode)
-            {
-                xmlWriter.WriteStartElement("TRANSMISSION-MODE", XmlFormatHelpers.NamespaceUrl);
-                // The literal is the member name in capitals with a hyphen between its words:
-                // OtherAcknowledged is written as "OTHER-ACKNOWLEDGED".
-                xmlWriter.WriteString(Regex.Replace(TransmissionMode.ToString(), "(?<=[a-z])(?=[A-Z])", "-").ToUpperInvariant());
-                xmlWriter.WriteEndElement();
-            }
+            // TransmissionMode: no member of TransmissionModeDefinitionEnum has a schema literal
+            // (CYCLIC, CYCLIC-AND-ON-CHANGE, TRIGGERED), so it is not written.
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -180,9 +173,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
-                    // Hyphens are dropped and case is ignored: "OTHER-ACKNOWLEDGED" gives
-                    // OtherAcknowledged. Enum.Parse throws on any other literal.
-                    TransmissionMode = (TransmissionModeDefinitionEnum)Enum.Parse(typeof(TransmissionModeDefinitionEnum), xmlReader.ReadContentAsString().Replace("-", ""), true);
+                    // CYCLIC, CYCLIC-AND-ON-CHANGE and TRIGGERED have no member in TransmissionModeDefinitionEnum and are left unread.
+                    xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }
