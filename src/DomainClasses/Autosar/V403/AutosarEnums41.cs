@@ -72,8 +72,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 	{
 		ModeErrorKeepInLastMode,
 		ModeErrorSwitchToDefaultMode,
-		ON_ERROR_STAY_IN_CURRENT_MODE,
-		ON_ERROR_STAY_IN_NEW_MODE,
+		// The DD's names of the same two policies.
+		ON_ERROR_STAY_IN_CURRENT_MODE = ModeErrorKeepInLastMode,
+		ON_ERROR_STAY_IN_NEW_MODE = ModeErrorSwitchToDefaultMode,
 	}
 
 	/// <summary>
