@@ -734,7 +734,7 @@ namespace torneTec.DomainClasses.Autosar
 			{
 				get; set;
 			}
-		SwDataDefProps CreateSwDataDefProps();
+			SwDataDefProps CreateSwDataDefProps();
 		}
 
 		public interface IApplicationArrayElement : IApplicationCompositeElementDataPrototype, IDataPrototype, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
@@ -758,7 +758,7 @@ namespace torneTec.DomainClasses.Autosar
 			{
 				get; set;
 			}
-		ApplicationPrimitiveDataTypeObjectRef IndexDataTypeRef { get; }
+			ApplicationPrimitiveDataTypeObjectRef IndexDataTypeRef { get; }
 		}
 
 		public interface IApplicationCompositeElementDataPrototype : IDataPrototype, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, IComparable
@@ -926,7 +926,7 @@ namespace torneTec.DomainClasses.Autosar
 			ArPackage AddNew(string shortName);
 
 			void Insert(int index, ArPackage item);
-		void Add(IArPackage item);
+			void Add(IArPackage item);
 		}
 	}
 }

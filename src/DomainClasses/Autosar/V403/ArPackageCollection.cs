@@ -164,12 +164,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 
         #endregion
 
-		/// <summary>
-		/// Adds an item given by its interface; every IArPackage of this model is a <see cref="ArPackage" />.
-		/// </summary>
-		public void Add(IArPackage item)
-		{
-			Add((ArPackage)item);
-		}
+        /// <summary>
+        /// Adds an item given by its interface; every IArPackage of this model is a <see cref="ArPackage" />.
+        /// </summary>
+        public void Add(IArPackage item)
+        {
+            Add((ArPackage)item);
+        }
     }
 }

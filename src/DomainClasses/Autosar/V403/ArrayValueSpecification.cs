@@ -380,28 +380,28 @@ namespace torneTec.DomainClasses.Autosar.V403
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
-						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "COMPOSITE-RULE-BASED-VALUE-SPECIFICATION"))
                         {
                             CompositeRuleBasedValueSpecification obj = new CompositeRuleBasedValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
-						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "APPLICATION-RULE-BASED-VALUE-SPECIFICATION"))
                         {
                             ApplicationRuleBasedValueSpecification obj = new ApplicationRuleBasedValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
-						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION"))
                         {
                             NumericalRuleBasedValueSpecification obj = new NumericalRuleBasedValueSpecification(this);
                             Elements.Add(obj);
                             (obj).ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
-						else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
+                        else if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "NOT-AVAILABLE-VALUE-SPECIFICATION"))
                         {
                             NotAvailableValueSpecification obj = new NotAvailableValueSpecification(this);
                             Elements.Add(obj);

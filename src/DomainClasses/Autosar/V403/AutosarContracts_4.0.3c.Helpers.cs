@@ -647,11 +647,11 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <summary>Gets or sets the VariationPoint.</summary>
         torneTec.DomainClasses.Autosar.V403.VariationPoint VariationPoint { get;set; }
 
-		SwDataDefProps CreateSwDataDefProps();
-		/// <summary>Whether ReturnValueProvision is set (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		bool HasReturnValueProvision { get { return false; } }
-		/// <summary>ReturnValueProvision (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		RteApiReturnValueProvisionEnum ReturnValueProvision { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IParameterAccess.ReturnValueProvision is not set."); } }
+        SwDataDefProps CreateSwDataDefProps();
+        /// <summary>Whether ReturnValueProvision is set (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+        bool HasReturnValueProvision { get { return false; } }
+        /// <summary>ReturnValueProvision (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+        RteApiReturnValueProvisionEnum ReturnValueProvision { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IParameterAccess.ReturnValueProvision is not set."); } }
     }
     #endregion
 

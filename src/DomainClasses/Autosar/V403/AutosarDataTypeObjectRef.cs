@@ -63,9 +63,9 @@ namespace torneTec.DomainClasses.Autosar.V403
           return TargetAsReferrable as ApplicationRecordDataType;
         if (Dest == AutosarDataTypeSubtypesEnum.IMPLEMENTATION_DATA_TYPE)
           return TargetAsReferrable as ImplementationDataType;
-        if (Dest == AutosarDataTypeSubtypesEnum.STD_CPP_IMPLEMENTATION_DATA_TYPE)
+          if (Dest == AutosarDataTypeSubtypesEnum.STD_CPP_IMPLEMENTATION_DATA_TYPE)
           return TargetAsReferrable as StdCppImplementationDataType;
-        if (Dest == AutosarDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE)
+          if (Dest == AutosarDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE)
           return TargetAsReferrable as CustomCppImplementationDataType;
         if (Dest == AutosarDataTypeSubtypesEnum.AUTOSAR_DATA_TYPE)
           return TargetAsReferrable as torneTec.DomainClasses.Autosar.V403.IAutosarDataType;

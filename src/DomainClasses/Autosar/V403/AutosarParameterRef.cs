@@ -145,12 +145,12 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
     }
 
-		/// <summary>
-		/// Creates the child element AutosarParameterIref and returns it, as <see cref="AddNewAutosarParameterIref" /> does.
-		/// </summary>
-		public ParameterInAtomicSwcTypeInstanceRef CreateAutosarParameterIref()
-		{
-			return AddNewAutosarParameterIref();
-		}
+    /// <summary>
+    /// Creates the child element AutosarParameterIref and returns it, as <see cref="AddNewAutosarParameterIref" /> does.
+    /// </summary>
+    public ParameterInAtomicSwcTypeInstanceRef CreateAutosarParameterIref()
+    {
+      return AddNewAutosarParameterIref();
+    }
   }
 }

@@ -183,12 +183,12 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
     }
 
-		/// <summary>
-		/// Creates the child element AutosarVariableIref and returns it, as <see cref="AddNewAutosarVariableIref" /> does.
-		/// </summary>
-		public VariableInAtomicSwcTypeInstanceRef CreateAutosarVariableIref()
-		{
-			return AddNewAutosarVariableIref();
-		}
+    /// <summary>
+    /// Creates the child element AutosarVariableIref and returns it, as <see cref="AddNewAutosarVariableIref" /> does.
+    /// </summary>
+    public VariableInAtomicSwcTypeInstanceRef CreateAutosarVariableIref()
+    {
+      return AddNewAutosarVariableIref();
+    }
   }
 }

@@ -194,20 +194,20 @@ namespace torneTec.DomainClasses.Autosar.V403
 
     #endregion
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> _mixedContentItems;
+    /// <summary>
+    /// The content of this element as text items; <see cref="Value" /> is their text.
+    /// </summary>
+    public MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> MixedContentItems
+    {
+      get
+      {
+        if (_mixedContentItems == null)
+        {
+          _mixedContentItems = new MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem>(this);
+        }
+        return _mixedContentItems;
+      }
+    }
+    private MixedContentItemsCollection<IBooleanValueVariationPoint_MixedContentItem> _mixedContentItems;
   }
 }

@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 		
-		/// <summary>
+        /// <summary>
         /// The application errors of the adaptive platform that the method may answer.
         /// </summary>
         public IApApplicationErrorObjectRefCollection PossibleApErrorRefs
@@ -92,7 +92,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
+        /// <summary>
         /// The sets of application errors of the adaptive platform that the method may answer.
         /// </summary>
         public IApApplicationErrorSetObjectRefCollection PossibleApErrorSetRefs

@@ -106,46 +106,46 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
 
 
-		#region AddNew by kind
+      #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="AssemblySwConnector" />; its short name is set when one is given.
-		/// </summary>
-		public AssemblySwConnector AddNewAssemblySwConnector(string shortName = null)
-		{
-			return AddNewItem<AssemblySwConnector>(shortName);
-		}
+      /// <summary>
+      /// Adds a new <see cref="AssemblySwConnector" />; its short name is set when one is given.
+      /// </summary>
+      public AssemblySwConnector AddNewAssemblySwConnector(string shortName = null)
+      {
+         return AddNewItem<AssemblySwConnector>(shortName);
+      }
 
-		/// <summary>
-		/// Adds a new <see cref="DelegationSwConnector" />; its short name is set when one is given.
-		/// </summary>
-		public DelegationSwConnector AddNewDelegationSwConnector(string shortName = null)
-		{
-			return AddNewItem<DelegationSwConnector>(shortName);
-		}
+      /// <summary>
+      /// Adds a new <see cref="DelegationSwConnector" />; its short name is set when one is given.
+      /// </summary>
+      public DelegationSwConnector AddNewDelegationSwConnector(string shortName = null)
+      {
+         return AddNewItem<DelegationSwConnector>(shortName);
+      }
 
-		/// <summary>
-		/// Adds a new <see cref="PassThroughSwConnector" />; its short name is set when one is given.
-		/// </summary>
-		public IPassThroughSwConnector AddNewPassThroughSwConnector(string shortName = null)
-		{
-			return AddNewItem<PassThroughSwConnector>(shortName);
-		}
+      /// <summary>
+      /// Adds a new <see cref="PassThroughSwConnector" />; its short name is set when one is given.
+      /// </summary>
+      public IPassThroughSwConnector AddNewPassThroughSwConnector(string shortName = null)
+      {
+         return AddNewItem<PassThroughSwConnector>(shortName);
+      }
 
-		/// <summary>
-		/// Creates an item, adds it and sets its short name when one is given.
-		/// </summary>
-		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ICompositionSwComponentType_Connector, new()
-		{
-			TT item = new TT();
-			Add(item);
-			if (shortName != null)
-			{
-				item.ShortName = shortName;
-			}
-			return item;
-		}
+      /// <summary>
+      /// Creates an item, adds it and sets its short name when one is given.
+      /// </summary>
+      private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ICompositionSwComponentType_Connector, new()
+      {
+         TT item = new TT();
+         Add(item);
+         if (shortName != null)
+         {
+            item.ShortName = shortName;
+         }
+         return item;
+      }
 
-		#endregion
+      #endregion
    }
 }

@@ -189,12 +189,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The computation scales; the same as <see cref="CompuScalesCollection" />.
-		/// </summary>
-		public ICompuScaleCollection CompuScales
-		{
-			get { return CompuScalesCollection; }
-		}
+        /// <summary>
+        /// The computation scales; the same as <see cref="CompuScalesCollection" />.
+        /// </summary>
+        public ICompuScaleCollection CompuScales
+        {
+            get { return CompuScalesCollection; }
+        }
     }
 }

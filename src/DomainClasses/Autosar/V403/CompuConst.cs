@@ -201,12 +201,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// Creates the child element ChoiceItemAsVt and returns it, as <see cref="AddNewVt" /> does.
-		/// </summary>
-		public VerbatimStringObject CreateChoiceItemAsVt()
-		{
-			return AddNewVt();
-		}
+        /// <summary>
+        /// Creates the child element ChoiceItemAsVt and returns it, as <see cref="AddNewVt" /> does.
+        /// </summary>
+        public VerbatimStringObject CreateChoiceItemAsVt()
+        {
+            return AddNewVt();
+        }
     }
 }

@@ -456,13 +456,13 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
         #endregion
 
-		/// <summary>
-		/// Creates the child element CompuInternalToPhys and returns it, as <see cref="AddNewCompuInternalToPhys" /> does.
-		/// </summary>
-		public Compu CreateCompuInternalToPhys()
-		{
-			return AddNewCompuInternalToPhys();
-		}
+        /// <summary>
+        /// Creates the child element CompuInternalToPhys and returns it, as <see cref="AddNewCompuInternalToPhys" /> does.
+        /// </summary>
+        public Compu CreateCompuInternalToPhys()
+        {
+            return AddNewCompuInternalToPhys();
+        }
     }
     /// <summary>
     /// COMPU-METHOD-REF Class

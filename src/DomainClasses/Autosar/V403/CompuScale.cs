@@ -521,28 +521,28 @@ namespace torneTec.DomainClasses.Autosar.V403
             return 0;
         }
 
-		/// <summary>
-		/// Creates the child element LowerLimit and returns it, as <see cref="AddNewLowerLimit" /> does.
-		/// </summary>
-		public Limit CreateLowerLimit()
-		{
-			return AddNewLowerLimit();
-		}
+        /// <summary>
+        /// Creates the child element LowerLimit and returns it, as <see cref="AddNewLowerLimit" /> does.
+        /// </summary>
+        public Limit CreateLowerLimit()
+        {
+            return AddNewLowerLimit();
+        }
 
-		/// <summary>
-		/// Creates the child element UpperLimit and returns it, as <see cref="AddNewUpperLimit" /> does.
-		/// </summary>
-		public Limit CreateUpperLimit()
-		{
-			return AddNewUpperLimit();
-		}
+        /// <summary>
+        /// Creates the child element UpperLimit and returns it, as <see cref="AddNewUpperLimit" /> does.
+        /// </summary>
+        public Limit CreateUpperLimit()
+        {
+            return AddNewUpperLimit();
+        }
 
-		/// <summary>
-		/// Creates the child element ChoiceItemAsCompuConst and returns it, as <see cref="AddNewCompuConst" /> does.
-		/// </summary>
-		public CompuConst CreateChoiceItemAsCompuConst()
-		{
-			return AddNewCompuConst();
-		}
+        /// <summary>
+        /// Creates the child element ChoiceItemAsCompuConst and returns it, as <see cref="AddNewCompuConst" /> does.
+        /// </summary>
+        public CompuConst CreateChoiceItemAsCompuConst()
+        {
+            return AddNewCompuConst();
+        }
     }
 }

@@ -155,20 +155,20 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
         #endregion
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<IConditionByFormula_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<IConditionByFormula_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<IConditionByFormula_MixedContentItem> _mixedContentItems;
+        /// <summary>
+        /// The content of this element as text items; <see cref="Value" /> is their text.
+        /// </summary>
+        public MixedContentItemsCollection<IConditionByFormula_MixedContentItem> MixedContentItems
+        {
+            get
+            {
+                if (_mixedContentItems == null)
+                {
+                    _mixedContentItems = new MixedContentItemsCollection<IConditionByFormula_MixedContentItem>(this);
+                }
+                return _mixedContentItems;
+            }
+        }
+        private MixedContentItemsCollection<IConditionByFormula_MixedContentItem> _mixedContentItems;
     }
 }

@@ -202,13 +202,13 @@ namespace torneTec.DomainClasses.Autosar.V403
          }
       } // ReadFromXml
 
-		/// <summary>
-		/// Creates the child element InternalConstrs and returns it, as <see cref="AddNewInternalConstrs" /> does.
-		/// </summary>
-		public InternalConstrs CreateInternalConstrs()
-		{
-			return AddNewInternalConstrs();
-		}
+      /// <summary>
+      /// Creates the child element InternalConstrs and returns it, as <see cref="AddNewInternalConstrs" /> does.
+      /// </summary>
+      public InternalConstrs CreateInternalConstrs()
+      {
+         return AddNewInternalConstrs();
+      }
    }
 
 }

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     /// <summary>
     /// Representation of objects "DIAGNOSTIC-EVENT-NEEDS" in autosar domain of torneTec.DomainClasses.
     /// </summary>
-	public class DiagnosticEventNeeds : AutosarIdentifiableObject, IDiagnosticEventNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
+    public class DiagnosticEventNeeds : AutosarIdentifiableObject, IDiagnosticEventNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeed, ISwcServiceDependency_ServiceNeed
     {
         #region Member variables
 

@@ -150,12 +150,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 
       #endregion IXmlFormat interface implementation
 
-		/// <summary>
-		/// The reference to the exclusive area: in a 4.0.3 document the reference is the item itself.
-		/// </summary>
-		public IExclusiveAreaObjectRef ExclusiveAreaRef
-		{
-			get { return this; }
-		}
+      /// <summary>
+      /// The reference to the exclusive area: in a 4.0.3 document the reference is the item itself.
+      /// </summary>
+      public IExclusiveAreaObjectRef ExclusiveAreaRef
+      {
+         get { return this; }
+      }
    }
 }

@@ -452,25 +452,25 @@ namespace torneTec.DomainClasses.Autosar.V403
         #region IComparable Members
         #endregion // IComparable Members
 
-		/// <summary>
-		/// Administrative data of this element.
-		/// </summary>
-		public AdminData AdminData
-		{
-			get { return _adminData; }
-			set { _adminData = value; }
-		}
-		private AdminData _adminData;
+        /// <summary>
+        /// Administrative data of this element.
+        /// </summary>
+        public AdminData AdminData
+        {
+            get { return _adminData; }
+            set { _adminData = value; }
+        }
+        private AdminData _adminData;
 
-		/// <summary>
-		/// The category of this element.
-		/// </summary>
-		public string Category
-		{
-			get { return _category; }
-			set { _category = value; }
-		}
-		private string _category;
+        /// <summary>
+        /// The category of this element.
+        /// </summary>
+        public string Category
+        {
+            get { return _category; }
+            set { _category = value; }
+        }
+        private string _category;
     }
 
     #endregion // Data Model

@@ -15,9 +15,9 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		/// <summary>Whether ReturnValueProvision is set (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		bool HasReturnValueProvision { get { return false; } }
-		/// <summary>ReturnValueProvision (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		RteApiReturnValueProvisionEnum ReturnValueProvision { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IAsynchronousServerCallResultPoint.ReturnValueProvision is not set."); } }
+        /// <summary>Whether ReturnValueProvision is set (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+        bool HasReturnValueProvision { get { return false; } }
+        /// <summary>ReturnValueProvision (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+        RteApiReturnValueProvisionEnum ReturnValueProvision { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IAsynchronousServerCallResultPoint.ReturnValueProvision is not set."); } }
     }
 }

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		/// <summary>UnitGroupRefs (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
-		NotInSchemaCollection<IUnitGroupObjectRef> UnitGroupRefs { get { return new NotInSchemaCollection<IUnitGroupObjectRef>(this); } }
+        /// <summary>UnitGroupRefs (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+        NotInSchemaCollection<IUnitGroupObjectRef> UnitGroupRefs { get { return new NotInSchemaCollection<IUnitGroupObjectRef>(this); } }
     }
 }

@@ -10,6 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         /// replacing it.
         /// </summary>
         DataPrototypeObjectRef LocalParameterRef { get; }
-		ParameterInAtomicSwcTypeInstanceRef CreateAutosarParameterIref();
+        ParameterInAtomicSwcTypeInstanceRef CreateAutosarParameterIref();
     }
 }

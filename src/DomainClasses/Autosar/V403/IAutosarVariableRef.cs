@@ -10,6 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         /// Get-only, so the target is set through the returned reference object.
         /// </summary>
         VariableDataPrototypeObjectRef LocalVariableRef { get; }
-		VariableInAtomicSwcTypeInstanceRef CreateAutosarVariableIref();
+        VariableInAtomicSwcTypeInstanceRef CreateAutosarVariableIref();
     }
 }

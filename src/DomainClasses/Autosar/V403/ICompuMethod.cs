@@ -21,6 +21,6 @@ namespace torneTec.DomainClasses.Autosar.V403
       Compu CompuInternalToPhys {get; set;}
       Compu CompuPhysToInternal {get; set;}
 // Constraints
-		Compu CreateCompuInternalToPhys();
+      Compu CreateCompuInternalToPhys();
    }
 }

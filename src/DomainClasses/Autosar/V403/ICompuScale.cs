@@ -22,11 +22,11 @@ namespace torneTec.DomainClasses.Autosar.V403
       CompuConst CompuInverseValue {get; set;}
       VariationPoint VariationPoint {get; set;}
 // Constraints
-		Limit CreateLowerLimit();
-		Limit CreateUpperLimit();
-		CompuConst CreateChoiceItemAsCompuConst();
-		ICompuScale_ChoiceItem ChoiceItem { get; }
-		/// <summary>A2LDisplayText (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		string A2LDisplayText { get { return null; } }
+      Limit CreateLowerLimit();
+      Limit CreateUpperLimit();
+      CompuConst CreateChoiceItemAsCompuConst();
+      ICompuScale_ChoiceItem ChoiceItem { get; }
+      /// <summary>A2LDisplayText (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+      string A2LDisplayText { get { return null; } }
    }
 }

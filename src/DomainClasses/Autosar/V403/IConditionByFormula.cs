@@ -15,6 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V403
       /// </summary>
       bool HasBindingTime {get; set;}
 // Constraints
-		MixedContentItemsCollection<IConditionByFormula_MixedContentItem> MixedContentItems { get; }
+      MixedContentItemsCollection<IConditionByFormula_MixedContentItem> MixedContentItems { get; }
    }
 }

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       IDelegationSwConnector_InnerPortIref InnerPortIref {get; set;}
       PortPrototypeObjectRef OuterPortRef {get;}
 // Constraints
-		PPortInCompositionInstanceRef PPortInCompositionInstanceRef { get; }
-		RPortInCompositionInstanceRef RPortInCompositionInstanceRef { get; }
+      PPortInCompositionInstanceRef PPortInCompositionInstanceRef { get; }
+      RPortInCompositionInstanceRef RPortInCompositionInstanceRef { get; }
    }
 }

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       MultiLanguageOverviewParagraph Desc {get; set;}
       DocumentationBlock Introduction {get; set;}
 // Constraints
-		AdminData AdminData { get; set; }
-		string Category { get; set; }
+      AdminData AdminData { get; set; }
+      string Category { get; set; }
    }
 }

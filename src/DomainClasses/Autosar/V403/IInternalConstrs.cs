@@ -51,8 +51,8 @@ namespace torneTec.DomainClasses.Autosar.V403
       get;
       set ;
     }
-		Limit CreateLowerLimit();
-		Limit CreateUpperLimit();
+    Limit CreateLowerLimit();
+    Limit CreateUpperLimit();
   }
     #endregion
 }

@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       get;
       set ;
     }
-		string ValueAsString { get; set; }
+    string ValueAsString { get; set; }
   }
     #endregion
 }

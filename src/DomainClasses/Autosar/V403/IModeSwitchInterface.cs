@@ -13,6 +13,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		ModeDeclarationGroupPrototype CreateModeGroup();
+        ModeDeclarationGroupPrototype CreateModeGroup();
     }
 }

@@ -20,6 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		ModeDeclarationGroupPrototypeObjectRef ModeGroupRef { get; }
+        ModeDeclarationGroupPrototypeObjectRef ModeGroupRef { get; }
     }
 }

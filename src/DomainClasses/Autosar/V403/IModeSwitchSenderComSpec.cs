@@ -33,6 +33,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		ModeSwitchedAckRequest CreateModeSwitchedAck();
+        ModeSwitchedAckRequest CreateModeSwitchedAck();
     }
 }

@@ -65,22 +65,22 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
             set;
         }
-		DataFilter CreateFilter();
-		/// <summary>TransformationComSpecPropss (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		TransformationComSpecPropsCollection TransformationComSpecPropss { get { return new TransformationComSpecPropsCollection(this); } }
-		/// <summary>CompositeNetworkRepresentations (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
-		CompositeNetworkRepresentationCollection CompositeNetworkRepresentations { get { return new CompositeNetworkRepresentationCollection(this); } }
-		/// <summary>MaxNoNewOrRepeatedData (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		string MaxNoNewOrRepeatedData { get { return null; } }
-		/// <summary>SyncCounterInit (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		string SyncCounterInit { get { return null; } }
-		/// <summary>ReceptionProps (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		IReceptionComSpecProps ReceptionProps { get { return null; } }
-		/// <summary>Throws <see cref="System.NotSupportedException" />: ReceptionProps is of AUTOSAR 4.2 and later.</summary>
-		IReceptionComSpecProps CreateReceptionProps() { throw DomainClassHelpers.NotInSchema("ReceptionProps"); }
-		/// <summary>HandleDataStatus (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
-		string HandleDataStatus { get { return null; } }
-		/// <summary>TimeoutSubstitutionValue (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		IValueSpecification TimeoutSubstitutionValue { get { return null; } }
+        DataFilter CreateFilter();
+        /// <summary>TransformationComSpecPropss (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        TransformationComSpecPropsCollection TransformationComSpecPropss { get { return new TransformationComSpecPropsCollection(this); } }
+        /// <summary>CompositeNetworkRepresentations (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+        CompositeNetworkRepresentationCollection CompositeNetworkRepresentations { get { return new CompositeNetworkRepresentationCollection(this); } }
+        /// <summary>MaxNoNewOrRepeatedData (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        string MaxNoNewOrRepeatedData { get { return null; } }
+        /// <summary>SyncCounterInit (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        string SyncCounterInit { get { return null; } }
+        /// <summary>ReceptionProps (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        IReceptionComSpecProps ReceptionProps { get { return null; } }
+        /// <summary>Throws <see cref="System.NotSupportedException" />: ReceptionProps is of AUTOSAR 4.2 and later.</summary>
+        IReceptionComSpecProps CreateReceptionProps() { throw DomainClassHelpers.NotInSchema("ReceptionProps"); }
+        /// <summary>HandleDataStatus (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+        string HandleDataStatus { get { return null; } }
+        /// <summary>TimeoutSubstitutionValue (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        IValueSpecification TimeoutSubstitutionValue { get { return null; } }
     }
 }

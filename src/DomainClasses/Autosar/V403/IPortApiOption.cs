@@ -35,15 +35,15 @@ namespace torneTec.DomainClasses.Autosar.V403
 
     #endregion
 
-		/// <summary>Whether ErrorHandling is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		bool HasErrorHandling { get { return false; } }
-		/// <summary>ErrorHandling (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		DataTransformationErrorHandlingEnum ErrorHandling { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IPortApiOption.ErrorHandling is not set."); } }
-		/// <summary>Whether TransformerStatusForwarding is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		bool HasTransformerStatusForwarding { get { return false; } }
-		/// <summary>TransformerStatusForwarding (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		DataTransformationStatusForwardingEnum TransformerStatusForwarding { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IPortApiOption.TransformerStatusForwarding is not set."); } }
-		/// <summary>SupportedFeatures (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		NotInSchemaCollection<ICommunicationBufferLocking> SupportedFeatures { get { return new NotInSchemaCollection<ICommunicationBufferLocking>(this); } }
+    /// <summary>Whether ErrorHandling is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+    bool HasErrorHandling { get { return false; } }
+    /// <summary>ErrorHandling (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+    DataTransformationErrorHandlingEnum ErrorHandling { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IPortApiOption.ErrorHandling is not set."); } }
+    /// <summary>Whether TransformerStatusForwarding is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+    bool HasTransformerStatusForwarding { get { return false; } }
+    /// <summary>TransformerStatusForwarding (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+    DataTransformationStatusForwardingEnum TransformerStatusForwarding { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("IPortApiOption.TransformerStatusForwarding is not set."); } }
+    /// <summary>SupportedFeatures (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+    NotInSchemaCollection<ICommunicationBufferLocking> SupportedFeatures { get { return new NotInSchemaCollection<ICommunicationBufferLocking>(this); } }
   }
 }

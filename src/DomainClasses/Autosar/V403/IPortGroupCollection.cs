@@ -42,6 +42,6 @@ namespace torneTec.DomainClasses.Autosar.V403
       #endregion
 
     #endregion
-		void Add(IPortGroup item);
+    void Add(IPortGroup item);
   }
 }

@@ -23,9 +23,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 		PortInterfaceObjectRef RequiredInterfaceTref { get; } 
 
 		
-		/// <summary>MayBeUnconnected (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		string MayBeUnconnected { get { return null; } }
-		/// <summary>PortPrototypeProps (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
-		IPortPrototypeProps PortPrototypeProps { get { return null; } }
+        /// <summary>MayBeUnconnected (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        string MayBeUnconnected { get { return null; } }
+        /// <summary>PortPrototypeProps (AUTOSAR 4.3 and later; a 4.0.3 element has none.)</summary>
+        IPortPrototypeProps PortPrototypeProps { get { return null; } }
     }
 }

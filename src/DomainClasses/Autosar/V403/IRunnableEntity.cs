@@ -158,9 +158,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 	
 
-		IExclusiveAreaObjectRefCollection CanEnters { get; }
-		IExclusiveAreaObjectRefCollection RunsInsides { get; }
-		System.Collections.Generic.IEnumerable<ISynchronousServerCallPoint> SynchronousServerCallPoints { get; }
-		System.Collections.Generic.IEnumerable<IAsynchronousServerCallPoint> AsynchronousServerCallPoints { get; }
+        IExclusiveAreaObjectRefCollection CanEnters { get; }
+        IExclusiveAreaObjectRefCollection RunsInsides { get; }
+        System.Collections.Generic.IEnumerable<ISynchronousServerCallPoint> SynchronousServerCallPoints { get; }
+        System.Collections.Generic.IEnumerable<IAsynchronousServerCallPoint> AsynchronousServerCallPoints { get; }
     }
 }

@@ -32,8 +32,8 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         /// Reads or replaces a call point by its short name.
         /// </summary>
         IRunnableEntity_ServerCallPoint this[string shortName] { get; set; } 
-		AsynchronousServerCallPoint AddNewAsynchronousServerCallPoint(string shortName = null);
-		SynchronousServerCallPoint AddNewSynchronousServerCallPoint(string shortName = null);
+        AsynchronousServerCallPoint AddNewAsynchronousServerCallPoint(string shortName = null);
+        SynchronousServerCallPoint AddNewSynchronousServerCallPoint(string shortName = null);
     }
 
 }

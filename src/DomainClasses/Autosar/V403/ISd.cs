@@ -13,10 +13,10 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Property Gid.  
         /// </summary>
 		string Gid { get; set; } 
-		/// <summary>
-		/// The text value of the element.
-		/// </summary>
-		string Value { get; set; }
+        /// <summary>
+        /// The text value of the element.
+        /// </summary>
+        string Value { get; set; }
 
     }
 }

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Associated "predicate": sdgCaption
         /// </summary>
         SdgCaptionObjectRef SdgCaptionRef { get; }
-		ISdg_ChoiceItemsCollection ChoiceItems { get; }
+        ISdg_ChoiceItemsCollection ChoiceItems { get; }
     }
 
 }

@@ -43,7 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Method for inserting a new object to collection (at an arbitrary position)
         /// </summary>
         void Insert(int index, ISdg_ChoiceItem item);
-		Sd AddNewSd();
-		Sdg AddNewSdg();
+        Sd AddNewSd();
+        Sdg AddNewSdg();
     }
 }

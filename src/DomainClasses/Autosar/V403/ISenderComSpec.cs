@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Associated "predicate": usesEndToEndProtection
         /// </summary>
         BooleanValueVariationPoint UsesEndToEndProtection { get; set; }
-		TransmissionAcknowledgementRequest CreateTransmissionAcknowledge();
+        TransmissionAcknowledgementRequest CreateTransmissionAcknowledge();
     }
 
 }

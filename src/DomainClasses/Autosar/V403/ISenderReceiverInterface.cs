@@ -26,8 +26,8 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Associated "predicate": invalidationPolicys
         /// </summary>
         IInvalidationPolicyCollection InvalidationPolicys { get; }
-		/// <summary>MetaDataItemSets (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
-		NotInSchemaCollection<IIdentifiable> MetaDataItemSets { get { return new NotInSchemaCollection<IIdentifiable>(this); } }
+        /// <summary>MetaDataItemSets (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+        NotInSchemaCollection<IIdentifiable> MetaDataItemSets { get { return new NotInSchemaCollection<IIdentifiable>(this); } }
     }
 
 }

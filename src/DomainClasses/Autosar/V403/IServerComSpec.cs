@@ -25,8 +25,8 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// Getter/Setter for attribute queueLength
         /// </summary>
         string QueueLength { get; set; }
-		/// <summary>TransformationComSpecPropss (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		TransformationComSpecPropsCollection TransformationComSpecPropss { get { return new TransformationComSpecPropsCollection(this); } }
+        /// <summary>TransformationComSpecPropss (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        TransformationComSpecPropsCollection TransformationComSpecPropss { get { return new TransformationComSpecPropsCollection(this); } }
     }
 
 }

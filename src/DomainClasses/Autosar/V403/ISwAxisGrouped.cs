@@ -26,15 +26,15 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		AutosarParameterRef CreateArParameter();
-		AutosarParameterRef ArParameter { get; set; }
-		/// <summary>Whether MaxGradient is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		bool HasMaxGradient { get { return false; } }
-		/// <summary>MaxGradient (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		string MaxGradient { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("ISwAxisGrouped.MaxGradient is not set."); } }
-		/// <summary>Whether Monotony is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		bool HasMonotony { get { return false; } }
-		/// <summary>Monotony (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		MonotonyEnum Monotony { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("ISwAxisGrouped.Monotony is not set."); } }
+        AutosarParameterRef CreateArParameter();
+        AutosarParameterRef ArParameter { get; set; }
+        /// <summary>Whether MaxGradient is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        bool HasMaxGradient { get { return false; } }
+        /// <summary>MaxGradient (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        string MaxGradient { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("ISwAxisGrouped.MaxGradient is not set."); } }
+        /// <summary>Whether Monotony is set (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        bool HasMonotony { get { return false; } }
+        /// <summary>Monotony (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        MonotonyEnum Monotony { get { throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("ISwAxisGrouped.Monotony is not set."); } }
     }
 }

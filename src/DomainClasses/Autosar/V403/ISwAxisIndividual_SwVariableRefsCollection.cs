@@ -39,6 +39,6 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <param name="index">the position to insert</param>
         /// <param name="item"> the item to be inserted</param>
         new void Insert(int index, ISwAxisIndividual_SwVariableRef item);
-		AutosarVariableRef AddNewAutosarVariableRef();
+        AutosarVariableRef AddNewAutosarVariableRef();
     }
 }

@@ -72,8 +72,8 @@ namespace torneTec.DomainClasses.Autosar.V403
             get;
         }
 
-		SwAxisGrouped CreateChoiceItemAsSwAxisGrouped();
-		SwAxisIndividual CreateChoiceItemAsSwAxisIndividual();
-		ISwCalprmAxis_ChoiceItem ChoiceItem { get; }
+        SwAxisGrouped CreateChoiceItemAsSwAxisGrouped();
+        SwAxisIndividual CreateChoiceItemAsSwAxisIndividual();
+        ISwCalprmAxis_ChoiceItem ChoiceItem { get; }
     }
 }

@@ -47,8 +47,8 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <param name="index">the position to insert</param>
         /// <param name="item"> the item to be inserted</param>
         new void Insert(int index, ISwComponentType_Port item);
-		PPortPrototype AddNewPPortPrototype(string shortName = null);
-		IPrPortPrototype AddNewPrPortPrototype(string shortName = null);
-		RPortPrototype AddNewRPortPrototype(string shortName = null);
+        PPortPrototype AddNewPPortPrototype(string shortName = null);
+        IPrPortPrototype AddNewPrPortPrototype(string shortName = null);
+        RPortPrototype AddNewRPortPrototype(string shortName = null);
     }
 }

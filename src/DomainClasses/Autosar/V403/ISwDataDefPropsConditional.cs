@@ -16,10 +16,10 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		SwCalprmAxisSet CreateSwCalprmAxisSet();
-		double StepSize { get; set; }
-		bool HasStepSize { get; set; }
-		DisplayPresentationEnum DisplayPresentation { get; set; }
-		bool HasDisplayPresentation { get; set; }
+        SwCalprmAxisSet CreateSwCalprmAxisSet();
+        double StepSize { get; set; }
+        bool HasStepSize { get; set; }
+        DisplayPresentationEnum DisplayPresentation { get; set; }
+        bool HasDisplayPresentation { get; set; }
     }
 }

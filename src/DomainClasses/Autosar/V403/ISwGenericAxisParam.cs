@@ -24,6 +24,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		OptionalChildCollection<NumericalValueVariationPoint> Vfs { get; }
+        OptionalChildCollection<NumericalValueVariationPoint> Vfs { get; }
     }
 }

@@ -16,6 +16,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		SwRecordLayoutGroup CreateSwRecordLayoutGroup();
+        SwRecordLayoutGroup CreateSwRecordLayoutGroup();
     }
 }

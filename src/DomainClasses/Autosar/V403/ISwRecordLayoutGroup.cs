@@ -91,8 +91,8 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		ISwRecordLayoutGroup_ChoiceItemsCollection ChoiceItems { get; }
-		/// <summary>UseResourceOnce (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
-		string UseResourceOnce { get { return null; } }
+        ISwRecordLayoutGroup_ChoiceItemsCollection ChoiceItems { get; }
+        /// <summary>UseResourceOnce (AUTOSAR 4.1 and later; a 4.0.3 element has none.)</summary>
+        string UseResourceOnce { get { return null; } }
     }
 }

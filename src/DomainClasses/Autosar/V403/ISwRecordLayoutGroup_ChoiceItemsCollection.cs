@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         /// <param name="index">the position to insert</param>
         /// <param name="item"> the item to be inserted</param>
         new void Insert(int index, ISwRecordLayoutGroup_ChoiceItem item);
-		SwRecordLayoutGroup AddNewSwRecordLayoutGroup();
-		SwRecordLayoutV AddNewSwRecordLayoutV();
+        SwRecordLayoutGroup AddNewSwRecordLayoutGroup();
+        SwRecordLayoutV AddNewSwRecordLayoutV();
     }
 }

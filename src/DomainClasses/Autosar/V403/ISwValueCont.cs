@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             set;
         }
 
-		/// <summary>RuleBasedValues (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
-		IRuleBasedValueSpecification RuleBasedValues { get { return null; } }
+        /// <summary>RuleBasedValues (AUTOSAR 4.2 and later; a 4.0.3 element has none.)</summary>
+        IRuleBasedValueSpecification RuleBasedValues { get { return null; } }
     }
 }

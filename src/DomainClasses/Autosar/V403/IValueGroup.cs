@@ -8,6 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     public interface IValueGroup : IAutosarObject
     {
         MultilanguageLongName Label { get; set; }
-		IValueGroup_ChoiceItemsCollection ChoiceItems { get; }
+        IValueGroup_ChoiceItemsCollection ChoiceItems { get; }
     }
 }

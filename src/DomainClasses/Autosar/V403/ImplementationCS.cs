@@ -287,22 +287,22 @@ namespace torneTec.DomainClasses.Autosar.V403
 
         #endregion // Public Methods
 
-		/// <summary>
-		/// The referenced implementation data type; the same as <see cref="Target" />.
-		/// </summary>
-		public ImplementationDataType TargetAsImplementationDataType
-		{
-			get { return Target; }
-			set { Target = value; }
-		}
+        /// <summary>
+        /// The referenced implementation data type; the same as <see cref="Target" />.
+        /// </summary>
+        public ImplementationDataType TargetAsImplementationDataType
+        {
+            get { return Target; }
+            set { Target = value; }
+        }
 
-		/// <summary>
-		/// The referenced C++ implementation data type, or null when the target is of another kind.
-		/// </summary>
-		public IStdCppImplementationDataType TargetAsStdCppImplementationDataType
-		{
-			get { return TargetAsReferrable as IStdCppImplementationDataType; }
-		}
+        /// <summary>
+        /// The referenced C++ implementation data type, or null when the target is of another kind.
+        /// </summary>
+        public IStdCppImplementationDataType TargetAsStdCppImplementationDataType
+        {
+            get { return TargetAsReferrable as IStdCppImplementationDataType; }
+        }
     }
 
 

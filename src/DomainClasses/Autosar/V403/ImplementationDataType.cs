@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// <summary>
   /// Class for AUTOSAR element ImplementationDataType.
   /// </summary>
-	public class ImplementationDataType : AutosarIdentifiableObject, IImplementationDataType, IArPackage_Element {
+  public class ImplementationDataType : AutosarIdentifiableObject, IImplementationDataType, IArPackage_Element {
     #region Private fields
 
     private string _shortNamePattern;

@@ -327,21 +327,21 @@ namespace torneTec.DomainClasses.Autosar.V403
          }
       }
 
-		/// <summary>
-		/// Creates the child element LowerLimit and returns it, as <see cref="AddNewLowerLimit" /> does.
-		/// </summary>
-		public Limit CreateLowerLimit()
-		{
-			return AddNewLowerLimit();
-		}
+      /// <summary>
+      /// Creates the child element LowerLimit and returns it, as <see cref="AddNewLowerLimit" /> does.
+      /// </summary>
+      public Limit CreateLowerLimit()
+      {
+         return AddNewLowerLimit();
+      }
 
-		/// <summary>
-		/// Creates the child element UpperLimit and returns it, as <see cref="AddNewUpperLimit" /> does.
-		/// </summary>
-		public Limit CreateUpperLimit()
-		{
-			return AddNewUpperLimit();
-		}
+      /// <summary>
+      /// Creates the child element UpperLimit and returns it, as <see cref="AddNewUpperLimit" /> does.
+      /// </summary>
+      public Limit CreateUpperLimit()
+      {
+         return AddNewUpperLimit();
+      }
    }
 }
 #pragma warning restore 1591

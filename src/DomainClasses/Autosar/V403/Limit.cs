@@ -516,13 +516,13 @@ namespace torneTec.DomainClasses.Autosar.V403
             return this.CompareToUpperLimit(obj as Limit);
         }
 
-		/// <summary>
-		/// The text of this element; the same as <see cref="Value" />.
-		/// </summary>
-		public string ValueAsString
-		{
-			get { return Value; }
-			set { Value = value; }
-		}
+        /// <summary>
+        /// The text of this element; the same as <see cref="Value" />.
+        /// </summary>
+        public string ValueAsString
+        {
+            get { return Value; }
+            set { Value = value; }
+        }
     }
 }

@@ -469,13 +469,13 @@ namespace torneTec.DomainClasses.Autosar.V403
          }
       }
 
-		/// <summary>
-		/// Creates the child element ModeGroup and returns it, as <see cref="AddNewModeGroup" /> does.
-		/// </summary>
-		public ModeDeclarationGroupPrototype CreateModeGroup()
-		{
-			ModeGroup = new ModeDeclarationGroupPrototype();
-			return ModeGroup;
-		}
+      /// <summary>
+      /// Creates the child element ModeGroup and returns it, as <see cref="AddNewModeGroup" /> does.
+      /// </summary>
+      public ModeDeclarationGroupPrototype CreateModeGroup()
+      {
+         ModeGroup = new ModeDeclarationGroupPrototype();
+         return ModeGroup;
+      }
    }
 }

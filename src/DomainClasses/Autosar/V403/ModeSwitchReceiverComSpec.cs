@@ -163,20 +163,20 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The mode group this specification is for (not written to a 4.0.3 document).
-		/// </summary>
-		public ModeDeclarationGroupPrototypeObjectRef ModeGroupRef
-		{
-			get
-			{
-				if (_modeGroupRef == null)
-				{
-					_modeGroupRef = new ModeDeclarationGroupPrototypeObjectRef(this);
-				}
-				return _modeGroupRef;
-			}
-		}
-		private ModeDeclarationGroupPrototypeObjectRef _modeGroupRef;
+        /// <summary>
+        /// The mode group this specification is for (not written to a 4.0.3 document).
+        /// </summary>
+        public ModeDeclarationGroupPrototypeObjectRef ModeGroupRef
+        {
+            get
+            {
+                if (_modeGroupRef == null)
+                {
+                    _modeGroupRef = new ModeDeclarationGroupPrototypeObjectRef(this);
+                }
+                return _modeGroupRef;
+            }
+        }
+        private ModeDeclarationGroupPrototypeObjectRef _modeGroupRef;
     }
 }

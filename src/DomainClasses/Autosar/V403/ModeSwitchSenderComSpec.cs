@@ -259,12 +259,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         } // ReadFromXml(XmlReader xmlReader)
 
-		/// <summary>
-		/// Creates the child element ModeSwitchedAck and returns it, as <see cref="AddNewModeSwitchedAck" /> does.
-		/// </summary>
-		public ModeSwitchedAckRequest CreateModeSwitchedAck()
-		{
-			return AddNewModeSwitchedAck();
-		}
+        /// <summary>
+        /// Creates the child element ModeSwitchedAck and returns it, as <see cref="AddNewModeSwitchedAck" /> does.
+        /// </summary>
+        public ModeSwitchedAckRequest CreateModeSwitchedAck()
+        {
+            return AddNewModeSwitchedAck();
+        }
     }
 }

@@ -926,29 +926,29 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             }
         }
 
-		/// <summary>
-		/// Creates the child element Filter and returns it, as <see cref="AddNewFilter" /> does.
-		/// </summary>
-		public DataFilter CreateFilter()
-		{
-			return AddNewFilter();
-		}
+        /// <summary>
+        /// Creates the child element Filter and returns it, as <see cref="AddNewFilter" /> does.
+        /// </summary>
+        public DataFilter CreateFilter()
+        {
+            return AddNewFilter();
+        }
 
-		/// <summary>
-		/// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
-		/// </summary>
-		public IReceptionComSpecProps ReceptionProps
-		{
-			get { return _receptionProps; }
-		}
+        /// <summary>
+        /// The reception properties (RECEPTION-PROPS, AUTOSAR 4.1 and later); null when not set.
+        /// </summary>
+        public IReceptionComSpecProps ReceptionProps
+        {
+            get { return _receptionProps; }
+        }
 
-		/// <summary>
-		/// Replaces any existing reception properties with fresh empty ones.
-		/// </summary>
-		public IReceptionComSpecProps CreateReceptionProps()
-		{
-			_receptionProps = new ReceptionComSpecProps(this);
-			return _receptionProps;
-		}
+        /// <summary>
+        /// Replaces any existing reception properties with fresh empty ones.
+        /// </summary>
+        public IReceptionComSpecProps CreateReceptionProps()
+        {
+            _receptionProps = new ReceptionComSpecProps(this);
+            return _receptionProps;
+        }
     }
 }

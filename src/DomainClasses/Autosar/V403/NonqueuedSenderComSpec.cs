@@ -626,12 +626,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
-		/// </summary>
-		public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
-		{
-			return AddNewTransmissionAcknowledge();
-		}
+        /// <summary>
+        /// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
+        /// </summary>
+        public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
+        {
+            return AddNewTransmissionAcknowledge();
+        }
     }
 }

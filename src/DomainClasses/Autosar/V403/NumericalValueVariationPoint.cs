@@ -209,29 +209,29 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
     }
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> _mixedContentItems;
+    /// <summary>
+    /// The content of this element as text items; <see cref="Value" /> is their text.
+    /// </summary>
+    public MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> MixedContentItems
+    {
+      get
+      {
+        if (_mixedContentItems == null)
+        {
+          _mixedContentItems = new MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem>(this);
+        }
+        return _mixedContentItems;
+      }
+    }
+    private MixedContentItemsCollection<INumericalValueVariationPoint_MixedContentItem> _mixedContentItems;
 
-		/// <summary>
-		/// The text of the mixed content; the same as <see cref="Value" />.
-		/// </summary>
-		public string MixedContentAsString
-		{
-			get { return MixedContentItems.Text; }
-		}
+    /// <summary>
+    /// The text of the mixed content; the same as <see cref="Value" />.
+    /// </summary>
+    public string MixedContentAsString
+    {
+      get { return MixedContentItems.Text; }
+    }
   }
 
   public class NumericalValueVariationPointCollection : AutosarObjectCollection<NumericalValueVariationPoint>, INumericalValueVariationPointCollection

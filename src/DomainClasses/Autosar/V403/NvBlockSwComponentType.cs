@@ -539,11 +539,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     xmlReader.Read(); // Move to content
 
-		    // P, R and PR ports may be interleaved. The loop continues while any of them is next, and
+            // P, R and PR ports may be interleaved. The loop continues while any of them is next, and
 		    // the file order is kept in Ports.
 		    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE" || 
-		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE" ||
-		           xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
+                   xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "R-PORT-PROTOTYPE" ||
+                   xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PR-PORT-PROTOTYPE")
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "P-PORT-PROTOTYPE")
                         {

@@ -171,58 +171,58 @@ namespace torneTec.DomainClasses.Autosar.V403
     #endregion
 
 
-		#region AddNew by kind
+    #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="FieldSenderComSpec" />.
-		/// </summary>
-		public IFieldSenderComSpec AddNewFieldSenderComSpec()
-		{
-			return AddNew<FieldSenderComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="FieldSenderComSpec" />.
+    /// </summary>
+    public IFieldSenderComSpec AddNewFieldSenderComSpec()
+    {
+      return AddNew<FieldSenderComSpec>();
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="ModeSwitchSenderComSpec" />.
-		/// </summary>
-		public ModeSwitchSenderComSpec AddNewModeSwitchSenderComSpec()
-		{
-			return AddNew<ModeSwitchSenderComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="ModeSwitchSenderComSpec" />.
+    /// </summary>
+    public ModeSwitchSenderComSpec AddNewModeSwitchSenderComSpec()
+    {
+      return AddNew<ModeSwitchSenderComSpec>();
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="NonqueuedSenderComSpec" />.
-		/// </summary>
-		public NonqueuedSenderComSpec AddNewNonqueuedSenderComSpec()
-		{
-			return AddNew<NonqueuedSenderComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="NonqueuedSenderComSpec" />.
+    /// </summary>
+    public NonqueuedSenderComSpec AddNewNonqueuedSenderComSpec()
+    {
+      return AddNew<NonqueuedSenderComSpec>();
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="NvProvideComSpec" />.
-		/// </summary>
-		public NvProvideComSpec AddNewNvProvideComSpec()
-		{
-			return AddNew<NvProvideComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="NvProvideComSpec" />.
+    /// </summary>
+    public NvProvideComSpec AddNewNvProvideComSpec()
+    {
+      return AddNew<NvProvideComSpec>();
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="QueuedSenderComSpec" />.
-		/// </summary>
-		public QueuedSenderComSpec AddNewQueuedSenderComSpec()
-		{
-			return AddNew<QueuedSenderComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="QueuedSenderComSpec" />.
+    /// </summary>
+    public QueuedSenderComSpec AddNewQueuedSenderComSpec()
+    {
+      return AddNew<QueuedSenderComSpec>();
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="ServerComSpec" />.
-		/// </summary>
-		public ServerComSpec AddNewServerComSpec()
-		{
-			return AddNew<ServerComSpec>();
-		}
+    /// <summary>
+    /// Adds a new <see cref="ServerComSpec" />.
+    /// </summary>
+    public ServerComSpec AddNewServerComSpec()
+    {
+      return AddNew<ServerComSpec>();
+    }
 
 
-		#endregion
+    #endregion
   }
 
 

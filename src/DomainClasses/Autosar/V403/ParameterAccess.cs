@@ -393,12 +393,12 @@ namespace torneTec.DomainClasses.Autosar.V403
 
    #endregion
 
-		/// <summary>
-		/// Creates the child element SwDataDefProps and returns it, as <see cref="AddNewSwDataDefProps" /> does.
-		/// </summary>
-		public SwDataDefProps CreateSwDataDefProps()
-		{
-			return AddNewSwDataDefProps();
-		}
+      /// <summary>
+      /// Creates the child element SwDataDefProps and returns it, as <see cref="AddNewSwDataDefProps" /> does.
+      /// </summary>
+      public SwDataDefProps CreateSwDataDefProps()
+      {
+         return AddNewSwDataDefProps();
+      }
    }
 }

@@ -176,12 +176,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The referenced port when it both provides and requires an interface, else null.
-		/// </summary>
-		public IPrPortPrototype TargetAsPrPortPrototype
-		{
-			get { return TargetAsReferrable as IPrPortPrototype; }
-		}
+        /// <summary>
+        /// The referenced port when it both provides and requires an interface, else null.
+        /// </summary>
+        public IPrPortPrototype TargetAsPrPortPrototype
+        {
+            get { return TargetAsReferrable as IPrPortPrototype; }
+        }
     }
 }

@@ -170,20 +170,20 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
+        /// <summary>
+        /// The content of this element as text items; <see cref="Value" /> is their text.
+        /// </summary>
+        public MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> MixedContentItems
+        {
+            get
+            {
+                if (_mixedContentItems == null)
+                {
+                    _mixedContentItems = new MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem>(this);
+                }
+                return _mixedContentItems;
+            }
+        }
+        private MixedContentItemsCollection<IPositiveIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 }

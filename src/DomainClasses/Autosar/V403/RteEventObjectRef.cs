@@ -85,11 +85,11 @@ namespace torneTec.DomainClasses.Autosar.V403
 					return TargetAsReferrable as TimingEvent;
 				else if (Dest == RteEventSubtypesEnum.RTE_EVENT)
 					return TargetAsReferrable as IRteEvent;
-				else if (Dest == RteEventSubtypesEnum.INIT_EVENT)
+					else if (Dest == RteEventSubtypesEnum.INIT_EVENT)
 					return TargetAsReferrable as InitEvent;
-				else if (Dest == RteEventSubtypesEnum.OS_TASK_EXECUTION_EVENT)
+					else if (Dest == RteEventSubtypesEnum.OS_TASK_EXECUTION_EVENT)
 					return TargetAsReferrable as OsTaskExecutionEvent;
-				else if (Dest == RteEventSubtypesEnum.TRANSFORMER_HARD_ERROR_EVENT)
+					else if (Dest == RteEventSubtypesEnum.TRANSFORMER_HARD_ERROR_EVENT)
 					return TargetAsReferrable as TransformerHardErrorEvent;
 				else
 					return null;

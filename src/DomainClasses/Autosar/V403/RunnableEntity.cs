@@ -1683,92 +1683,92 @@ namespace torneTec.DomainClasses.Autosar.V403 {
             }
         }
 
-		/// <summary>
-		/// The exclusive areas this runnable may enter; the same as <see cref="CanEnterExclusiveAreaRefs" />.
-		/// </summary>
-		public IExclusiveAreaObjectRefCollection CanEnters
-		{
-			get { return CanEnterExclusiveAreaRefs; }
-		}
+        /// <summary>
+        /// The exclusive areas this runnable may enter; the same as <see cref="CanEnterExclusiveAreaRefs" />.
+        /// </summary>
+        public IExclusiveAreaObjectRefCollection CanEnters
+        {
+            get { return CanEnterExclusiveAreaRefs; }
+        }
 
-		/// <summary>
-		/// The exclusive areas this runnable runs inside; the same as <see cref="RunsInsideExclusiveAreaRefs" />.
-		/// </summary>
-		public IExclusiveAreaObjectRefCollection RunsInsides
-		{
-			get { return RunsInsideExclusiveAreaRefs; }
-		}
+        /// <summary>
+        /// The exclusive areas this runnable runs inside; the same as <see cref="RunsInsideExclusiveAreaRefs" />.
+        /// </summary>
+        public IExclusiveAreaObjectRefCollection RunsInsides
+        {
+            get { return RunsInsideExclusiveAreaRefs; }
+        }
 
-		/// <summary>
-		/// Reads the EXCLUSIVE-AREA-REF of an EXCLUSIVE-AREA-REF-CONDITIONAL into the given references;
-		/// the reader is left on the conditional's end tag.
-		/// </summary>
-		private void ReadExclusiveAreaRefConditional(XmlReader xmlReader, IExclusiveAreaObjectRefCollection refs)
-		{
-			if (xmlReader.IsEmptyElement)
-			{
-				return;
-			}
-			xmlReader.Read();
-			if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF"))
-			{
-				ExclusiveAreaObjectRef item = new ExclusiveAreaObjectRef(this);
-				refs.Add(item);
-				item.ReadFromXml(xmlReader);
-				xmlReader.Read();
-			}
-			if ((xmlReader.NodeType != XmlNodeType.EndElement) || (xmlReader.LocalName != "EXCLUSIVE-AREA-REF-CONDITIONAL"))
-			{
-				XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'EXCLUSIVE-AREA-REF-CONDITIONAL'.");
-			}
-		}
+        /// <summary>
+        /// Reads the EXCLUSIVE-AREA-REF of an EXCLUSIVE-AREA-REF-CONDITIONAL into the given references;
+        /// the reader is left on the conditional's end tag.
+        /// </summary>
+        private void ReadExclusiveAreaRefConditional(XmlReader xmlReader, IExclusiveAreaObjectRefCollection refs)
+        {
+            if (xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+            xmlReader.Read();
+            if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "EXCLUSIVE-AREA-REF"))
+            {
+                ExclusiveAreaObjectRef item = new ExclusiveAreaObjectRef(this);
+                refs.Add(item);
+                item.ReadFromXml(xmlReader);
+                xmlReader.Read();
+            }
+            if ((xmlReader.NodeType != XmlNodeType.EndElement) || (xmlReader.LocalName != "EXCLUSIVE-AREA-REF-CONDITIONAL"))
+            {
+                XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'EXCLUSIVE-AREA-REF-CONDITIONAL'.");
+            }
+        }
 
-		private ExecutableEntityActivationReasonCollection _activationReasons;
-		/// <summary>
-		/// The activation reasons (AUTOSAR 4.2 and later); created on first access.
-		/// </summary>
-		public ExecutableEntityActivationReasonCollection ActivationReasons
-		{
-			get
-			{
-				if (_activationReasons == null)
-				{
-					_activationReasons = new ExecutableEntityActivationReasonCollection(this);
-				}
-				return _activationReasons;
-			}
-		}
+        private ExecutableEntityActivationReasonCollection _activationReasons;
+        /// <summary>
+        /// The activation reasons (AUTOSAR 4.2 and later); created on first access.
+        /// </summary>
+        public ExecutableEntityActivationReasonCollection ActivationReasons
+        {
+            get
+            {
+                if (_activationReasons == null)
+                {
+                    _activationReasons = new ExecutableEntityActivationReasonCollection(this);
+                }
+                return _activationReasons;
+            }
+        }
 
-		private NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> _exclusiveAreaNestingOrderRefs;
-		/// <summary>
-		/// The exclusive area nesting orders this runnable uses (AUTOSAR 4.1 and later); created on first access.
-		/// </summary>
-		public NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> ExclusiveAreaNestingOrderRefs
-		{
-			get
-			{
-				if (_exclusiveAreaNestingOrderRefs == null)
-				{
-					_exclusiveAreaNestingOrderRefs = new NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef>(this);
-				}
-				return _exclusiveAreaNestingOrderRefs;
-			}
-		}
+        private NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> _exclusiveAreaNestingOrderRefs;
+        /// <summary>
+        /// The exclusive area nesting orders this runnable uses (AUTOSAR 4.1 and later); created on first access.
+        /// </summary>
+        public NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef> ExclusiveAreaNestingOrderRefs
+        {
+            get
+            {
+                if (_exclusiveAreaNestingOrderRefs == null)
+                {
+                    _exclusiveAreaNestingOrderRefs = new NotInSchemaCollection<IExclusiveAreaNestingOrderObjectRef>(this);
+                }
+                return _exclusiveAreaNestingOrderRefs;
+            }
+        }
 
-		/// <summary>
-		/// The synchronous server call points among <see cref="ServerCallPoints" />.
-		/// </summary>
-		IEnumerable<ISynchronousServerCallPoint> IRunnableEntity.SynchronousServerCallPoints
-		{
-			get { return SynchronousServerCallPoints; }
-		}
+        /// <summary>
+        /// The synchronous server call points among <see cref="ServerCallPoints" />.
+        /// </summary>
+        IEnumerable<ISynchronousServerCallPoint> IRunnableEntity.SynchronousServerCallPoints
+        {
+            get { return SynchronousServerCallPoints; }
+        }
 
-		/// <summary>
-		/// The asynchronous server call points among <see cref="ServerCallPoints" />.
-		/// </summary>
-		IEnumerable<IAsynchronousServerCallPoint> IRunnableEntity.AsynchronousServerCallPoints
-		{
-			get { return AsynchronousServerCallPoints; }
-		}
+        /// <summary>
+        /// The asynchronous server call points among <see cref="ServerCallPoints" />.
+        /// </summary>
+        IEnumerable<IAsynchronousServerCallPoint> IRunnableEntity.AsynchronousServerCallPoints
+        {
+            get { return AsynchronousServerCallPoints; }
+        }
     }
 }

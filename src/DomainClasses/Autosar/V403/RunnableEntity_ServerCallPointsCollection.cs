@@ -142,38 +142,38 @@ namespace torneTec.DomainClasses.Autosar.V403
             this.Sort();
         }
 
-		#region AddNew by kind
+        #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="AsynchronousServerCallPoint" />; its short name is set when one is given.
-		/// </summary>
-		public AsynchronousServerCallPoint AddNewAsynchronousServerCallPoint(string shortName = null)
-		{
-			return AddNewItem<AsynchronousServerCallPoint>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="AsynchronousServerCallPoint" />; its short name is set when one is given.
+        /// </summary>
+        public AsynchronousServerCallPoint AddNewAsynchronousServerCallPoint(string shortName = null)
+        {
+            return AddNewItem<AsynchronousServerCallPoint>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="SynchronousServerCallPoint" />; its short name is set when one is given.
-		/// </summary>
-		public SynchronousServerCallPoint AddNewSynchronousServerCallPoint(string shortName = null)
-		{
-			return AddNewItem<SynchronousServerCallPoint>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="SynchronousServerCallPoint" />; its short name is set when one is given.
+        /// </summary>
+        public SynchronousServerCallPoint AddNewSynchronousServerCallPoint(string shortName = null)
+        {
+            return AddNewItem<SynchronousServerCallPoint>(shortName);
+        }
 
-		/// <summary>
-		/// Creates an item, adds it and sets its short name when one is given.
-		/// </summary>
-		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, IRunnableEntity_ServerCallPoint, new()
-		{
-			TT item = new TT();
-			Add(item);
-			if (shortName != null)
-			{
-				item.ShortName = shortName;
-			}
-			return item;
-		}
+        /// <summary>
+        /// Creates an item, adds it and sets its short name when one is given.
+        /// </summary>
+        private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, IRunnableEntity_ServerCallPoint, new()
+        {
+            TT item = new TT();
+            Add(item);
+            if (shortName != null)
+            {
+                item.ShortName = shortName;
+            }
+            return item;
+        }
 
-		#endregion
+        #endregion
     }
 }

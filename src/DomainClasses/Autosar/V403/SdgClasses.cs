@@ -425,26 +425,26 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
         #endregion
 
-		#region AddNew by kind
+        #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="Sd" />.
-		/// </summary>
-		public Sd AddNewSd()
-		{
-			return AddNew<Sd>();
-		}
+        /// <summary>
+        /// Adds a new <see cref="Sd" />.
+        /// </summary>
+        public Sd AddNewSd()
+        {
+            return AddNew<Sd>();
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="Sdg" />.
-		/// </summary>
-		public Sdg AddNewSdg()
-		{
-			return AddNew<Sdg>();
-		}
+        /// <summary>
+        /// Adds a new <see cref="Sdg" />.
+        /// </summary>
+        public Sdg AddNewSdg()
+        {
+            return AddNew<Sdg>();
+        }
 
 
-		#endregion
+        #endregion
     }
 
     /// <summary>

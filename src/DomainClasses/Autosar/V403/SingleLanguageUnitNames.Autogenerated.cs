@@ -67,20 +67,20 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> _mixedContentItems;
+        /// <summary>
+        /// The content of this element as text items; <see cref="Value" /> is their text.
+        /// </summary>
+        public MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> MixedContentItems
+        {
+            get
+            {
+                if (_mixedContentItems == null)
+                {
+                    _mixedContentItems = new MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem>(this);
+                }
+                return _mixedContentItems;
+            }
+        }
+        private MixedContentItemsCollection<ISingleLanguageUnitNames_MixedContentItem> _mixedContentItems;
     }
 }

@@ -400,22 +400,22 @@ namespace torneTec.DomainClasses.Autosar.V403
 
     #endregion
 
-		/// <summary>
-		/// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
-		/// </summary>
-		public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
-		{
-			return AddNewTransmissionAcknowledge();
-		}
+    /// <summary>
+    /// Creates the child element TransmissionAcknowledge and returns it, as <see cref="AddNewTransmissionAcknowledge" /> does.
+    /// </summary>
+    public TransmissionAcknowledgementRequest CreateTransmissionAcknowledge()
+    {
+      return AddNewTransmissionAcknowledge();
+    }
 
-		/// <summary>
-		/// Replaces any existing transmission properties with fresh empty ones.
-		/// </summary>
-		public ITransmissionComSpecProps CreateTransmissionProps()
-		{
-			_transmissionProps = new TransmissionComSpecProps(this);
-			return _transmissionProps;
-		}
+    /// <summary>
+    /// Replaces any existing transmission properties with fresh empty ones.
+    /// </summary>
+    public ITransmissionComSpecProps CreateTransmissionProps()
+    {
+      _transmissionProps = new TransmissionComSpecProps(this);
+      return _transmissionProps;
+    }
   }
   #endregion // QueuedSenderComSpec
 

@@ -235,12 +235,12 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// Creates the child element ArParameter and returns it, as <see cref="AddNewArParameter" /> does.
-		/// </summary>
-		public AutosarParameterRef CreateArParameter()
-		{
-			return AddNewArParameter();
-		}
+        /// <summary>
+        /// Creates the child element ArParameter and returns it, as <see cref="AddNewArParameter" /> does.
+        /// </summary>
+        public AutosarParameterRef CreateArParameter()
+        {
+            return AddNewArParameter();
+        }
     }
 }

@@ -692,24 +692,24 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 
 
-		/// <summary>
-		/// The size of the base type in bits, as text: the value of <see cref="BaseTypeSize" />.
-		/// </summary>
-		string ISwBaseType.BaseTypeSize
-		{
-			get { return BaseTypeSize == null ? null : BaseTypeSize.Value; }
-			set
-			{
-				if (value == null)
-				{
-					BaseTypeSize = null;
-				}
-				else
-				{
-					AddNewBaseTypeSize().Value = value;
-				}
-			}
-		}
+        /// <summary>
+        /// The size of the base type in bits, as text: the value of <see cref="BaseTypeSize" />.
+        /// </summary>
+        string ISwBaseType.BaseTypeSize
+        {
+            get { return BaseTypeSize == null ? null : BaseTypeSize.Value; }
+            set
+            {
+                if (value == null)
+                {
+                    BaseTypeSize = null;
+                }
+                else
+                {
+                    AddNewBaseTypeSize().Value = value;
+                }
+            }
+        }
     }
 
 }

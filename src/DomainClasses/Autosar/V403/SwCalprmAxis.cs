@@ -487,21 +487,21 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
         #endregion
 
-		/// <summary>
-		/// Creates the child element ChoiceItemAsSwAxisGrouped and returns it, as <see cref="AddNewSwAxisGrouped" /> does.
-		/// </summary>
-		public SwAxisGrouped CreateChoiceItemAsSwAxisGrouped()
-		{
-			return AddNewSwAxisGrouped();
-		}
+        /// <summary>
+        /// Creates the child element ChoiceItemAsSwAxisGrouped and returns it, as <see cref="AddNewSwAxisGrouped" /> does.
+        /// </summary>
+        public SwAxisGrouped CreateChoiceItemAsSwAxisGrouped()
+        {
+            return AddNewSwAxisGrouped();
+        }
 
-		/// <summary>
-		/// Creates the child element ChoiceItemAsSwAxisIndividual and returns it, as <see cref="AddNewSwAxisIndividual" /> does.
-		/// </summary>
-		public SwAxisIndividual CreateChoiceItemAsSwAxisIndividual()
-		{
-			return AddNewSwAxisIndividual();
-		}
+        /// <summary>
+        /// Creates the child element ChoiceItemAsSwAxisIndividual and returns it, as <see cref="AddNewSwAxisIndividual" /> does.
+        /// </summary>
+        public SwAxisIndividual CreateChoiceItemAsSwAxisIndividual()
+        {
+            return AddNewSwAxisIndividual();
+        }
     }
 #pragma warning restore 618
 }

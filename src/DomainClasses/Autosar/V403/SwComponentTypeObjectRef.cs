@@ -59,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     return TargetAsReferrable as ServiceSwComponentType;
                 else if (Dest == SwComponentTypeSubtypesEnum.SW_COMPONENT_TYPE)
                     return TargetAsReferrable as ISwComponentType;
-                else if (Dest == SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE)
+                    else if (Dest == SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE)
                     return TargetAsReferrable as AdaptiveApplicationSwComponentType;
                 else
                     return null;
@@ -263,12 +263,12 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
 
 
-		/// <summary>
-		/// The referenced component type when it is an adaptive application, else null.
-		/// </summary>
-		public IAdaptiveApplicationSwComponentType TargetAsAdaptiveApplicationSwComponentType
-		{
-			get { return TargetAsReferrable as IAdaptiveApplicationSwComponentType; }
-		}
+        /// <summary>
+        /// The referenced component type when it is an adaptive application, else null.
+        /// </summary>
+        public IAdaptiveApplicationSwComponentType TargetAsAdaptiveApplicationSwComponentType
+        {
+            get { return TargetAsReferrable as IAdaptiveApplicationSwComponentType; }
+        }
     }
 }

@@ -124,46 +124,46 @@ namespace torneTec.DomainClasses.Autosar.V403
       item.ParentElement = this;
     }
 
-		#region AddNew by kind
+    #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="PPortPrototype" />; its short name is set when one is given.
-		/// </summary>
-		public PPortPrototype AddNewPPortPrototype(string shortName = null)
-		{
-			return AddNewItem<PPortPrototype>(shortName);
-		}
+    /// <summary>
+    /// Adds a new <see cref="PPortPrototype" />; its short name is set when one is given.
+    /// </summary>
+    public PPortPrototype AddNewPPortPrototype(string shortName = null)
+    {
+      return AddNewItem<PPortPrototype>(shortName);
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="PrPortPrototype" />; its short name is set when one is given.
-		/// </summary>
-		public IPrPortPrototype AddNewPrPortPrototype(string shortName = null)
-		{
-			return AddNewItem<PrPortPrototype>(shortName);
-		}
+    /// <summary>
+    /// Adds a new <see cref="PrPortPrototype" />; its short name is set when one is given.
+    /// </summary>
+    public IPrPortPrototype AddNewPrPortPrototype(string shortName = null)
+    {
+      return AddNewItem<PrPortPrototype>(shortName);
+    }
 
-		/// <summary>
-		/// Adds a new <see cref="RPortPrototype" />; its short name is set when one is given.
-		/// </summary>
-		public RPortPrototype AddNewRPortPrototype(string shortName = null)
-		{
-			return AddNewItem<RPortPrototype>(shortName);
-		}
+    /// <summary>
+    /// Adds a new <see cref="RPortPrototype" />; its short name is set when one is given.
+    /// </summary>
+    public RPortPrototype AddNewRPortPrototype(string shortName = null)
+    {
+      return AddNewItem<RPortPrototype>(shortName);
+    }
 
-		/// <summary>
-		/// Creates an item, adds it and sets its short name when one is given.
-		/// </summary>
-		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ISwComponentType_Port, new()
-		{
-			TT item = new TT();
-			Add(item);
-			if (shortName != null)
-			{
-				item.ShortName = shortName;
-			}
-			return item;
-		}
+    /// <summary>
+    /// Creates an item, adds it and sets its short name when one is given.
+    /// </summary>
+    private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ISwComponentType_Port, new()
+    {
+      TT item = new TT();
+      Add(item);
+      if (shortName != null)
+      {
+        item.ShortName = shortName;
+      }
+      return item;
+    }
 
-		#endregion
+    #endregion
   }
 }

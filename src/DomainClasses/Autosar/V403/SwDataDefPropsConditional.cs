@@ -1863,74 +1863,74 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// Creates the child element SwCalprmAxisSet and returns it, as <see cref="AddNewSwCalprmAxisSet" /> does.
-		/// </summary>
-		public SwCalprmAxisSet CreateSwCalprmAxisSet()
-		{
-			return AddNewSwCalprmAxisSet();
-		}
+        /// <summary>
+        /// Creates the child element SwCalprmAxisSet and returns it, as <see cref="AddNewSwCalprmAxisSet" /> does.
+        /// </summary>
+        public SwCalprmAxisSet CreateSwCalprmAxisSet()
+        {
+            return AddNewSwCalprmAxisSet();
+        }
 
-		/// <summary>
-		/// The step size of the value (AUTOSAR 4.2 and later; not written to a 4.0.3 document).
-		/// </summary>
-		public double StepSize
-		{
-			get
-			{
-				if (HasStepSize == false)
-				{
-					throw new AutosarPropertyValueNotSetException("Getter for optional property 'SwDataDefPropsConditional.StepSize' failed. A value must be assigned first.");
-				}
-				return _stepSize;
-			}
-			set
-			{
-				_stepSize = value;
-				HasStepSize = true;
-			}
-		}
-		private double _stepSize;
+        /// <summary>
+        /// The step size of the value (AUTOSAR 4.2 and later; not written to a 4.0.3 document).
+        /// </summary>
+        public double StepSize
+        {
+            get
+            {
+                if (HasStepSize == false)
+                {
+                    throw new AutosarPropertyValueNotSetException("Getter for optional property 'SwDataDefPropsConditional.StepSize' failed. A value must be assigned first.");
+                }
+                return _stepSize;
+            }
+            set
+            {
+                _stepSize = value;
+                HasStepSize = true;
+            }
+        }
+        private double _stepSize;
 
-		/// <summary>
-		/// Tells whether <see cref="StepSize" /> is set.
-		/// </summary>
-		public bool HasStepSize
-		{
-			get { return _hasStepSize; }
-			set { _hasStepSize = value; }
-		}
-		private bool _hasStepSize;
+        /// <summary>
+        /// Tells whether <see cref="StepSize" /> is set.
+        /// </summary>
+        public bool HasStepSize
+        {
+            get { return _hasStepSize; }
+            set { _hasStepSize = value; }
+        }
+        private bool _hasStepSize;
 
-		/// <summary>
-		/// How the value is shown (AUTOSAR 4.2 and later; not written to a 4.0.3 document).
-		/// </summary>
-		public DisplayPresentationEnum DisplayPresentation
-		{
-			get
-			{
-				if (HasDisplayPresentation == false)
-				{
-					throw new AutosarPropertyValueNotSetException("Getter for optional property 'SwDataDefPropsConditional.DisplayPresentation' failed. A value must be assigned first.");
-				}
-				return _displayPresentation;
-			}
-			set
-			{
-				_displayPresentation = value;
-				HasDisplayPresentation = true;
-			}
-		}
-		private DisplayPresentationEnum _displayPresentation;
+        /// <summary>
+        /// How the value is shown (AUTOSAR 4.2 and later; not written to a 4.0.3 document).
+        /// </summary>
+        public DisplayPresentationEnum DisplayPresentation
+        {
+            get
+            {
+                if (HasDisplayPresentation == false)
+                {
+                    throw new AutosarPropertyValueNotSetException("Getter for optional property 'SwDataDefPropsConditional.DisplayPresentation' failed. A value must be assigned first.");
+                }
+                return _displayPresentation;
+            }
+            set
+            {
+                _displayPresentation = value;
+                HasDisplayPresentation = true;
+            }
+        }
+        private DisplayPresentationEnum _displayPresentation;
 
-		/// <summary>
-		/// Tells whether <see cref="DisplayPresentation" /> is set.
-		/// </summary>
-		public bool HasDisplayPresentation
-		{
-			get { return _hasDisplayPresentation; }
-			set { _hasDisplayPresentation = value; }
-		}
-		private bool _hasDisplayPresentation;
+        /// <summary>
+        /// Tells whether <see cref="DisplayPresentation" /> is set.
+        /// </summary>
+        public bool HasDisplayPresentation
+        {
+            get { return _hasDisplayPresentation; }
+            set { _hasDisplayPresentation = value; }
+        }
+        private bool _hasDisplayPresentation;
     }
 }

@@ -150,13 +150,13 @@ namespace torneTec.DomainClasses.Autosar.V403
          }
       }
 
-		/// <summary>
-		/// The values of this parameter as a collection: the AUTOSAR 4.0.3 model holds one value,
-		/// <see cref="Vf" />.
-		/// </summary>
-		public OptionalChildCollection<NumericalValueVariationPoint> Vfs
-		{
-			get { return new OptionalChildCollection<NumericalValueVariationPoint>(this, () => Vf, value => Vf = value); }
-		}
+      /// <summary>
+      /// The values of this parameter as a collection: the AUTOSAR 4.0.3 model holds one value,
+      /// <see cref="Vf" />.
+      /// </summary>
+      public OptionalChildCollection<NumericalValueVariationPoint> Vfs
+      {
+         get { return new OptionalChildCollection<NumericalValueVariationPoint>(this, () => Vf, value => Vf = value); }
+      }
    }
 }

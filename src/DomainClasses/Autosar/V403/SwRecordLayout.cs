@@ -387,12 +387,12 @@ namespace torneTec.DomainClasses.Autosar.V403
     #endregion
 
 
-		/// <summary>
-		/// Creates the child element SwRecordLayoutGroup and returns it, as <see cref="AddNewSwRecordLayoutGroup" /> does.
-		/// </summary>
-		public SwRecordLayoutGroup CreateSwRecordLayoutGroup()
-		{
-			return AddNewSwRecordLayoutGroup();
-		}
+    /// <summary>
+    /// Creates the child element SwRecordLayoutGroup and returns it, as <see cref="AddNewSwRecordLayoutGroup" /> does.
+    /// </summary>
+    public SwRecordLayoutGroup CreateSwRecordLayoutGroup()
+    {
+      return AddNewSwRecordLayoutGroup();
+    }
   }
 }

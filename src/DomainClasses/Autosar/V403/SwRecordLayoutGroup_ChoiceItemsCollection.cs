@@ -120,26 +120,26 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 
 
-		#region AddNew by kind
+        #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="SwRecordLayoutGroup" />.
-		/// </summary>
-		public SwRecordLayoutGroup AddNewSwRecordLayoutGroup()
-		{
-			return AddNew<SwRecordLayoutGroup>();
-		}
+        /// <summary>
+        /// Adds a new <see cref="SwRecordLayoutGroup" />.
+        /// </summary>
+        public SwRecordLayoutGroup AddNewSwRecordLayoutGroup()
+        {
+            return AddNew<SwRecordLayoutGroup>();
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="SwRecordLayoutV" />.
-		/// </summary>
-		public SwRecordLayoutV AddNewSwRecordLayoutV()
-		{
-			return AddNew<SwRecordLayoutV>();
-		}
+        /// <summary>
+        /// Adds a new <see cref="SwRecordLayoutV" />.
+        /// </summary>
+        public SwRecordLayoutV AddNewSwRecordLayoutV()
+        {
+            return AddNew<SwRecordLayoutV>();
+        }
 
 
-		#endregion
+        #endregion
 	}
 	#endregion
 }

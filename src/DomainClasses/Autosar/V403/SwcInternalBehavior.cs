@@ -1735,36 +1735,36 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The exclusive area nesting orders (AUTOSAR 4.1 and later; a 4.0.3 document has none).
-		/// </summary>
-		public ExclusiveAreaNestingOrderCollection ExclusiveAreaNestingOrders
-		{
-			get
-			{
-				if (_exclusiveAreaNestingOrders == null)
-				{
-					_exclusiveAreaNestingOrders = new ExclusiveAreaNestingOrderCollection(this);
-				}
-				return _exclusiveAreaNestingOrders;
-			}
-		}
-		private ExclusiveAreaNestingOrderCollection _exclusiveAreaNestingOrders;
+        /// <summary>
+        /// The exclusive area nesting orders (AUTOSAR 4.1 and later; a 4.0.3 document has none).
+        /// </summary>
+        public ExclusiveAreaNestingOrderCollection ExclusiveAreaNestingOrders
+        {
+            get
+            {
+                if (_exclusiveAreaNestingOrders == null)
+                {
+                    _exclusiveAreaNestingOrders = new ExclusiveAreaNestingOrderCollection(this);
+                }
+                return _exclusiveAreaNestingOrders;
+            }
+        }
+        private ExclusiveAreaNestingOrderCollection _exclusiveAreaNestingOrders;
 
-		/// <summary>
-		/// The exclusive area policies (AUTOSAR 4.1 and later; a 4.0.3 document has none).
-		/// </summary>
-		public NotInSchemaCollection<ISwcExclusiveAreaPolicy> ExclusiveAreaPolicys
-		{
-			get
-			{
-				if (_exclusiveAreaPolicys == null)
-				{
-					_exclusiveAreaPolicys = new NotInSchemaCollection<ISwcExclusiveAreaPolicy>(this);
-				}
-				return _exclusiveAreaPolicys;
-			}
-		}
-		private NotInSchemaCollection<ISwcExclusiveAreaPolicy> _exclusiveAreaPolicys;
+        /// <summary>
+        /// The exclusive area policies (AUTOSAR 4.1 and later; a 4.0.3 document has none).
+        /// </summary>
+        public NotInSchemaCollection<ISwcExclusiveAreaPolicy> ExclusiveAreaPolicys
+        {
+            get
+            {
+                if (_exclusiveAreaPolicys == null)
+                {
+                    _exclusiveAreaPolicys = new NotInSchemaCollection<ISwcExclusiveAreaPolicy>(this);
+                }
+                return _exclusiveAreaPolicys;
+            }
+        }
+        private NotInSchemaCollection<ISwcExclusiveAreaPolicy> _exclusiveAreaPolicys;
     }
 }

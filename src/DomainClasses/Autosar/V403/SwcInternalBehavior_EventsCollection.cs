@@ -390,134 +390,134 @@ namespace torneTec.DomainClasses.Autosar.V403
             item.ParentElement = this;
         }
 
-		#region AddNew by kind
+        #region AddNew by kind
 
-		/// <summary>
-		/// Adds a new <see cref="AsynchronousServerCallReturnsEvent" />; its short name is set when one is given.
-		/// </summary>
-		public AsynchronousServerCallReturnsEvent AddNewAsynchronousServerCallReturnsEvent(string shortName = null)
-		{
-			return AddNewItem<AsynchronousServerCallReturnsEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="AsynchronousServerCallReturnsEvent" />; its short name is set when one is given.
+        /// </summary>
+        public AsynchronousServerCallReturnsEvent AddNewAsynchronousServerCallReturnsEvent(string shortName = null)
+        {
+            return AddNewItem<AsynchronousServerCallReturnsEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="BackgroundEvent" />; its short name is set when one is given.
-		/// </summary>
-		public BackgroundEvent AddNewBackgroundEvent(string shortName = null)
-		{
-			return AddNewItem<BackgroundEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="BackgroundEvent" />; its short name is set when one is given.
+        /// </summary>
+        public BackgroundEvent AddNewBackgroundEvent(string shortName = null)
+        {
+            return AddNewItem<BackgroundEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="DataReceiveErrorEvent" />; its short name is set when one is given.
-		/// </summary>
-		public DataReceiveErrorEvent AddNewDataReceiveErrorEvent(string shortName = null)
-		{
-			return AddNewItem<DataReceiveErrorEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="DataReceiveErrorEvent" />; its short name is set when one is given.
+        /// </summary>
+        public DataReceiveErrorEvent AddNewDataReceiveErrorEvent(string shortName = null)
+        {
+            return AddNewItem<DataReceiveErrorEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="DataReceivedEvent" />; its short name is set when one is given.
-		/// </summary>
-		public DataReceivedEvent AddNewDataReceivedEvent(string shortName = null)
-		{
-			return AddNewItem<DataReceivedEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="DataReceivedEvent" />; its short name is set when one is given.
+        /// </summary>
+        public DataReceivedEvent AddNewDataReceivedEvent(string shortName = null)
+        {
+            return AddNewItem<DataReceivedEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="DataSendCompletedEvent" />; its short name is set when one is given.
-		/// </summary>
-		public DataSendCompletedEvent AddNewDataSendCompletedEvent(string shortName = null)
-		{
-			return AddNewItem<DataSendCompletedEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="DataSendCompletedEvent" />; its short name is set when one is given.
+        /// </summary>
+        public DataSendCompletedEvent AddNewDataSendCompletedEvent(string shortName = null)
+        {
+            return AddNewItem<DataSendCompletedEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="DataWriteCompletedEvent" />; its short name is set when one is given.
-		/// </summary>
-		public DataWriteCompletedEvent AddNewDataWriteCompletedEvent(string shortName = null)
-		{
-			return AddNewItem<DataWriteCompletedEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="DataWriteCompletedEvent" />; its short name is set when one is given.
+        /// </summary>
+        public DataWriteCompletedEvent AddNewDataWriteCompletedEvent(string shortName = null)
+        {
+            return AddNewItem<DataWriteCompletedEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="InitEvent" />; its short name is set when one is given.
-		/// </summary>
-		public IInitEvent AddNewInitEvent(string shortName = null)
-		{
-			return AddNewItem<InitEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="InitEvent" />; its short name is set when one is given.
+        /// </summary>
+        public IInitEvent AddNewInitEvent(string shortName = null)
+        {
+            return AddNewItem<InitEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="InternalTriggerOccurredEvent" />; its short name is set when one is given.
-		/// </summary>
-		public InternalTriggerOccurredEvent AddNewInternalTriggerOccurredEvent(string shortName = null)
-		{
-			return AddNewItem<InternalTriggerOccurredEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="InternalTriggerOccurredEvent" />; its short name is set when one is given.
+        /// </summary>
+        public InternalTriggerOccurredEvent AddNewInternalTriggerOccurredEvent(string shortName = null)
+        {
+            return AddNewItem<InternalTriggerOccurredEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="ModeSwitchedAckEvent" />; its short name is set when one is given.
-		/// </summary>
-		public ModeSwitchedAckEvent AddNewModeSwitchedAckEvent(string shortName = null)
-		{
-			return AddNewItem<ModeSwitchedAckEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="ModeSwitchedAckEvent" />; its short name is set when one is given.
+        /// </summary>
+        public ModeSwitchedAckEvent AddNewModeSwitchedAckEvent(string shortName = null)
+        {
+            return AddNewItem<ModeSwitchedAckEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="OperationInvokedEvent" />; its short name is set when one is given.
-		/// </summary>
-		public OperationInvokedEvent AddNewOperationInvokedEvent(string shortName = null)
-		{
-			return AddNewItem<OperationInvokedEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="OperationInvokedEvent" />; its short name is set when one is given.
+        /// </summary>
+        public OperationInvokedEvent AddNewOperationInvokedEvent(string shortName = null)
+        {
+            return AddNewItem<OperationInvokedEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="OsTaskExecutionEvent" />; its short name is set when one is given.
-		/// </summary>
-		public IOsTaskExecutionEvent AddNewOsTaskExecutionEvent(string shortName = null)
-		{
-			return AddNewItem<OsTaskExecutionEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="OsTaskExecutionEvent" />; its short name is set when one is given.
+        /// </summary>
+        public IOsTaskExecutionEvent AddNewOsTaskExecutionEvent(string shortName = null)
+        {
+            return AddNewItem<OsTaskExecutionEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="SwcModeSwitchEvent" />; its short name is set when one is given.
-		/// </summary>
-		public SwcModeSwitchEvent AddNewSwcModeSwitchEvent(string shortName = null)
-		{
-			return AddNewItem<SwcModeSwitchEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="SwcModeSwitchEvent" />; its short name is set when one is given.
+        /// </summary>
+        public SwcModeSwitchEvent AddNewSwcModeSwitchEvent(string shortName = null)
+        {
+            return AddNewItem<SwcModeSwitchEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="TimingEvent" />; its short name is set when one is given.
-		/// </summary>
-		public TimingEvent AddNewTimingEvent(string shortName = null)
-		{
-			return AddNewItem<TimingEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="TimingEvent" />; its short name is set when one is given.
+        /// </summary>
+        public TimingEvent AddNewTimingEvent(string shortName = null)
+        {
+            return AddNewItem<TimingEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Adds a new <see cref="TransformerHardErrorEvent" />; its short name is set when one is given.
-		/// </summary>
-		public ITransformerHardErrorEvent AddNewTransformerHardErrorEvent(string shortName = null)
-		{
-			return AddNewItem<TransformerHardErrorEvent>(shortName);
-		}
+        /// <summary>
+        /// Adds a new <see cref="TransformerHardErrorEvent" />; its short name is set when one is given.
+        /// </summary>
+        public ITransformerHardErrorEvent AddNewTransformerHardErrorEvent(string shortName = null)
+        {
+            return AddNewItem<TransformerHardErrorEvent>(shortName);
+        }
 
-		/// <summary>
-		/// Creates an item, adds it and sets its short name when one is given.
-		/// </summary>
-		private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ISwcInternalBehavior_Event, new()
-		{
-			TT item = new TT();
-			Add(item);
-			if (shortName != null)
-			{
-				item.ShortName = shortName;
-			}
-			return item;
-		}
+        /// <summary>
+        /// Creates an item, adds it and sets its short name when one is given.
+        /// </summary>
+        private TT AddNewItem<TT>(string shortName) where TT : IIdentifiable, ISwcInternalBehavior_Event, new()
+        {
+            TT item = new TT();
+            Add(item);
+            if (shortName != null)
+            {
+                item.ShortName = shortName;
+            }
+            return item;
+        }
 
-		#endregion
+        #endregion
     }
 }

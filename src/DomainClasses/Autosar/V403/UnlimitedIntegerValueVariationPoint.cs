@@ -191,20 +191,20 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
         }
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
+        /// <summary>
+        /// The content of this element as text items; <see cref="Value" /> is their text.
+        /// </summary>
+        public MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> MixedContentItems
+        {
+            get
+            {
+                if (_mixedContentItems == null)
+                {
+                    _mixedContentItems = new MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem>(this);
+                }
+                return _mixedContentItems;
+            }
+        }
+        private MixedContentItemsCollection<IUnlimitedIntegerValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 }

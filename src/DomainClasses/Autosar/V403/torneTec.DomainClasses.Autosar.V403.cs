@@ -789,21 +789,21 @@ namespace torneTec.DomainClasses.Autosar.V403
         }
         #endregion 
 
-		/// <summary>
-		/// The content of this element as text items; <see cref="Value" /> is their text.
-		/// </summary>
-		public MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> MixedContentItems
-		{
-			get
-			{
-				if (_mixedContentItems == null)
-				{
-					_mixedContentItems = new MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem>(this);
-				}
-				return _mixedContentItems;
-			}
-		}
-		private MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> _mixedContentItems;
+        /// <summary>
+        /// The content of this element as text items; <see cref="Value" /> is their text.
+        /// </summary>
+        public MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> MixedContentItems
+        {
+            get
+            {
+                if (_mixedContentItems == null)
+                {
+                    _mixedContentItems = new MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem>(this);
+                }
+                return _mixedContentItems;
+            }
+        }
+        private MixedContentItemsCollection<IFloatValueVariationPoint_MixedContentItem> _mixedContentItems;
     }
 
 

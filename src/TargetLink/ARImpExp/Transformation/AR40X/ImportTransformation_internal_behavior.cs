@@ -16,7 +16,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// admin data and termination/restart data are translated last.
     /// </summary>
     internal void AR2DD_SwcInternalBehavior(
-	    torneTec.DomainClasses.Autosar.V403.ISwcInternalBehavior srcObj,
+      torneTec.DomainClasses.Autosar.V403.ISwcInternalBehavior srcObj,
 	    torneTec.TargetLink.DDAPI.SoftwareComponent destObj)
     {
 
