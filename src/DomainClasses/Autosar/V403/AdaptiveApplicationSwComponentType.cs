@@ -5,9 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
     #region -- Using --
 
-    using System.Xml.XPath;
     using System.Collections;
-    using System.Collections.Generic;
 
     #endregion
 

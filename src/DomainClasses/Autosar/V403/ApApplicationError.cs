@@ -1,7 +1,6 @@
 namespace torneTec.DomainClasses.Autosar.V403
 {
     using torneTec.DomainClasses.Autosar.Foundation;
-    using System;
     using System.Xml;
     
 

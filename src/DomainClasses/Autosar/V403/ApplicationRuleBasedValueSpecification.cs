@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     #region -- Using --
 
     using System.Collections;
-    using System.Collections.Generic;
     using System.Xml.XPath;
 
     #endregion

@@ -1,4 +1,3 @@
-using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 

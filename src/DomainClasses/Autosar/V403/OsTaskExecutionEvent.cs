@@ -1,5 +1,3 @@
-using System;
-using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V403
