@@ -748,6 +748,17 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
+        /// The container sub-object name, or null if missing. The module reads error as the
+        /// container's child count (0: not there yet, create it) and as an error code, so it is 0.
+        /// </summary>
+        internal DDObject Container(string name, ref ushort error)
+        {
+            DDObject container = this.Child<DDObject>(name, ref error);
+            error = 0;
+            return container;
+        }
+
+        /// <summary>
         /// The child sub-object name as a view of type T; null with OBJECT_NOT_FOUND if missing.
         /// </summary>
         internal T Child<T>(string name, ref ushort error)

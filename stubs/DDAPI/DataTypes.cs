@@ -1458,11 +1458,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetDataTypeMaps(ref ushort error)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("DataTypeMaps", ref error);
-            error = 0;
-            return container;
+            return this.Container("DataTypeMaps", ref error);
         }
 
         /// <summary>
@@ -1502,11 +1498,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetModeRequestTypeMaps(ref ushort error)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("ModeRequestTypeMaps", ref error);
-            error = 0;
-            return container;
+            return this.Container("ModeRequestTypeMaps", ref error);
         }
     }
 

@@ -1061,11 +1061,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetModeTransitions(ref ushort error)
         {
-            // The module reads error as the container's child count (0: not there yet, create it)
-            // and as an error code: a missing container is null with 0.
-            DDObject container = this.Child<DDObject>("ModeTransitions", ref error);
-            error = 0;
-            return container;
+            return this.Container("ModeTransitions", ref error);
         }
 
         /// <summary>
