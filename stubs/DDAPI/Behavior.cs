@@ -776,7 +776,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetAsynchronousServerCallResultPoints(ref ushort error)
         {
-            return this.Container("AsynchronousServerCallResultPoints", ref error);
+            return this.Container<DDObject>("AsynchronousServerCallResultPoints", ref error);
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public AssemblySwConnectorRequester GetRequester(ref ushort error)
         {
-            return this.Child<AssemblySwConnectorRequester>("Requester", ref error);
+            return this.Container<AssemblySwConnectorRequester>("Requester", ref error);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DelegationSwConnectorInnerPort GetInnerPort(ref ushort error)
         {
-            return this.Child<DelegationSwConnectorInnerPort>("InnerPort", ref error);
+            return this.Container<DelegationSwConnectorInnerPort>("InnerPort", ref error);
         }
 
         /// <summary>

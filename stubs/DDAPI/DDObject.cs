@@ -748,12 +748,14 @@ namespace torneTec.TargetLink.DDAPI
         }
 
         /// <summary>
-        /// The container sub-object name, or null if missing. The module reads error as the
-        /// container's child count (0: not there yet, create it) and as an error code, so it is 0.
+        /// The container sub-object name as a view of type T, or null if missing. The module reads
+        /// error as the container's child count (0: not there yet, create it) and as an error code,
+        /// so it is 0.
         /// </summary>
-        internal DDObject Container(string name, ref ushort error)
+        internal T Container<T>(string name, ref ushort error)
+            where T : DDObject
         {
-            DDObject container = this.Child<DDObject>(name, ref error);
+            T container = this.Child<T>(name, ref error);
             error = 0;
             return container;
         }

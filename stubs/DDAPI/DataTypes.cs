@@ -1458,7 +1458,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetDataTypeMaps(ref ushort error)
         {
-            return this.Container("DataTypeMaps", ref error);
+            return this.Container<DDObject>("DataTypeMaps", ref error);
         }
 
         /// <summary>
@@ -1498,7 +1498,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetModeRequestTypeMaps(ref ushort error)
         {
-            return this.Container("ModeRequestTypeMaps", ref error);
+            return this.Container<DDObject>("ModeRequestTypeMaps", ref error);
         }
     }
 

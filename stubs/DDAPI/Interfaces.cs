@@ -1061,7 +1061,7 @@ namespace torneTec.TargetLink.DDAPI
         /// </summary>
         public DDObject GetModeTransitions(ref ushort error)
         {
-            return this.Container("ModeTransitions", ref error);
+            return this.Container<DDObject>("ModeTransitions", ref error);
         }
 
         /// <summary>

@@ -124,6 +124,7 @@ namespace torneTec.TargetLink.DDAPI
         PORT_GROUP = DD_PORTGROUP,
         /// <summary>SwComponentPrototype.</summary>
         DD_SWCOMPONENTPROTOTYPE = 31,
+        _DD_SWCOMPONENTPROTOTYPE = DD_SWCOMPONENTPROTOTYPE,
         /// <summary>ApplicationDataTypeComponent.</summary>
         DD_APPLICATION_DATA_TYPE_COMPONENT = 32,
         /// <summary>DataReceiverComSpec.</summary>
