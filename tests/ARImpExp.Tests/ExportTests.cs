@@ -1,5 +1,7 @@
+using System.Text.Json.Nodes;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp;
+using torneTec.TargetLink.ARImpExpCore;
 using torneTec.TargetLink.DDAPI;
 using V403 = torneTec.DomainClasses.Autosar.V403;
 using Xunit;
@@ -13,6 +15,7 @@ namespace ARImpExp.Tests
     {
         private static readonly string SampleFile = Path.Combine(FindRoot(), "examples", "Host", "sample.arxml");
         private static readonly string CalibrationFile = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "Calibration.arxml");
+        private static readonly string CompositionFile = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "Composition.arxml");
 
         private static string FindRoot()
         {
@@ -155,6 +158,77 @@ namespace ARImpExp.Tests
             finally
             {
                 subsystem.Delete();
+            }
+        }
+
+        [Fact]
+        public void ACompositionIsExportedWithItsPrototypesAndConnectorsAndImportsAgain()
+        {
+            // A composition of two components with the sample's interface, imported as the host does.
+            string bin = AppContext.BaseDirectory;
+            ImportAndOptionsFacade.InitFacade(bin, bin, bin, bin, out _);
+            Assert.True(ImportAndOptionsFacade.RunImportStrList(new List<string> { SampleFile, CompositionFile }, out string error), error);
+            ImportAndOptionsFacade.ImportShutdown();
+            var config = new DDObject();
+            Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
+            config.WriteString2DDK("AutosarPlatform", "Classic");
+
+            // The imported components, as the DD file holds them.
+            string pool = "//DD0/Pool/Autosar/SoftwareComponents/Demo/Composition";
+            Func<JsonNode> content = () =>
+            {
+                string saved = Path.GetTempFileName();
+                new DataDictionary(0).Save(saved);
+                JsonNode node = JsonNode.Parse(File.ReadAllText(saved));
+                foreach (string name in pool.Substring("//DD0/".Length).Split('/'))
+                {
+                    node = node["children"].AsArray().First(child => (string)child["name"] == name);
+                }
+                return node;
+            };
+            JsonNode imported = content();
+
+            // A subsystem holding the components as code generation leaves them, their references
+            // to each other pointing there.
+            var subsystems = new DDObject();
+            subsystems.ConnectToDDObject("//DD0/Subsystems");
+            DDObject group = subsystems.AddChild("Comp", ObjectKindEnum.DDKIND_SUBSYSTEM, -1).AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1)
+                .AddChild("Demo", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Composition", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1);
+            string copy = Path.GetTempFileName();
+            File.WriteAllText(copy, imported.ToJsonString().Replace(pool + "/", group.Path + "/"));
+            uint handle = group.Handle;
+            new DataDictionary(0).AutoLoad(copy, ref handle);
+
+            string components = OutFile();
+            int known = MessageServer.Messages.Count;
+            var export = new Export();
+            Assert.True(export.RunExportInternal(components, new[] { "Comp" }));
+            export.Shutdown();
+            Assert.DoesNotContain(MessageServer.Messages.Skip(known), m => m.IsError);
+
+            // The prototypes with their types, and the three connector kinds with their ports.
+            var top = Assert.IsType<V403.CompositionSwComponentType>(ReadBack(components)["Top"]);
+            Assert.Equal("/Demo/Composition/Sensor", top.Components["SensorProto"].TypeTref.TargetPath);
+            var assembly = Assert.IsType<V403.AssemblySwConnector>(top.Connectors["SensorToFilter"]);
+            Assert.Equal("/Demo/Composition/Sensor/Measured", assembly.ProviderIref.TargetPPortRef.TargetPath);
+            Assert.Equal("/Demo/Composition/Filter/SpeedIn", assembly.RequesterIref.TargetRPortRef.TargetPath);
+            var delegation = Assert.IsType<V403.DelegationSwConnector>(top.Connectors["FilterToOut"]);
+            Assert.Equal("/Demo/Composition/Filter/SpeedOut", delegation.PPortInCompositionInstanceRef.TargetPPortRef.TargetPath);
+            Assert.Equal("/Demo/Composition/Top/TopOut", delegation.OuterPortRef.TargetPath);
+            var passThrough = Assert.IsType<V403.PassThroughSwConnector>(top.Connectors["PassThrough"]);
+            Assert.Equal("/Demo/Composition/Top/PassIn", passThrough.RequiredOuterPortRef.TargetPath);
+
+            // The written files, imported into a fresh DD, give the same prototypes and connectors.
+            ImportAndOptionsFacade.InitFacade(bin, bin, bin, bin, out _);
+            known = MessageServer.Messages.Count;
+            Assert.True(ImportAndOptionsFacade.RunImportStrList(Directory.GetFiles(Path.GetDirectoryName(components), "*.arxml").ToList(), out error), error);
+            ImportAndOptionsFacade.ImportShutdown();
+            Assert.Empty(MessageServer.Messages.Skip(known));
+            Func<JsonNode, string, string> ofTop = (node, container) => node["children"].AsArray().First(child => (string)child["name"] == "Top")["children"].AsArray()
+                .First(child => (string)child["name"] == container).ToJsonString();
+            foreach (string container in new[] { "SwComponentPrototypes", "Connectors" })
+            {
+                Assert.Equal(ofTop(imported, container), ofTop(content(), container));
             }
         }
 

@@ -160,7 +160,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     foreach (DD.SwComponentPrototype dsddPrototype in new DD.ChildObjectIterator<DD.SwComponentPrototype>(prototypes))
                     {
-                        ExportDemandingServer.CreateSwComponentPrototype(dsddPrototype, composition.Components);
+                        ISwComponentPrototype prototype = ExportDemandingServer.CreateSwComponentPrototype(dsddPrototype, composition.Components);
+                        DD.SoftwareComponent dsddType = ReadReferenceTarget<DD.SoftwareComponent>(dsddPrototype, "SoftwareComponentRef");
+                        if (prototype != null && dsddType != null)
+                        {
+                            prototype.TypeTref.Target = DemandSwComponentType(dsddType) as ISwComponentType;
+                        }
                     }
                 }
                 foreach (DD.DataTypeMappingSet dsddDataTypeMappingSet in ReadReferenceTargets<DD.DataTypeMappingSet>(srcObj, "DataTypeMappingSetRef"))
@@ -170,6 +175,51 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 DD.DDObject connectors = GetContainer(srcObj.GetConnectors);
                 if (connectors != null)
                 {
+                    foreach (DD.AssemblySwConnector dsddConnector in new DD.ChildObjectIterator<DD.AssemblySwConnector>(connectors))
+                    {
+                        IAssemblySwConnector connector = ExportDemandingServer.CreateAssemblySwConnector(dsddConnector, composition.Connectors);
+                        if (connector == null) { continue; }
+                        ushort errorCode = 0;
+                        DD.DDObject provider = dsddConnector.GetProvider(ref errorCode);
+                        IPortPrototype providedPort = provider == null ? null : GetProvidedPort(provider);
+                        if (providedPort != null)
+                        {
+                            connector.ProviderIref = CreatePPortInCompositionInstanceRef(provider, providedPort);
+                        }
+                        errorCode = 0;
+                        DD.DDObject requester = dsddConnector.GetRequester(ref errorCode);
+                        IPortPrototype requiredPort = requester == null ? null : GetRequiredPort(requester);
+                        if (requiredPort != null)
+                        {
+                            connector.RequesterIref = CreateRPortInCompositionInstanceRef(requester, requiredPort);
+                        }
+                    }
+                    foreach (DD.DelegationSwConnector dsddConnector in new DD.ChildObjectIterator<DD.DelegationSwConnector>(connectors))
+                    {
+                        IDelegationSwConnector connector = ExportDemandingServer.CreateDelegationSwConnector(dsddConnector, composition.Connectors);
+                        if (connector == null) { continue; }
+                        ushort errorCode = 0;
+                        DD.DDObject innerPort = dsddConnector.GetInnerPort(ref errorCode);
+                        IPortPrototype providedPort = innerPort == null ? null : GetProvidedPort(innerPort);
+                        IPortPrototype requiredPort = innerPort == null || providedPort != null ? null : GetRequiredPort(innerPort);
+                        if (providedPort != null)
+                        {
+                            connector.InnerPortIref = CreatePPortInCompositionInstanceRef(innerPort, providedPort);
+                        }
+                        else if (requiredPort != null)
+                        {
+                            connector.InnerPortIref = CreateRPortInCompositionInstanceRef(innerPort, requiredPort);
+                        }
+                        errorCode = 0;
+                        DD.DDObject outerPort = dsddConnector.GetOuterPort(ref errorCode);
+                        IPortPrototype compositionPort = outerPort == null ? null : Find<IPortPrototype>(outerPort, context,
+                            "ServerPortRef", "SenderPortRef", "NvSenderPortRef", "ModeSenderPortRef", "ProvideCalPrmPortRef", "SenderReceiverPortRef", "NvSenderReceiverPortRef",
+                            "ClientPortRef", "ReceiverPortRef", "NvReceiverPortRef", "ModeReceiverPortRef", "RequireCalPrmPortRef");
+                        if (compositionPort != null)
+                        {
+                            connector.OuterPortRef.Target = compositionPort;
+                        }
+                    }
                     foreach (DD.PassThroughSwConnector dsddConnector in new DD.ChildObjectIterator<DD.PassThroughSwConnector>(connectors))
                     {
                         IPassThroughSwConnector connector = ExportDemandingServer.CreatePassThroughSwConnector(dsddConnector, composition.Connectors);
@@ -195,6 +245,87 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The port of a component type that a connector's end refers to by the reference of the
+        /// port's kind; null when the reference is unset.
+        /// </summary>
+        private static IPortPrototype GetPort<T>(DD.DDObject dsddEnd, string refPropertyName, Func<T, IPortPrototype> getPort) where T : DD.DDObject, new()
+        {
+            T dsddPort = ReadReferenceTarget<T>(dsddEnd, refPropertyName);
+            return dsddPort == null ? null : getPort(dsddPort);
+        }
+
+        /// <summary>
+        /// The provided port (P-port or PR-port) a connector's end refers to, as the demanding
+        /// server created it with the component type of the end's prototype.
+        /// </summary>
+        private IPortPrototype GetProvidedPort(DD.DDObject dsddEnd)
+        {
+            return GetPort<DD.ServerPort>(dsddEnd, "ServerPortRef", ExportDemandingServer.GetPPortPrototype)
+                ?? GetPort<DD.SenderPort>(dsddEnd, "SenderPortRef", ExportDemandingServer.GetPPortPrototype)
+                ?? GetPort<DD.NvSenderPort>(dsddEnd, "NvSenderPortRef", ExportDemandingServer.GetPPortPrototype)
+                ?? GetPort<DD.ModeSenderPort>(dsddEnd, "ModeSenderPortRef", ExportDemandingServer.GetPPortPrototype)
+                ?? GetPort<DD.ProvideCalPrmPort>(dsddEnd, "ProvideCalPrmPortRef", ExportDemandingServer.GetPPortPrototype)
+                ?? GetPort<DD.SenderReceiverPort>(dsddEnd, "SenderReceiverPortRef", ExportDemandingServer.GetPrPortPrototype)
+                ?? GetPort<DD.NvSenderReceiverPort>(dsddEnd, "NvSenderReceiverPortRef", ExportDemandingServer.GetPrPortPrototype);
+        }
+
+        /// <summary>
+        /// The required port (R-port or PR-port) a connector's end refers to.
+        /// </summary>
+        private IPortPrototype GetRequiredPort(DD.DDObject dsddEnd)
+        {
+            return GetPort<DD.ClientPort>(dsddEnd, "ClientPortRef", ExportDemandingServer.GetRPortPrototype)
+                ?? GetPort<DD.ReceiverPort>(dsddEnd, "ReceiverPortRef", ExportDemandingServer.GetRPortPrototype)
+                ?? GetPort<DD.NvReceiverPort>(dsddEnd, "NvReceiverPortRef", ExportDemandingServer.GetRPortPrototype)
+                ?? GetPort<DD.ModeReceiverPort>(dsddEnd, "ModeReceiverPortRef", ExportDemandingServer.GetRPortPrototype)
+                ?? GetPort<DD.RequireCalPrmPort>(dsddEnd, "RequireCalPrmPortRef", ExportDemandingServer.GetRPortPrototype)
+                ?? GetPort<DD.SenderReceiverPort>(dsddEnd, "SenderReceiverPortRef", ExportDemandingServer.GetPrPortPrototype)
+                ?? GetPort<DD.NvSenderReceiverPort>(dsddEnd, "NvSenderReceiverPortRef", ExportDemandingServer.GetPrPortPrototype);
+        }
+
+        /// <summary>
+        /// The component prototype of this composition a connector's end refers to; null when the
+        /// reference is unset.
+        /// </summary>
+        private SwComponentPrototype GetContextComponent(DD.DDObject dsddEnd)
+        {
+            DD.SwComponentPrototype dsddPrototype = ReadReferenceTarget<DD.SwComponentPrototype>(dsddEnd, "SwComponentPrototypeRef");
+            return dsddPrototype == null ? null : ExportDemandingServer.GetSwComponentPrototype(dsddPrototype) as SwComponentPrototype;
+        }
+
+        /// <summary>
+        /// A provided port in the component prototype a connector's end refers to.
+        /// </summary>
+        private PPortInCompositionInstanceRef CreatePPortInCompositionInstanceRef(DD.DDObject dsddEnd, IPortPrototype port)
+        {
+            PPortInCompositionInstanceRef portIref = new PPortInCompositionInstanceRef();
+            SwComponentPrototype contextComponent = GetContextComponent(dsddEnd);
+            if (contextComponent != null)
+            {
+                portIref.ContextComponentRef.Target = contextComponent;
+            }
+            portIref.TargetPPortRef.TargetAsReferrable = port;
+            portIref.TargetPPortRef.Dest = port is IPrPortPrototype ? PPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE : PPortPrototypeSubtypesEnum.P_PORT_PROTOTYPE;
+            return portIref;
+        }
+
+        /// <summary>
+        /// A required port in the component prototype a connector's end refers to.
+        /// </summary>
+        private RPortInCompositionInstanceRef CreateRPortInCompositionInstanceRef(DD.DDObject dsddEnd, IPortPrototype port)
+        {
+            RPortInCompositionInstanceRef portIref = new RPortInCompositionInstanceRef();
+            SwComponentPrototype contextComponent = GetContextComponent(dsddEnd);
+            if (contextComponent != null)
+            {
+                portIref.ContextComponentRef.Target = contextComponent;
+            }
+            portIref.TargetRPortRef.TargetAsReferrable = port;
+            portIref.TargetRPortRef.Dest = port is IPrPortPrototype ? RPortPrototypeSubtypesEnum.PR_PORT_PROTOTYPE : RPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE;
+            return portIref;
         }
 
         /// <summary>

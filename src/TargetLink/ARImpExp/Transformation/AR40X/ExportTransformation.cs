@@ -199,42 +199,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 softwareComponentFound = true;
                 actualProcessingObject = dsddSoftwareComponent;
-                DD.ComponentTypeEnum componentType = DD.ComponentTypeEnum.Unknown;
-                dsddSoftwareComponent.GetComponentType(ref componentType);
-                IAutosarObject autosarSoftwareComponent;
-                switch (componentType)
-                {
-                    case DD.ComponentTypeEnum.COMPONENT_SENSORACTUATOR:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandSensorActuatorSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_SERVICE:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandServiceSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_ECUABSTRACTION:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandEcuAbstractionSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_COMPLEXDEVICEDRIVER:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandComplexDeviceDriverSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_SERVICEPROXY:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandServiceProxySwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_COMPOSITIONSWC:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandCompositionSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_PARAMETER:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandParameterSwComponentType(dsddSoftwareComponent);
-                        break;
-                    case DD.ComponentTypeEnum.COMPONENT_ADAPTIVE_APPLICATION:
-                    case DD.ComponentTypeEnum.ImplementationSOASwc:
-                        autosarSoftwareComponent = ExportDemandingServer.DemandAdaptiveApplicationSwComponentType(dsddSoftwareComponent);
-                        break;
-                    default:
-                        // A component without a type is an application component, the default
-                        // kind of an atomic AUTOSAR component.
-                        autosarSoftwareComponent = ExportDemandingServer.DemandApplicationSwComponentType(dsddSoftwareComponent);
-                        break;
-                }
+                IAutosarObject autosarSoftwareComponent = DemandSwComponentType(dsddSoftwareComponent);
                 result &= autosarSoftwareComponent != null;
                 localCatalogServer.RegisterSoftwareComponentAsCatalog(dsddSoftwareComponent);
             }
@@ -244,6 +209,40 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 result = false;
             }
             return result;
+        }
+
+        /// <summary>
+        /// Demands the AUTOSAR component type of the DD component's component type; a component
+        /// without a type is an application component.
+        /// </summary>
+        private IAutosarObject DemandSwComponentType(DD.SoftwareComponent dsddSoftwareComponent)
+        {
+            DD.ComponentTypeEnum componentType = DD.ComponentTypeEnum.Unknown;
+            dsddSoftwareComponent.GetComponentType(ref componentType);
+            switch (componentType)
+            {
+                case DD.ComponentTypeEnum.COMPONENT_SENSORACTUATOR:
+                    return ExportDemandingServer.DemandSensorActuatorSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_SERVICE:
+                    return ExportDemandingServer.DemandServiceSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_ECUABSTRACTION:
+                    return ExportDemandingServer.DemandEcuAbstractionSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_COMPLEXDEVICEDRIVER:
+                    return ExportDemandingServer.DemandComplexDeviceDriverSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_SERVICEPROXY:
+                    return ExportDemandingServer.DemandServiceProxySwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_COMPOSITIONSWC:
+                    return ExportDemandingServer.DemandCompositionSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_PARAMETER:
+                    return ExportDemandingServer.DemandParameterSwComponentType(dsddSoftwareComponent);
+                case DD.ComponentTypeEnum.COMPONENT_ADAPTIVE_APPLICATION:
+                case DD.ComponentTypeEnum.ImplementationSOASwc:
+                    return ExportDemandingServer.DemandAdaptiveApplicationSwComponentType(dsddSoftwareComponent);
+                default:
+                    // A component without a type is an application component, the default
+                    // kind of an atomic AUTOSAR component.
+                    return ExportDemandingServer.DemandApplicationSwComponentType(dsddSoftwareComponent);
+            }
         }
 
         /// <summary>
