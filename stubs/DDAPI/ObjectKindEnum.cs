@@ -122,6 +122,7 @@ namespace torneTec.TargetLink.DDAPI
         OK_PORTGROUP = DD_PORTGROUP,
         OBJ_PORTGROUP_T = DD_PORTGROUP,
         PORT_GROUP = DD_PORTGROUP,
+        _DD_SWC_PORTGROUP = DD_PORTGROUP,
         /// <summary>SwComponentPrototype.</summary>
         DD_SWCOMPONENTPROTOTYPE = 31,
         _DD_SWCOMPONENTPROTOTYPE = DD_SWCOMPONENTPROTOTYPE,
