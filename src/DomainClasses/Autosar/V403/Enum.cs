@@ -574,8 +574,9 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         /// <remarks/>
         ADDR_METHOD_SHORT_NAME_AND_ALIGNMENT,
-        ADDRESSABLE,
-        RESTRICTED,
+        // The DD's names of the same two policies.
+        ADDRESSABLE = ADDR_METHOD_SHORT_NAME,
+        RESTRICTED = ADDR_METHOD_SHORT_NAME_AND_ALIGNMENT,
     }
     
     /// <remarks/>

@@ -629,7 +629,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             // emitted.
             if (this.space != null)
             {
-                xmlWriter.WriteStartAttribute("space");
+                xmlWriter.WriteStartAttribute("xml", "space", null);
                 xmlWriter.WriteString(this.space);
                 xmlWriter.WriteEndAttribute();
             }            
