@@ -93,9 +93,21 @@ namespace Host
             if (options.TryGetValue("--transformation", out string transformation)) ImportAndOptionsFacade.SetImpOpTransformationFile(transformation);
 
             // The host asks first whether the files are adaptive; the module keeps the answer for the import.
-            bool adaptive = files.Count == 1
-                ? ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(files[0])
-                : ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(files);
+            // The check throws for a file that is not valid (e.g. empty or not XML): the host shows its message.
+            bool adaptive;
+            try
+            {
+                adaptive = files.Count == 1
+                    ? ImportAndOptionsFacade.CheckAdaptiveAutosarImportStr(files[0])
+                    : ImportAndOptionsFacade.CheckAdaptiveAutosarImportStrList(files);
+            }
+            catch (Exception exc)
+            {
+                Console.WriteLine("Import: failed: " + exc.Message);
+                ImportAndOptionsFacade.ImportShutdown();
+                return false;
+            }
+
             Console.WriteLine("Adaptive AUTOSAR: " + adaptive);
 
             string errorMsg;
