@@ -128,6 +128,11 @@ namespace torneTec.TargetLink.ARImpExp
             {
                 Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
 
+                // The DD defaults are read anew where the run starts, once the options are set, so
+                // debug mode reaches them and a defaults folder created since InitFacade is read.
+                DefaultValueServer.Shutdown();
+                DefaultValueServer.Boot(Options);
+
                 // The trace file is written only when both debug mode and DumpTraceFile are set.
                 if (Options.DebugMode && DefaultValueServer.GetServer().DumpTraceFile)
                 {
