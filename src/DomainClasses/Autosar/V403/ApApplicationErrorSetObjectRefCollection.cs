@@ -20,29 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 		#endregion //constructors, destructors
 
-		#region Access by ShortName
-
-		/// <summary>
-		/// Accesses the item of the collection by its name. Returns null if no such item exists. 
-		/// </summary>
-		public IApApplicationErrorSetObjectRef this[string shortName]
-		{
-			get
-			{
-				foreach (IAutosarObjectBase item in this)
-				{
-					IReferrable referrable = item as IReferrable;
-					if (referrable != null && referrable.ShortName == shortName)
-					{
-						return (IApApplicationErrorSetObjectRef)item;
-					}
-				}
-				return null;
-			}
-		}
-
-		#endregion //Access by ShortName
-
 		#region Factory Methods
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         private VariationPoint _variationPoint;
         private AutosarObjectCollection<ICompositeRuleBasedValueSpecification_Argument> _arguments;
         private string _maxSize;
-        private Identifier _rule;
+        private IdentifierObject _rule;
 
         public CompositeRuleBasedValueSpecification()
         {
@@ -232,7 +232,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "RULE")
             {
-                _rule = new Identifier(this);
+                _rule = new IdentifierObject(this);
                 _rule.ReadFromXml(xmlReader);
                 xmlReader.Read();
             }

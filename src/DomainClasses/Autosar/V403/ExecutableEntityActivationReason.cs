@@ -45,33 +45,13 @@ namespace torneTec.DomainClasses.Autosar.V403
       set { this._bitPosition = value; }
     }
 
-    private SymbolIdentifier _symbol;
+    private IdentifierObject _symbol;
     /// <summary>
     /// Gets the SYMBOL child; null when the element has none.
     /// </summary>
     public IIdentifier Symbol
     {
       get { return this._symbol; }
-    }
-
-    /// <summary>
-    /// Creates the SYMBOL child, replacing any existing one.
-    /// </summary>
-    public IIdentifier AddNewSymbol()
-    {
-      this._symbol = new SymbolIdentifier(this);
-      return this._symbol;
-    }
-
-    /// <summary>
-    /// The SYMBOL child: an identifier text.
-    /// </summary>
-    private sealed class SymbolIdentifier : IdentifierObject, IIdentifier
-    {
-      public SymbolIdentifier(IAutosarObjectBase parent)
-        : base(parent)
-      {
-      }
     }
 
     /// <summary>Accepts a visitor object and invokes the visitor's Visit method for this element,
@@ -239,7 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       }
       if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SYMBOL")
       {
-        this._symbol = new SymbolIdentifier(this);
+        this._symbol = new IdentifierObject(this);
         this._symbol.ReadFromXml(xmlReader);
         xmlReader.Read();
       }

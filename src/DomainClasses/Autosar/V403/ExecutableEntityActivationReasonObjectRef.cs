@@ -31,19 +31,6 @@ namespace torneTec.DomainClasses.Autosar.V403
     public ExecutableEntityActivationReasonSubtypesEnum Dest { get; set; }
 
     /// <summary>
-    /// The referenced activation reason; setting it also sets Dest.
-    /// </summary>
-    public IExecutableEntityActivationReason Target
-    {
-      get { return TargetAsReferrable as IExecutableEntityActivationReason; }
-      set
-      {
-        TargetAsReferrable = value;
-        this.Dest = ExecutableEntityActivationReasonSubtypesEnum.EXECUTABLE_ENTITY_ACTIVATION_REASON;
-      }
-    }
-
-    /// <summary>
     /// Writes the attributes and the target path into the given <see cref="System.Xml.XmlWriter"/>.
     /// </summary>
     public override void WriteAsXml(XmlWriter xmlWriter)

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
   /// <summary>
   /// Class for AUTOSAR element IdentifierObject.
   /// </summary>
-  public class IdentifierObject : AutosarObject {
+  public class IdentifierObject : AutosarObject, IIdentifier {
     #region Private fields
 
     private string _value;

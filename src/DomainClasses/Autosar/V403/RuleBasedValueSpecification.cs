@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     {
         private AutosarObjectCollection<IRuleArguments> _argumentss;
         private string _maxSize;
-        private Identifier _rule;
+        private IdentifierObject _rule;
 
         public RuleBasedValueSpecification()
         {
@@ -128,7 +128,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "RULE")
             {
-                _rule = new Identifier(this);
+                _rule = new IdentifierObject(this);
                 _rule.ReadFromXml(xmlReader);
                 xmlReader.Read();
             }

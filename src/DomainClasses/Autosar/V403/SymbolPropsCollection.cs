@@ -20,29 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 		}
 		#endregion //constructors, destructors
 
-		#region Access by ShortName
-
-		/// <summary>
-		/// Accesses the item of the collection by its name. Returns null if no such item exists. 
-		/// </summary>
-		public ISymbolProps this[string shortName]
-		{
-			get
-			{
-				foreach (IAutosarObjectBase item in this)
-				{
-					IReferrable referrable = item as IReferrable;
-					if (referrable != null && referrable.ShortName == shortName)
-					{
-						return (ISymbolProps)item;
-					}
-				}
-				return null;
-			}
-		}
-
-		#endregion //Access by ShortName
-
 		#region Factory Methods
 
 		/// <summary>
@@ -52,16 +29,6 @@ namespace torneTec.DomainClasses.Autosar.V403
 		{
 			base.Add(item);
 			item.ParentElement = this;
-		}
-
-		/// <summary>
-		/// Adds a new <see cref="SymbolProps"/> to the collection.
-		/// </summary>
-		public ISymbolProps AddNew()
-		{
-			SymbolProps item = new SymbolProps();
-			this.Add(item);
-			return item;
 		}
 		#endregion //Factory Methods
 
