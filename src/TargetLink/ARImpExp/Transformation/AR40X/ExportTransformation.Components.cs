@@ -604,11 +604,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
             destObj.MinimumSendInterval = ReadOptionalProperty(srcObj, "MinimumSendInterval");
-            if (TryReadEnumProperty(srcObj, "TransmissionMode", out DD.TransmissionModeDefinitionEnum transmissionMode))
-            {
-                // OTHER_ACKNOWLEDGED is OtherAcknowledged, and so on.
-                destObj.TransmissionMode = (TransmissionModeDefinitionEnum)Enum.Parse(typeof(TransmissionModeDefinitionEnum), transmissionMode.ToString().Replace("_", string.Empty), true);
-            }
         }
 
         /// <summary>

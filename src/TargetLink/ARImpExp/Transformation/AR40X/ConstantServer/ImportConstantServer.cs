@@ -1135,8 +1135,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
         }
 
         /// <summary>
-        /// Plain numerical, application and text values are always accepted. Rule-based values are
-        /// accepted only as array content, which is signalled by isArrayElement.
+        /// Plain numerical, application, text and not-available values are always accepted.
+        /// Rule-based values are accepted only as array content, which is signalled by isArrayElement.
         /// </summary>
         internal bool CheckForSupportedValueSpecification(IValueSpecification valueSpecification, DDObject dsddDestinationObject, bool isArrayElement = false)
         {
