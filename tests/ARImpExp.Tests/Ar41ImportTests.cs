@@ -10,26 +10,7 @@ namespace ARImpExp.Tests
     /// </summary>
     public class Ar41ImportTests
     {
-        private const string Arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
-<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xsi:schemaLocation=""http://autosar.org/schema/r4.0 AUTOSAR_4-2-2.xsd"">
-  <AR-PACKAGES>
-    <AR-PACKAGE>
-      <SHORT-NAME>Demo</SHORT-NAME>
-      <ELEMENTS>
-        <APPLICATION-PRIMITIVE-DATA-TYPE>
-          <SHORT-NAME>Speed</SHORT-NAME>
-          <CATEGORY>VALUE</CATEGORY>
-        </APPLICATION-PRIMITIVE-DATA-TYPE>
-        <SENDER-RECEIVER-INTERFACE>
-          <SHORT-NAME>SpeedIf</SHORT-NAME>
-          <DATA-ELEMENTS>
-            <VARIABLE-DATA-PROTOTYPE>
-              <SHORT-NAME>Value</SHORT-NAME>
-              <TYPE-TREF DEST=""APPLICATION-PRIMITIVE-DATA-TYPE"">/Demo/Speed</TYPE-TREF>
-            </VARIABLE-DATA-PROTOTYPE>
-          </DATA-ELEMENTS>
-        </SENDER-RECEIVER-INTERFACE>
-        <CONSTANT-SPECIFICATION>
+        private static readonly string Arxml = ImportTests.TypeAndInterface.Replace("AUTOSAR_4-0-3.xsd", "AUTOSAR_4-2-2.xsd") + @"        <CONSTANT-SPECIFICATION>
           <SHORT-NAME>SpeedNa</SHORT-NAME>
           <VALUE-SPEC>
             <NOT-AVAILABLE-VALUE-SPECIFICATION>

@@ -39,17 +39,14 @@ namespace ARImpExp.Tests
         }
 
         /// <summary>
-        /// Imports the calibration types into DD0 and adds the platform typedef their base type
-        /// needs, as a master DD template holds it.
+        /// Imports the calibration types into DD0 and sets the platform; the platform typedef their
+        /// base type needs is in the DD from the start, as a master DD template holds it.
         /// </summary>
         private static void ImportCalibrationTypes()
         {
             var import = new Import();
             Assert.True(import.RunImport(CalibrationFile, out string error), error);
             import.Shutdown();
-            var typedefs = new DDObject();
-            Assert.Equal(0, typedefs.ConnectToDDObject("//DD0/Pool/Typedefs"));
-            typedefs.AddChild("UInt8", ObjectKindEnum.DD_TYPEDEF, -1).WriteString2DDK("BaseType", "uint8");
             var config = new DDObject();
             Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
             config.WriteString2DDK("AutosarPlatform", "Classic");

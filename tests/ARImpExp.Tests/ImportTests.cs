@@ -10,7 +10,10 @@ namespace ARImpExp.Tests
     /// </summary>
     public class ImportTests
     {
-        private const string Arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+        /// <summary>
+        /// The start of the file up to its interface, shared with <see cref="Ar41ImportTests"/>.
+        /// </summary>
+        internal const string TypeAndInterface = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <AUTOSAR xmlns=""http://autosar.org/schema/r4.0"" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xsi:schemaLocation=""http://autosar.org/schema/r4.0 AUTOSAR_4-0-3.xsd"">
   <AR-PACKAGES>
     <AR-PACKAGE>
@@ -29,7 +32,9 @@ namespace ARImpExp.Tests
             </VARIABLE-DATA-PROTOTYPE>
           </DATA-ELEMENTS>
         </SENDER-RECEIVER-INTERFACE>
-        <CONSTANT-SPECIFICATION>
+";
+
+        private const string Arxml = TypeAndInterface + @"        <CONSTANT-SPECIFICATION>
           <SHORT-NAME>SpeedInit</SHORT-NAME>
           <VALUE-SPEC>
             <NUMERICAL-VALUE-SPECIFICATION>
