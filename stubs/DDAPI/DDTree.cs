@@ -45,10 +45,11 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
             this.DefaultPaths[ObjectKindEnum.OkNamespace] = "//" + this.Root.Name + "/Pool/Namespaces";
 
-            // They also hold the base typedefs (base type i + 1) and the variable classes that the
-            // module connects to by fixed path.
+            // They also hold the base typedefs (base type i + 1, the implicit struct the last) and
+            // the variable classes that the module connects to by fixed path; the parameter and
+            // constant classes initialise at definition.
             DDNode typedefs = this.Root.FindChild("Pool").AddNew("Typedefs", TypedefGroup.Kind, -1);
-            string[] baseTypes = { "Bool", "Int8", "UInt8", "Int16", "UInt16", "Int32", "UInt32", "Int64", "UInt64", "Float32", "Float64", "Void" };
+            string[] baseTypes = { "Bool", "Int8", "UInt8", "Int16", "UInt16", "Int32", "UInt32", "Int64", "UInt64", "Float32", "Float64", "Void", "IMPLICIT_STRUCT" };
             for (int i = 0; i < baseTypes.Length; i++)
             {
                 DDNode typedef = typedefs.AddNew(baseTypes[i], Typedef.Kind, -1);
@@ -62,7 +63,7 @@ namespace torneTec.TargetLink.DDAPI
             DDNode autosarClasses = classes.AddNew("AUTOSAR", ObjectKindEnum.OBJKIND_PACKAGE, -1);
             foreach (string name in new[] { "EXPLICIT_IRV", "IMPLICIT_IRV", "DISP_EXPLICIT_IRV", "DISP_IMPLICIT_IRV", "PER_INSTANCE_MEMORY", "SHARED_CALPRM", "PER_INSTANCE_CALPRM", "STRUCT_COMPONENT", "CAL_STRUCT_COMPONENT", "CONST_STRUCT", "CONST_STRUCT_COMPONENT", "CONST_VALUE" })
             {
-                autosarClasses.AddNew(name, VariableClass.Kind, -1);
+                autosarClasses.AddNew(name, VariableClass.Kind, -1).Properties["InitAtDefinition"] = name.Contains("CAL") || name.StartsWith("CONST_", StringComparison.Ordinal);
             }
         }
 

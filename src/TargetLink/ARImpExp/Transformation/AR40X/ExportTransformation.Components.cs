@@ -786,9 +786,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     TranslateDataPrototypeType(dsddVariable, dsddApplicationDataType, dsddVariable.GetTypedef(), prototype);
                     if (dsddVariable.HasValues())
                     {
+                        // A constant the DD names keeps its name and package; else it is created
+                        // for the component.
+                        string initConstantName = string.Empty;
+                        bool autoCreatedConstant = dsddVariable.GetInitConstantName(ref initConstantName) != 0 || string.IsNullOrEmpty(initConstantName);
                         IConstantSpecification constantSpecification = dsddApplicationDataType != null
-                            ? ExportDemandingServer.DemandAdtConstantSpecificationWithSourceInformations(dsddVariable, true, context.SoftwareComponent)
-                            : ExportDemandingServer.DemandIdtConstantSpecificationWithSourceInformations(dsddVariable, false, true, context.SoftwareComponent);
+                            ? ExportDemandingServer.DemandAdtConstantSpecificationWithSourceInformations(dsddVariable, autoCreatedConstant, context.SoftwareComponent)
+                            : ExportDemandingServer.DemandIdtConstantSpecificationWithSourceInformations(dsddVariable, !autoCreatedConstant, autoCreatedConstant, context.SoftwareComponent);
                         ConstantReference constantReference = new ConstantReference();
                         constantReference.ConstantRef.Target = constantSpecification as ConstantSpecification;
                         if (prototype is IVariableDataPrototype variablePrototype)

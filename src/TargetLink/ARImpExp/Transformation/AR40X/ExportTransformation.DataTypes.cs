@@ -71,15 +71,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 AR.ISwCalprmAxisSet swCalprmAxisSet = swDataDefProps.CreateSwCalprmAxisSet();
                 foreach (DD.SwCalprmAxis dsddSwCalprmAxis in new DD.ChildObjectIterator<DD.SwCalprmAxis>(dsddSwCalprmAxisSet))
                 {
-                    TranslateSwCalprmAxis(dsddSwCalprmAxis, (AR.SwCalprmAxis)swCalprmAxisSet.SwCalprmAxis.AddNew());
+                    AR.ISwCalprmAxis swCalprmAxis = ExportDemandingServer.CreateSwCalprmAxis(dsddSwCalprmAxis, swCalprmAxisSet.SwCalprmAxis);
+                    if (swCalprmAxis != null)
+                    {
+                        TranslateSwCalprmAxis(dsddSwCalprmAxis, (AR.SwCalprmAxis)swCalprmAxis);
+                    }
                 }
             }
         }
 
         /// <summary>
         /// Translate a <see cref="DD.SwCalprmAxis"/> of an application data type: category, axis
-        /// index and either the shared axis type of a grouped axis or the input type, compu
-        /// method, unit and point counts of an individual axis.
+        /// index, calibration access, display format and either the shared axis type of a grouped
+        /// axis or the input type, compu method, unit and point counts of an individual axis.
         /// </summary>
         private void TranslateSwCalprmAxis(DD.SwCalprmAxis srcObj, AR.SwCalprmAxis destObj)
         {
@@ -88,6 +92,24 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 destObj.Category = (AR.CalprmAxisCategoryEnum)Enum.Parse(typeof(AR.CalprmAxisCategoryEnum), category.ToString().Replace("CALPRM_AXIS_", string.Empty));
             }
             destObj.SwAxisIndex = ReadOptionalProperty(srcObj, "SwAxisIndex");
+            if (TryReadEnumProperty(srcObj, "CalibrationAccess", out DD.CalibrationAccessEnum calibrationAccess))
+            {
+                destObj.SwCalibrationAccess = calibrationAccess == DD.CalibrationAccessEnum.READ_WRITE ? AR.SwCalibrationAccessEnum.READ_WRITE
+                    : calibrationAccess == DD.CalibrationAccessEnum.READ_ONLY ? AR.SwCalibrationAccessEnum.READ_ONLY
+                    : AR.SwCalibrationAccessEnum.NOT_ACCESSIBLE;
+            }
+            string displayFormat = ReadProperty(srcObj, "DisplayFormat");
+            if (!string.IsNullOrEmpty(displayFormat))
+            {
+                try
+                {
+                    destObj.DisplayFormat = displayFormat;
+                }
+                catch (AutosarArgumentOutOfRangeException)
+                {
+                    new ExportDisplayFormatInvalidErrorMessage(srcObj, displayFormat).Submit();
+                }
+            }
             ushort error = 0;
             DD.SwCalprmAxisTypeProps dsddTypeProps = srcObj.GetSwCalprmAxisTypeProps(ref error);
             if (error != 0 || dsddTypeProps == null)

@@ -407,8 +407,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Writes the physical value of a variable as the value specification of an application
-        /// (ADT) constant; curves, maps and types with axes become application value
-        /// specifications, values of a text table their text.
+        /// (ADT) constant: each value an application value specification, which the import reads
+        /// back unconverted (a numerical one of an application type it reads as internal value);
+        /// curves, maps and types with axes as one, values of a text table as their text.
         /// </summary>
         internal void MIP_TranslateAdtConstant(DD.Variable srcObj, AR.IConstantSpecification destObj)
         {
@@ -429,8 +430,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Builds the value specification of a variable: a record of its components (labelled with
-        /// their names), or its values as a number, an array of numbers or an array of rows. Null
-        /// when the variable holds no value.
+        /// their names), or its values as a number, an array of numbers or an array of rows; values
+        /// left physical are application values. Null when the variable holds no value. The
+        /// implementation value of a not-available value is its default pattern.
         /// </summary>
         private AR.IValueSpecification CreateValueSpecification(DD.Variable dsddVariable, string constantName, bool convertToInternalValues, bool checkWidths, DD.ApplicationDataType dsddApplicationDataType)
         {
@@ -461,6 +463,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (convertToInternalValues && dsddVariable.GetLsbAndOffset(out double lsb, out double offset))
             {
                 flatValues = flatValues.Select(value => Math.Round((value - offset) / lsb, 9)).ToList();
+            }
+            double? defaultPattern = ReadDoubleProperty(dsddVariable, "DefaultPattern");
+            if (convertToInternalValues && defaultPattern.HasValue)
+            {
+                flatValues = flatValues.Select(value => defaultPattern.Value).ToList();
             }
 
             uint[] widths = dsddVariable.GetWidths();
@@ -520,10 +527,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     int index = conversionTable.Cast<double>().ToList().IndexOf(flatValues[0]);
                     if (index >= 0 && ListItem(strings, index).Length > 0)
                     {
-                        return new AR.TextValueSpecification { Value = strings[index] };
+                        return CreateApplicationValueSpecification(flatValues[0], strings[index]);
                     }
                 }
-                return CreateNumericalValueSpecification(flatValues[0]);
+                return convertToInternalValues ? CreateNumericalValueSpecification(flatValues[0]) : CreateApplicationValueSpecification(flatValues[0], null);
             }
             AR.ArrayValueSpecification arrayValueSpecification = new AR.ArrayValueSpecification();
             int rowLength = widths.Length > 1 ? (int)widths[1] : count;
@@ -532,7 +539,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 AR.ArrayValueSpecification row = widths.Length > 1 ? new AR.ArrayValueSpecification() : arrayValueSpecification;
                 for (int i = rowStart; i < rowStart + rowLength; i++)
                 {
-                    row.Elements.Add(CreateNumericalValueSpecification(flatValues[i]));
+                    row.Elements.Add(convertToInternalValues ? CreateNumericalValueSpecification(flatValues[i]) : CreateApplicationValueSpecification(flatValues[i], null));
                 }
                 if (row != arrayValueSpecification)
                 {
@@ -550,6 +557,26 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             AR.NumericalValueSpecification numericalValueSpecification = new AR.NumericalValueSpecification();
             numericalValueSpecification.AddNewValue().Value = value.ToString("R", CultureInfo.InvariantCulture);
             return numericalValueSpecification;
+        }
+
+        /// <summary>
+        /// An application value specification of category VALUE holding one physical value, or
+        /// the text of it when one is given.
+        /// </summary>
+        private static AR.ApplicationValueSpecification CreateApplicationValueSpecification(double value, string text)
+        {
+            AR.ApplicationValueSpecification applicationValueSpecification = new AR.ApplicationValueSpecification();
+            applicationValueSpecification.Category = "VALUE";
+            AR.SwValues swValuesPhys = applicationValueSpecification.AddNewSwValueCont().AddNewSwValuesPhys();
+            if (text != null)
+            {
+                swValuesPhys.ChoiceItems.Add(new AR.VerbatimStringObject { Value = text });
+            }
+            else
+            {
+                swValuesPhys.ChoiceItems.Add(new AR.NumericalValueObject { Value = value.ToString("R", CultureInfo.InvariantCulture) });
+            }
+            return applicationValueSpecification;
         }
 
         #endregion
