@@ -94,6 +94,54 @@ namespace ARImpExp.Tests
 
         private static string OutFile() => Path.Combine(Directory.CreateTempSubdirectory("export").FullName, "out.arxml");
 
+        /// <summary>
+        /// Exports the imported calibration component Ctl as code generation leaves it, a
+        /// component of a subsystem with the imported ports and parameters, and imports the
+        /// written files into the fresh DD of the given id and name; gives back the folder of the
+        /// files and the messages of that import.
+        /// </summary>
+        private static List<DDMessage> ExportCtlAndImportIntoFreshDD(int freshId, string freshName, out string exportFolder)
+        {
+            ImportCalibrationTypes();
+            ushort error = 0;
+            var subsystems = new DDObject();
+            subsystems.ConnectToDDObject("//DD0/Subsystems");
+            DDObject subsystem = subsystems.AddChild("CtlSub", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
+            try
+            {
+                DDObject group = subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Cal", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1);
+                var component = new SoftwareComponent("Ctl", group.Handle, ref error, true);
+                component.SetComponentType(ComponentTypeEnum.COMPONENT_APPLICATION);
+                component.SetCalibratablesRef(0, "//DD0/Pool/Variables/Ctl/SHC");
+                component.SetDataTypeMappingSetRef(0, "//DD0/Pool/Autosar/DataTypeMappingSets/Cal/Mappings/CalMap");
+                var port = new ReceiverPort("VoltIn", component.GetPorts(ref error).Handle, ref error);
+                port.SetSenderReceiverInterfaceRef("//DD0/Pool/Autosar/Interfaces/Cal/Interfaces/VoltIf");
+                DataReceiverComSpec comSpec = port.AddDataReceiverComSpec(ref error);
+                comSpec.SetDataElementRef("//DD0/Pool/Autosar/Interfaces/Cal/Interfaces/VoltIf/DataElements/Value");
+                comSpec.SetInitValueRef("//DD0/Pool/Variables/Cal/Constants/GainInit");
+
+                string components = OutFile();
+                var export = new Export();
+                Assert.True(export.RunExportInternal(components, new[] { "CtlSub" }));
+                export.Shutdown();
+                exportFolder = Path.GetDirectoryName(components);
+            }
+            finally
+            {
+                subsystem.Delete();
+            }
+
+            new DataDictionary(freshId).GetRootObject().Name = freshName;
+            new DataDictionary(0);
+            int known = MessageServer.Messages.Count;
+            var import = new Import();
+            import.ImportOptions.DestinationDD = freshName;
+            Assert.True(import.RunImport(Directory.GetFiles(exportFolder, "*.arxml"), out string importError), importError);
+            import.Shutdown();
+            new DataDictionary(0);
+            return MessageServer.Messages.Skip(known).ToList();
+        }
+
         [Fact]
         public void ImportedTypesInterfacesAndComponentAreExportedAndReadBack()
         {
@@ -231,6 +279,43 @@ namespace ARImpExp.Tests
             {
                 subsystem.Delete();
             }
+        }
+
+        [Fact]
+        public void AnApplicationValueIsReadBackAsTheSameValue()
+        {
+            ExportCtlAndImportIntoFreshDD(19, "FreshValues", out _);
+
+            // 12.5 through a scaling of LSB 0.5 and an array of application values.
+            var values = new double[0, 0];
+            var gain = new Variable();
+            Assert.Equal(0, gain.ConnectToDDObject("//FreshValues/Pool/Variables/Ctl/SHC/Gain"));
+            gain.GetValue(ref values, 0);
+            Assert.Equal(new[] { 12.5 }, values.Cast<double>());
+            var curve = new Variable();
+            Assert.Equal(0, curve.ConnectToDDObject("//FreshValues/Pool/Variables/Ctl/SHC/Curve"));
+            curve.GetValue(ref values, 0);
+            Assert.Equal(new[] { 1.5, 2.5, 50 }, values.Cast<double>());
+        }
+
+        [Fact]
+        public void TheModulesOwnExportImportsAgainWithTheConstantsTheDDNames()
+        {
+            List<DDMessage> messages = ExportCtlAndImportIntoFreshDD(20, "FreshNames", out string exportFolder);
+
+            // The application constants the mapping set names are read as such (was 7118), and
+            // the parameters keep the constants the DD names (were CONST_Gain, CONST_Curve).
+            Assert.Empty(messages);
+            var elements = ReadBack(Path.Combine(exportFolder, "out.arxml"));
+            Assert.Contains("GainInit", elements.Keys);
+            Assert.Contains("TabInit", elements.Keys);
+            Assert.DoesNotContain(elements.Keys, name => name.StartsWith("CONST_", StringComparison.Ordinal));
+            Assert.Single(Assert.IsType<V403.ConstantSpecificationMappingSet>(elements.Values.Single(element => element is V403.ConstantSpecificationMappingSet)).Mappings);
+            var gain = new Variable();
+            Assert.Equal(0, gain.ConnectToDDObject("//FreshNames/Pool/Variables/Ctl/SHC/Gain"));
+            string initConstantName = string.Empty;
+            gain.GetInitConstantName(ref initConstantName);
+            Assert.Equal("GainInit", initConstantName);
         }
 
         [Fact]
