@@ -83,7 +83,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Translate a <see cref="DD.SwCalprmAxis"/> of an application data type: category, axis
         /// index, calibration access, display format and either the shared axis type of a grouped
-        /// axis or the input type, compu method, unit and point counts of an individual axis.
+        /// axis or the input type, compu method, unit, point counts and generic axis (its axis
+        /// type and parameters) of an individual axis.
         /// </summary>
         private void TranslateSwCalprmAxis(DD.SwCalprmAxis srcObj, AR.SwCalprmAxis destObj)
         {
@@ -152,6 +153,41 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (swMinAxisPoints.HasValue)
             {
                 swAxisIndividual.CreateSwMinAxisPoints().SetValueAsString(swMinAxisPoints.Value.ToString(CultureInfo.InvariantCulture));
+            }
+            DD.SwAxisGeneric dsddSwAxisGeneric = dsddTypeProps.GetSwAxisGeneric(ref error);
+            if (error != 0 || dsddSwAxisGeneric == null)
+            {
+                return;
+            }
+            AR.ISwAxisGeneric swAxisGeneric = swAxisIndividual.CreateSwAxisGeneric();
+            DD.SwAxisType dsddSwAxisType = ReadReferenceTarget<DD.SwAxisType>(dsddSwAxisGeneric, "SwAxisTypeRef");
+            if (dsddSwAxisType != null)
+            {
+                swAxisGeneric.SwAxisTypeRef.Target = ExportDemandingServer.DemandSwAxisType(dsddSwAxisType) as AR.SwAxisType;
+            }
+            DD.DDObject dsddSwGenericAxisParams = dsddSwAxisGeneric.GetSwGenericAxisParams(ref error);
+            if (error != 0 || dsddSwGenericAxisParams == null)
+            {
+                return;
+            }
+            foreach (DD.SwGenericAxisParam dsddSwGenericAxisParam in new DD.ChildObjectIterator<DD.SwGenericAxisParam>(dsddSwGenericAxisParams))
+            {
+                AR.ISwGenericAxisParam swGenericAxisParam = ExportDemandingServer.CreateSwGenericAxisParam(dsddSwGenericAxisParam, swAxisGeneric.SwGenericAxisParams);
+                if (swGenericAxisParam == null)
+                {
+                    continue;
+                }
+                // The parameter types were created with the axis type demanded above.
+                DD.SwGenericAxisParamType dsddSwGenericAxisParamType = ReadReferenceTarget<DD.SwGenericAxisParamType>(dsddSwGenericAxisParam, "SwGenericAxisParamTypeRef");
+                if (dsddSwGenericAxisParamType != null)
+                {
+                    swGenericAxisParam.SwGenericAxisParamTypeRef.Target = ExportDemandingServer.GetSwGenericAxisParamType(dsddSwGenericAxisParamType) as AR.SwGenericAxisParamType;
+                }
+                string value = ReadProperty(dsddSwGenericAxisParam, "Value", 0);
+                if (value.Length > 0)
+                {
+                    swGenericAxisParam.Vfs.AddNew().SetValueAsString(value);
+                }
             }
         }
 
