@@ -971,6 +971,21 @@ namespace torneTec.TargetLink.ARImpExp
                 productVersion = productVersionProvider.GetVersionString("TargetLink");
             }
 
+            // An existing file is overwritten only when the ForceFileOverwrite option allows it
+            // (even a read-only one); otherwise the export stops before any file is written.
+            if (!Options.GetOptions().ForceFileOverwrite)
+            {
+                foreach (AutosarFileInfo autosarFileInfo1 in this.autosarFileDictionary.Values)
+                {
+                    string fileNameForXmlDocument = Path.Combine(targetLinkDirectory, autosarFileInfo1.FileName);
+                    if (File.Exists(fileNameForXmlDocument))
+                    {
+                        new ExportFileCreationReadonlyErrorMessage(fileNameForXmlDocument).Submit();
+                        return false;
+                    }
+                }
+            }
+
             foreach (AutosarFileInfo autosarFileInfo1 in this.autosarFileDictionary.Values)
             {
                 // create (default=TargetLink) directory path
@@ -1019,15 +1034,9 @@ namespace torneTec.TargetLink.ARImpExp
 
                 Diagnostic.Service.Trace("Write file: " + autosarFileInfo1.XmlDocument.XmlFile);
 
-                // An existing file is overwritten only when the ForceFileOverwrite option allows
-                // it (even a read-only one); otherwise the export stops here.
+                // An existing file was allowed above; a read-only one is made writable.
                 if (File.Exists(fileNameForXmlDocument))
                 {
-                    if (!Options.GetOptions().ForceFileOverwrite)
-                    {
-                        new ExportFileCreationReadonlyErrorMessage(fileNameForXmlDocument).Submit();
-                        return false;
-                    }
                     File.SetAttributes(fileNameForXmlDocument, File.GetAttributes(fileNameForXmlDocument) & ~FileAttributes.ReadOnly);
                 }
 

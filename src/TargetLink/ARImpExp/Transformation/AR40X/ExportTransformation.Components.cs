@@ -268,6 +268,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     {
                         comSpec.OperationRef.Target = ExportDemandingServer.GetClientServerOperation(dsddOperation) as ClientServerOperation;
                     }
+                    if (comSpec != null)
+                    {
+                        IClientComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                        ushort count = 0;
+                        TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                            dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                            dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
+                    }
                 }
             }
             foreach (DD.RequireCalPrmPort dsddPort in new DD.ChildObjectIterator<DD.RequireCalPrmPort>(ports))
@@ -335,6 +343,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         comSpec.OperationRef.Target = ExportDemandingServer.GetClientServerOperation(dsddOperation) as ClientServerOperation;
                     }
                     comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                    IServerComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                    ushort count = 0;
+                    TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                        dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                        dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
                 }
             }
             foreach (DD.ProvideCalPrmPort dsddPort in new DD.ChildObjectIterator<DD.ProvideCalPrmPort>(ports))
@@ -360,6 +373,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         comSpec.ModeGroupRef.Target = ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
                     }
                     comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                    ushort errorCode = 0;
+                    DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                    IModeSwitchedAckRequest modeSwitchedAck = errorCode == 0 && dsddAcknowledgement != null ? ExportDemandingServer.CreateModeSwitchedAckRequest(dsddAcknowledgement, comSpec) : null;
+                    double? timeout = modeSwitchedAck == null ? null : ReadDoubleProperty(dsddAcknowledgement, "Timeout");
+                    if (timeout.HasValue)
+                    {
+                        modeSwitchedAck.Timeout = timeout.Value;
+                        modeSwitchedAck.HasTimeout = true;
+                    }
                 }
             }
             foreach (DD.NvSenderPort dsddPort in new DD.ChildObjectIterator<DD.NvSenderPort>(ports))
@@ -527,11 +549,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     comSpec.HandleNeverReceived = handleNeverReceived ? "true" : "false";
                 }
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddReceptionProps != null)
                 {
                     TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
                 }
+                IReceiverComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                ushort count = 0;
+                TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
             }
             foreach (DD.EventReceiverComSpec dsddComSpec in new DD.ChildObjectIterator<DD.EventReceiverComSpec>(dsddPort))
             {
@@ -544,11 +572,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
                 comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddReceptionProps != null)
                 {
                     TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
                 }
+                IReceiverComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                ushort count = 0;
+                TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
             }
         }
 
@@ -569,6 +603,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedSenderComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
+                DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                if (errorCode == 0 && dsddAcknowledgement != null)
+                {
+                    TranslateAcknowledgement(dsddAcknowledgement, ExportDemandingServer.CreateTransmissionAcknowledgementRequest(dsddAcknowledgement, comSpec));
+                }
+                errorCode = 0;
                 DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddTransmissionProps != null)
                 {
@@ -583,6 +624,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (comSpec != null && errorCode == 0 && dsddDataElement != null)
                 {
                     comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                    comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
+                    DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                    if (errorCode == 0 && dsddAcknowledgement != null)
+                    {
+                        TranslateAcknowledgement(dsddAcknowledgement, ExportDemandingServer.CreateTransmissionAcknowledgementRequest(dsddAcknowledgement, comSpec));
+                    }
+                    errorCode = 0;
                     DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
                     if (errorCode == 0 && dsddTransmissionProps != null)
                     {
@@ -623,6 +671,91 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
             destObj.Timeout = ReadOptionalProperty(srcObj, "Timeout");
+        }
+
+        /// <summary>
+        /// The acknowledgement request of a sender ComSpec and its timeout; a null request (a
+        /// repeated demand) is skipped.
+        /// </summary>
+        private static void TranslateAcknowledgement(DD.Acknowledgement srcObj, ITransmissionAcknowledgementRequest destObj)
+        {
+            double? timeout = destObj == null ? null : ReadDoubleProperty(srcObj, "Timeout");
+            if (timeout.HasValue)
+            {
+                destObj.Timeout = timeout.Value;
+                destObj.HasTimeout = true;
+            }
+        }
+
+        /// <summary>
+        /// USES-END-TO-END-PROTECTION of a sender or receiver ComSpec; null when the DD ComSpec
+        /// does not set it.
+        /// </summary>
+        private static BooleanValueVariationPoint CreateUsesEndToEndProtection(DD.DDObject dsddComSpec)
+        {
+            if (!TryReadBoolProperty(dsddComSpec, "UseEndToEndProtection", out bool useEndToEndProtection))
+            {
+                return null;
+            }
+            BooleanValueVariationPoint usesEndToEndProtection = new BooleanValueVariationPoint();
+            usesEndToEndProtection.SetValueAsString(useEndToEndProtection ? "true" : "false");
+            return usesEndToEndProtection;
+        }
+
+        /// <summary>
+        /// The end-to-end and user-defined transformation ComSpec props (AUTOSAR 4.2 and later)
+        /// of the DD ComSpec's TransformationComSpecs container, the inverse of the import's
+        /// MIP_TranslateTransformationComSpec; null props (a repeated demand) are skipped.
+        /// </summary>
+        private static void TranslateTransformationComSpecs(DD.DDObject transformationComSpecs,
+            Func<DD.EndToEndTransformationComSpec, IEndToEndTransformationComSpecProps> createEndToEnd,
+            Func<DD.UserDefinedTransformationComSpec, IUserDefinedTransformationComSpecProps> createUserDefined)
+        {
+            foreach (DD.EndToEndTransformationComSpec dsddProps in new DD.ChildObjectIterator<DD.EndToEndTransformationComSpec>(transformationComSpecs))
+            {
+                IEndToEndTransformationComSpecProps props = createEndToEnd(dsddProps);
+                if (props == null) { continue; }
+                TranslateDescribable(dsddProps, props);
+                if (TryReadBoolProperty(dsddProps, "DisableEndToEndCheck", out bool disableEndToEndCheck))
+                {
+                    props.DisableEndToEndCheck = disableEndToEndCheck ? "true" : "false";
+                }
+                if (TryReadBoolProperty(dsddProps, "DisableEndToEndStateMachine", out bool disableEndToEndStateMachine))
+                {
+                    props.DisableEndToEndStateMachine = disableEndToEndStateMachine ? "true" : "false";
+                }
+                props.MaxDeltaCounter = ReadOptionalProperty(dsddProps, "MaxDeltaCounter");
+                props.MaxErrorStateInit = ReadOptionalProperty(dsddProps, "MaxErrorStateInit");
+                props.MaxErrorStateInvalid = ReadOptionalProperty(dsddProps, "MaxErrorStateInvalid");
+                props.MaxErrorStateValid = ReadOptionalProperty(dsddProps, "MaxErrorStateValid");
+                props.MaxNoNewOrRepeatedData = ReadOptionalProperty(dsddProps, "MaxNoNewOrRepeatedData");
+                props.MinOkStateInit = ReadOptionalProperty(dsddProps, "MinOkStateInit");
+                props.MinOkStateInvalid = ReadOptionalProperty(dsddProps, "MinOkStateInvalid");
+                props.MinOkStateValid = ReadOptionalProperty(dsddProps, "MinOkStateValid");
+                props.SyncCounterInit = ReadOptionalProperty(dsddProps, "SyncCounterInit");
+                props.WindowSize = ReadOptionalProperty(dsddProps, "WindowSize");
+            }
+            foreach (DD.UserDefinedTransformationComSpec dsddProps in new DD.ChildObjectIterator<DD.UserDefinedTransformationComSpec>(transformationComSpecs))
+            {
+                IUserDefinedTransformationComSpecProps props = createUserDefined(dsddProps);
+                if (props != null)
+                {
+                    TranslateDescribable(dsddProps, props);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The description and category of transformation ComSpec props, which have no short name.
+        /// </summary>
+        private static void TranslateDescribable(DD.DDObject srcObj, IIdentifiable destObj)
+        {
+            string description = ReadProperty(srcObj, "Description");
+            if (!string.IsNullOrEmpty(description))
+            {
+                destObj.SetDesc(description);
+            }
+            destObj.Category = ReadOptionalProperty(srcObj, "Category");
         }
 
         /// <summary>
@@ -688,6 +821,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 foreach (DD.ExclusiveArea dsddExclusiveArea in new DD.ChildObjectIterator<DD.ExclusiveArea>(exclusiveAreas))
                 {
                     context.Add(dsddExclusiveArea, ExportDemandingServer.CreateExclusiveArea(dsddExclusiveArea, internalBehavior.ExclusiveAreas));
+                }
+            }
+            foreach (DD.ExclusiveAreaNestingOrder dsddNestingOrder in new DD.ChildObjectIterator<DD.ExclusiveAreaNestingOrder>(GetContainer(srcObj.GetExclusiveAreaNestingOrders)))
+            {
+                IExclusiveAreaNestingOrder nestingOrder = context.Add(dsddNestingOrder, ExportDemandingServer.CreateExclusiveAreaNestingOrder(dsddNestingOrder, internalBehavior.ExclusiveAreaNestingOrders));
+                if (nestingOrder == null) { continue; }
+                TranslateIdentifiable(dsddNestingOrder, nestingOrder);
+                foreach (ExclusiveArea exclusiveArea in FindAll<ExclusiveArea>(dsddNestingOrder, context, "ExclusiveAreaRef"))
+                {
+                    nestingOrder.ExclusiveAreaRefs.AddNew().Target = exclusiveArea;
                 }
             }
 
@@ -833,6 +976,25 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 destObj.RunsInsideExclusiveAreaRefs.AddNew().Target = exclusiveArea;
             }
+            foreach (IExclusiveAreaNestingOrder nestingOrder in FindAll<IExclusiveAreaNestingOrder>(srcObj, context, "ExclusiveAreaNestingOrderRef"))
+            {
+                ExclusiveAreaNestingOrderObjectRef nestingOrderRef = new ExclusiveAreaNestingOrderObjectRef(destObj);
+                nestingOrderRef.Target = nestingOrder;
+                destObj.ExclusiveAreaNestingOrderRefs.Add(nestingOrderRef);
+            }
+            foreach (DD.ActivationReason dsddActivationReason in new DD.ChildObjectIterator<DD.ActivationReason>(GetContainer(srcObj.GetActivationReasons)))
+            {
+                ExecutableEntityActivationReason activationReason = context.Add(dsddActivationReason,
+                    ExportDemandingServer.CreateExecutableEntityActivationReason(dsddActivationReason, destObj.ActivationReasons)) as ExecutableEntityActivationReason;
+                if (activationReason == null) { continue; }
+                TranslateIdentifiable(dsddActivationReason, activationReason);
+                activationReason.BitPosition = ReadOptionalProperty(dsddActivationReason, "BitPosition");
+                string symbol = ReadOptionalProperty(dsddActivationReason, "Symbol");
+                if (symbol != null)
+                {
+                    activationReason.AddNewSymbol().Value = symbol;
+                }
+            }
 
             TranslatePortVariableAccesses<DD.DataReadAccess, DD.DataElement>(GetContainer(srcObj.GetDataReadAccesses), destObj.DataReadAccesss,
                 ExportDemandingServer.CreateVariableAccess, ExportDemandingServer.GetVariableDataPrototype, "DataElementRef", context, "ReceiverPortRef", "SenderReceiverPortRef");
@@ -919,7 +1081,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 foreach (DD.ModeSwitchPoint dsddModeSwitchPoint in new DD.ChildObjectIterator<DD.ModeSwitchPoint>(modeSwitchPoints))
                 {
-                    context.Add(dsddModeSwitchPoint, ExportDemandingServer.CreateModeSwitchPoint(dsddModeSwitchPoint, destObj.ModeSwitchPoints));
+                    IModeSwitchPoint modeSwitchPoint = context.Add(dsddModeSwitchPoint, ExportDemandingServer.CreateModeSwitchPoint(dsddModeSwitchPoint, destObj.ModeSwitchPoints));
+                    PPortPrototype modeSenderPort = Find<PPortPrototype>(dsddModeSwitchPoint, context, "ModeSenderPortRef");
+                    DD.ModeElement dsddModeElement = ReadReferenceTarget<DD.ModeElement>(dsddModeSwitchPoint, "ModeElementRef");
+                    if (modeSwitchPoint != null && (modeSenderPort != null || dsddModeElement != null))
+                    {
+                        modeSwitchPoint.ModeGroupIref = new PModeGroupInAtomicSwcInstanceRef();
+                        modeSwitchPoint.ModeGroupIref.ContextPPortRef.Target = modeSenderPort;
+                        modeSwitchPoint.ModeGroupIref.TargetModeGroupRef.Target = dsddModeElement == null ? null : ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
+                    }
                 }
             }
             DD.DDObject internalTriggeringPoints = GetContainer(srcObj.GetInternalTriggeringPoints);
