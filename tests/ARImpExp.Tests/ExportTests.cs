@@ -1,3 +1,4 @@
+using System.Text.Json;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.DDAPI;
@@ -13,6 +14,7 @@ namespace ARImpExp.Tests
     {
         private static readonly string SampleFile = Path.Combine(FindRoot(), "examples", "Host", "sample.arxml");
         private static readonly string CalibrationFile = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "Calibration.arxml");
+        private static readonly string TransformationFile = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "Transformation422.arxml");
 
         private static string FindRoot()
         {
@@ -226,6 +228,71 @@ namespace ARImpExp.Tests
                 var axis = Assert.Single(tab.SwDataDefProps.SwDataDefPropsVariants[0].SwCalprmAxisSet.SwCalprmAxis);
                 Assert.Equal(V403.CalprmAxisCategoryEnum.FIX_AXIS, axis.Category);
                 Assert.Equal("3", ((V403.ISwAxisIndividual)axis.ChoiceItem).SwMaxAxisPoints.GetValueAsString());
+            }
+            finally
+            {
+                subsystem.Delete();
+            }
+        }
+
+        [Fact]
+        public void TransformationPropsAndAModeSwitchPointAreExportedAndAnExistingFileStopsTheExportBeforeAnyIsWritten()
+        {
+            var import = new Import();
+            import.ImportOptions.AutosarVersionString = "4.2.2";
+            Assert.True(import.RunImport(TransformationFile, out string error), error);
+            import.Shutdown();
+            var config = new DDObject();
+            Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
+            config.WriteString2DDK("AutosarPlatform", "Classic");
+
+            // The imported components in a subsystem, as code generation copies them there.
+            string tree = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "components.ddjson");
+            new DataDictionary(0).Save(tree);
+            using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(tree)))
+            {
+                JsonElement components = document.RootElement;
+                foreach (string name in new[] { "Pool", "Autosar", "SoftwareComponents" })
+                {
+                    components = components.GetProperty("children").EnumerateArray().First(child => child.GetProperty("name").GetString() == name);
+                }
+                File.WriteAllText(tree, components.GetRawText().Replace("//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/E2e/SoftwareComponents/"));
+            }
+            var subsystems = new DDObject();
+            subsystems.ConnectToDDObject("//DD0/Subsystems");
+            DDObject subsystem = subsystems.AddChild("E2e", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
+            try
+            {
+                uint group = subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).Handle;
+                new DataDictionary(0).AutoLoad(tree, ref group);
+                string file = OutFile();
+                var export = new Export();
+                Assert.True(export.RunExportInternal(file, new[] { "E2e" }));
+                export.Shutdown();
+
+                var controller = Assert.IsType<V403.ApplicationSwComponentType>(ReadBack(file)["Ctl"]);
+                var comSpec = Assert.IsType<V403.NonqueuedReceiverComSpec>(Assert.Single(((V403.RPortPrototype)controller.Ports["SigIn"]).RequiredComSpecs));
+                Assert.Equal("true", comSpec.UsesEndToEndProtection.GetValueAsString());
+                var endToEnd = Assert.IsType<V403.EndToEndTransformationComSpecProps>(comSpec.TransformationComSpecPropss[0]);
+                Assert.Equal(("true", "3"), (endToEnd.DisableEndToEndCheck, endToEnd.MaxDeltaCounter));
+                Assert.IsType<V403.UserDefinedTransformationComSpecProps>(comSpec.TransformationComSpecPropss[1]);
+                V403.IModeSwitchPoint modeSwitchPoint = Assert.Single(controller.InternalBehaviors).Runnables["Step"].ModeSwitchPoints["SwitchMode"];
+                Assert.Equal("/P/Ctl/ModeOut", modeSwitchPoint.ModeGroupIref.ContextPPortRef.TargetPath);
+                Assert.Equal("/P/ModeIf/Mode", modeSwitchPoint.ModeGroupIref.TargetModeGroupRef.TargetPath);
+
+                // ForceFileOverwrite is off: one target file that exists stops the export before
+                // any other file is written.
+                foreach (string existing in Directory.GetFiles(Path.GetDirectoryName(file)))
+                {
+                    string again = OutFile();
+                    File.Copy(existing, Path.Combine(Path.GetDirectoryName(again), Path.GetFileName(existing)));
+                    int known = MessageServer.Messages.Count;
+                    export = new Export();
+                    Assert.False(export.RunExportInternal(again, new[] { "E2e" }));
+                    export.Shutdown();
+                    Assert.Single(Directory.GetFiles(Path.GetDirectoryName(again)));
+                    Assert.Contains(MessageServer.Messages.Skip(known), m => m.Code == 7099);
+                }
             }
             finally
             {
