@@ -43,6 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         public SwDataDefProps NetworkRepresentation
         {
             get { return _networkRepresentation; }
+            set { _networkRepresentation = value; }
         }
 
         public override void AcceptVisitor(IVisitor visitor)

@@ -534,6 +534,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedReceiverComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
                 double? aliveTimeout = ReadDoubleProperty(dsddComSpec, "AliveTimeout");
                 if (aliveTimeout.HasValue)
@@ -571,6 +572,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
                 comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
@@ -602,6 +604,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedSenderComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
                 comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
@@ -624,6 +627,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (comSpec != null && errorCode == 0 && dsddDataElement != null)
                 {
                     comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                    TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                     comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                     DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
                     if (errorCode == 0 && dsddAcknowledgement != null)
@@ -671,6 +675,58 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
             destObj.Timeout = ReadOptionalProperty(srcObj, "Timeout");
+        }
+
+        /// <summary>
+        /// The composite network representations of a sender or receiver ComSpec, the inverse of
+        /// the import's MIP_TranslateNetworkRepresentations: a DD network representation of an
+        /// element of the record data element (or of an array data element itself) names the
+        /// leaf element and holds its scaling and invalid value.
+        /// </summary>
+        private void TranslateCompositeNetworkRepresentations(DD.DDObject networkRepresentations, DD.DataElement dsddDataElement, VariableDataPrototype dataElement,
+            ICompositeNetworkRepresentationCollection destinationCollection)
+        {
+            foreach (DD.NetworkRepresentation dsddNetworkRepresentation in new DD.ChildObjectIterator<DD.NetworkRepresentation>(networkRepresentations))
+            {
+                // The positions of the record elements from the data element down to the leaf.
+                List<int> positions = new List<int>();
+                DD.DDObject leaf = ReadReferenceTarget<DD.DataElement>(dsddNetworkRepresentation, "DataElementRef");
+                for (; leaf != null && leaf.Handle != dsddDataElement.Handle; leaf = leaf.Parent?.Parent)
+                {
+                    positions.Insert(0, leaf.ChildIdx);
+                }
+                IAutosarDataType type = dataElement?.TypeTref.Target;
+                List<IApplicationCompositeElementDataPrototype> elements = new List<IApplicationCompositeElementDataPrototype>();
+                foreach (int position in positions)
+                {
+                    ApplicationRecordDataType recordType = type as ApplicationRecordDataType;
+                    IApplicationCompositeElementDataPrototype element = recordType != null && position < recordType.Elements.Count ? recordType.Elements[position] : null;
+                    if (element == null) { break; }
+                    elements.Add(element);
+                    type = element.TypeTref.Target;
+                }
+                if (leaf == null || elements.Count != positions.Count || (positions.Count == 0 && !(type is ApplicationArrayDataType)))
+                {
+                    continue;
+                }
+                ICompositeNetworkRepresentation compositeNetworkRepresentation = ExportDemandingServer.CreateCompositeNetworkRepresentation(dsddNetworkRepresentation, destinationCollection);
+                if (compositeNetworkRepresentation == null) { continue; }
+                compositeNetworkRepresentation.LeafElementIref.RootDataPrototypeRef.Target = dataElement;
+                for (int index = 0; index < elements.Count - 1; index++)
+                {
+                    compositeNetworkRepresentation.LeafElementIref.ContextDataPrototypeRefs.AddNew().Target = elements[index];
+                }
+                compositeNetworkRepresentation.LeafElementIref.TargetDataPrototypeRef.Target = elements.Count > 0 ? elements[elements.Count - 1] : ((ApplicationArrayDataType)type).Element;
+                SwDataDefProps networkRepresentation = new SwDataDefProps(compositeNetworkRepresentation);
+                SwDataDefPropsConditional swDataDefProps = networkRepresentation.SwDataDefPropsVariants.AddNew();
+                DD.Scaling dsddScaling = ReadReferenceTarget<DD.Scaling>(dsddNetworkRepresentation, "ScalingRef");
+                if (dsddScaling != null)
+                {
+                    swDataDefProps.CompuMethodRef.Target = ExportDemandingServer.DemandCompuMethod(dsddScaling) as CompuMethod;
+                }
+                TranslateDataDefProps(dsddNetworkRepresentation, swDataDefProps);
+                ((CompositeNetworkRepresentation)compositeNetworkRepresentation).NetworkRepresentation = networkRepresentation;
+            }
         }
 
         /// <summary>
