@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
+using System.Text.RegularExpressions;
+using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -953,6 +956,65 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     ExportDemandingServer.CreateIncludedDataTypeSet(dsddIncludedDataTypeSet, internalBehavior.IncludedDataTypeSets);
                 }
+            }
+
+            foreach (DD.VariationPointProxy dsddProxy in new DD.ChildObjectIterator<DD.VariationPointProxy>(GetContainer(srcObj.GetVariationPointProxies)))
+            {
+                VariationPointProxy proxy = ExportDemandingServer.CreateVariationPointProxy(dsddProxy, internalBehavior.VariationPointProxys) as VariationPointProxy;
+                if (proxy == null) { continue; }
+                DD.ConditionAccess dsddConditionAccess = dsddProxy.GetConditionAccess(out ushort errorCode);
+                if (errorCode == 0 && dsddConditionAccess != null)
+                {
+                    ConditionByFormula conditionAccess = new ConditionByFormula();
+                    ReadFormula(dsddConditionAccess, conditionAccess);
+                    proxy.ConditionAccess = conditionAccess;
+                }
+                DD.ValueAccess dsddValueAccess = dsddProxy.GetValueAccess(out errorCode);
+                if (errorCode == 0 && dsddValueAccess != null && TryReadEnumProperty(dsddValueAccess, "FormulaReturnType", out DD.FormulaReturnTypeEnum returnType))
+                {
+                    AutosarObject valueAccess = returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Bool ? new BooleanValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Float ? new FloatValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Int ? new IntegerValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_PositiveInt ? new PositiveIntegerValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_TimeValue ? new TimeValueValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_UnlimitedInt ? new UnlimitedIntegerValueVariationPoint()
+                        : (AutosarObject)new NumericalValueVariationPoint();
+                    ReadFormula(dsddValueAccess, valueAccess);
+                    proxy.ValueAccess = (IVariationPointProxy_ValueAcces)valueAccess;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills a condition or value access of a variation point proxy from the DD access: its
+        /// binding time, short label and formula, the inverse of the import's formula translation:
+        /// reference("/Pool/Autosar/SwSystemconsts...") and stringReference(...) become SYSC-REF
+        /// and SYSC-STRING-REF to the exported system constants.
+        /// </summary>
+        private void ReadFormula(DD.DDObject srcObj, AutosarObject destObj)
+        {
+            string attributes = string.Empty;
+            if (TryReadEnumProperty(srcObj, "BindingTime", out DD.BindingTimeEnum bindingTime))
+            {
+                attributes += " BINDING-TIME=\"" + Regex.Replace(bindingTime.ToString(), "(?<!^)([A-Z])", "-$1").ToUpperInvariant() + "\"";
+            }
+            string shortLabel = ReadOptionalProperty(srcObj, "ShortLabel");
+            if (shortLabel != null)
+            {
+                attributes += " SHORT-LABEL=\"" + SecurityElement.Escape(shortLabel) + "\"";
+            }
+            string formula = Regex.Replace(SecurityElement.Escape(ReadProperty(srcObj, "FormulaExpression")), "(string)?[rR]eference\\(&quot;/Pool/Autosar/SwSystemconsts(?<path>.*?)&quot;\\)", match =>
+            {
+                DD.SwSystemconst dsddSwSystemconst = new DD.SwSystemconst();
+                IAutosarReferrableObject swSystemconst = dsddSwSystemconst.ConnectToDDObject("/Pool/Autosar/SwSystemconsts" + match.Groups["path"].Value, false) == 0
+                    ? ExportDemandingServer.DemandSwSystemconst(dsddSwSystemconst) as IAutosarReferrableObject : null;
+                string element = match.Groups[1].Success ? "SYSC-STRING-REF" : "SYSC-REF";
+                return "<" + element + " DEST=\"SW-SYSTEMCONST\">" + (swSystemconst?.ElementPath ?? match.Groups["path"].Value) + "</" + element + ">";
+            });
+            using (XmlReader reader = XmlReader.Create(new System.IO.StringReader("<ACCESS" + attributes + ">" + formula + "</ACCESS>")))
+            {
+                reader.MoveToContent();
+                destObj.ReadFromXml(reader);
             }
         }
 
