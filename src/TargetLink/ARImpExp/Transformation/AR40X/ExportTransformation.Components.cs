@@ -1494,6 +1494,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 rteEvent.StartOnEventRef.Target = runnable;
             }
+            IExecutableEntityActivationReason activationReason = Find<IExecutableEntityActivationReason>(srcObj, context, "ActivationReasonRef");
+            if (activationReason != null && rteEvent is AbstractEvent abstractEvent)
+            {
+                ((ExecutableEntityActivationReasonObjectRef)abstractEvent.ActivationReasonRepresentationRef).Target = activationReason;
+            }
             DD.DDObject modeDisablingDependencies = GetContainer(srcObj.GetModeDisablingDependencies);
             if (modeDisablingDependencies != null)
             {
