@@ -861,10 +861,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region Internal behavior
 
         /// <summary>
-        /// Fills the internal behavior: exclusive areas, inter-runnable variables, the variables
-        /// of the component's variable groups, runnables with their accesses and points, RTE
-        /// events, data type mappings and included data type sets. Runnables come after the
-        /// variables they access, events after the runnables and points they refer to.
+        /// Fills the internal behavior: exclusive areas and their nesting orders, inter-runnable
+        /// variables, the variables of the component's variable groups, runnables with their
+        /// accesses and points, RTE events, data type mappings, included data type sets and
+        /// variation point proxies. Runnables come after the variables they access, events after
+        /// the runnables and points they refer to.
         /// </summary>
         private void TranslateSwcInternalBehavior(DD.SoftwareComponent srcObj, SoftwareComponentContext context)
         {
@@ -1070,8 +1071,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region Runnables
 
         /// <summary>
-        /// Copies a runnable's attributes, its exclusive area references, its variable and
-        /// parameter accesses, server call points and mode points.
+        /// Copies a runnable's attributes, its exclusive area and nesting order references, its
+        /// activation reasons, its variable and parameter accesses, server call points and mode
+        /// points.
         /// </summary>
         private void TranslateRunnable(DD.Runnable srcObj, IRunnableEntity destObj, SoftwareComponentContext context)
         {
