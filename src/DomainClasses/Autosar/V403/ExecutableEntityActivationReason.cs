@@ -54,6 +54,15 @@ namespace torneTec.DomainClasses.Autosar.V403
       get { return this._symbol; }
     }
 
+    /// <summary>
+    /// Creates the SYMBOL child, replacing any existing one.
+    /// </summary>
+    public IIdentifier AddNewSymbol()
+    {
+      this._symbol = new IdentifierObject(this);
+      return this._symbol;
+    }
+
     /// <summary>Accepts a visitor object and invokes the visitor's Visit method for this element,
     /// then for its direct children.</summary>
     /// <param name="visitor">The visitor object that provides callback methods for each element.</param>

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
+using System.Text.RegularExpressions;
+using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -399,6 +402,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     {
                         comSpec.OperationRef.Target = ExportDemandingServer.GetClientServerOperation(dsddOperation) as ClientServerOperation;
                     }
+                    if (comSpec != null)
+                    {
+                        IClientComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                        ushort count = 0;
+                        TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                            dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                            dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
+                    }
                 }
             }
             foreach (DD.RequireCalPrmPort dsddPort in new DD.ChildObjectIterator<DD.RequireCalPrmPort>(ports))
@@ -466,6 +477,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         comSpec.OperationRef.Target = ExportDemandingServer.GetClientServerOperation(dsddOperation) as ClientServerOperation;
                     }
                     comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                    IServerComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                    ushort count = 0;
+                    TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                        dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                        dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
                 }
             }
             foreach (DD.ProvideCalPrmPort dsddPort in new DD.ChildObjectIterator<DD.ProvideCalPrmPort>(ports))
@@ -491,6 +507,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         comSpec.ModeGroupRef.Target = ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
                     }
                     comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                    ushort errorCode = 0;
+                    DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                    IModeSwitchedAckRequest modeSwitchedAck = errorCode == 0 && dsddAcknowledgement != null ? ExportDemandingServer.CreateModeSwitchedAckRequest(dsddAcknowledgement, comSpec) : null;
+                    double? timeout = modeSwitchedAck == null ? null : ReadDoubleProperty(dsddAcknowledgement, "Timeout");
+                    if (timeout.HasValue)
+                    {
+                        modeSwitchedAck.Timeout = timeout.Value;
+                        modeSwitchedAck.HasTimeout = true;
+                    }
                 }
             }
             foreach (DD.NvSenderPort dsddPort in new DD.ChildObjectIterator<DD.NvSenderPort>(ports))
@@ -643,6 +668,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedReceiverComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
                 double? aliveTimeout = ReadDoubleProperty(dsddComSpec, "AliveTimeout");
                 if (aliveTimeout.HasValue)
@@ -658,11 +684,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 {
                     comSpec.HandleNeverReceived = handleNeverReceived ? "true" : "false";
                 }
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddReceptionProps != null)
                 {
                     TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
                 }
+                IReceiverComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                ushort count = 0;
+                TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
             }
             foreach (DD.EventReceiverComSpec dsddComSpec in new DD.ChildObjectIterator<DD.EventReceiverComSpec>(dsddPort))
             {
@@ -674,12 +706,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.QueueLength = ReadOptionalProperty(dsddComSpec, "QueueLength");
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
                 DD.ReceptionComSpecProps dsddReceptionProps = dsddComSpec.GetReceptionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddReceptionProps != null)
                 {
                     TranslateReceptionProps(dsddReceptionProps, ExportDemandingServer.CreateReceptionComSpecProps(dsddReceptionProps, comSpec));
                 }
+                IReceiverComSpec_TransformationComSpecPropssCollection transformationComSpecPropss = comSpec.TransformationComSpecPropss;
+                ushort count = 0;
+                TranslateTransformationComSpecs(dsddComSpec.GetTransformationComSpecs(ref count),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss),
+                    dsddProps => ExportDemandingServer.CreateEndToEndTransformationComSpec(dsddProps, transformationComSpecPropss));
             }
         }
 
@@ -699,7 +738,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     continue;
                 }
                 comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
                 comSpec.InitValue = CreateComSpecInitValue<INonqueuedSenderComSpec_InitValue>(dsddComSpec, dsddDataElement.GetApplicationDataType() != null, context);
+                comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
+                DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                if (errorCode == 0 && dsddAcknowledgement != null)
+                {
+                    TranslateAcknowledgement(dsddAcknowledgement, ExportDemandingServer.CreateTransmissionAcknowledgementRequest(dsddAcknowledgement, comSpec));
+                }
+                errorCode = 0;
                 DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
                 if (errorCode == 0 && dsddTransmissionProps != null)
                 {
@@ -714,6 +761,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (comSpec != null && errorCode == 0 && dsddDataElement != null)
                 {
                     comSpec.DataElementRef.Target = ExportDemandingServer.GetVariableDataPrototype(dsddDataElement) as VariableDataPrototype;
+                    TranslateCompositeNetworkRepresentations(GetContainer(dsddComSpec.GetNetworkRepresentations), dsddDataElement, comSpec.DataElementRef.Target, comSpec.CompositeNetworkRepresentations);
+                    comSpec.UsesEndToEndProtection = CreateUsesEndToEndProtection(dsddComSpec);
+                    DD.Acknowledgement dsddAcknowledgement = dsddComSpec.GetAcknowledgement(ref errorCode);
+                    if (errorCode == 0 && dsddAcknowledgement != null)
+                    {
+                        TranslateAcknowledgement(dsddAcknowledgement, ExportDemandingServer.CreateTransmissionAcknowledgementRequest(dsddAcknowledgement, comSpec));
+                    }
+                    errorCode = 0;
                     DD.TransmissionComSpecProps dsddTransmissionProps = dsddComSpec.GetTransmissionComSpecProps(ref errorCode);
                     if (errorCode == 0 && dsddTransmissionProps != null)
                     {
@@ -749,6 +804,143 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             destObj.DataUpdatePeriod = ReadOptionalProperty(srcObj, "DataUpdatePeriod");
             destObj.Timeout = ReadOptionalProperty(srcObj, "Timeout");
+        }
+
+        /// <summary>
+        /// The composite network representations of a sender or receiver ComSpec, the inverse of
+        /// the import's MIP_TranslateNetworkRepresentations: a DD network representation of an
+        /// element of the record data element (or of an array data element itself) names the
+        /// leaf element and holds its scaling and invalid value.
+        /// </summary>
+        private void TranslateCompositeNetworkRepresentations(DD.DDObject networkRepresentations, DD.DataElement dsddDataElement, VariableDataPrototype dataElement,
+            ICompositeNetworkRepresentationCollection destinationCollection)
+        {
+            foreach (DD.NetworkRepresentation dsddNetworkRepresentation in new DD.ChildObjectIterator<DD.NetworkRepresentation>(networkRepresentations))
+            {
+                // The positions of the record elements from the data element down to the leaf.
+                List<int> positions = new List<int>();
+                DD.DDObject leaf = ReadReferenceTarget<DD.DataElement>(dsddNetworkRepresentation, "DataElementRef");
+                for (; leaf != null && leaf.Handle != dsddDataElement.Handle; leaf = leaf.Parent?.Parent)
+                {
+                    positions.Insert(0, leaf.ChildIdx);
+                }
+                IAutosarDataType type = dataElement?.TypeTref.Target;
+                List<IApplicationCompositeElementDataPrototype> elements = new List<IApplicationCompositeElementDataPrototype>();
+                foreach (int position in positions)
+                {
+                    ApplicationRecordDataType recordType = type as ApplicationRecordDataType;
+                    IApplicationCompositeElementDataPrototype element = recordType != null && position < recordType.Elements.Count ? recordType.Elements[position] : null;
+                    if (element == null) { break; }
+                    elements.Add(element);
+                    type = element.TypeTref.Target;
+                }
+                if (leaf == null || elements.Count != positions.Count || (positions.Count == 0 && !(type is ApplicationArrayDataType)))
+                {
+                    continue;
+                }
+                ICompositeNetworkRepresentation compositeNetworkRepresentation = ExportDemandingServer.CreateCompositeNetworkRepresentation(dsddNetworkRepresentation, destinationCollection);
+                if (compositeNetworkRepresentation == null) { continue; }
+                compositeNetworkRepresentation.LeafElementIref.RootDataPrototypeRef.Target = dataElement;
+                for (int index = 0; index < elements.Count - 1; index++)
+                {
+                    compositeNetworkRepresentation.LeafElementIref.ContextDataPrototypeRefs.AddNew().Target = elements[index];
+                }
+                compositeNetworkRepresentation.LeafElementIref.TargetDataPrototypeRef.Target = elements.Count > 0 ? elements[elements.Count - 1] : ((ApplicationArrayDataType)type).Element;
+                SwDataDefProps networkRepresentation = new SwDataDefProps(compositeNetworkRepresentation);
+                SwDataDefPropsConditional swDataDefProps = networkRepresentation.SwDataDefPropsVariants.AddNew();
+                DD.Scaling dsddScaling = ReadReferenceTarget<DD.Scaling>(dsddNetworkRepresentation, "ScalingRef");
+                if (dsddScaling != null)
+                {
+                    swDataDefProps.CompuMethodRef.Target = ExportDemandingServer.DemandCompuMethod(dsddScaling) as CompuMethod;
+                }
+                TranslateDataDefProps(dsddNetworkRepresentation, swDataDefProps);
+                ((CompositeNetworkRepresentation)compositeNetworkRepresentation).NetworkRepresentation = networkRepresentation;
+            }
+        }
+
+        /// <summary>
+        /// The acknowledgement request of a sender ComSpec and its timeout; a null request (a
+        /// repeated demand) is skipped.
+        /// </summary>
+        private static void TranslateAcknowledgement(DD.Acknowledgement srcObj, ITransmissionAcknowledgementRequest destObj)
+        {
+            double? timeout = destObj == null ? null : ReadDoubleProperty(srcObj, "Timeout");
+            if (timeout.HasValue)
+            {
+                destObj.Timeout = timeout.Value;
+                destObj.HasTimeout = true;
+            }
+        }
+
+        /// <summary>
+        /// USES-END-TO-END-PROTECTION of a sender or receiver ComSpec; null when the DD ComSpec
+        /// does not set it.
+        /// </summary>
+        private static BooleanValueVariationPoint CreateUsesEndToEndProtection(DD.DDObject dsddComSpec)
+        {
+            if (!TryReadBoolProperty(dsddComSpec, "UseEndToEndProtection", out bool useEndToEndProtection))
+            {
+                return null;
+            }
+            BooleanValueVariationPoint usesEndToEndProtection = new BooleanValueVariationPoint();
+            usesEndToEndProtection.SetValueAsString(useEndToEndProtection ? "true" : "false");
+            return usesEndToEndProtection;
+        }
+
+        /// <summary>
+        /// The end-to-end and user-defined transformation ComSpec props (AUTOSAR 4.2 and later)
+        /// of the DD ComSpec's TransformationComSpecs container, the inverse of the import's
+        /// MIP_TranslateTransformationComSpec; null props (a repeated demand) are skipped.
+        /// </summary>
+        private static void TranslateTransformationComSpecs(DD.DDObject transformationComSpecs,
+            Func<DD.EndToEndTransformationComSpec, IEndToEndTransformationComSpecProps> createEndToEnd,
+            Func<DD.UserDefinedTransformationComSpec, IUserDefinedTransformationComSpecProps> createUserDefined)
+        {
+            foreach (DD.EndToEndTransformationComSpec dsddProps in new DD.ChildObjectIterator<DD.EndToEndTransformationComSpec>(transformationComSpecs))
+            {
+                IEndToEndTransformationComSpecProps props = createEndToEnd(dsddProps);
+                if (props == null) { continue; }
+                TranslateDescribable(dsddProps, props);
+                if (TryReadBoolProperty(dsddProps, "DisableEndToEndCheck", out bool disableEndToEndCheck))
+                {
+                    props.DisableEndToEndCheck = disableEndToEndCheck ? "true" : "false";
+                }
+                if (TryReadBoolProperty(dsddProps, "DisableEndToEndStateMachine", out bool disableEndToEndStateMachine))
+                {
+                    props.DisableEndToEndStateMachine = disableEndToEndStateMachine ? "true" : "false";
+                }
+                props.MaxDeltaCounter = ReadOptionalProperty(dsddProps, "MaxDeltaCounter");
+                props.MaxErrorStateInit = ReadOptionalProperty(dsddProps, "MaxErrorStateInit");
+                props.MaxErrorStateInvalid = ReadOptionalProperty(dsddProps, "MaxErrorStateInvalid");
+                props.MaxErrorStateValid = ReadOptionalProperty(dsddProps, "MaxErrorStateValid");
+                props.MaxNoNewOrRepeatedData = ReadOptionalProperty(dsddProps, "MaxNoNewOrRepeatedData");
+                props.MinOkStateInit = ReadOptionalProperty(dsddProps, "MinOkStateInit");
+                props.MinOkStateInvalid = ReadOptionalProperty(dsddProps, "MinOkStateInvalid");
+                props.MinOkStateValid = ReadOptionalProperty(dsddProps, "MinOkStateValid");
+                props.SyncCounterInit = ReadOptionalProperty(dsddProps, "SyncCounterInit");
+                props.WindowSize = ReadOptionalProperty(dsddProps, "WindowSize");
+            }
+            foreach (DD.UserDefinedTransformationComSpec dsddProps in new DD.ChildObjectIterator<DD.UserDefinedTransformationComSpec>(transformationComSpecs))
+            {
+                IUserDefinedTransformationComSpecProps props = createUserDefined(dsddProps);
+                if (props != null)
+                {
+                    TranslateDescribable(dsddProps, props);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The description and category of transformation ComSpec props, which have no short name.
+        /// </summary>
+        private static void TranslateDescribable(DD.DDObject srcObj, IIdentifiable destObj)
+        {
+            string description = ReadProperty(srcObj, "Description");
+            if (!string.IsNullOrEmpty(description))
+            {
+                destObj.SetDesc(description);
+            }
+            destObj.Category = ReadOptionalProperty(srcObj, "Category");
         }
 
         /// <summary>
@@ -795,10 +987,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region Internal behavior
 
         /// <summary>
-        /// Fills the internal behavior: exclusive areas, inter-runnable variables, the variables
-        /// of the component's variable groups, runnables with their accesses and points, RTE
-        /// events, data type mappings and included data type sets. Runnables come after the
-        /// variables they access, events after the runnables and points they refer to.
+        /// Fills the internal behavior: exclusive areas and their nesting orders, inter-runnable
+        /// variables, the variables of the component's variable groups, runnables with their
+        /// accesses and points, RTE events, data type mappings, included data type sets and
+        /// variation point proxies. Runnables come after the variables they access, events after
+        /// the runnables and points they refer to.
         /// </summary>
         private void TranslateSwcInternalBehavior(DD.SoftwareComponent srcObj, SoftwareComponentContext context)
         {
@@ -814,6 +1007,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 foreach (DD.ExclusiveArea dsddExclusiveArea in new DD.ChildObjectIterator<DD.ExclusiveArea>(exclusiveAreas))
                 {
                     context.Add(dsddExclusiveArea, ExportDemandingServer.CreateExclusiveArea(dsddExclusiveArea, internalBehavior.ExclusiveAreas));
+                }
+            }
+            foreach (DD.ExclusiveAreaNestingOrder dsddNestingOrder in new DD.ChildObjectIterator<DD.ExclusiveAreaNestingOrder>(GetContainer(srcObj.GetExclusiveAreaNestingOrders)))
+            {
+                IExclusiveAreaNestingOrder nestingOrder = context.Add(dsddNestingOrder, ExportDemandingServer.CreateExclusiveAreaNestingOrder(dsddNestingOrder, internalBehavior.ExclusiveAreaNestingOrders));
+                if (nestingOrder == null) { continue; }
+                TranslateIdentifiable(dsddNestingOrder, nestingOrder);
+                foreach (ExclusiveArea exclusiveArea in FindAll<ExclusiveArea>(dsddNestingOrder, context, "ExclusiveAreaRef"))
+                {
+                    nestingOrder.ExclusiveAreaRefs.AddNew().Target = exclusiveArea;
                 }
             }
 
@@ -881,6 +1084,65 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     ExportDemandingServer.CreateIncludedDataTypeSet(dsddIncludedDataTypeSet, internalBehavior.IncludedDataTypeSets);
                 }
             }
+
+            foreach (DD.VariationPointProxy dsddProxy in new DD.ChildObjectIterator<DD.VariationPointProxy>(GetContainer(srcObj.GetVariationPointProxies)))
+            {
+                VariationPointProxy proxy = ExportDemandingServer.CreateVariationPointProxy(dsddProxy, internalBehavior.VariationPointProxys) as VariationPointProxy;
+                if (proxy == null) { continue; }
+                DD.ConditionAccess dsddConditionAccess = dsddProxy.GetConditionAccess(out ushort errorCode);
+                if (errorCode == 0 && dsddConditionAccess != null)
+                {
+                    ConditionByFormula conditionAccess = new ConditionByFormula();
+                    ReadFormula(dsddConditionAccess, conditionAccess);
+                    proxy.ConditionAccess = conditionAccess;
+                }
+                DD.ValueAccess dsddValueAccess = dsddProxy.GetValueAccess(out errorCode);
+                if (errorCode == 0 && dsddValueAccess != null && TryReadEnumProperty(dsddValueAccess, "FormulaReturnType", out DD.FormulaReturnTypeEnum returnType))
+                {
+                    AutosarObject valueAccess = returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Bool ? new BooleanValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Float ? new FloatValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_Int ? new IntegerValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_PositiveInt ? new PositiveIntegerValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_TimeValue ? new TimeValueValueVariationPoint()
+                        : returnType == DD.FormulaReturnTypeEnum.FormulaReturnTypeEnum_UnlimitedInt ? new UnlimitedIntegerValueVariationPoint()
+                        : (AutosarObject)new NumericalValueVariationPoint();
+                    ReadFormula(dsddValueAccess, valueAccess);
+                    proxy.ValueAccess = (IVariationPointProxy_ValueAcces)valueAccess;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills a condition or value access of a variation point proxy from the DD access: its
+        /// binding time, short label and formula, the inverse of the import's formula translation:
+        /// reference("/Pool/Autosar/SwSystemconsts...") and stringReference(...) become SYSC-REF
+        /// and SYSC-STRING-REF to the exported system constants.
+        /// </summary>
+        private void ReadFormula(DD.DDObject srcObj, AutosarObject destObj)
+        {
+            string attributes = string.Empty;
+            if (TryReadEnumProperty(srcObj, "BindingTime", out DD.BindingTimeEnum bindingTime))
+            {
+                attributes += " BINDING-TIME=\"" + Regex.Replace(bindingTime.ToString(), "(?<!^)([A-Z])", "-$1").ToUpperInvariant() + "\"";
+            }
+            string shortLabel = ReadOptionalProperty(srcObj, "ShortLabel");
+            if (shortLabel != null)
+            {
+                attributes += " SHORT-LABEL=\"" + SecurityElement.Escape(shortLabel) + "\"";
+            }
+            string formula = Regex.Replace(SecurityElement.Escape(ReadProperty(srcObj, "FormulaExpression")), "(string)?[rR]eference\\(&quot;/Pool/Autosar/SwSystemconsts(?<path>.*?)&quot;\\)", match =>
+            {
+                DD.SwSystemconst dsddSwSystemconst = new DD.SwSystemconst();
+                IAutosarReferrableObject swSystemconst = dsddSwSystemconst.ConnectToDDObject("/Pool/Autosar/SwSystemconsts" + match.Groups["path"].Value, false) == 0
+                    ? ExportDemandingServer.DemandSwSystemconst(dsddSwSystemconst) as IAutosarReferrableObject : null;
+                string element = match.Groups[1].Success ? "SYSC-STRING-REF" : "SYSC-REF";
+                return "<" + element + " DEST=\"SW-SYSTEMCONST\">" + (swSystemconst?.ElementPath ?? match.Groups["path"].Value) + "</" + element + ">";
+            });
+            using (XmlReader reader = XmlReader.Create(new System.IO.StringReader("<ACCESS" + attributes + ">" + formula + "</ACCESS>")))
+            {
+                reader.MoveToContent();
+                destObj.ReadFromXml(reader);
+            }
         }
 
         private delegate DD.VariableGroup VariableGroupGetter(int index, ref ushort errorCode);
@@ -939,8 +1201,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region Runnables
 
         /// <summary>
-        /// Copies a runnable's attributes, its exclusive area references, its variable and
-        /// parameter accesses, server call points and mode points.
+        /// Copies a runnable's attributes, its exclusive area and nesting order references, its
+        /// activation reasons, its variable and parameter accesses, server call points and mode
+        /// points.
         /// </summary>
         private void TranslateRunnable(DD.Runnable srcObj, IRunnableEntity destObj, SoftwareComponentContext context)
         {
@@ -962,6 +1225,25 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             foreach (ExclusiveArea exclusiveArea in FindAll<ExclusiveArea>(srcObj, context, "RunsInExclusiveAreaRef"))
             {
                 destObj.RunsInsideExclusiveAreaRefs.AddNew().Target = exclusiveArea;
+            }
+            foreach (IExclusiveAreaNestingOrder nestingOrder in FindAll<IExclusiveAreaNestingOrder>(srcObj, context, "ExclusiveAreaNestingOrderRef"))
+            {
+                ExclusiveAreaNestingOrderObjectRef nestingOrderRef = new ExclusiveAreaNestingOrderObjectRef(destObj);
+                nestingOrderRef.Target = nestingOrder;
+                destObj.ExclusiveAreaNestingOrderRefs.Add(nestingOrderRef);
+            }
+            foreach (DD.ActivationReason dsddActivationReason in new DD.ChildObjectIterator<DD.ActivationReason>(GetContainer(srcObj.GetActivationReasons)))
+            {
+                ExecutableEntityActivationReason activationReason = context.Add(dsddActivationReason,
+                    ExportDemandingServer.CreateExecutableEntityActivationReason(dsddActivationReason, destObj.ActivationReasons)) as ExecutableEntityActivationReason;
+                if (activationReason == null) { continue; }
+                TranslateIdentifiable(dsddActivationReason, activationReason);
+                activationReason.BitPosition = ReadOptionalProperty(dsddActivationReason, "BitPosition");
+                string symbol = ReadOptionalProperty(dsddActivationReason, "Symbol");
+                if (symbol != null)
+                {
+                    activationReason.AddNewSymbol().Value = symbol;
+                }
             }
 
             TranslatePortVariableAccesses<DD.DataReadAccess, DD.DataElement>(GetContainer(srcObj.GetDataReadAccesses), destObj.DataReadAccesss,
@@ -1049,7 +1331,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 foreach (DD.ModeSwitchPoint dsddModeSwitchPoint in new DD.ChildObjectIterator<DD.ModeSwitchPoint>(modeSwitchPoints))
                 {
-                    context.Add(dsddModeSwitchPoint, ExportDemandingServer.CreateModeSwitchPoint(dsddModeSwitchPoint, destObj.ModeSwitchPoints));
+                    IModeSwitchPoint modeSwitchPoint = context.Add(dsddModeSwitchPoint, ExportDemandingServer.CreateModeSwitchPoint(dsddModeSwitchPoint, destObj.ModeSwitchPoints));
+                    PPortPrototype modeSenderPort = Find<PPortPrototype>(dsddModeSwitchPoint, context, "ModeSenderPortRef");
+                    DD.ModeElement dsddModeElement = ReadReferenceTarget<DD.ModeElement>(dsddModeSwitchPoint, "ModeElementRef");
+                    if (modeSwitchPoint != null && (modeSenderPort != null || dsddModeElement != null))
+                    {
+                        modeSwitchPoint.ModeGroupIref = new PModeGroupInAtomicSwcInstanceRef();
+                        modeSwitchPoint.ModeGroupIref.ContextPPortRef.Target = modeSenderPort;
+                        modeSwitchPoint.ModeGroupIref.TargetModeGroupRef.Target = dsddModeElement == null ? null : ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
+                    }
                 }
             }
             DD.DDObject internalTriggeringPoints = GetContainer(srcObj.GetInternalTriggeringPoints);
@@ -1335,6 +1625,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (runnable != null)
             {
                 rteEvent.StartOnEventRef.Target = runnable;
+            }
+            IExecutableEntityActivationReason activationReason = Find<IExecutableEntityActivationReason>(srcObj, context, "ActivationReasonRef");
+            if (activationReason != null && rteEvent is AbstractEvent abstractEvent)
+            {
+                ((ExecutableEntityActivationReasonObjectRef)abstractEvent.ActivationReasonRepresentationRef).Target = activationReason;
             }
             DD.DDObject modeDisablingDependencies = GetContainer(srcObj.GetModeDisablingDependencies);
             if (modeDisablingDependencies != null)
