@@ -224,14 +224,6 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                 xmlWriter.WriteEndElement();
             }
 	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
-                xmlWriter.WriteEndElement();
-            }
-	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -245,6 +237,14 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                         xmlWriter.WriteEndElement();
                     }
                 }
+                xmlWriter.WriteEndElement();
+            }
+	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -421,21 +421,6 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                 xmlReader.Read();
             }
 	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
-                }
-                xmlReader.Read();
-            }
-	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -457,6 +442,21 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
                     }
+                }
+                xmlReader.Read();
+            }
+	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

@@ -271,14 +271,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlWriter.WriteEndElement();
             }
 	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
-                xmlWriter.WriteEndElement();
-            }
-	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -295,11 +287,35 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlWriter.WriteEndElement();
             }
 	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
             // ServiceKind
             if(this.HasServiceKind)
             {
                 xmlWriter.WriteStartElement("SERVICE-KIND", XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this.ServiceKind.ToString().Replace("_", "-"));
+                xmlWriter.WriteEndElement();
+            }
+	
+            // MajorVersion
+            if(this._majorVersion != null)
+            {
+                xmlWriter.WriteStartElement("MAJOR-VERSION", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._majorVersion);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // MinorVersion
+            if(this._minorVersion != null)
+            {
+                xmlWriter.WriteStartElement("MINOR-VERSION", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._minorVersion);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -335,14 +351,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlWriter.WriteEndElement();
             }
 	
-            // MajorVersion
-            if(this._majorVersion != null)
-            {
-                xmlWriter.WriteStartElement("MAJOR-VERSION", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._majorVersion);
-                xmlWriter.WriteEndElement();
-            }
-	
             // Methods
             if(this.Methods.Count > 0)
             {
@@ -356,14 +364,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                         xmlWriter.WriteEndElement();
                     }
                 }
-                xmlWriter.WriteEndElement();
-            }
-	
-            // MinorVersion
-            if(this._minorVersion != null)
-            {
-                xmlWriter.WriteStartElement("MINOR-VERSION", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._minorVersion);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -524,21 +524,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlReader.Read();
             }
 	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
-                }
-                xmlReader.Read();
-            }
-	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -564,6 +549,21 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlReader.Read();
             }
 	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
             // ServiceKind
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SERVICE-KIND")
             {
@@ -575,6 +575,36 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
                     }
                     this.ServiceKind = (ServiceProviderEnum)Enum.Parse(typeof(ServiceProviderEnum), xmlReader.ReadContentAsString().Replace("-", "_"));
+                }
+                xmlReader.Read();
+            }
+	
+            // MajorVersion
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MAJOR-VERSION")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._majorVersion = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
+            // MinorVersion
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MINOR-VERSION")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._minorVersion = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }
@@ -629,21 +659,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlReader.Read();
             }
 	
-            // MajorVersion
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MAJOR-VERSION")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._majorVersion = xmlReader.ReadContentAsString();
-                }
-                xmlReader.Read();
-            }
-	
             // Methods
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "METHODS")
             {
@@ -665,21 +680,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'METHODS'.");
                     }
-                }
-                xmlReader.Read();
-            }
-	
-            // MinorVersion
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MINOR-VERSION")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._minorVersion = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }
