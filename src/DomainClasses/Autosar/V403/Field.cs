@@ -7,13 +7,10 @@ namespace torneTec.DomainClasses.Autosar.V403
 /// <summary>
 /// Field of a service interface (FIELD): a data prototype with optional getter, notifier and setter.
 /// </summary>
-public class Field: AutosarIdentifiableObject, IField
+public class Field: VariableDataPrototype, IField
 {
 	#region Fields
 
-    private VariationPoint _variationPoint;
-    private SwDataDefProps _swDataDefProps;
-    private AutosarDataTypeObjectRef _typeTref;
     private string _hasGetter;
     private string _hasNotifier;
     private string _hasSetter;
@@ -33,47 +30,6 @@ public class Field: AutosarIdentifiableObject, IField
 	#endregion Constructors
 
 	#region Properties
-	
-	public VariationPoint VariationPoint
-    {
-        get { return _variationPoint; }
-        set 
-        { 
-            _variationPoint = value;
-            if(value != null)
-            {
-                value.ParentElement = this;
-            }
-        }
-    }
-	
-	public SwDataDefProps SwDataDefProps
-    {
-        get { return _swDataDefProps; } 
-        set 
-        { 
-            _swDataDefProps = (SwDataDefProps)value;
-            if(value != null)
-            {
-                value.ParentElement = this;
-            }
-        }
-    }
-	
-	/// <summary>
-	/// Created on first access; it is written only when it holds a target path.
-	/// </summary>
-	public AutosarDataTypeObjectRef TypeTref
-    {
-        get 
-        {
-            if(_typeTref == null)
-            {
-                _typeTref = new AutosarDataTypeObjectRef(this);
-            }
-            return _typeTref;
-        }
-    }
 	
 	public string HasGetter
     {
@@ -134,9 +90,9 @@ public class Field: AutosarIdentifiableObject, IField
             {
                 this.VariationPoint.AcceptVisitor(visitor);
             }
-            if(visitor.CurrentLevel < visitor.MaxLevel && _swDataDefProps != null)
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.SwDataDefProps != null)
             {
-                _swDataDefProps.AcceptVisitor(visitor);
+                this.SwDataDefProps.AcceptVisitor(visitor);
             }
             visitor.CurrentLevel--;
         }
@@ -147,32 +103,8 @@ public class Field: AutosarIdentifiableObject, IField
         /// </summary>
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
-            // base
+            // base: SW-DATA-DEF-PROPS, TYPE-TREF, INIT-VALUE and VARIATION-POINT of the variable data prototype
             base.WriteAsXml(xmlWriter);
-	
-            // VariationPoint
-            if(this.VariationPoint != null)
-            {
-                xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
-                this.VariationPoint.WriteAsXml(xmlWriter);
-                xmlWriter.WriteEndElement();
-            }
-	
-            // SwDataDefProps
-            if(this._swDataDefProps != null)
-            {
-                xmlWriter.WriteStartElement("SW-DATA-DEF-PROPS", XmlFormatHelpers.NamespaceUrl);
-                this._swDataDefProps.WriteAsXml(xmlWriter);
-                xmlWriter.WriteEndElement();
-            }
-	
-            // TypeTref
-            if(this._typeTref != null && !string.IsNullOrEmpty(this._typeTref.TargetPath))
-            {
-                xmlWriter.WriteStartElement("TYPE-TREF", XmlFormatHelpers.NamespaceUrl);
-                this._typeTref.WriteAsXml(xmlWriter);
-                xmlWriter.WriteEndElement();
-            }
 	
             // HasGetter
             if(this._hasGetter != null)
@@ -316,19 +248,11 @@ public class Field: AutosarIdentifiableObject, IField
             }
 
 	
-            // VariationPoint
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
-            {
-                this.VariationPoint = new VariationPoint();
-                this.VariationPoint.ReadFromXml(xmlReader); 
-                xmlReader.Read();
-            }
-	
             // SwDataDefProps
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SW-DATA-DEF-PROPS")
             {
-                _swDataDefProps = new SwDataDefProps(this);
-                _swDataDefProps.ReadFromXml(xmlReader); 
+                this.SwDataDefProps = new SwDataDefProps(this);
+                this.SwDataDefProps.ReadFromXml(xmlReader); 
                 xmlReader.Read();
             }
 	
@@ -337,6 +261,14 @@ public class Field: AutosarIdentifiableObject, IField
             {
                 AutosarDataTypeObjectRef autosarDataTypeObjectRef = (AutosarDataTypeObjectRef)TypeTref;
                 autosarDataTypeObjectRef.ReadFromXml(xmlReader); 
+                xmlReader.Read();
+            }
+	
+            // VariationPoint
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
+            {
+                this.VariationPoint = new VariationPoint();
+                this.VariationPoint.ReadFromXml(xmlReader); 
                 xmlReader.Read();
             }
 	

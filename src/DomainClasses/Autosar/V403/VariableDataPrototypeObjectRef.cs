@@ -62,13 +62,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 		/// </summary>
 		public VariableDataPrototype Target
 		{
-			// Returns null when Dest is another value or the resolved target is not a
-			// VariableDataPrototype.
+			// A field is a variable data prototype too. Returns null when the resolved target is
+			// not of the kind Dest names.
 			get
 			{
 				switch(Dest)
 				{
 					case VariableDataPrototypeSubtypesEnum.VARIABLE_DATA_PROTOTYPE: return TargetAsReferrable as VariableDataPrototype; 
+					case VariableDataPrototypeSubtypesEnum.FIELD: return TargetAsReferrable as Field; 
 				}
 				return null;
 			}
