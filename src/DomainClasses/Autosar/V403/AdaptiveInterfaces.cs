@@ -8,6 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IStdCppImplementationDataType : IAbstractImplementationDataType
 	{
 		PositiveIntegerValueVariationPoint ArraySize { get; }
+		PositiveIntegerValueVariationPoint AddNewArraySize();
 		ICppImplementationDataTypeElementQualifier CreateTypeReference();
 		ISymbolPropsCollection Namespaces { get; }
 		ICppImplementationDataTypeElementCollection SubElements { get; }
@@ -45,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public interface ICppTemplateArgument : IAutosarObject
 	{
-		string Inplace { get; }
+		string Inplace { get; set; }
 		IAbstractImplementationDataTypeObjectRef TemplateTypeRef { get; }
 	}
 

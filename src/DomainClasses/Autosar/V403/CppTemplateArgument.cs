@@ -30,6 +30,7 @@ public class CppTemplateArgument: AutosarObject, ICppTemplateArgument
 	public string Inplace
     {
         get { return _inplace; }
+        set { _inplace = value; }
     }
 	
 	/// <summary>

@@ -146,7 +146,14 @@ public class StdCppImplementationDataType: AutosarIdentifiableObject, IStdCppImp
 
 	#region Methods
 
-
+    /// <summary>
+    /// Creates a new PositiveIntegerValueVariationPoint instance and assigns it to the ArraySize property.
+    /// </summary>
+    public PositiveIntegerValueVariationPoint AddNewArraySize()
+    {
+        _arraySize = new PositiveIntegerValueVariationPoint(this);
+        return _arraySize;
+    }
 
     /// <summary>
     /// A STD-CPP-IMPLEMENTATION-DATA-TYPE has no TYPE-REFERENCE element (only its elements have one),

@@ -644,13 +644,27 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
+        /// The C++ implementation data type a reference leads to: a base typedef is represented by
+        /// its adaptive platform type, any other typedef by its own C++ implementation data type.
+        /// </summary>
+        private AR.IStdCppImplementationDataType DemandReferencedStdCppImplementationDataType(DD.Typedef dsddTypedef, IAutosarReferrableObject referrer)
+        {
+            bool isBaseType = false;
+            dsddTypedef.GetIsBaseType(ref isBaseType);
+            return isBaseType ? ExportDemandingServer.DemandAdaptivePlatformType(dsddTypedef, referrer) : ExportDemandingServer.DemandStdCppImplementationDataType(dsddTypedef);
+        }
+
+        /// <summary>
         /// Fills a C++ implementation data type: structures get one element per component typed
         /// by the C++ type of the component's typedef, type references refer to the C++ type of
         /// the renamed typedef or to the adaptive platform type.
         /// </summary>
         private void TranslateStdCppImplementationDataType(DD.Typedef srcObj, AR.IStdCppImplementationDataType destObj)
         {
-            destObj.Category = GetImplementationDataTypeCategory(srcObj);
+            // VECTOR is a category of C++ implementation data types only.
+            string category = string.Empty;
+            srcObj.GetCategory(ref category);
+            destObj.Category = category == "VECTOR" ? category : GetImplementationDataTypeCategory(srcObj);
             string typeEmitter = ReadProperty(srcObj, "TypeEmitter");
             if (!string.IsNullOrEmpty(typeEmitter))
             {
@@ -665,7 +679,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         DD.Typedef dsddComponentTypedef = dsddComponent.GetTypedef();
                         if (element != null && dsddComponentTypedef != null)
                         {
-                            element.CreateTypeReference().TypeReferenceRef.Target = ExportDemandingServer.DemandStdCppImplementationDataType(dsddComponentTypedef);
+                            element.CreateTypeReference().TypeReferenceRef.Target = DemandReferencedStdCppImplementationDataType(dsddComponentTypedef, element);
                         }
                     }
                     break;
@@ -677,7 +691,33 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         : ExportDemandingServer.DemandAdaptivePlatformType(srcObj, destObj);
                     if (referencedType != null && referencedType != destObj)
                     {
-                        destObj.CreateTypeReference().TypeReferenceRef.Target = referencedType;
+                        destObj.TypeReferenceRef.Target = referencedType;
+                    }
+                    break;
+
+                case "ARRAY":
+                    // The array size and the element type as the import's
+                    // MIP_StdTranslateImplementationDataType reads them: one template argument.
+                    uint[] widths = srcObj.GetWidths(false);
+                    DD.Typedef dsddElementTypedef = srcObj.GetAutosarArrayElementRef();
+                    if (widths.Length == 0)
+                    {
+                        new ExportIdtArrayWidthErrorMessage(srcObj, srcObj.Name).Submit();
+                    }
+                    else if (dsddElementTypedef == null)
+                    {
+                        new ExportIdtArrayTypeRefErrorMessage(srcObj, srcObj.Name).Submit();
+                    }
+                    else
+                    {
+                        destObj.AddNewArraySize().Value = widths[0].ToString(CultureInfo.InvariantCulture);
+                        AR.ICppTemplateArgument templateArgument = destObj.TemplateArguments.AddNew();
+                        templateArgument.TemplateTypeRef.Target = DemandReferencedStdCppImplementationDataType(dsddElementTypedef, destObj);
+                        string inplace = ReadProperty(srcObj, "Inplace");
+                        if (!string.IsNullOrEmpty(inplace))
+                        {
+                            templateArgument.Inplace = inplace.ToLowerInvariant();
+                        }
                     }
                     break;
             }

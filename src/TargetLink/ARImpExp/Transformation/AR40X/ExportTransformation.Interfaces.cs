@@ -87,9 +87,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// Demands the AUTOSAR data type of a DD element: its application data type when it has
         /// one, otherwise the implementation data type of its typedef (a C++ implementation data
-        /// type in an adaptive export).
+        /// type in an adaptive export, the adaptive platform type for a base typedef).
         /// </summary>
-        private IAutosarDataType DemandAutosarDataType(DD.ApplicationDataType dsddApplicationDataType, DD.Typedef dsddTypedef)
+        private IAutosarDataType DemandAutosarDataType(DD.ApplicationDataType dsddApplicationDataType, DD.Typedef dsddTypedef, IAutosarDataPrototype referrer = null)
         {
             if (dsddApplicationDataType != null)
             {
@@ -107,7 +107,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             if (dsddTypedef != null)
             {
                 return Options.GetOptions().IsExportAdaptive
-                    ? ExportDemandingServer.DemandStdCppImplementationDataType(dsddTypedef)
+                    ? DemandReferencedStdCppImplementationDataType(dsddTypedef, referrer)
                     : ExportDemandingServer.DemandImplementationDataType(dsddTypedef);
             }
             return null;
@@ -121,7 +121,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// </summary>
         private void TranslateDataPrototypeType(DD.DDObject srcObj, DD.ApplicationDataType dsddApplicationDataType, DD.Typedef dsddTypedef, IAutosarDataPrototype destObj)
         {
-            IAutosarDataType autosarDataType = DemandAutosarDataType(dsddApplicationDataType, dsddTypedef);
+            IAutosarDataType autosarDataType = DemandAutosarDataType(dsddApplicationDataType, dsddTypedef, destObj);
             if (autosarDataType != null)
             {
                 destObj.TypeTref.Target = autosarDataType;
