@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public interface IFieldSenderComSpec : ISenderComSpec
 	{
-		IValueSpecification InitValue { get; }
+		IValueSpecification InitValue { get; set; }
 	}
 
 	/// <summary>
@@ -161,7 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 		PersistencyAccessEnum AccessMode { get; set; }
 		bool HasAccessMode { get; set; }
 		IPersistencyDataElementObjectRef DataElementRef { get; }
-		IValueSpecification InitValue { get; }
+		IValueSpecification InitValue { get; set; }
 	}
 
 	/// <summary>
@@ -210,6 +210,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 		ExecutionStateReportingBehaviorEnum ReportingBehavior { get; set; }
 		bool HasReportingBehavior { get; set; }
 		IRootSwComponentPrototype RootSwComponentPrototype { get; }
+		IRootSwComponentPrototype AddNewRootSwComponentPrototype();
 		string Version { get; set; }
 	}
 

@@ -136,7 +136,14 @@ public class Executable: AutosarIdentifiableObject, IExecutable, IArPackage_Elem
 
 	#region Methods
 
-
+    /// <summary>
+    /// Creates a new RootSwComponentPrototype instance and assigns it to the RootSwComponentPrototype property.
+    /// </summary>
+    public IRootSwComponentPrototype AddNewRootSwComponentPrototype()
+    {
+        _rootSwComponentPrototype = new RootSwComponentPrototype(this);
+        return _rootSwComponentPrototype;
+    }
 
 	#endregion Methods
 

@@ -392,6 +392,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     if (comSpec != null && dsddDataElement != null)
                     {
                         comSpec.DataElementRef.Target = ExportDemandingServer.GetPersistencyDataElement(dsddDataElement);
+                        comSpec.InitValue = CreateConstantReference<IValueSpecification>(ReadReferenceTarget<DD.Variable>(dsddComSpec, "InitValueRef"), dsddDataElement.GetApplicationDataType() != null);
                     }
                 }
             }
@@ -409,6 +410,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     {
                         comSpec.DataElementRef.TargetAsReferrable = ExportDemandingServer.GetField(dsddField);
                         comSpec.DataElementRef.Dest = VariableDataPrototypeSubtypesEnum.FIELD;
+                        comSpec.InitValue = CreateConstantReference<IValueSpecification>(ReadReferenceTarget<DD.Variable>(dsddComSpec, "InitValueRef"), dsddField.GetApplicationDataType() != null);
                     }
                 }
             }

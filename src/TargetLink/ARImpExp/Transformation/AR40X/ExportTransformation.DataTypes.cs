@@ -665,6 +665,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             string category = string.Empty;
             srcObj.GetCategory(ref category);
             destObj.Category = category == "VECTOR" ? category : GetImplementationDataTypeCategory(srcObj);
+            TranslateNamespaces(srcObj, destObj.Namespaces);
             string typeEmitter = ReadProperty(srcObj, "TypeEmitter");
             if (!string.IsNullOrEmpty(typeEmitter))
             {

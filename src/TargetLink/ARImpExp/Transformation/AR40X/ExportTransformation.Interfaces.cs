@@ -417,12 +417,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         #region Adaptive interfaces and elements
 
         /// <summary>
-        /// Translate a <see cref="DD.ServiceInterface"/>: version, events, fields, methods and
-        /// triggers.
+        /// Translate a <see cref="DD.ServiceInterface"/>: namespaces, service flag, version, events,
+        /// fields, methods and triggers.
         /// </summary>
         internal void DD2AR_ServiceInterface(DD.ServiceInterface srcObj, IServiceInterface destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
+            TranslateNamespaces(srcObj, destObj.Namespaces);
+            TranslatePortInterfaceService(srcObj, destObj);
             destObj.MajorVersion = ReadOptionalProperty(srcObj, "MajorVersion");
             destObj.MinorVersion = ReadOptionalProperty(srcObj, "MinorVersion");
 
@@ -483,14 +485,67 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
+        /// The namespace the DD object refers to (NamespaceRef), as symbol props from the outermost
+        /// namespace in: the import nests one DD namespace in the other for each symbol.
+        /// </summary>
+        private void TranslateNamespaces(DD.DDObject srcObj, ISymbolPropsCollection destObj)
+        {
+            List<DD.Namespace> dsddNamespaces = new List<DD.Namespace>();
+            for (DD.Namespace dsddNamespace = ReadReferenceTarget<DD.Namespace>(srcObj, "NamespaceRef"); dsddNamespace != null; )
+            {
+                dsddNamespaces.Insert(0, dsddNamespace);
+                DD.DDObject parent = dsddNamespace.Parent;
+                dsddNamespace = null;
+                if (parent != null && parent.ObjectKind == DD.ObjectKindEnum.OkNamespace)
+                {
+                    dsddNamespace = new DD.Namespace(parent.Handle);
+                }
+            }
+            foreach (DD.Namespace dsddNamespace in dsddNamespaces)
+            {
+                string symbol = string.Empty;
+                dsddNamespace.GetNameTemplate(ref symbol);
+                ISymbolProps symbolProps = ((SymbolPropsCollection)destObj).AddNew();
+                symbolProps.ShortName = dsddNamespace.Name;
+                symbolProps.Symbol = string.IsNullOrEmpty(symbol) || symbol == "$D" ? dsddNamespace.Name : symbol;
+            }
+        }
+
+        /// <summary>
         /// Translate a <see cref="DD.PersistencyKeyValueDatabaseInterface"/> into a key-value
-        /// storage interface: size, contract version and data elements.
+        /// storage interface: size, contract version, redundancy, data types for serialization
+        /// and data elements.
         /// </summary>
         internal void DD2AR_PersistencyKeyValueDatabaseInterface(DD.PersistencyKeyValueDatabaseInterface srcObj, IPersistencyKeyValueStorageInterface destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
             destObj.MinimumSustainedSize = ReadOptionalProperty(srcObj, "MinimumSustainedSize");
             destObj.ContractVersion = ReadOptionalProperty(srcObj, "ContractVersion");
+            if (TryReadEnumProperty(srcObj, "PersistencyRedundancy", out DD.PersistencyRedundancyEnum redundancy))
+            {
+                destObj.Redundancy = redundancy == DD.PersistencyRedundancyEnum.RedundancyBetweenSWCs ? PersistencyRedundancyEnum.RedundancyBetweenSwcs
+                    : redundancy == DD.PersistencyRedundancyEnum.SWCSpecificRedundancy ? PersistencyRedundancyEnum.SwcSpecificRedundancy
+                    : PersistencyRedundancyEnum.NonRedundant;
+                destObj.HasRedundancy = true;
+            }
+
+            // The data types for serialization; the import numbers the second reference 2, so
+            // index 1 may be empty.
+            ushort serializationError = 0;
+            DD.DataTypesForSerialization dsddSerialization = srcObj.GetDataTypesForSerialization(ref serializationError);
+            string serializationPath = string.Empty;
+            for (int index = 0; serializationError == 0 && dsddSerialization != null && (index < 2 || !string.IsNullOrEmpty(serializationPath)); index++)
+            {
+                serializationPath = string.Empty;
+                DD.Typedef dsddSerializationTypedef = new DD.Typedef();
+                if (dsddSerialization.ReadRefPathFromDDK("DataTypeForSerializationRef", ref serializationPath, index) == 0
+                    && dsddSerializationTypedef.ConnectToDDObject(serializationPath, false) == 0)
+                {
+                    AbstractImplementationDataTypeObjectRef serializationRef = new AbstractImplementationDataTypeObjectRef(destObj.DataTypeForSerializationRefs);
+                    ((System.Collections.IList)destObj.DataTypeForSerializationRefs).Add(serializationRef);
+                    serializationRef.Target = DemandReferencedStdCppImplementationDataType(dsddSerializationTypedef, destObj);
+                }
+            }
 
             ushort errorCode = 0;
             DD.DDObject dataElements = srcObj.GetPersistencyDataElements(ref errorCode);
@@ -571,17 +626,40 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate a <see cref="DD.Executable"/>: version and timer granularity.
+        /// Translate a <see cref="DD.Executable"/>: version, build type, timer granularity,
+        /// reporting behavior and the root component prototype with its component.
         /// </summary>
         internal void DD2AR_Executable(DD.Executable srcObj, IExecutable destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
             destObj.Version = ReadOptionalProperty(srcObj, "Version");
+            if (TryReadEnumProperty(srcObj, "BuildType", out DD.BuildTypeEnum buildType))
+            {
+                destObj.BuildType = buildType == DD.BuildTypeEnum.BT_MSR_OVERRIDE_PROD ? BuildTypeEnum.MsrOverrideProd : BuildTypeEnum.Production;
+                destObj.HasBuildType = true;
+            }
             double? minimumTimerGranularity = ReadDoubleProperty(srcObj, "MinimumTimerGranularity");
             if (minimumTimerGranularity.HasValue)
             {
                 destObj.MinimumTimerGranularity = minimumTimerGranularity.Value;
                 destObj.HasMinimumTimerGranularity = true;
+            }
+            if (TryReadEnumProperty(srcObj, "ReportingBehavior", out DD.ExecutionStateReportingBehaviorEnum reportingBehavior))
+            {
+                destObj.ReportingBehavior = reportingBehavior == DD.ExecutionStateReportingBehaviorEnum.FORBIDDEN ? ExecutionStateReportingBehaviorEnum.FORBIDDEN : ExecutionStateReportingBehaviorEnum.ALLOWED;
+                destObj.HasReportingBehavior = true;
+            }
+
+            DD.RootSwComponentPrototype dsddRootPrototype = srcObj.GetRootSwComponentPrototype(out ushort errorCode);
+            if (errorCode == 0 && dsddRootPrototype != null)
+            {
+                IRootSwComponentPrototype rootPrototype = destObj.AddNewRootSwComponentPrototype();
+                TranslateIdentifiable(dsddRootPrototype, rootPrototype);
+                DD.SoftwareComponent dsddSoftwareComponent = ReadReferenceTarget<DD.SoftwareComponent>(dsddRootPrototype, "SoftwareComponentRef");
+                if (dsddSoftwareComponent != null)
+                {
+                    rootPrototype.ApplicationTypeTref.Target = ExportDemandingServer.DemandAdaptiveApplicationSwComponentType(dsddSoftwareComponent);
+                }
             }
         }
 

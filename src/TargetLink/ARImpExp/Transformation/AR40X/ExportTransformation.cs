@@ -187,8 +187,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Exports the software components below the subsystem; everything else (interfaces, data
-        /// types, constants) is demanded from there. A subsystem without a software component
+        /// Exports the software components and executables below the subsystem; everything else
+        /// (interfaces, data types, constants) is demanded from there. A subsystem without a software component
         /// exports nothing and fails. Each component gets its catalog, which the written files join.
         /// </summary>
         public bool RunExportTransformation(IAutosarRootElement autosarRoot, DD.Subsystem dsddSubsystem)
@@ -237,6 +237,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 result &= autosarSoftwareComponent != null;
                 localCatalogServer.RegisterSoftwareComponentAsCatalog(dsddSoftwareComponent);
+            }
+            // The executables of the adaptive platform below the subsystem, with the component
+            // their root prototype refers to.
+            foreach (DD.Executable dsddExecutable in new DD.DDTreeTraversator<DD.Executable>(dsddSubsystem))
+            {
+                actualProcessingObject = dsddExecutable;
+                result &= ExportDemandingServer.DemandExecutable(dsddExecutable) != null;
             }
             if (!softwareComponentFound)
             {
