@@ -373,12 +373,33 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
+        /// The adaptive platform types by base type: the C++ names the import's
+        /// RegisterStdCppPlatformBasetype reads back to these base types.
+        /// </summary>
+        private static readonly Dictionary<DD.BaseTypeEnum, string> adaptivePlatformTypeNames = new Dictionary<DD.BaseTypeEnum, string>
+        {
+            {DD.BaseTypeEnum.Bool, "bool"}, {DD.BaseTypeEnum.Unsigned_8, "uint8_t"}, {DD.BaseTypeEnum.Unsigned_16, "uint16_t"},
+            {DD.BaseTypeEnum.Unsigned_32, "uint32_t"}, {DD.BaseTypeEnum.Unsigned_64, "uint64_t"}, {DD.BaseTypeEnum.Signed_8, "int8_t"},
+            {DD.BaseTypeEnum.Signed_16, "int16_t"}, {DD.BaseTypeEnum.Signed_32, "int32_t"}, {DD.BaseTypeEnum.Signed_64, "int64_t"},
+            {DD.BaseTypeEnum.Float_32, "float"}, {DD.BaseTypeEnum.Float_64, "double"}
+        };
+
+        /// <summary>
         /// Translate a <see cref="DD.Typedef"/> into a C++ implementation data type of the
         /// adaptive platform: category, type emitter, structure members and the referenced type.
+        /// A base typedef is the adaptive platform type of its base type.
         /// </summary>
         internal void DD2AR_Typedef(DD.Typedef srcObj, AR.IStdCppImplementationDataType destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
+            bool isBaseType = false;
+            srcObj.GetIsBaseType(ref isBaseType);
+            DD.BaseTypeEnum baseType = DD.BaseTypeEnum.UNKNOWN;
+            srcObj.GetBaseType(ref baseType);
+            if (isBaseType && adaptivePlatformTypeNames.TryGetValue(baseType, out string platformTypeName))
+            {
+                destObj.ShortName = platformTypeName;
+            }
             TranslateStdCppImplementationDataType(srcObj, destObj);
         }
 
