@@ -45,8 +45,8 @@ namespace torneTec.TargetLink.DDAPI
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
             this.DefaultPaths[ObjectKindEnum.OkNamespace] = "//" + this.Root.Name + "/Pool/Namespaces";
 
-            // They also hold the base typedefs (base type i + 1) and the variable classes that the
-            // module connects to by fixed path.
+            // They also hold the base typedefs (base type i + 1), the variable classes and the
+            // modules group that the module connects to by fixed path.
             DDNode typedefs = this.Root.FindChild("Pool").AddNew("Typedefs", TypedefGroup.Kind, -1);
             string[] baseTypes = { "Bool", "Int8", "UInt8", "Int16", "UInt16", "Int32", "UInt32", "Int64", "UInt64", "Float32", "Float64", "Void" };
             for (int i = 0; i < baseTypes.Length; i++)
@@ -57,6 +57,7 @@ namespace torneTec.TargetLink.DDAPI
             }
 
             DDNode classes = this.Root.FindChild("Pool").AddNew("VariableClasses", ObjectKindEnum.OBJKIND_PACKAGE, -1);
+            this.Root.FindChild("Pool").AddNew("Modules", ModuleGroup.Kind, -1);
             classes.AddNew("MERGEABLE_CAL", VariableClass.Kind, -1);
             classes.AddNew("MERGEABLE_DISP", VariableClass.Kind, -1);
             DDNode autosarClasses = classes.AddNew("AUTOSAR", ObjectKindEnum.OBJKIND_PACKAGE, -1);
