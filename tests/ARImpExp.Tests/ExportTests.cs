@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.DDAPI;
@@ -230,6 +231,97 @@ namespace ARImpExp.Tests
             finally
             {
                 subsystem.Delete();
+            }
+        }
+
+        private static JsonNode Child(JsonNode node, string name) => node["children"].AsArray().First(child => (string)child["name"] == name);
+
+        private static JsonNode SavedPool(int dictionary)
+        {
+            string file = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "dd.ddjson");
+            new DataDictionary(dictionary).Save(file);
+            return Child(JsonNode.Parse(File.ReadAllText(file)), "Pool");
+        }
+
+        [Fact]
+        public void TheAdaptiveFileIsExportedReadBackAndImportedAgainWithTheSameItems()
+        {
+            string adaptive = Path.Combine(FindRoot(), "tests", "ARImpExp.Tests", "adaptive.arxml");
+            var import = new Import();
+            Assert.True(import.CheckAdaptiveAutosarImport(adaptive));
+            Assert.True(import.RunImport(adaptive, out string error), error);
+            import.Shutdown();
+            var config = new DDObject();
+            Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
+            config.WriteString2DDK("AutosarPlatform", "AdaptiveAutosar");
+            var subsystems = new DDObject();
+            subsystems.ConnectToDDObject("//DD0/Subsystems");
+            DDObject subsystem = subsystems.AddChild("Nav", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
+            new DataDictionary(8).GetRootObject().Name = "FreshDD";
+            try
+            {
+                // As code generation leaves it: the component and its executable in the subsystem,
+                // the executable's root prototype referring to the component there.
+                JsonNode autosar = Child(SavedPool(0), "Autosar");
+                foreach ((string group, ObjectKindEnum kind) in new[] { ("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP), ("Executables", new ExecutableGroup().ObjectKind) })
+                {
+                    string file = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, group + ".ddjson");
+                    File.WriteAllText(file, Child(autosar, group).ToJsonString().Replace("//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/Nav/SoftwareComponents/"));
+                    uint handle = subsystem.AddChild(group, kind, -1).Handle;
+                    new DataDictionary(0).AutoLoad(file, ref handle);
+                }
+
+                string groups = OutFile();
+                string components = OutFile();
+                var export = new Export();
+                export.ExportOptions.AutosarVersionString = "20-11";
+                Assert.True(export.RunExportObjectsInternal(groups, new[] { "//DD0/Pool/Typedefs/Ap", "//DD0/Pool/Autosar/Interfaces/Ap" }));
+                export.Shutdown();
+                export = new Export();
+                export.ExportOptions.AutosarVersionString = "20-11";
+                Assert.True(export.RunExportInternal(components, new[] { "Nav" }));
+                export.Shutdown();
+
+                var elements = ReadBack(groups);
+                var navigation = Assert.IsType<V403.ServiceInterface>(elements["Navigation"]);
+                Assert.Equal(("1", "2", "nav"), (navigation.MajorVersion, navigation.MinorVersion, navigation.Namespaces.Single().Symbol));
+                Assert.Equal("/out/uint16_t", ((V403.StdCppImplementationDataType)elements["Speed"]).TypeReferenceRef.TargetPath);
+                var route = Assert.IsType<V403.StdCppImplementationDataType>(elements["Route"]);
+                Assert.Equal(("4", "/Ap/Types/Position"), (route.ArraySize.GetValueAsString(), route.TemplateArguments.Single().TemplateTypeRef.TargetPath));
+                Assert.True(((V403.PersistencyKeyValueStorageInterface)elements["Settings"]).HasRedundancy);
+                var executable = Assert.IsType<V403.Executable>(ReadBack(components)["NavigatorExe"]);
+                Assert.Equal("/Ap/Components/Navigator", executable.RootSwComponentPrototype.ApplicationTypeTref.TargetPath);
+
+                // The written files imported into a fresh dictionary give the same items.
+                var again = new Import();
+                again.ImportOptions.DestinationDD = "FreshDD";
+                string[] files = Directory.GetFiles(Path.GetDirectoryName(groups)).Append(Path.Combine(Path.GetDirectoryName(components), "Ap.Components.arxml")).ToArray();
+                int known = MessageServer.Messages.Count;
+                Assert.True(again.CheckAdaptiveAutosarImport(files));
+                Assert.True(again.RunImport(files, out error), error);
+                again.Shutdown();
+                Assert.DoesNotContain(MessageServer.Messages.Skip(known), m => m.IsError);
+                JsonNode before = SavedPool(0);
+                JsonNode after = JsonNode.Parse(SavedPool(8).ToJsonString().Replace("//FreshDD/", "//DD0/"));
+                Child(Child(Child(Child(Child(after, "Autosar"), "SoftwareComponents"), "Ap"), "Components"), "Navigator")["properties"].AsObject().Remove("InternalBehaviorName");
+                foreach (string[] path in new[] { new[] { "Typedefs", "Ap" }, new[] { "Autosar", "Interfaces", "Ap" }, new[] { "Autosar", "SoftwareComponents", "Ap" }, new[] { "Autosar", "Executables", "Ap" } })
+                {
+                    Assert.Equal(path.Aggregate(before, Child).ToJsonString(), path.Aggregate(after, Child).ToJsonString());
+                }
+            }
+            finally
+            {
+                subsystem.Delete();
+                config.WriteString2DDK("AutosarPlatform", "Classic");
+                foreach (string group in new[] { "Autosar/Interfaces/Ap", "Autosar/SoftwareComponents/Ap", "Typedefs/Ap", "Namespaces",
+                    "Autosar/ApApplicationErrorDomains", "Autosar/ApApplicationErrors", "Autosar/ApApplicationErrorSets", "Autosar/Executables" })
+                {
+                    var obj = new DDObject();
+                    if (obj.ConnectToDDObject("//DD0/Pool/" + group) == 0)
+                    {
+                        obj.Delete();
+                    }
+                }
             }
         }
 

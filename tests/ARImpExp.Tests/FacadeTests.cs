@@ -244,7 +244,7 @@ namespace ARImpExp.Tests
             {
                 // The other tests share the dictionary and expect no adaptive content in it.
                 foreach (string group in new[] { "Autosar/Interfaces/Ap", "Autosar/SoftwareComponents/Ap", "Typedefs/Ap", "Namespaces",
-                    "Autosar/ApApplicationErrorDomains", "Autosar/ApApplicationErrors", "Autosar/ApApplicationErrorSets" })
+                    "Autosar/ApApplicationErrorDomains", "Autosar/ApApplicationErrors", "Autosar/ApApplicationErrorSets", "Autosar/Executables" })
                 {
                     At<DDObject>("//DD0/Pool/" + group)?.Delete();
                 }
