@@ -183,6 +183,36 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     result &= ExportDemandingServer.DemandDiagnosticRoutineInterface(dsddInterface) != null;
                 }
             }
+
+            // The service interface pedigrees and port interface to data type mappings that the
+            // dictionary holds for the adaptive interfaces of the group.
+            DD.DDObject dsddPedigreeGroup = new DD.DDObject();
+            if (dsddPedigreeGroup.ConnectToDDObject(DDServer.GetServer().GetDefaultPath(DD.ObjectKindEnum.DD_SERVICEINTERFACEPEDIGREEGROUP)) == 0)
+            {
+                foreach (DD.ServiceInterfacePedigree dsddPedigree in new DD.DDTreeTraversator<DD.ServiceInterfacePedigree>(dsddPedigreeGroup))
+                {
+                    if (ReadReferenceTargets<DD.ServiceInterface>(dsddPedigree, "ServiceInterfaceRef").Exists(dsddInterface => IsGroupMember(dsddInterface, dsddInterfaceGroup)))
+                    {
+                        result &= ExportDemandingServer.DemandServiceInterfacePedigree(dsddPedigree) != null;
+                    }
+                }
+            }
+            DD.DDObject dsddMappingGroup = new DD.DDObject();
+            if (dsddMappingGroup.ConnectToDDObject(DDServer.GetServer().GetDefaultPath(DD.ObjectKindEnum.DD_PORTINTERFACETODATATYPEMAPPINGGROUP)) == 0)
+            {
+                foreach (DD.PortInterfaceToDataTypeMapping dsddMapping in new DD.DDTreeTraversator<DD.PortInterfaceToDataTypeMapping>(dsddMappingGroup))
+                {
+                    foreach (string property in new[] { "ServiceInterfaceRef", "PersistencyKeyValueDatabaseInterfaceRef", "DiagnosticRoutineInterfaceRef", "DiagnosticDataIdentifierInterfaceRef" })
+                    {
+                        DD.DDObject dsddInterface = ReadReferenceTarget<DD.DDObject>(dsddMapping, property);
+                        if (dsddInterface != null && IsGroupMember(dsddInterface, dsddInterfaceGroup))
+                        {
+                            result &= ExportDemandingServer.DemandPortInterfaceToDataTypeMapping(dsddMapping) != null;
+                            break;
+                        }
+                    }
+                }
+            }
             return result;
         }
 
