@@ -86,13 +86,13 @@ public class Field: VariableDataPrototype, IField
             {
                 this.Annotations.AcceptVisitor(visitor);
             }
-            if(visitor.CurrentLevel < visitor.MaxLevel && this.VariationPoint != null)
-            {
-                this.VariationPoint.AcceptVisitor(visitor);
-            }
             if(visitor.CurrentLevel < visitor.MaxLevel && this.SwDataDefProps != null)
             {
                 this.SwDataDefProps.AcceptVisitor(visitor);
+            }
+            if(visitor.CurrentLevel < visitor.MaxLevel && this.VariationPoint != null)
+            {
+                this.VariationPoint.AcceptVisitor(visitor);
             }
             visitor.CurrentLevel--;
         }
