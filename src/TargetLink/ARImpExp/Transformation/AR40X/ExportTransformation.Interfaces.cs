@@ -534,7 +534,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort serializationError = 0;
             DD.DataTypesForSerialization dsddSerialization = srcObj.GetDataTypesForSerialization(ref serializationError);
             string serializationPath = string.Empty;
-            for (int index = 0; serializationError == 0 && dsddSerialization != null && (index < 2 || !string.IsNullOrEmpty(serializationPath)); index++)
+            for (int index = 0; serializationError == 0 && dsddSerialization != null && (index <= 2 || !string.IsNullOrEmpty(serializationPath)); index++)
             {
                 serializationPath = string.Empty;
                 DD.Typedef dsddSerializationTypedef = new DD.Typedef();

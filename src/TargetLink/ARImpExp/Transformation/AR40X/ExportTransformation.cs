@@ -218,8 +218,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         /// <summary>
         /// Exports the software components and executables below the subsystem; everything else
-        /// (interfaces, data types, constants) is demanded from there. A subsystem without a software component
-        /// exports nothing and fails. Each component gets its catalog, which the written files join.
+        /// (interfaces, data types, constants) is demanded from there. A subsystem without a
+        /// software component exports nothing and fails. Each component gets its catalog, which the
+        /// written files join.
         /// </summary>
         public bool RunExportTransformation(IAutosarRootElement autosarRoot, DD.Subsystem dsddSubsystem)
         {
