@@ -8,6 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface IStdCppImplementationDataType : IAbstractImplementationDataType
 	{
 		PositiveIntegerValueVariationPoint ArraySize { get; }
+		PositiveIntegerValueVariationPoint AddNewArraySize();
 		ICppImplementationDataTypeElementQualifier CreateTypeReference();
 		ISymbolPropsCollection Namespaces { get; }
 		ICppImplementationDataTypeElementCollection SubElements { get; }
@@ -45,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public interface ICppTemplateArgument : IAutosarObject
 	{
-		string Inplace { get; }
+		string Inplace { get; set; }
 		IAbstractImplementationDataTypeObjectRef TemplateTypeRef { get; }
 	}
 
@@ -116,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// </summary>
 	public interface IFieldSenderComSpec : ISenderComSpec
 	{
-		IValueSpecification InitValue { get; }
+		IValueSpecification InitValue { get; set; }
 	}
 
 	/// <summary>
@@ -160,7 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 		PersistencyAccessEnum AccessMode { get; set; }
 		bool HasAccessMode { get; set; }
 		IPersistencyDataElementObjectRef DataElementRef { get; }
-		IValueSpecification InitValue { get; }
+		IValueSpecification InitValue { get; set; }
 	}
 
 	/// <summary>
@@ -209,6 +210,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 		ExecutionStateReportingBehaviorEnum ReportingBehavior { get; set; }
 		bool HasReportingBehavior { get; set; }
 		IRootSwComponentPrototype RootSwComponentPrototype { get; }
+		IRootSwComponentPrototype AddNewRootSwComponentPrototype();
 		string Version { get; set; }
 	}
 

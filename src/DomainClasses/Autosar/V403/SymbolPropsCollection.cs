@@ -30,6 +30,16 @@ namespace torneTec.DomainClasses.Autosar.V403
 			base.Add(item);
 			item.ParentElement = this;
 		}
+
+		/// <summary>
+		/// Adds a new <see cref="SymbolProps"/> to the collection.
+		/// </summary>
+		public ISymbolProps AddNew()
+		{
+			SymbolProps item = new SymbolProps();
+			this.Add(item);
+			return item;
+		}
 		#endregion //Factory Methods
 
 		#region ISortableCollection Members
