@@ -584,17 +584,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     break;
 
                 case "ARRAY":
-                    uint[] widths = srcObj.GetWidths(false);
-                    DD.Typedef dsddElementTypedef = srcObj.GetAutosarArrayElementRef();
-                    if (widths.Length == 0)
-                    {
-                        new ExportIdtArrayWidthErrorMessage(srcObj, srcObj.Name).Submit();
-                    }
-                    else if (dsddElementTypedef == null)
-                    {
-                        new ExportIdtArrayTypeRefErrorMessage(srcObj, srcObj.Name).Submit();
-                    }
-                    else
+                    DD.Typedef dsddElementTypedef = GetArrayElementTypedef(srcObj, out uint[] widths);
+                    if (dsddElementTypedef != null)
                     {
                         // The array size is given at the sub-element; further dimensions nest.
                         AR.ImplementationDataTypeElement element = destObj.SubElements.AddNew(GetValidShortName(ReadOptionalProperty(srcObj, "AutosarArraySubElementName") ?? srcObj.Name + DefaultValueServer.SubElementSuffix));
@@ -723,6 +714,26 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
+        /// The element typedef and the widths of an array typedef; null, with the module's
+        /// message, when the array has no width or no element type.
+        /// </summary>
+        private static DD.Typedef GetArrayElementTypedef(DD.Typedef srcObj, out uint[] widths)
+        {
+            widths = srcObj.GetWidths(false);
+            DD.Typedef dsddElementTypedef = srcObj.GetAutosarArrayElementRef();
+            if (widths.Length == 0)
+            {
+                new ExportIdtArrayWidthErrorMessage(srcObj, srcObj.Name).Submit();
+                return null;
+            }
+            if (dsddElementTypedef == null)
+            {
+                new ExportIdtArrayTypeRefErrorMessage(srcObj, srcObj.Name).Submit();
+            }
+            return dsddElementTypedef;
+        }
+
+        /// <summary>
         /// The C++ implementation data type a reference leads to: a base typedef is represented by
         /// its adaptive platform type, any other typedef by its own C++ implementation data type.
         /// </summary>
@@ -778,17 +789,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 case "ARRAY":
                     // The array size and the element type as the import's
                     // MIP_StdTranslateImplementationDataType reads them: one template argument.
-                    uint[] widths = srcObj.GetWidths(false);
-                    DD.Typedef dsddElementTypedef = srcObj.GetAutosarArrayElementRef();
-                    if (widths.Length == 0)
-                    {
-                        new ExportIdtArrayWidthErrorMessage(srcObj, srcObj.Name).Submit();
-                    }
-                    else if (dsddElementTypedef == null)
-                    {
-                        new ExportIdtArrayTypeRefErrorMessage(srcObj, srcObj.Name).Submit();
-                    }
-                    else
+                    DD.Typedef dsddElementTypedef = GetArrayElementTypedef(srcObj, out uint[] widths);
+                    if (dsddElementTypedef != null)
                     {
                         destObj.AddNewArraySize().Value = widths[0].ToString(CultureInfo.InvariantCulture);
                         AR.ICppTemplateArgument templateArgument = destObj.TemplateArguments.AddNew();
