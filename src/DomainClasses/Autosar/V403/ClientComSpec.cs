@@ -116,7 +116,7 @@ namespace torneTec.DomainClasses.Autosar.V403
       if (TransformationComSpecPropss.Count > 0)
       {
         xmlWriter.WriteStartElement("TRANSFORMATION-COM-SPEC-PROPSS", XmlFormatHelpers.NamespaceUrl);
-        foreach (IIdentifiable item in TransformationComSpecPropss)
+        foreach (IDescribable item in TransformationComSpecPropss)
         {
           xmlWriter.WriteStartElement(item is EndToEndTransformationComSpecProps ? "END-TO-END-TRANSFORMATION-COM-SPEC-PROPS" : "USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS", XmlFormatHelpers.NamespaceUrl);
           item.WriteAsXml(xmlWriter);

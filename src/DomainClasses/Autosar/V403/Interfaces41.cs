@@ -146,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// End-to-end protection settings of a port (AUTOSAR 4.2 and later).
 	/// </summary>
-	public interface IEndToEndTransformationComSpecProps : IIdentifiable
+	public interface IEndToEndTransformationComSpecProps : IDescribable
 	{
 		string DisableEndToEndCheck { get; set; }
 		string DisableEndToEndStateMachine { get; set; }
@@ -165,14 +165,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// User-defined transformer settings of a port (AUTOSAR 4.2 and later).
 	/// </summary>
-	public interface IUserDefinedTransformationComSpecProps : IIdentifiable
+	public interface IUserDefinedTransformationComSpecProps : IDescribable
 	{
 	}
 
 	/// <summary>
 	/// Transformer settings of a client port.
 	/// </summary>
-	public interface IClientComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IIdentifiable>
+	public interface IClientComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IDescribable>
 	{
 		IEndToEndTransformationComSpecProps AddNewEndToEndTransformationComSpecProps();
 		IUserDefinedTransformationComSpecProps AddNewUserDefinedTransformationComSpecProps();
@@ -181,7 +181,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Transformer settings of a server port.
 	/// </summary>
-	public interface IServerComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IIdentifiable>
+	public interface IServerComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IDescribable>
 	{
 		IEndToEndTransformationComSpecProps AddNewEndToEndTransformationComSpecProps();
 		IUserDefinedTransformationComSpecProps AddNewUserDefinedTransformationComSpecProps();
@@ -190,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// <summary>
 	/// Transformer settings of a receiver port.
 	/// </summary>
-	public interface IReceiverComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IIdentifiable>
+	public interface IReceiverComSpec_TransformationComSpecPropssCollection : IAutosarObjectCollection<IDescribable>
 	{
 		IEndToEndTransformationComSpecProps AddNewEndToEndTransformationComSpecProps();
 		IUserDefinedTransformationComSpecProps AddNewUserDefinedTransformationComSpecProps();

@@ -176,7 +176,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	/// Transformer settings of a communication specification (AUTOSAR 4.2 and later): end-to-end and
 	/// user-defined settings.
 	/// </summary>
-	public class TransformationComSpecPropsCollection : NotInSchemaCollection<IIdentifiable>, IClientComSpec_TransformationComSpecPropssCollection,
+	public class TransformationComSpecPropsCollection : NotInSchemaCollection<IDescribable>, IClientComSpec_TransformationComSpecPropssCollection,
 		IServerComSpec_TransformationComSpecPropssCollection, IReceiverComSpec_TransformationComSpecPropssCollection
 	{
 		/// <summary>

@@ -5,10 +5,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 {
     /// <summary>
     /// User-defined transformer settings of a port (USER-DEFINED-TRANSFORMATION-COM-SPEC-PROPS, AUTOSAR
-    /// 4.2 and later): the identifiable part only.
+    /// 4.2 and later): the describable part only.
     /// </summary>
-    public class UserDefinedTransformationComSpecProps : AutosarIdentifiableObject, IUserDefinedTransformationComSpecProps, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IAutosarObjectBase, IXmlFormat, System.IComparable
+    public class UserDefinedTransformationComSpecProps : AutosarObject, IUserDefinedTransformationComSpecProps, IDescribable
     {
+        private MultiLanguageOverviewParagraph _desc;
+        private DocumentationBlock _introduction;
+        private AdminData _adminData;
 
         public UserDefinedTransformationComSpecProps()
         {
@@ -19,10 +22,75 @@ namespace torneTec.DomainClasses.Autosar.V403
         {
         }
 
+        public MultiLanguageOverviewParagraph Desc
+        {
+            get { return _desc; }
+            set
+            {
+                _desc = value;
+                if (value != null)
+                {
+                    value.ParentElement = this;
+                }
+            }
+        }
+
+        public string Category { get; set; }
+
+        public DocumentationBlock Introduction
+        {
+            get { return _introduction; }
+            set
+            {
+                _introduction = value;
+                if (value != null)
+                {
+                    value.ParentElement = this;
+                }
+            }
+        }
+
+        public AdminData AdminData
+        {
+            get { return _adminData; }
+            set
+            {
+                _adminData = value;
+                if (value != null)
+                {
+                    value.ParentElement = this;
+                }
+            }
+        }
+
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
-            // The identifiable part first, then the settings in the schema's order, the one ReadFromXml expects.
+            // The describable part first, then the settings in the schema's order, the one ReadFromXml expects.
             base.WriteAsXml(xmlWriter);
+            if (Desc != null)
+            {
+                xmlWriter.WriteStartElement("DESC", XmlFormatHelpers.NamespaceUrl);
+                Desc.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (Category != null)
+            {
+                xmlWriter.WriteStartElement("CATEGORY", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(Category);
+                xmlWriter.WriteEndElement();
+            }
+            if (Introduction != null)
+            {
+                xmlWriter.WriteStartElement("INTRODUCTION", XmlFormatHelpers.NamespaceUrl);
+                Introduction.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
+            if (AdminData != null)
+            {
+                xmlWriter.WriteStartElement("ADMIN-DATA", XmlFormatHelpers.NamespaceUrl);
+                AdminData.WriteAsXml(xmlWriter);
+                xmlWriter.WriteEndElement();
+            }
         }
 
         public override void ReadFromXml(XmlReader xmlReader)
@@ -37,10 +105,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     T = xmlReader.ReadContentAsString();
                 }
-                else if (xmlReader.LocalName == "UUID")
-                {
-                    Uuid = xmlReader.ReadContentAsString();
-                }
             }
             xmlReader.MoveToElement();
             if (xmlReader.IsEmptyElement)
@@ -51,27 +115,6 @@ namespace torneTec.DomainClasses.Autosar.V403
             // Moves onto the first child; the optional children are then matched one by one in
             // schema order.
             xmlReader.Read();
-
-            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-NAME")
-            {
-                if (!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if (xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    ShortName = xmlReader.ReadContentAsString();
-                }
-                xmlReader.Read();
-            }
-
-            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "LONG-NAME")
-            {
-                LongName = new MultilanguageLongName();
-                LongName.ReadFromXml(xmlReader);
-                xmlReader.Read();
-            }
 
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DESC")
             {
@@ -94,13 +137,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlReader.Read();
             }
 
-            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA")
-            {
-                AdminData = new AdminData();
-                AdminData.ReadFromXml(xmlReader);
-                xmlReader.Read();
-            }
-
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "INTRODUCTION")
             {
                 Introduction = new DocumentationBlock();
@@ -108,23 +144,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                 xmlReader.Read();
             }
 
-            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATIONS")
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ADMIN-DATA")
             {
-                if (!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ANNOTATION")
-                    {
-                        Annotation item = new Annotation(this);
-                        Annotations.Add(item);
-                        item.ReadFromXml(xmlReader);
-                        xmlReader.Read();
-                    }
-                    if (xmlReader.NodeType != XmlNodeType.EndElement || xmlReader.LocalName != "ANNOTATIONS")
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'ANNOTATIONS'.");
-                    }
-                }
+                AdminData = new AdminData();
+                AdminData.ReadFromXml(xmlReader);
                 xmlReader.Read();
             }
 

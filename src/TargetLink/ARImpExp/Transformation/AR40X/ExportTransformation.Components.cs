@@ -933,12 +933,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// The description and category of transformation ComSpec props, which have no short name.
         /// </summary>
-        private static void TranslateDescribable(DD.DDObject srcObj, IIdentifiable destObj)
+        private static void TranslateDescribable(DD.DDObject srcObj, IDescribable destObj)
         {
             string description = ReadProperty(srcObj, "Description");
             if (!string.IsNullOrEmpty(description))
             {
-                destObj.SetDesc(description);
+                destObj.Desc = new MultiLanguageOverviewParagraph();
+                ILOverviewParagraph paragraph = destObj.Desc.L2s.AddNew();
+                paragraph.L = LEnum.EN;
+                paragraph.ValueAsString = description;
             }
             destObj.Category = ReadOptionalProperty(srcObj, "Category");
         }
