@@ -435,6 +435,8 @@ namespace ARImpExp.Tests
                 V403.IModeSwitchPoint modeSwitchPoint = Assert.Single(controller.InternalBehaviors).Runnables["Step"].ModeSwitchPoints["SwitchMode"];
                 Assert.Equal("/P/Ctl/ModeOut", modeSwitchPoint.ModeGroupIref.ContextPPortRef.TargetPath);
                 Assert.Equal("/P/ModeIf/Mode", modeSwitchPoint.ModeGroupIref.TargetModeGroupRef.TargetPath);
+                var modeAccess = Assert.IsType<V403.RModeGroupInAtomicSwcInstanceRef>(Assert.Single(Assert.Single(controller.InternalBehaviors).Runnables["Step"].ModeAccessPoints).ModeGroupIref);
+                Assert.Equal(("/P/Ctl/ModeIn", "/P/ModeIf/Mode"), (modeAccess.ContextRPortRef.TargetPath, modeAccess.TargetModeGroupRef.TargetPath));
 
                 // ForceFileOverwrite is off: one target file that exists stops the export before
                 // any other file is written.

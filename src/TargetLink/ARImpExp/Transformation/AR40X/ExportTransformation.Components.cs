@@ -1326,7 +1326,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 foreach (DD.ModeAccessPoint dsddModeAccessPoint in new DD.ChildObjectIterator<DD.ModeAccessPoint>(modeAccessPoints))
                 {
-                    ExportDemandingServer.CreateModeAccessPoint(dsddModeAccessPoint, destObj.ModeAccessPoints);
+                    IModeAccessPoint modeAccessPoint = ExportDemandingServer.CreateModeAccessPoint(dsddModeAccessPoint, destObj.ModeAccessPoints);
+                    RPortPrototype modeReceiverPort = Find<RPortPrototype>(dsddModeAccessPoint, context, "ModeReceiverPortRef");
+                    DD.ModeElement dsddModeElement = ReadReferenceTarget<DD.ModeElement>(dsddModeAccessPoint, "ModeElementRef");
+                    if (modeAccessPoint != null && (modeReceiverPort != null || dsddModeElement != null))
+                    {
+                        RModeGroupInAtomicSwcInstanceRef modeGroupIref = new RModeGroupInAtomicSwcInstanceRef();
+                        modeGroupIref.ContextRPortRef.Target = modeReceiverPort;
+                        modeGroupIref.TargetModeGroupRef.Target = dsddModeElement == null ? null : ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
+                        modeAccessPoint.ModeGroupIref = modeGroupIref;
+                    }
                 }
             }
             DD.DDObject modeSwitchPoints = GetContainer(srcObj.GetModeSwitchPoints);
