@@ -935,12 +935,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// The description and category of transformation ComSpec props, which have no short name.
         /// </summary>
-        private static void TranslateDescribable(DD.DDObject srcObj, IIdentifiable destObj)
+        private static void TranslateDescribable(DD.DDObject srcObj, IDescribable destObj)
         {
             string description = ReadProperty(srcObj, "Description");
             if (!string.IsNullOrEmpty(description))
             {
-                destObj.SetDesc(description);
+                destObj.Desc = new MultiLanguageOverviewParagraph();
+                ILOverviewParagraph paragraph = destObj.Desc.L2s.AddNew();
+                paragraph.L = LEnum.EN;
+                paragraph.ValueAsString = description;
             }
             destObj.Category = ReadOptionalProperty(srcObj, "Category");
         }
@@ -1325,7 +1328,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 foreach (DD.ModeAccessPoint dsddModeAccessPoint in new DD.ChildObjectIterator<DD.ModeAccessPoint>(modeAccessPoints))
                 {
-                    ExportDemandingServer.CreateModeAccessPoint(dsddModeAccessPoint, destObj.ModeAccessPoints);
+                    IModeAccessPoint modeAccessPoint = ExportDemandingServer.CreateModeAccessPoint(dsddModeAccessPoint, destObj.ModeAccessPoints);
+                    RPortPrototype modeReceiverPort = Find<RPortPrototype>(dsddModeAccessPoint, context, "ModeReceiverPortRef");
+                    DD.ModeElement dsddModeElement = ReadReferenceTarget<DD.ModeElement>(dsddModeAccessPoint, "ModeElementRef");
+                    if (modeAccessPoint != null && (modeReceiverPort != null || dsddModeElement != null))
+                    {
+                        RModeGroupInAtomicSwcInstanceRef modeGroupIref = new RModeGroupInAtomicSwcInstanceRef();
+                        modeGroupIref.ContextRPortRef.Target = modeReceiverPort;
+                        modeGroupIref.TargetModeGroupRef.Target = dsddModeElement == null ? null : ExportDemandingServer.GetModeDeclarationGroupPrototype(dsddModeElement) as ModeDeclarationGroupPrototype;
+                        modeAccessPoint.ModeGroupIref = modeGroupIref;
+                    }
                 }
             }
             DD.DDObject modeSwitchPoints = GetContainer(srcObj.GetModeSwitchPoints);
