@@ -1,5 +1,4 @@
 using System.Text.Json.Nodes;
-using System.Text.Json;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp;
 using torneTec.TargetLink.ARImpExpCore;
@@ -31,26 +30,13 @@ namespace ARImpExp.Tests
         }
 
         /// <summary>
-        /// Imports the sample into DD0 and sets the platform, as the host's DD template does.
+        /// Imports a file (the sample, or the calibration types) into DD0 and sets the platform, as
+        /// the host's DD template does; the platform typedefs are in the DD from the start.
         /// </summary>
-        private static void ImportSample()
+        private static void ImportClassic(string file)
         {
             var import = new Import();
-            Assert.True(import.RunImport(SampleFile, out string error), error);
-            import.Shutdown();
-            var config = new DDObject();
-            Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
-            config.WriteString2DDK("AutosarPlatform", "Classic");
-        }
-
-        /// <summary>
-        /// Imports the calibration types into DD0 and sets the platform; the platform typedef their
-        /// base type needs is in the DD from the start, as a master DD template holds it.
-        /// </summary>
-        private static void ImportCalibrationTypes()
-        {
-            var import = new Import();
-            Assert.True(import.RunImport(CalibrationFile, out string error), error);
+            Assert.True(import.RunImport(file, out string error), error);
             import.Shutdown();
             var config = new DDObject();
             Assert.Equal(0, config.ConnectToDDObject("//DD0/Pool/Autosar/Config"));
@@ -104,7 +90,7 @@ namespace ARImpExp.Tests
         /// </summary>
         private static List<DDMessage> ExportCtlAndImportIntoFreshDD(int freshId, string freshName, out string exportFolder)
         {
-            ImportCalibrationTypes();
+            ImportClassic(CalibrationFile);
             ushort error = 0;
             var subsystems = new DDObject();
             subsystems.ConnectToDDObject("//DD0/Subsystems");
@@ -147,7 +133,7 @@ namespace ARImpExp.Tests
         [Fact]
         public void ImportedTypesInterfacesAndComponentAreExportedAndReadBack()
         {
-            ImportSample();
+            ImportClassic(SampleFile);
 
             // The DD groups.
             string groups = OutFile();
@@ -221,19 +207,8 @@ namespace ARImpExp.Tests
             config.WriteString2DDK("AutosarPlatform", "Classic");
 
             // The imported components, as the DD file holds them.
-            string pool = "//DD0/Pool/Autosar/SoftwareComponents/Demo/Composition";
-            Func<JsonNode> content = () =>
-            {
-                string saved = Path.GetTempFileName();
-                new DataDictionary(0).Save(saved);
-                JsonNode node = JsonNode.Parse(File.ReadAllText(saved));
-                foreach (string name in pool.Substring("//DD0/".Length).Split('/'))
-                {
-                    node = node["children"].AsArray().First(child => (string)child["name"] == name);
-                }
-                return node;
-            };
-            JsonNode imported = content();
+            string[] pool = { "Autosar", "SoftwareComponents", "Demo", "Composition" };
+            JsonNode imported = pool.Aggregate(SavedPool(0), Child);
 
             // A subsystem holding the components as code generation leaves them, their references
             // to each other pointing there.
@@ -241,10 +216,7 @@ namespace ARImpExp.Tests
             subsystems.ConnectToDDObject("//DD0/Subsystems");
             DDObject group = subsystems.AddChild("Comp", ObjectKindEnum.DDKIND_SUBSYSTEM, -1).AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1)
                 .AddChild("Demo", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).AddChild("Composition", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1);
-            string copy = Path.GetTempFileName();
-            File.WriteAllText(copy, imported.ToJsonString().Replace(pool + "/", group.Path + "/"));
-            uint handle = group.Handle;
-            new DataDictionary(0).AutoLoad(copy, ref handle);
+            LoadCopy(group, imported, "//DD0/Pool/" + string.Join("/", pool) + "/", group.Path + "/");
 
             string components = OutFile();
             int known = MessageServer.Messages.Count;
@@ -271,18 +243,16 @@ namespace ARImpExp.Tests
             Assert.True(ImportAndOptionsFacade.RunImportStrList(Directory.GetFiles(Path.GetDirectoryName(components), "*.arxml").ToList(), out error), error);
             ImportAndOptionsFacade.ImportShutdown();
             Assert.Empty(MessageServer.Messages.Skip(known));
-            Func<JsonNode, string, string> ofTop = (node, container) => node["children"].AsArray().First(child => (string)child["name"] == "Top")["children"].AsArray()
-                .First(child => (string)child["name"] == container).ToJsonString();
             foreach (string container in new[] { "SwComponentPrototypes", "Connectors" })
             {
-                Assert.Equal(ofTop(imported, container), ofTop(content(), container));
+                Assert.Equal(Child(Child(imported, "Top"), container).ToJsonString(), Child(Child(pool.Aggregate(SavedPool(0), Child), "Top"), container).ToJsonString());
             }
         }
 
         [Fact]
         public void AnArrayElementKeepsTheNameTheDDHolds()
         {
-            ImportCalibrationTypes();
+            ImportClassic(CalibrationFile);
             string groups = OutFile();
             var export = new Export();
             Assert.True(export.RunExportObjectsInternal(groups, new[] { "//DD0/Pool/Typedefs/Cal" }));
@@ -295,7 +265,7 @@ namespace ARImpExp.Tests
         [Fact]
         public void AParameterAccessToALookupTableIsExportedWithItsAxis()
         {
-            ImportCalibrationTypes();
+            ImportClassic(CalibrationFile);
 
             // As code generation leaves it: a runnable's access point to the table, the RTE frame
             // variable of the table's function values, and the lookup block with a fixed axis.
@@ -363,6 +333,18 @@ namespace ARImpExp.Tests
             return Child(JsonNode.Parse(File.ReadAllText(file)), "Pool");
         }
 
+        /// <summary>
+        /// Loads a copy of a saved DD subtree below the given object, as code generation copies
+        /// pool objects into a subsystem, the references into the subtree pointing at the copy.
+        /// </summary>
+        private static void LoadCopy(DDObject destination, JsonNode node, string poolPath, string copyPath)
+        {
+            string file = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "copy.ddjson");
+            File.WriteAllText(file, node.ToJsonString().Replace(poolPath, copyPath));
+            uint handle = destination.Handle;
+            new DataDictionary(0).AutoLoad(file, ref handle);
+        }
+
         [Fact]
         public void TheAdaptiveFileIsExportedReadBackAndImportedAgainWithTheSameItems()
         {
@@ -385,10 +367,7 @@ namespace ARImpExp.Tests
                 JsonNode autosar = Child(SavedPool(0), "Autosar");
                 foreach ((string group, ObjectKindEnum kind) in new[] { ("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP), ("Executables", new ExecutableGroup().ObjectKind) })
                 {
-                    string file = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, group + ".ddjson");
-                    File.WriteAllText(file, Child(autosar, group).ToJsonString().Replace("//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/Nav/SoftwareComponents/"));
-                    uint handle = subsystem.AddChild(group, kind, -1).Handle;
-                    new DataDictionary(0).AutoLoad(file, ref handle);
+                    LoadCopy(subsystem.AddChild(group, kind, -1), Child(autosar, group), "//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/Nav/SoftwareComponents/");
                 }
 
                 string groups = OutFile();
@@ -494,24 +473,13 @@ namespace ARImpExp.Tests
             config.WriteString2DDK("AutosarPlatform", "Classic");
 
             // The imported components in a subsystem, as code generation copies them there.
-            string tree = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "components.ddjson");
-            new DataDictionary(0).Save(tree);
-            using (JsonDocument document = JsonDocument.Parse(File.ReadAllText(tree)))
-            {
-                JsonElement components = document.RootElement;
-                foreach (string name in new[] { "Pool", "Autosar", "SoftwareComponents" })
-                {
-                    components = components.GetProperty("children").EnumerateArray().First(child => child.GetProperty("name").GetString() == name);
-                }
-                File.WriteAllText(tree, components.GetRawText().Replace("//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/E2e/SoftwareComponents/"));
-            }
+            JsonNode components = Child(Child(SavedPool(0), "Autosar"), "SoftwareComponents");
             var subsystems = new DDObject();
             subsystems.ConnectToDDObject("//DD0/Subsystems");
             DDObject subsystem = subsystems.AddChild("E2e", ObjectKindEnum.DDKIND_SUBSYSTEM, -1);
             try
             {
-                uint group = subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1).Handle;
-                new DataDictionary(0).AutoLoad(tree, ref group);
+                LoadCopy(subsystem.AddChild("SoftwareComponents", ObjectKindEnum.DD_SOFTWARECOMPONENTGROUP, -1), components, "//DD0/Pool/Autosar/SoftwareComponents/", "//DD0/Subsystems/E2e/SoftwareComponents/");
                 string file = OutFile();
                 var export = new Export();
                 Assert.True(export.RunExportInternal(file, new[] { "E2e" }));
@@ -552,7 +520,7 @@ namespace ARImpExp.Tests
         [Fact]
         public void AnObjectWhoseNameIsNoShortNameStopsTheExportWithTheModulesMessage()
         {
-            ImportSample();
+            ImportClassic(SampleFile);
             var types = new DDObject();
             Assert.Equal(0, types.ConnectToDDObject("//DD0/Pool/Autosar/ApplicationDataTypes/Demo/Types"));
             ushort error = 0;
