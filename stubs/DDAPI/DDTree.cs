@@ -37,13 +37,14 @@ namespace torneTec.TargetLink.DDAPI
             this.Root.AddNew("Subsystems", ObjectKindEnum.OBJKIND_PACKAGE, -1);
             this.Root.AddNew("Config", Config.Kind, -1);
 
-            // The host's dictionaries define the default paths of these group kinds themselves.
-            string pool = "//" + this.Root.Name + "/Pool/Autosar/";
+            // The host's dictionaries define the default paths of these group kinds themselves,
+            // below their own root whatever it is named.
+            string pool = "/Pool/Autosar/";
             this.DefaultPaths[ObjectKindEnum.DD_PORTINTERFACETODATATYPEMAPPINGGROUP] = pool + "PortInterfaceToDataTypeMappings";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORGROUP] = pool + "ApApplicationErrors";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORSETGROUP] = pool + "ApApplicationErrorSets";
             this.DefaultPaths[ObjectKindEnum.DD_APAPPLICATIONERRORDOMAINGROUP] = pool + "ApApplicationErrorDomains";
-            this.DefaultPaths[ObjectKindEnum.OkNamespace] = "//" + this.Root.Name + "/Pool/Namespaces";
+            this.DefaultPaths[ObjectKindEnum.OkNamespace] = "/Pool/Namespaces";
 
             // They also hold the base typedefs (base type i + 1, the implicit struct the last), the
             // variable classes and the modules group that the module connects to by fixed path; the

@@ -93,12 +93,16 @@ namespace torneTec.TargetLink.DDAPI
 
         /// <summary>
         /// The default path the dictionary defines for objects of a kind ("" if none; the
-        /// dictionary's file can define them).
+        /// dictionary's file can define them); one without a root name lies below this root.
         /// </summary>
         public string GetDDDefaultPath(ObjectKindEnum kind)
         {
             string path;
-            return this.tree.DefaultPaths.TryGetValue(kind, out path) ? path : string.Empty;
+            if (!this.tree.DefaultPaths.TryGetValue(kind, out path))
+            {
+                return string.Empty;
+            }
+            return path.StartsWith("//", StringComparison.Ordinal) ? path : "//" + this.tree.Root.Name + path;
         }
     }
 }

@@ -238,14 +238,18 @@ namespace ARImpExp.Tests
             Assert.Equal("/Demo/Composition/Top/PassIn", passThrough.RequiredOuterPortRef.TargetPath);
 
             // The written files, imported into a fresh DD, give the same prototypes and connectors.
-            ImportAndOptionsFacade.InitFacade(bin, bin, bin, bin, out _);
+            new DataDictionary(21).GetRootObject().Name = "FreshComposition";
+            new DataDictionary(0);
             known = MessageServer.Messages.Count;
-            Assert.True(ImportAndOptionsFacade.RunImportStrList(Directory.GetFiles(Path.GetDirectoryName(components), "*.arxml").ToList(), out error), error);
-            ImportAndOptionsFacade.ImportShutdown();
+            var again = new Import();
+            again.ImportOptions.DestinationDD = "FreshComposition";
+            Assert.True(again.RunImport(Directory.GetFiles(Path.GetDirectoryName(components), "*.arxml"), out error), error);
+            again.Shutdown();
             Assert.Empty(MessageServer.Messages.Skip(known));
+            JsonNode fresh = JsonNode.Parse(pool.Aggregate(SavedPool(21), Child).ToJsonString().Replace("//FreshComposition/", "//DD0/"));
             foreach (string container in new[] { "SwComponentPrototypes", "Connectors" })
             {
-                Assert.Equal(Child(Child(imported, "Top"), container).ToJsonString(), Child(Child(pool.Aggregate(SavedPool(0), Child), "Top"), container).ToJsonString());
+                Assert.Equal(Child(Child(imported, "Top"), container).ToJsonString(), Child(Child(fresh, "Top"), container).ToJsonString());
             }
         }
 
@@ -425,29 +429,12 @@ namespace ARImpExp.Tests
         }
 
         [Fact]
-        public void AnApplicationValueIsReadBackAsTheSameValue()
-        {
-            ExportCtlAndImportIntoFreshDD(19, "FreshValues", out _);
-
-            // 12.5 through a scaling of LSB 0.5 and an array of application values.
-            var values = new double[0, 0];
-            var gain = new Variable();
-            Assert.Equal(0, gain.ConnectToDDObject("//FreshValues/Pool/Variables/Ctl/SHC/Gain"));
-            gain.GetValue(ref values, 0);
-            Assert.Equal(new[] { 12.5 }, values.Cast<double>());
-            var curve = new Variable();
-            Assert.Equal(0, curve.ConnectToDDObject("//FreshValues/Pool/Variables/Ctl/SHC/Curve"));
-            curve.GetValue(ref values, 0);
-            Assert.Equal(new[] { 1.5, 2.5, 50 }, values.Cast<double>());
-        }
-
-        [Fact]
-        public void TheModulesOwnExportImportsAgainWithTheConstantsTheDDNames()
+        public void TheModulesOwnExportImportsAgainWithTheSameValuesAndTheConstantsTheDDNames()
         {
             List<DDMessage> messages = ExportCtlAndImportIntoFreshDD(20, "FreshNames", out string exportFolder);
 
-            // The application constants the mapping set names are read as such (was 7118), and
-            // the parameters keep the constants the DD names (were CONST_Gain, CONST_Curve).
+            // The application constants the mapping set names are read as such, and the
+            // parameters keep the constants the DD names.
             Assert.Empty(messages);
             var elements = ReadBack(Path.Combine(exportFolder, "out.arxml"));
             Assert.Contains("GainInit", elements.Keys);
@@ -459,6 +446,15 @@ namespace ARImpExp.Tests
             string initConstantName = string.Empty;
             gain.GetInitConstantName(ref initConstantName);
             Assert.Equal("GainInit", initConstantName);
+
+            // 12.5 through a scaling of LSB 0.5 and an array of application values.
+            var values = new double[0, 0];
+            gain.GetValue(ref values, 0);
+            Assert.Equal(new[] { 12.5 }, values.Cast<double>());
+            var curve = new Variable();
+            Assert.Equal(0, curve.ConnectToDDObject("//FreshNames/Pool/Variables/Ctl/SHC/Curve"));
+            curve.GetValue(ref values, 0);
+            Assert.Equal(new[] { 1.5, 2.5, 50 }, values.Cast<double>());
         }
 
         [Fact]

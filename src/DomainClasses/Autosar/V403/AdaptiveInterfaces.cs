@@ -241,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 	public interface ICppImplementationDataTypeElementQualifier : IAutosarObject
 	{
 		IAbstractImplementationDataTypeObjectRef TypeReferenceRef { get; }
-		string Inplace { get; }
+		string Inplace { get; set; }
 	}
 
 	/// <summary>

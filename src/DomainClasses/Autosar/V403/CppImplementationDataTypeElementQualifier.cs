@@ -30,6 +30,7 @@ public class CppImplementationDataTypeElementQualifier: AutosarObject, ICppImple
 	public string Inplace
     {
         get { return _inplace; }
+        set { _inplace = value; }
     }
 	
 	/// <summary>

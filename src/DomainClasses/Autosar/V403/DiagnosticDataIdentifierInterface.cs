@@ -206,6 +206,14 @@ public class DiagnosticDataIdentifierInterface: AutosarIdentifiableObject, IDiag
                 xmlWriter.WriteEndElement();
             }
 	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -219,14 +227,6 @@ public class DiagnosticDataIdentifierInterface: AutosarIdentifiableObject, IDiag
                         xmlWriter.WriteEndElement();
                     }
                 }
-                xmlWriter.WriteEndElement();
-            }
-	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -395,6 +395,21 @@ public class DiagnosticDataIdentifierInterface: AutosarIdentifiableObject, IDiag
                 xmlReader.Read();
             }
 	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -416,21 +431,6 @@ public class DiagnosticDataIdentifierInterface: AutosarIdentifiableObject, IDiag
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
                     }
-                }
-                xmlReader.Read();
-            }
-	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

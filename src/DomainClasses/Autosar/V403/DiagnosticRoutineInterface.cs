@@ -224,6 +224,14 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                 xmlWriter.WriteEndElement();
             }
 	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -237,14 +245,6 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                         xmlWriter.WriteEndElement();
                     }
                 }
-                xmlWriter.WriteEndElement();
-            }
-	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -421,6 +421,21 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                 xmlReader.Read();
             }
 	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -442,21 +457,6 @@ public class DiagnosticRoutineInterface: AutosarIdentifiableObject, IDiagnosticR
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
                     }
-                }
-                xmlReader.Read();
-            }
-	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

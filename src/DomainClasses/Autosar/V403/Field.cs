@@ -103,8 +103,12 @@ public class Field: VariableDataPrototype, IField
         /// </summary>
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
-            // base: SW-DATA-DEF-PROPS, TYPE-TREF, INIT-VALUE and VARIATION-POINT of the variable data prototype
+            // base: SW-DATA-DEF-PROPS, TYPE-TREF and INIT-VALUE of the variable data prototype; a FIELD's
+            // VARIATION-POINT comes after the flags, so the base writes none
+            VariationPoint variationPoint = this.VariationPoint;
+            this.VariationPoint = null;
             base.WriteAsXml(xmlWriter);
+            this.VariationPoint = variationPoint;
 	
             // HasGetter
             if(this._hasGetter != null)
@@ -127,6 +131,14 @@ public class Field: VariableDataPrototype, IField
             {
                 xmlWriter.WriteStartElement("HAS-SETTER", XmlFormatHelpers.NamespaceUrl);
                 xmlWriter.WriteString(this._hasSetter);
+                xmlWriter.WriteEndElement();
+            }
+	
+            // VariationPoint
+            if(variationPoint != null)
+            {
+                xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.NamespaceUrl);
+                variationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
         }
@@ -264,14 +276,6 @@ public class Field: VariableDataPrototype, IField
                 xmlReader.Read();
             }
 	
-            // VariationPoint
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
-            {
-                this.VariationPoint = new VariationPoint();
-                this.VariationPoint.ReadFromXml(xmlReader); 
-                xmlReader.Read();
-            }
-	
             // HasGetter
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "HAS-GETTER")
             {
@@ -314,6 +318,14 @@ public class Field: VariableDataPrototype, IField
                     }
                     this._hasSetter = xmlReader.ReadContentAsString();
                 }
+                xmlReader.Read();
+            }
+	
+            // VariationPoint
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
+            {
+                this.VariationPoint = new VariationPoint();
+                this.VariationPoint.ReadFromXml(xmlReader); 
                 xmlReader.Read();
             }
             if(xmlReader.NodeType != XmlNodeType.EndElement)

@@ -276,6 +276,14 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                 xmlWriter.WriteEndElement();
             }
 	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -289,14 +297,6 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                         xmlWriter.WriteEndElement();
                     }
                 }
-                xmlWriter.WriteEndElement();
-            }
-	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -509,6 +509,21 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                 xmlReader.Read();
             }
 	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -530,21 +545,6 @@ public class PersistencyKeyValueStorageInterface: AutosarIdentifiableObject, IPe
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
                     }
-                }
-                xmlReader.Read();
-            }
-	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

@@ -271,6 +271,14 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlWriter.WriteEndElement();
             }
 	
+            // IsService
+            if(this._isService != null)
+            {
+                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
+                xmlWriter.WriteString(this._isService);
+                xmlWriter.WriteEndElement();
+            }
+	
             // Namespaces
             if(this.Namespaces.Count > 0)
             {
@@ -284,14 +292,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                         xmlWriter.WriteEndElement();
                     }
                 }
-                xmlWriter.WriteEndElement();
-            }
-	
-            // IsService
-            if(this._isService != null)
-            {
-                xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.NamespaceUrl);
-                xmlWriter.WriteString(this._isService);
                 xmlWriter.WriteEndElement();
             }
 	
@@ -524,6 +524,21 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                 xmlReader.Read();
             }
 	
+            // IsService
+            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+            {
+                if(!xmlReader.IsEmptyElement)
+                {
+                    xmlReader.Read();
+                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
+                    {
+                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
+                    }
+                    this._isService = xmlReader.ReadContentAsString();
+                }
+                xmlReader.Read();
+            }
+	
             // Namespaces
             if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
             {
@@ -545,21 +560,6 @@ public class ServiceInterface: AutosarIdentifiableObject, IServiceInterface, IAr
                     {
                         XmlFormatHelpers.HandleXmlFormatError(xmlReader, "EndElement node expected for 'NAMESPACES'.");
                     }
-                }
-                xmlReader.Read();
-            }
-	
-            // IsService
-            if(xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
-            {
-                if(!xmlReader.IsEmptyElement)
-                {
-                    xmlReader.Read();
-                    if(xmlReader.NodeType != XmlNodeType.Text && xmlReader.NodeType != XmlNodeType.EndElement)
-                    {
-                        XmlFormatHelpers.HandleXmlFormatError(xmlReader, "Text node expected.");
-                    }
-                    this._isService = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
             }

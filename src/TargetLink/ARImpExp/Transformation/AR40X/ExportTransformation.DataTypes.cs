@@ -770,7 +770,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         DD.Typedef dsddComponentTypedef = dsddComponent.GetTypedef();
                         if (element != null && dsddComponentTypedef != null)
                         {
-                            element.CreateTypeReference().TypeReferenceRef.Target = DemandReferencedStdCppImplementationDataType(dsddComponentTypedef, element);
+                            AR.ICppImplementationDataTypeElementQualifier typeReference = element.CreateTypeReference();
+                            typeReference.TypeReferenceRef.Target = DemandReferencedStdCppImplementationDataType(dsddComponentTypedef, element);
+                            string inplace = ReadProperty(dsddComponent, "Inplace");
+                            if (!string.IsNullOrEmpty(inplace))
+                            {
+                                typeReference.Inplace = inplace.ToLowerInvariant();
+                            }
                         }
                     }
                     break;

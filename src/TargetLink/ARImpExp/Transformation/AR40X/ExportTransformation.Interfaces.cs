@@ -678,11 +678,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Translate a <see cref="DD.ApApplicationErrorDomain"/>: its value.
+        /// Translate a <see cref="DD.ApApplicationErrorDomain"/>: its namespaces and value.
         /// </summary>
         internal void DD2AR_ApApplicationErrorDomain(DD.ApApplicationErrorDomain srcObj, IApApplicationErrorDomain destObj)
         {
             TranslateIdentifiable(srcObj, destObj);
+            TranslateNamespaces(srcObj, destObj.Namespaces);
             destObj.Value = ReadOptionalProperty(srcObj, "Value");
         }
 

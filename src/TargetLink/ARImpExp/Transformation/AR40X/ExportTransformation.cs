@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.TargetLink.ARImpExp.Catalogs;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -19,6 +20,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         private ExportPackageServer localExportPackageServer;
 
         private CatalogServer localCatalogServer;
+
+        // Handles of the exported subsystems' components, which have a catalog.
+        private readonly HashSet<uint> catalogSoftwareComponents = new HashSet<uint>();
 
         private ExportDemandingServer localDemandingServer;
 
@@ -233,6 +237,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 IAutosarObject autosarSoftwareComponent = DemandSwComponentType(dsddSoftwareComponent);
                 result &= autosarSoftwareComponent != null;
                 localCatalogServer.RegisterSoftwareComponentAsCatalog(dsddSoftwareComponent);
+                catalogSoftwareComponents.Add(dsddSoftwareComponent.Handle);
             }
             // The executables of the adaptive platform below the subsystem, with the component
             // their root prototype refers to.
@@ -284,11 +289,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         /// <summary>
-        /// Handles of the software components demanded so far.
+        /// Handles of the software components demanded so far that are components of an exported
+        /// subsystem. Component types demanded only through a prototype lie outside the
+        /// subsystems and have no catalog; the written files belong to the subsystems' components.
         /// </summary>
         public IEnumerable<uint> GetDemandedSoftwareComponents()
         {
-            return ExportDemandingServer.GetListOfDemandedSoftwareComponents();
+            return ExportDemandingServer.GetListOfDemandedSoftwareComponents().Where(catalogSoftwareComponents.Contains);
         }
 
         /// <summary>
