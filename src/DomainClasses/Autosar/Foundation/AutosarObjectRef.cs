@@ -179,6 +179,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
 					if ( null == autosarObject )
 						return null;
 				}
+				_targetAsReferrable = autosarObject;
 				return autosarObject;
 			}
 			set
