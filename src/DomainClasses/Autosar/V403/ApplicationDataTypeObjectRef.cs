@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     this.Dest = ApplicationDataTypeSubtypesEnum.APPLICATION_RECORD_DATA_TYPE;
                 }
-                else
+                else if (value != null)
                 {
                     // An object that is none of the three application data types is rejected here.
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
