@@ -160,8 +160,6 @@ namespace torneTec.DomainClasses.Autosar.V403
           (this).Dest = AtpBlueprintableSubtypesEnum.APPLICATION_SW_COMPONENT_TYPE;
         else if (value is ArPackage)
           (this).Dest = AtpBlueprintableSubtypesEnum.AR_PACKAGE;
-        else if (value is IAtomicSwComponentType)
-          (this).Dest = AtpBlueprintableSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
         else if (value is BswModuleDescription)
           (this).Dest = AtpBlueprintableSubtypesEnum.BSW_MODULE_DESCRIPTION;
         else if (value is BswModuleEntry)
@@ -200,8 +198,6 @@ namespace torneTec.DomainClasses.Autosar.V403
           (this).Dest = AtpBlueprintableSubtypesEnum.PARAMETER_INTERFACE;
         else if (value is ParameterSwComponentType)
           (this).Dest = AtpBlueprintableSubtypesEnum.PARAMETER_SW_COMPONENT_TYPE;
-        else if (value is IPortInterface)
-          (this).Dest = AtpBlueprintableSubtypesEnum.PORT_INTERFACE;
         else if (value is PPortPrototype)
           (this).Dest = AtpBlueprintableSubtypesEnum.P_PORT_PROTOTYPE;
         else if (value is RPortPrototype)
@@ -216,13 +212,17 @@ namespace torneTec.DomainClasses.Autosar.V403
           (this).Dest = AtpBlueprintableSubtypesEnum.SERVICE_PROXY_SW_COMPONENT_TYPE;
         else if (value is ServiceSwComponentType)
           (this).Dest = AtpBlueprintableSubtypesEnum.SERVICE_SW_COMPONENT_TYPE;
+        else if (value is IAtomicSwComponentType)
+          (this).Dest = AtpBlueprintableSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
         else if (value is SwBaseType)
           (this).Dest = AtpBlueprintableSubtypesEnum.SW_BASE_TYPE;
         else if (value is ISwComponentType)
           (this).Dest = AtpBlueprintableSubtypesEnum.SW_COMPONENT_TYPE;
         else if (value is TriggerInterface)
           (this).Dest = AtpBlueprintableSubtypesEnum.TRIGGER_INTERFACE;
-        else
+        else if (value is IPortInterface)
+          (this).Dest = AtpBlueprintableSubtypesEnum.PORT_INTERFACE;
+        else if (value != null)
           throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
