@@ -151,6 +151,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpFeatureSubtypesEnum.ASSEMBLY_SW_CONNECTOR;
                 else if (value is AsynchronousServerCallReturnsEvent)
                     Dest = AtpFeatureSubtypesEnum.ASYNCHRONOUS_SERVER_CALL_RETURNS_EVENT;
+                else if (value is ParameterDataPrototype)
+                    Dest = AtpFeatureSubtypesEnum.PARAMETER_DATA_PROTOTYPE;
+                else if (value is VariableDataPrototype)
+                    Dest = AtpFeatureSubtypesEnum.VARIABLE_DATA_PROTOTYPE;
                 else if (value is IAutosarDataPrototype)
                     Dest = AtpFeatureSubtypesEnum.AUTOSAR_DATA_PROTOTYPE;
                 else if (value is BackgroundEvent)
@@ -175,6 +179,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpFeatureSubtypesEnum.DELEGATION_SW_CONNECTOR;
                 else if (value is ExternalTriggerOccurredEvent)
                     Dest = AtpFeatureSubtypesEnum.EXTERNAL_TRIGGER_OCCURRED_EVENT;
+                else if (value is SwcInternalBehavior)
+                    Dest = AtpFeatureSubtypesEnum.SWC_INTERNAL_BEHAVIOR;
                 else if (value is IInternalBehavior)
                     Dest = AtpFeatureSubtypesEnum.INTERNAL_BEHAVIOR;
                 else if (value is InternalTriggerOccurredEvent)
@@ -193,6 +199,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpFeatureSubtypesEnum.PER_INSTANCE_MEMORY;
                 else if (value is PortGroup)
                     Dest = AtpFeatureSubtypesEnum.PORT_GROUP;
+                else if (value is PPortPrototype)
+                    Dest = AtpFeatureSubtypesEnum.P_PORT_PROTOTYPE;
+                else if (value is RPortPrototype)
+                    Dest = AtpFeatureSubtypesEnum.R_PORT_PROTOTYPE;
                 else if (value is IPortPrototype)
                     Dest = AtpFeatureSubtypesEnum.PORT_PROTOTYPE;
                 else if (value is PortPrototypeBlueprint)
@@ -203,6 +213,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpFeatureSubtypesEnum.ROOT_SW_COMPOSITION_PROTOTYPE;
                 else if (value is RPortPrototype)
                     Dest = AtpFeatureSubtypesEnum.R_PORT_PROTOTYPE;
+                else if (value is SwcModeSwitchEvent)
+                    Dest = AtpFeatureSubtypesEnum.SWC_MODE_SWITCH_EVENT;
+                else if (value is TimingEvent)
+                    Dest = AtpFeatureSubtypesEnum.TIMING_EVENT;
                 else if (value is IRteEvent)
                     Dest = AtpFeatureSubtypesEnum.RTE_EVENT;
                 else if (value is RunnableEntity)
