@@ -92,7 +92,7 @@ namespace torneTec.DomainClasses.Autosar.V403
           Dest = AutosarDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE;
         else if (value != null)
           Dest = AutosarDataTypeSubtypesEnum.AUTOSAR_DATA_TYPE;
-        else
+        else if (value != null)
           throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
