@@ -197,11 +197,14 @@ namespace torneTec.DomainClasses.Autosar.V403
           xmlReader.Read();
           while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "REVISION-LABEL")
           {
-            // Assumes each REVISION-LABEL holds text. ReadContentAsString leaves the reader on its
+            // A self-closing REVISION-LABEL reads as an empty string. ReadContentAsString leaves the reader on its
             // end tag, which the next Read skips.
-            xmlReader.Read();
-            String item;
-            item = xmlReader.ReadContentAsString();
+            String item = String.Empty;
+            if (!xmlReader.IsEmptyElement)
+            {
+              xmlReader.Read();
+              item = xmlReader.ReadContentAsString();
+            }
             this.RevisionLabels.Add(item);
             xmlReader.Read();
           }
