@@ -116,10 +116,10 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                Dest = CommunicationClusterSubtypesEnum.TTCAN_CLUSTER;
             }
-            else
+            else if (value != null)
             {
-              // A null value reaches this branch, and value.GetType() then throws a
-              // NullReferenceException instead of the intended exception.
+              // A null value skips this branch and only clears the reference; any other
+              // unsupported type throws here.
               throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
           }
