@@ -124,10 +124,10 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                Dest = CommunicationConnectorSubtypesEnum.COMMUNICATION_CONNECTOR;
             }
-            else
+            else if (value != null)
             {
-              // Any non-null value has already passed the interface test, so only null gets here,
-              // where GetType() throws.
+              // Any non-null value has already passed the interface test, so this branch is not
+              // normally reached; null clears the reference and keeps the current Dest.
               throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
           }
