@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				{
 					// Alternatives are tried from left to right, so a "0" matches the octal
 					// branch. The Check methods require the whole string to equal the first match.
-					_alignmentTypeRegex = new Regex(@"[1-9][0-9]*|0x[0-9a-f]*|0[0-7]*|0b[0-1]*|UNSPECIFIED|UNKNOWN|BOOLEAN");
+					_alignmentTypeRegex = new Regex(@"[1-9][0-9]*|0x[0-9a-f]*|0b[0-1]*|0[0-7]*|UNSPECIFIED|UNKNOWN|BOOLEAN");
 				}
 				return _alignmentTypeRegex;
 			}
@@ -197,7 +197,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			{
 				if (_integerRegex == null)
 				{
-					_integerRegex = new Regex(@"[+\-]?[1-9][0-9]*|0x[0-9a-f]*|0[0-7]*|0b[0-1]*");
+					_integerRegex = new Regex(@"[+\-]?[1-9][0-9]*|0x[0-9a-f]*|0b[0-1]*|0[0-7]*");
 				}
 				return _integerRegex;
 			}
@@ -230,7 +230,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			{
 				if (_positiveIntegerRegex == null)
 				{
-					_positiveIntegerRegex = new Regex(@"[1-9][0-9]*|0x[0-9a-f]*|0[0-7]*|0b[0-1]*");
+					_positiveIntegerRegex = new Regex(@"[1-9][0-9]*|0x[0-9a-f]*|0b[0-1]*|0[0-7]*");
 				}
 				return _positiveIntegerRegex;
 			}
@@ -307,7 +307,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			{
 				if (_unlimitedIntegerRegex == null)
 				{
-					_unlimitedIntegerRegex = new Regex(@"[+\-]?[1-9][0-9]*|0x[0-9a-f]*|0[0-7]*|0b[0-1]*");
+					_unlimitedIntegerRegex = new Regex(@"[+\-]?[1-9][0-9]*|0x[0-9a-f]*|0b[0-1]*|0[0-7]*");
 				}
 				return _unlimitedIntegerRegex;
 			}
