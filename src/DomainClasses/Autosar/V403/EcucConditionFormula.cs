@@ -72,9 +72,26 @@ namespace torneTec.DomainClasses.Autosar.V403
 			xmlReader.Read();
 
 			// this is a mixed content element => read as a string
-			if (xmlReader.NodeType == XmlNodeType.Text && !xmlReader.IsEmptyElement)
+			string value = null;
+			while (xmlReader.NodeType != XmlNodeType.EndElement && !xmlReader.EOF)
 			{
-				Value = xmlReader.ReadContentAsString();
+				if (xmlReader.NodeType == XmlNodeType.Element)
+				{
+					value += xmlReader.ReadOuterXml();
+				}
+				else if (xmlReader.NodeType == XmlNodeType.Text || xmlReader.NodeType == XmlNodeType.CDATA
+					|| xmlReader.NodeType == XmlNodeType.Whitespace || xmlReader.NodeType == XmlNodeType.SignificantWhitespace)
+				{
+					value += xmlReader.ReadContentAsString();
+				}
+				else
+				{
+					xmlReader.Read();
+				}
+			}
+			if (value != null)
+			{
+				Value = value;
 			}
 
 			if (xmlReader.NodeType != XmlNodeType.EndElement)
