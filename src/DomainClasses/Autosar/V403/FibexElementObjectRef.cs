@@ -295,17 +295,27 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     Dest = FibexElementSubtypesEnum.FLEXRAY_TP_CONFIG;
                 }
-                else if ((value is IFrame))
+                else if (((value is IFrame)
+                            && !(value is LinEventTriggeredFrame)
+                            && !(value is LinSporadicFrame)
+                            && !(value is LinUnconditionalFrame)))
                 {
                     // IFrame is tested before Gateway and the PDU types, so every IFrame
-                    // implementer that is not caught above is stored as FRAME.
+                    // implementer that is not caught above, other than the LIN frames, is stored as FRAME.
                     Dest = FibexElementSubtypesEnum.FRAME;
                 }
                 else if ((value is Gateway))
                 {
                     Dest = FibexElementSubtypesEnum.GATEWAY;
                 }
-                else if ((value is IPdu))
+                else if (((value is IPdu)
+                            && !(value is ISignalIPdu)
+                            && !(value is MultiplexedIPdu)
+                            && !(value is NmPdu)
+                            && !(value is NPdu)
+                            && !(value is UserDefinedIPdu)
+                            && !(value is UserDefinedPdu)
+                            && !(value is XcpPdu)))
                 {
                     Dest = FibexElementSubtypesEnum.I_PDU;
                 }
@@ -364,10 +374,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                 else if ((value is NPdu))
                 {
                     Dest = FibexElementSubtypesEnum.N_PDU;
-                }
-                else if ((value is IPdu))
-                {
-                    Dest = FibexElementSubtypesEnum.PDU;
                 }
                 else if ((value is PdurIPduGroup))
                 {
