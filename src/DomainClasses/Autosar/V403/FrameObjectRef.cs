@@ -180,7 +180,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     if (value == null)
                     {
-                        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                        return;
                     }
                     this.Dest = FrameSubtypesEnum.FRAME;
                 }
