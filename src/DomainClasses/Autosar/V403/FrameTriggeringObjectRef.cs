@@ -104,15 +104,17 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     this.Dest = FrameTriggeringSubtypesEnum.LIN_FRAME_TRIGGERING;
                 }
+                else if (value == null)
+                {
+                    // A null target clears the reference; Dest keeps its last value.
+                }
                 else if (value != null)
                 {
                     this.Dest = FrameTriggeringSubtypesEnum.FRAME_TRIGGERING;
                 }
                 else
                 {
-                    // A null target reaches this branch, and because value.GetType() runs on null,
-                    // the exception thrown is a NullReferenceException, not the one named here,
-                    // and the target has already been cleared.
+                    // A null target is handled above, so value is never null in this branch.
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
@@ -130,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             set
             {
-                // Assigning null here reaches the null path in Target and throws.
+                // Assigning null here reaches the null path in Target and clears the reference.
                 this.Target = value;
             }
         }
