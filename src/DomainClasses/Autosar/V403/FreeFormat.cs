@@ -284,10 +284,14 @@ namespace torneTec.DomainClasses.Autosar.V403
                     // Each byte value is read as raw text with no check on its range or format.
                     while ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "BYTE-VALUE"))
                     {
-                        // A self-closing BYTE-VALUE has no text node, so this read steps past it
-                        // and the following reads misalign.
-                        xmlReader.Read();
-                        string byteValue = xmlReader.ReadContentAsString();
+                        // A self-closing BYTE-VALUE has no text node and is read as an empty
+                        // string.
+                        string byteValue = string.Empty;
+                        if (!xmlReader.IsEmptyElement)
+                        {
+                            xmlReader.Read();
+                            byteValue = xmlReader.ReadContentAsString();
+                        }
                         this.ByteValues.Add(byteValue);
                         // This read moves past the end tag of the byte value, onto the next
                         // sibling or the end tag of the wrapper.
