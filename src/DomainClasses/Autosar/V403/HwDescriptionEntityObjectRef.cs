@@ -70,6 +70,8 @@ using torneTec.DomainClasses.Autosar.Foundation;
 								// type, checking the most specific types first and falling back to
 								// HW_DESCRIPTION_ENTITY for any other non-null value.
 								TargetAsReferrable = value;
+								if (value == null)
+										return;
 								if (value is HwElement)
 										Dest = HwDescriptionEntitySubtypesEnum.HW_ELEMENT;
 								else if (value is HwPin)
