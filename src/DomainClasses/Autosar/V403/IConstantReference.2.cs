@@ -5,11 +5,10 @@ namespace torneTec.DomainClasses.Autosar.V403
    /// <summary>
    /// Value specification that stands for a referenced constant rather than holding a value itself.
    /// </summary>
-   public interface IConstantReference : IValueSpecification
+   public partial interface IConstantReference : IValueSpecification
    {
 // Attributes
-// Child entities
-      ConstantSpecificationObjectRef ConstantRef {get;}
+// Child entities (ConstantRef is declared in IConstantReference.cs)
 // Constraints
    }
 }
