@@ -3301,6 +3301,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.Dest = IdentifiableSubtypesEnum.IDENTIFIABLE;
                     return;
                 }
+                if (value == null)
+                {
+                    return;
+                }
                 throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
