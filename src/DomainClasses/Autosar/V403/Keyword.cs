@@ -253,13 +253,16 @@ namespace torneTec.DomainClasses.Autosar.V403
                     xmlReader.Read();
                     while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "CLASSIFICATION")
                     {
-                        // This steps into CLASSIFICATION onto its text. A self-closing
-                        // <CLASSIFICATION/> is not handled specially and would make the following
-                        // reads misalign.
-                        xmlReader.Read();
-                        // ReadContentAsString leaves the reader on the end tag, and the Read that
-                        // follows moves to the next sibling.
-                        string child0 = xmlReader.ReadContentAsString();
+                        // A self-closing <CLASSIFICATION/> holds an empty string.
+                        string child0 = string.Empty;
+                        if (!xmlReader.IsEmptyElement)
+                        {
+                            // This steps into CLASSIFICATION onto its text.
+                            xmlReader.Read();
+                            // ReadContentAsString leaves the reader on the end tag, and the Read that
+                            // follows moves to the next sibling.
+                            child0 = xmlReader.ReadContentAsString();
+                        }
                         this.Classifications.Add(child0);
                         xmlReader.Read();
                     }
