@@ -382,10 +382,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 				xmlWriter.WriteEndElement();
 			}			
 			
-			// L-GRAPHIC is always written, so LGraphic must not be null when writing.
-			xmlWriter.WriteStartElement("L-GRAPHIC", XmlFormatHelpers.NamespaceUrl);
-			LGraphic.WriteAsXml(xmlWriter);
-			xmlWriter.WriteEndElement();
+			// L-GRAPHIC is written only when LGraphic is set.
+			if (LGraphic != null)
+			{
+				xmlWriter.WriteStartElement("L-GRAPHIC", XmlFormatHelpers.NamespaceUrl);
+				LGraphic.WriteAsXml(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 						
 			
 			if (Verbatim != null)
