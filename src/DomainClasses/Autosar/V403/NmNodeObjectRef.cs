@@ -67,7 +67,7 @@ public INmNode Target
 		{
 			_dest = NmNodeSubtypesEnum.NM_NODE;
 		}
-		else
+		else if(value != null)
 			throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 	}
 }
