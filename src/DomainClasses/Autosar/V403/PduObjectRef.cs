@@ -131,10 +131,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     this.Dest = PduSubtypesEnum.I_PDU;
                 }
+                else if (value == null)
+                {
+                    // A null value clears the reference and keeps the current Dest.
+                }
                 else
                 {
-                    // A null value reaches this branch, and value.GetType() then throws a
-                    // NullReferenceException instead of the argument exception.
+                    // Any other non-null type is rejected with the argument exception.
                     throw new Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
