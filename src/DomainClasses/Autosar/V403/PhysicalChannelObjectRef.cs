@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = PhysicalChannelSubtypesEnum.TTCAN_PHYSICAL_CHANNEL;
                 else if (value != null)
                     Dest = PhysicalChannelSubtypesEnum.PHYSICAL_CHANNEL;
-                else
+                else if (value != null)
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
