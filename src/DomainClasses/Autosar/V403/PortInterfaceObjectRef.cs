@@ -107,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE;
                 else if (value != null)
                     Dest = PortInterfaceSubtypesEnum.PORT_INTERFACE;
-				else
+				else if (value != null)
 					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
