@@ -74,7 +74,11 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.Dest = PortPrototypeSubtypesEnum.PORT_PROTOTYPE;
                     return;
                 }
-                // Reached only when value is null; value.GetType() is then called on null.
+                // A null value clears the reference.
+                if (value == null)
+                {
+                    return;
+                }
                 throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
