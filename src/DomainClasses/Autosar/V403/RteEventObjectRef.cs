@@ -132,9 +132,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 					Dest = RteEventSubtypesEnum.OS_TASK_EXECUTION_EVENT;
 				else if (value is TransformerHardErrorEvent)
 					Dest = RteEventSubtypesEnum.TRANSFORMER_HARD_ERROR_EVENT;
-				else if (value != null)
+				else if (value is IRteEvent)
 					Dest = RteEventSubtypesEnum.RTE_EVENT;
-				else
+				else if (value != null)
 					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
