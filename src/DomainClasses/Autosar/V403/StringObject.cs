@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             xmlReader.Read(); // Move to first contained element
             // An element with no text, such as <X></X>, leaves Value unchanged rather than setting
             // it to an empty string.
-            if ((xmlReader.NodeType == XmlNodeType.Text) && (!(xmlReader.IsEmptyElement)))
+            if (((xmlReader.NodeType == XmlNodeType.Text) || (xmlReader.NodeType == XmlNodeType.Whitespace) || (xmlReader.NodeType == XmlNodeType.SignificantWhitespace)) && (!(xmlReader.IsEmptyElement)))
             {
                 this.Value = xmlReader.ReadContentAsString();
             }
