@@ -424,10 +424,14 @@ if (visitor.CurrentLevel < visitor.MaxLevel && this.VariationPoint != null)
                 xmlReader.Read();
                 while (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "OPTION")
                 {
-                    // Each OPTION is assumed to hold text; the read moves into it, takes the
-                    // content, then the next read steps past the OPTION end tag.
-                    xmlReader.Read();
-                    string itemLocalC = xmlReader.ReadContentAsString();
+                    // A non-empty OPTION is read into, its content taken, then the next read
+                    // steps past the OPTION end tag; an empty OPTION yields an empty string.
+                    string itemLocalC = string.Empty;
+                    if (!xmlReader.IsEmptyElement)
+                    {
+                        xmlReader.Read();
+                        itemLocalC = xmlReader.ReadContentAsString();
+                    }
                     this.Options.Add(itemLocalC);
                     xmlReader.Read();
                 }
