@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 
@@ -9,6 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V403
    public class SwDataDependencyArgs : AutosarObject, IXmlFormat
    {
       private ISwDataDependencyArgs_ChoiceItemsCollection _choiceItems;
+      private readonly HashSet<ISwDataDependencyArgs_ChoiceItem> _mcDataInstanceVarRefItems = new HashSet<ISwDataDependencyArgs_ChoiceItem>();
 
       public SwDataDependencyArgs()
       {
@@ -70,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                   concreteChoiceItem.WriteAsXml(xmlWriter);
                   xmlWriter.WriteEndElement();
                }
-               else if (choiceItem is McDataInstanceObjectRef)
+               else if (choiceItem is McDataInstanceObjectRef && !_mcDataInstanceVarRefItems.Contains(choiceItem))
                {
                   McDataInstanceObjectRef concreteChoiceItem = (McDataInstanceObjectRef)choiceItem;
                   xmlWriter.WriteStartElement("MC-DATA-INSTANCE-REF", XmlFormatHelpers.NamespaceUrl);
@@ -153,6 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                McDataInstanceObjectRef choiceItem = new McDataInstanceObjectRef(this);
                ChoiceItems.Add(choiceItem);
+               _mcDataInstanceVarRefItems.Add(choiceItem);
                choiceItem.ReadFromXml(xmlReader);
                xmlReader.Read();
             }
