@@ -779,9 +779,9 @@ namespace torneTec.TargetLink.ARImpExp
                 {
                     widths.Add((uint)size);
                 }
-                if (autosarImplementationDataType.SubElements[0].SwDataDefProps.SwDataDefPropsVariants[0].BaseTypeRef.Target != null)
+                if (autosarImplementationDataType.SubElements[0].SwDataDefProps.SwDataDefPropsVariants[0].ImplementationDataTypeRef != null && autosarImplementationDataType.SubElements[0].SwDataDefProps.SwDataDefPropsVariants[0].ImplementationDataTypeRef.Target != null)
                 {
-                    ARVersion::IImplementationDataType typedef = autosarImplementationDataType.SubElements[0].SwDataDefProps.SwDataDefPropsVariants[0].BaseTypeRef.TargetAsReferrable as ARVersion::IImplementationDataType;
+                    ARVersion::IImplementationDataType typedef = autosarImplementationDataType.SubElements[0].SwDataDefProps.SwDataDefPropsVariants[0].ImplementationDataTypeRef.TargetAsReferrable as ARVersion::IImplementationDataType;
                     if (typedef != null)
                     {
                         widths.AddRange(typedef.GetWidths());
@@ -1665,11 +1665,11 @@ namespace torneTec.TargetLink.ARImpExp
                 {
                     ARVersion::INumericalValueObject iNumericalValueObject = choiceItem as ARVersion::INumericalValueObject;
                     bool valueIsBool = false;
-                    // Any value that parses as a boolean adds 1, so "false" also adds 1, not 0.
+                    // A value that parses as a boolean adds 1 for "true" and 0 for "false".
                     // Other values are scaled as raw * lsb + offset.
                     if (bool.TryParse(iNumericalValueObject.Value.ToString(), out valueIsBool))
                     {
-                        valueListGroup.Add(1);
+                        valueListGroup.Add(valueIsBool ? 1 : 0);
                     }
                     else
                     {
@@ -1800,7 +1800,7 @@ namespace torneTec.TargetLink.ARImpExp
                     bool valueIsBool = false;
                     if (bool.TryParse(iNumericalValueObject.Value.ToString(), out valueIsBool))
                     {
-                        valueListGroup.Add(1);
+                        valueListGroup.Add(valueIsBool ? 1 : 0);
                     }
                     else
                     {
