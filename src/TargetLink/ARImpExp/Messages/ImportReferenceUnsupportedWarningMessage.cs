@@ -7,7 +7,7 @@ namespace torneTec.TargetLink.ARImpExp.Messages
     internal class ImportReferenceUnsupportedWarningMessage : ArImpExpMessage
     {
         /// <summary>
-        /// Code 7151 is a warning. Both constructors add elementName first and currentReferenceType
+        /// Code 7151 is a warning. Both constructors add currentReferenceType first and elementName
         /// second, so the same values reach the same placeholders.
         /// </summary>
         internal ImportReferenceUnsupportedWarningMessage(string elementName, string currentReferenceType)
@@ -15,8 +15,8 @@ namespace torneTec.TargetLink.ARImpExp.Messages
         {
             MessageCode = 7151;
             MessageText = "The required reference path or destination kind %1 of element %2 is currently unsupported.";
-            AddParameter(elementName);
             AddParameter(currentReferenceType);
+            AddParameter(elementName);
             // Prepare comes after both parameters, so the message is built from the complete list.
             Prepare();
         }
@@ -30,8 +30,8 @@ namespace torneTec.TargetLink.ARImpExp.Messages
         {
             MessageCode = 7151;
             MessageText = "The required reference path or destination kind %1 of element %2 is currently unsupported.";
-            AddParameter(elementName);
             AddParameter(currentReferenceType);
+            AddParameter(elementName);
             Prepare();
         }
     }
