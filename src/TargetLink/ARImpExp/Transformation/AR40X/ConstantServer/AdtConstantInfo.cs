@@ -250,7 +250,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                         continue;
                     }
 
-                    newVariable.SetApplicationDataTypeRef(constDefinition.DsddApplicationDataType.NormalizedPath);
+                    if (constDefinition.DsddApplicationDataType != null)
+                    {
+                        newVariable.SetApplicationDataTypeRef(constDefinition.DsddApplicationDataType.NormalizedPath);
+                    }
 
                     DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] transferValueSpecificationErrorMessages = new DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[0];
                     transferValueSpecificationErrorMessages = newVariable.TransferValueSpecification(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, AutosarConstantSpecification.ValueSpec, this.GetVariablClassFromType(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, false), AutosarConstantSpecification.ShortName, idtValSpec);
