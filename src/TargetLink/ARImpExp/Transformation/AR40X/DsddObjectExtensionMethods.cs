@@ -158,9 +158,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             DDAPI.ApplicationDataType appDataType = dsddApplicationDataType.GetApplicationDataTypeRefTarget(ref ret);
             if (ret == 0 && appDataType != null)
             {
-                // The referenced type is resolved through the public overload, which starts a new
-                // visited list.
-                widths.AddRange(appDataType.GetWidths());
+                // The referenced type is resolved with the same visited list.
+                widths.AddRange(appDataType.GetWidths(visitedApplicationDataTypeHandlesList));
             }
             return widths.ToArray();
         }
@@ -2026,7 +2025,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             double[,] elementOfArrayOfArrayOfStructConverted = AutosarObjectExtensionMethods.Values2D(availabilityBitfieldArrayValueSpec, lsb, offset, dsddVariable, dsddVariable.GetWidths(), dsddScaling);
                             if (elementOfArrayOfArrayOfStructConverted.Length > 0)
                             {
-                                availabilityBitfieldComponent.SetValue(elementOfArrayOfStructConverted);
+                                availabilityBitfieldComponent.SetValue(elementOfArrayOfArrayOfStructConverted);
                             }
                         }
                     }
@@ -2110,10 +2109,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     if (availabilityBitfieldArrayValueSpec != null)
                                     {
                                         // Linear slot index built from column and element
-                                        // position. Example: column 1 and element 2 give (2*3)-1 =
-                                        // 5, which is then shifted to slot 6 by the n+1 rule.
+                                        // position. Example: with 3 elements per column, column 1
+                                        // and element 2 give 1*3+2 = 5, which is then shifted to
+                                        // slot 6 by the n+1 rule.
                                         // Column 0 and element 0 give 0 and stay at slot 0.
-                                        int sizeOfRow = ((colCounter + 1) * (elementCounter + 1)) - 1;
+                                        int sizeOfRow = (colCounter * colElement.Elements.Count) + elementCounter;
                                         double[] elementOfArrayOfStructConverted = AutosarObjectExtensionMethods.Values1D(availabilityBitfieldArrayValueSpec, lsb, offset, dsddVariable, dsddVariable.GetWidths(), true, dsddScaling);
                                         if (elementOfArrayOfStructConverted.Length != 0)
                                         {
@@ -2598,7 +2598,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                         // value count is accepted.
                                         foreach (DDAPI.TypedefComponent availabilityBitfieldParentTypeTypedef in new DDAPI.ChildObjectIterator<DDAPI.TypedefComponent>(availabilityBitfieldParentTypeTypedefs))
                                         {
-                                            if (availabilityBitfieldParentTypeTypedef.GetWidths()[0] != values.Length)
+                                            if (availabilityBitfieldParentTypeTypedef.GetWidths().Length == 0 || availabilityBitfieldParentTypeTypedef.GetWidths()[0] != values.Length)
                                             {
                                                 break;
                                             }
