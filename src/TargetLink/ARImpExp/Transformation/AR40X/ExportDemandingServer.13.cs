@@ -466,6 +466,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
 
                 string constantSpecFullName = string.Empty;
+                string uniqueConstantName = null;
                 // If no package could be demanded, the key stays empty and the method returns null
                 // without creating anything.
                 if (demandPackage != null)
@@ -479,7 +480,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     if (parameterConstantDD.ConnectToDDObject(exportDemandingConstantSpecificationDictionaryEntry) == 0)
                     {
                         // An equal constant already at this path is reused only if it is an ADT
-                        // constant. Otherwise a new one is created beside it under the same name.
+                        // constant. Otherwise a new one is created beside it under a unique name.
                         if (ConstantSpecificationIsEqual(srcObj, parameterConstantDD))
                         {
                             if (exportDemandingAdtConstantDictionary.TryGetValue(exportDemandingConstantSpecificationDictionaryEntry, out DemandAdtConstantSpecificationResult))
@@ -487,6 +488,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return DemandAdtConstantSpecificationResult;
                             }
                         }
+                        uniqueConstantName = ExportTransformation.GetValidShortName(string.Format(ARImpExp.DefaultValueServer.GetServer().NameTemplateAdtConst, ARImpExp.DefaultValueServer.GetServer().AdtConstPrefix, srcObj.Name, this.DefaultValueServer.AdtConstSuffix, Guid.NewGuid().ToString()));
                     }
                 }
                 IConstantSpecification constSpec = null;
@@ -499,6 +501,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     constSpec.Uuid = Guid.NewGuid().ToString();
 
                     ExportTransformation.TranslateIdentifiableShort(srcObj, constSpec);
+                    if (uniqueConstantName != null)
+                    {
+                        constSpec.ShortName = uniqueConstantName;
+                    }
 
                     ExportTransformation.MIP_TranslateAdtConstant(srcObj, constSpec);
 
