@@ -100,7 +100,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                        .GetEnumerator();
         // The && short-circuits, so i2 is not advanced when i1 is already exhausted. The check
         // below relies on this to detect a length mismatch.
-        while (i1.MoveNext() && i2.MoveNext())
+        bool hasNext1 = false;
+        while ((hasNext1 = i1.MoveNext()) && i2.MoveNext())
         {
           if (!ConstantSpecificationIsEqual(i1.Current, i2.Current))
           {
@@ -109,7 +110,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
 
         // Either enumerator still yielding means one side has more children than the other.
-        if (i1.MoveNext() != false || i2.MoveNext() != false)
+        if (hasNext1 != false || i2.MoveNext() != false)
         {
           return false;
         }
@@ -674,9 +675,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // The offset of 8 is the length of "Typedefs", so the cut keeps the path up to and including
       // that segment.
       string subPath = srcObj.NormalizedPath.Remove(typedefIndex);
-      // Drops the first 14 characters of the pool path and keeps the rest as a suffix. Shorter
-      // input throws.
-      string postfixTypeDefPolPath = typeDefPoolPath.Substring(14);
+      // The pool path is cut the same way after its "Typedefs" segment, and the rest is kept as
+      // a suffix. For example, "//DD0/Pool/Typedefs/UInt8" gives "/UInt8".
+      string postfixTypeDefPolPath = typeDefPoolPath.Substring(typeDefPoolPath.IndexOf("Typedefs") + 8);
       return subPath + postfixTypeDefPolPath;
     }
 
