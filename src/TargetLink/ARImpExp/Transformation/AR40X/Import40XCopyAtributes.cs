@@ -536,6 +536,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 return this.CreateNewNameSpaceGroup(symbolPropsDictionary, shortName);
                             }
 
+                            // A namespace is added only after all siblings were checked.
+                            if (handle != handles.Last())
+                            {
+                                continue;
+                            }
+
                             if (namespaceAdded == false)
                             {
                                 // Reconnects to the parent so the new namespace is added beside
@@ -695,8 +701,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
                         else if (currentMatchingValue < i)
                         {
-                            currentNamespaceGroup = foundNamespace;
                             currentMatchingValue = i;
+                            if (highestMatchValue < currentMatchingValue)
+                            {
+                                currentNamespaceGroup = foundNamespace;
+                                highestMatchValue = currentMatchingValue;
+                            }
                             break;  // shorten the request by name procedure
                         }
 
