@@ -98,7 +98,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // This connects only so the mismatch message can name the occupying object;
                     // its return code is ignored, so returnValue keeps the IDS_DIFFERENT code.
                     ddObjInvalid.ConnectToDDObject(sb.ToString(), true); // internal fallback mechanism
-                    new ImportARObjectAndDDObjectDoNotMatchErrorMessage(ddObjInvalid, srcObj.ShortName).Submit();
+                    new ImportARObjectAndDDObjectDoNotMatchErrorMessage(ddObjInvalid, srcObj?.ShortName).Submit();
                 }
             }
 
@@ -109,7 +109,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 perInstanceCalPrmVariableAccess = null;
             }
-            else
+            else if (srcObj is not null)
             {
                 this.DemandedDDObjects.Add(srcObj, perInstanceCalPrmVariableAccess);
             }
