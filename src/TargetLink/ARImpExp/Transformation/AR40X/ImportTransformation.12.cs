@@ -547,8 +547,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // index counts only the mapping sets that were actually resolved, so an unresolved
                 // reference does not use up a slot. The first resolved set is written to slot 0,
-                // and later ones are written to the current value of index. For example, three
-                // resolved references land in slots 0, 2 and 3.
+                // and later ones are written to index minus one. For example, three
+                // resolved references land in slots 0, 1 and 2.
                 int index = 1;
 
                 // Each source reference is resolved through its target and then mapped to the data
@@ -570,7 +570,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             }
                             else
                             {
-                                destObj.SetDataTypeMappingSetRef(index, newDataTypeMappingSet.NormalizedPath);
+                                destObj.SetDataTypeMappingSetRef(index - 1, newDataTypeMappingSet.NormalizedPath);
                             }
                             // The reference is already stored when this check runs. A reference
                             // outside the context only produces a warning and stays in place.
