@@ -204,7 +204,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               }
               else
               {
-                destObj.SetDataTypeMappingSetRef(position, tmspec.NormalizedPath);
+                destObj.SetDataTypeMappingSetRef(position - 1, tmspec.NormalizedPath);
               }
 
               // The reference is set first and then checked. A reference outside the current
