@@ -436,7 +436,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             valueAxisDataType = ImportDemandingServer.GetApplicationDataType(swDataDefPropsConditional.ValueAxisDataTypeRef.Target);
                             // Path is used here, while the other references in this method use
                             // NormalizedPath.
-                            dsddApplicationDataType.SetValueAxisDataTypeRef(valueAxisDataType.Path);
+                            if (valueAxisDataType != null)
+                            {
+                                dsddApplicationDataType.SetValueAxisDataTypeRef(valueAxisDataType.Path);
+                            }
                         }
                     }
                     // SwCalprmAxisSet
