@@ -189,7 +189,7 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
                             if (dsdd_apdt == null) continue;
 
                             var prps = GetSwDataDefProps(apdt);                      
-                            if (prps == null) return;
+                            if (prps == null) continue;
 
                             if (prps.SwCalprmAxisSet?.SwCalprmAxis != null &&
                                 prps.SwCalprmAxisSet.SwCalprmAxis.Count > 0)
