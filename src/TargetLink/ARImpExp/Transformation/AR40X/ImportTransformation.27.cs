@@ -533,7 +533,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 sdgInt = srcObj.AdminData.Sdgs.IndexOf(edveSdg);
                                 // The group and entry positions are recorded so that removal can
                                 // happen after both loops have finished.
-                                sdInt = srcObj.AdminData.Sdgs[sdgInt].ChoiceItems.IndexOf(edvetness);
+                                sdInt = srcObj.AdminData.Sdgs[sdgInt].ChoiceItems.GetSubcollection<ISd>().IndexOf(edvetness);
                                 hasEntry = true;
                                 break;
                             }
