@@ -310,9 +310,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                             case "VALUE":
                                 BaseTypeEnum? basetype = ImportDemandingServer.GetBaseTypeEnum(templateTypeAsType);
-                                // Value is read without a HasValue check, so a VALUE type with no
-                                // known base type throws here instead of reaching the null check.
-                                Typedef baseTypeTypedef = ImportDemandingServer.DemandBaseType(basetype.Value);
+                                // A VALUE type with no known base type gets no typedef and is
+                                // reported by the null check below.
+                                Typedef baseTypeTypedef = basetype.HasValue ? ImportDemandingServer.DemandBaseType(basetype.Value) : null;
                                 if (baseTypeTypedef == null)
                                 {
                                     new InternalErrorOccuredErrorMessage(destObj, "IE045", $"{templateTypeAsType.ElementPath} was not converted to DD-object").Submit();
@@ -325,6 +325,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                             case "STRUCTURE":
                                 Typedef typedefS = ImportDemandingServer.GetTypedef(templateTypeAsType);
+                                if (typedefS == null)
+                                {
+                                    new InternalErrorOccuredErrorMessage(destObj, "IE043", $"{templateTypeAsType.ElementPath} was not converted to DD-object").Submit();
+                                    return;
+                                }
                                 // The struct's members are copied as components of this array
                                 // typedef, and the element reference points at the struct typedef.
                                 MIP_TranslateStdCppImplementationDataTypeAoSElements(templateTypeAsType, destObj);
