@@ -305,12 +305,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             attachObj = destObj.GetEnumElements(ref typedefEnumElementId);
                         }
                         TypedefEnumElement tdef = ImportDemandingServer.CreateTypedefEnumElement(srcObj, symbolName, attachObj.Handle);
-                        tdef.SetChildIdx(idx);
-                        // The index counts only created elements, so child indices stay contiguous
-                        // when scales are skipped.
-                        idx++;
                         if (tdef != null)
                         {
+                            // The index counts only created elements, so child indices stay
+                            // contiguous when scales are skipped.
+                            tdef.SetChildIdx(idx);
+                            idx++;
                             // The lower limit is the enum value. For example, a scale with symbol
                             // "On" and limits 1..1 becomes the element On = 1. Parse failure
                             // submits a conversion error and stores 0.
@@ -470,7 +470,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             string autosarPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
-            return DoubleTryParse(dsddObject, dsddPropertyName, autosarPath, valueString, out result, false);
+            return DoubleTryParse(dsddObject, dsddPropertyName, autosarPath, valueString, out result, zeroCheck);
         }
         /// <summary>
         /// The result is 0 whenever false is returned. A zero value with zeroCheck set counts as
@@ -523,7 +523,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             string relPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
-            return Int32TryParse(dsddObject, dsddPropertyName, relPath, valueString, out result, false);
+            return Int32TryParse(dsddObject, dsddPropertyName, relPath, valueString, out result, zeroCheck);
         }
         /// <summary>
         /// Same contract as the Int64 variant, with "UInt32" named in the conversion error.
@@ -552,7 +552,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             string relPath = autosarObject.GetRelativePathToParentReferrableElement(autosarElementName);
 
-            return UInt32TryParse(dsddObject, dsddPropertyName, relPath, valueString, out result, false);
+            return UInt32TryParse(dsddObject, dsddPropertyName, relPath, valueString, out result, zeroCheck);
         }
         /// <summary>
         /// Same contract as the Int64 variant, with "UInt64" named in the conversion error.
