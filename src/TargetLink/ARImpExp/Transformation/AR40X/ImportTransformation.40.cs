@@ -315,8 +315,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           // Now we work with the actual target
           // At first we get it from the global variable meanwhile we use the function.
           ApplicationDataType dsddApplicationDataTypeSub = dsddTypeDefComponent.GetApplicationDataTypeRefTarget(ref ret);
-          // dsddApplicationDataTypeSub is dereferenced without a null check, so every component
-          // must reference an existing application data type.
+          // A component whose application data type cannot be resolved is skipped, but i is still
+          // incremented, so the indices of later siblings stay aligned with the source order.
+          if (dsddApplicationDataTypeSub == null)
+          {
+            Diagnostic.Service.Trace("dsddApplicationDataTypeSub == null");
+            ++i;
+            continue;
+          }
           ret = dsddVarToSetType.MyWriteRefPath2DDK("ApplicationDataTypeRef", dsddApplicationDataTypeSub.NormalizedPath, 0);
           
           ApplicationDataTypeKindEnum dsddCompType = (ApplicationDataTypeKindEnum)0;
@@ -324,7 +330,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           switch(dsddCompType)
           {
             // A primitive component must carry neither a width nor children. A leftover child tree
-            // from an earlier struct or array definition is removed by deleting the object.
+            // from an earlier struct or array definition is removed by deleting its component node.
             case ApplicationDataTypeKindEnum.AAST_IMPLEMENTATION:
               {
                 if (dsddVarToSetType.HasProperty("Width") == true)
@@ -344,9 +350,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                   }
                 }                 
  
-                if(dsddVarToSetType.NumOfChildren > 0)
+                if(dsddVarToSetType.NumOfChildren > 0 && dsddVarToSetType.HasComponentNode())
                 {
-                  dsddVarToSetType.Delete();
+                  dsddVarToSetType.RemoveComponentNode();
                 }
                 break;
               }
@@ -356,9 +362,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             case ApplicationDataTypeKindEnum.AAST_ARRAY:
               {
                 //Array - we have to create a struct - wie can not create an array container obect
-                if(dsddVarToSetType.NumOfChildren > 0)
+                if(dsddVarToSetType.NumOfChildren > 0 && dsddVarToSetType.HasComponentNode())
                 {
-                  dsddVarToSetType.Delete();
+                  dsddVarToSetType.RemoveComponentNode();
                 }
                 uint[] dimensions = dsddApplicationDataTypeSub.GetWidths();
                 if(dimensions.Length > 0)
