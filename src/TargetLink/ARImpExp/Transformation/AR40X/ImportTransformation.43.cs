@@ -405,12 +405,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 destObj.SetAutoCreatedPIMNameTemplate(sd.Value);
 
                                 parentIndex = srcObj.AdminData.Sdgs.IndexOf(sdg);
-                                // The index is taken from ChoiceItems but later used to remove
-                                // from the ISd subcollection, so the two only line up when the sd
-                                // entries come first or alone in ChoiceItems. With an ISdg placed
-                                // before the sd, the index points at a different position in the
-                                // subcollection.
-                                indexModify = srcObj.AdminData.Sdgs[parentIndex].ChoiceItems.IndexOf(sd);
+                                // The index is taken from the ISd subcollection, the same
+                                // collection it is later removed from.
+                                indexModify = srcObj.AdminData.Sdgs[parentIndex].ChoiceItems.GetSubcollection<ISd>().IndexOf(sd);
                                 resetSdg = true;
 
                                 break;
@@ -472,7 +469,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 // address method name is dropped from the admin data without being
                                 // set.
                                 parentIndex = srcObj.AdminData.Sdgs.IndexOf(sdg);
-                                indexModify = srcObj.AdminData.Sdgs[parentIndex].ChoiceItems.IndexOf(sd);
+                                indexModify = srcObj.AdminData.Sdgs[parentIndex].ChoiceItems.GetSubcollection<ISd>().IndexOf(sd);
                                 resetSdg = true;
 
                                 break;
