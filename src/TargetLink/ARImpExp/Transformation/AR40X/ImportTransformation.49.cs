@@ -500,10 +500,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             compuConstStrings.Add(string.Empty);
                         }
                     }
+                    else
+                    {
+                        continue;
+                    }
 
-                    // Label, symbol and description are added even when the value failed to parse,
-                    // so these lists can then be longer than the value list and out of line with
-                    // it.
+                    // Label, symbol and description are added only when the value was parsed, so
+                    // these lists stay in line with the value list.
                     if (compuScale.ShortLabel != null && !String.IsNullOrEmpty(compuScale.ShortLabel))
                     {
                         compuConstShortLabels.Add(compuScale.ShortLabel);
