@@ -222,8 +222,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       
       /// <summary>
       /// Copies the Vfs values by position. The first value is written at index 0 and the n-th
-      /// value (n from 2) at index n, so index 1 is never written. For example, three values land
-      /// at indices 0, 2 and 3.
+      /// value (n from 2) at index n-1. For example, three values land
+      /// at indices 0, 1 and 2.
       /// </summary>
       private void Translate_SwGenericAxisParam(ISwGenericAxisParam autosarSwGenericAxisParam, SwGenericAxisParam dsddSwGenericAxisParam)
       {
@@ -249,7 +249,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                   {
                      if (DoubleTryParse(dsddSwGenericAxisParam, "Value", "Value",
                         numericValVariationPoint.MixedContentAsString, out double value, false))
-                        dsddSwGenericAxisParam.SetValue(i, value);
+                        dsddSwGenericAxisParam.SetValue(i - 1, value);
                   }
                }
                // The index advances for every entry, including skipped ones.
