@@ -305,14 +305,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
 
                 var originalType = srcObj;
+                V4xx.IImplementationDataTypeElement nextSubElement = null;
                 bool exitLoop = false;
                 do
                 {
                     Diagnostic.Service.Trace(originalType.Category == "ARRAY", "originalType.Category == 'ARRAY'");
                     Diagnostic.Service.Trace(originalType.SubElements.Count == 1, "originalType.SubElements.Count == 1");
 
-                    // The element count is checked again on every pass, because originalType's
-                    // first element may have been replaced.
+                    // The element count of originalType is checked again on every pass.
                     switch (originalType.SubElements.Count)
                     {
                         case 0:
@@ -327,7 +327,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             break;
                     }
 
-                    var firstSubElement = originalType.SubElements[0];
+                    var firstSubElement = nextSubElement ?? originalType.SubElements[0];
 
                     // follow the chain 
                     while ((firstSubElement != null) && (firstSubElement.Category == "ARRAY"))
@@ -429,7 +429,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                         break;
                                     case "ARRAY":
                                         // next run
-                                        originalType.SubElements[0] = refObj.SubElements[0];
+                                        nextSubElement = refObj.SubElements[0];
                                         break;
                                     default:
                                         new ImportIdtElementUnsupportedCategoryErrorMessage(destObj, refObj.ShortName, refObj.Category, firstSubElement.Category).Submit();
