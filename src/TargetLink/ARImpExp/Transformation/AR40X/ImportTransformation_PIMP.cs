@@ -923,7 +923,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         // The chain is resolved again, without saving, to check the end type's
                         // name. A _least type is marked as having no C size.
-                        if (ResolveTypedefChainElement(element, destObj, false).ShortName.Contains("_least"))
+                        if (ResolveTypedefChainElement(element, destObj, false)?.ShortName.Contains("_least") == true)
                         {
                             // workaround for survived _least types #49783
                             // these types are beeing represented as typedefs as of
@@ -967,18 +967,21 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                     // The end type of the chain is created on demand if it was not
                                     // imported yet, and its base type is copied when the read
                                     // succeeds.
-                                    Typedef typedef = this.ImportDemandingServer.GetTypedef(chainEndType as IImplementationDataType);
-                                    if (typedef == null)
+                                    if (chainEndType != null)
                                     {
-                                        //create it
-                                        typedef = this.ImportDemandingServer.CreateTypedef(chainEndType as IImplementationDataType, 0u);
-                                    }
-                                    BaseTypeEnum bte = BaseTypeEnum.TL_INT32;
-                                    ddkErr = typedef.GetBaseType(ref bte);
+                                        Typedef typedef = this.ImportDemandingServer.GetTypedef(chainEndType as IImplementationDataType);
+                                        if (typedef == null)
+                                        {
+                                            //create it
+                                            typedef = this.ImportDemandingServer.CreateTypedef(chainEndType as IImplementationDataType, 0u);
+                                        }
+                                        BaseTypeEnum bte = BaseTypeEnum.TL_INT32;
+                                        ddkErr = typedef.GetBaseType(ref bte);
 
-                                    if (ddkErr == 0)
-                                    {
-                                        destObj.SetBaseType(bte);
+                                        if (ddkErr == 0)
+                                        {
+                                            destObj.SetBaseType(bte);
+                                        }
                                     }
 
                                     ApplySwDataDefPropsForCategoryTypeReference(GetSwDataDefPropsConditional(resolvedElementType), destObj, resolvedElementType.ShortName, chainEndTypeName, originIsArray:true);
