@@ -669,12 +669,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         if (nestingOrder != null)
                         {
                             // The first resolved reference is written to slot 0. Later ones use
-                            // the running counter, so with three resolved references the slots are
-                            // 0, 2 and 3.
+                            // the running counter less one, so with three resolved references the
+                            // slots are 0, 1 and 2.
                             if (refIndex == 1)
                                 destObj.SetExclusiveAreaNestingOrderRef(0, ((DDObject)nestingOrder).NormalizedPath);
                             else
-                                destObj.SetExclusiveAreaNestingOrderRef(refIndex, ((DDObject)nestingOrder).NormalizedPath);
+                                destObj.SetExclusiveAreaNestingOrderRef(refIndex - 1, ((DDObject)nestingOrder).NormalizedPath);
                             // A nestingOrder reference that leaves the import context is still
                             // stored on the line above; this check only adds a warning for the
                             // user and does not undo the write.
