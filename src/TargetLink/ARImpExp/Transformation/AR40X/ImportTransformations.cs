@@ -72,7 +72,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             {
                                 destObj.SetSimulationValueDestination(sd.Value);
                                 adminDataIndex = srcObj.AdminData.Sdgs.IndexOf(sdgAD);
-                                sdgIndex = srcObj.AdminData.Sdgs[adminDataIndex].ChoiceItems.IndexOf(sd);
+                                sdgIndex = srcObj.AdminData.Sdgs[adminDataIndex].ChoiceItems.GetSubcollection<ISd>().IndexOf(sd);
                                 isSimulationvalueDestinationDone = true;
                                 break;
                             }
@@ -113,7 +113,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             {
                                 destObj.SetSimulationValueSource(sd.Value);
                                 adminDataIndex = srcObj.AdminData.Sdgs.IndexOf(sdgAD);
-                                sdgIndex = srcObj.AdminData.Sdgs[adminDataIndex].ChoiceItems.IndexOf(sd);
+                                sdgIndex = srcObj.AdminData.Sdgs[adminDataIndex].ChoiceItems.GetSubcollection<ISd>().IndexOf(sd);
                                 isSimulationvalueDestinationDone = true;
                                 break;
                             }
