@@ -175,11 +175,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                         {
                             aut = ImportPackageServer.DdGroupFactory.Create<TGroup>(name, parent.Handle, ref err, true);
                         }
+                        else if (err != 0)
+                        {
+                            aut = null;
+                        }
                     }
                     else
                     {
                         aut = ImportPackageServer.DdGroupFactory.Create<TGroup>(name, parent.Handle, ref err, true);
                     }
+                }
+                else if (err != 0)
+                {
+                    aut = null;
                 }
                 if (aut == null)
                 {
