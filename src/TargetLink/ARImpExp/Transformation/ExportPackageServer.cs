@@ -332,9 +332,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
                 }
                 if (!string.IsNullOrEmpty(autosarFileNameRule))
                 {
-                    // The file name taken from the rule here is not passed through
+                    // The file name taken from the rule here is passed through
                     // GetAutosarFileName.
-                    fileName = autosarFileNameRule;
+                    fileName = ExportPackageServer.GetAutosarFileName(packagePath, autosarFileNameRule);
                 }
 
                 StringCollection packageList = new StringCollection();
