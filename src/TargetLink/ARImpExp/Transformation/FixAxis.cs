@@ -37,9 +37,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
       this.distanceOrShift = distanceOrShift;
       this.from = from;
       // Point count including both ends; for example from 0 to 10 with distance 2 gives (10 - 0) /
-      // 2 + 1 = 6. A zero distanceOrShift gives infinity or NaN rather than an exception, and a
-      // step that does not divide the range gives a fractional count.
-      this.max = ((to - from) / distanceOrShift) + 1;
+      // 2 + 1 = 6. A zero distanceOrShift gives a single point, and a step that does not divide
+      // the range counts only the points that lie within it. The quotient is rounded first, so a
+      // decimal step such as 0.1 from 0 to 0.3 (2.9999999999999996) still gives 4 points.
+      this.max = distanceOrShift == 0 ? 1 : Math.Floor(Math.Round((to - from) / distanceOrShift, 9)) + 1;
     }
 
     #endregion Constructors
@@ -118,8 +119,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
 
       // Since it is a fix axis, the min value is always zero
       IntegerValueVariationPoint autosarSwMinAxisPoints = autosarSwAxisIndividual.AddNewSwMinAxisPoints();
-      // Min and max are serialized as text; max may carry a fraction or "Infinity" when the range
-      // does not divide evenly.
+      // Min and max are serialized as text; max is always a whole number.
       autosarSwMinAxisPoints.Value = "0";
 
       IntegerValueVariationPoint autosarSwMaxAxisPoints = autosarSwAxisIndividual.AddNewSwMaxAxisPoints();
