@@ -79,7 +79,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     this.Dest = ApplicationCompositeElementDataPrototypeSubtypesEnum.APPLICATION_COMPOSITE_ELEMENT_DATA_PROTOTYPE;
                 }
-                else
+                else if (value != null)
                 {
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
