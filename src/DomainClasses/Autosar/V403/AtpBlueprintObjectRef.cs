@@ -391,9 +391,9 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpBlueprintSubtypesEnum.ATP_BLUEPRINT;
                     return;
                 }
-                // A null value matches no "is" test and ends here. value.GetType() then throws
-                // NullReferenceException rather than this exception.
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                // A null value matches no "is" test; it clears the reference and keeps Dest.
+                if (value != null)
+                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
         
