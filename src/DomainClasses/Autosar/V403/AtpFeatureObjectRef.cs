@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // The tests run in this order and the first match wins. A type that passes several
                 // tests gets the kind of the earliest one. A new kind must go above any broader
                 // interface or base-type test that would also accept it. A null value matches no
-                // test and reaches the final throw.
+                // test, clears the reference and keeps Dest.
                 if (value is ApplicationArrayElement)
                     Dest = AtpFeatureSubtypesEnum.APPLICATION_ARRAY_ELEMENT;
                 else if (value is ApplicationRecordElement)
@@ -241,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpFeatureSubtypesEnum.TRIGGER;
                 else if (value is VariableDataPrototype)
                     Dest = AtpFeatureSubtypesEnum.VARIABLE_DATA_PROTOTYPE;
-                else
+                else if (value != null)
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
