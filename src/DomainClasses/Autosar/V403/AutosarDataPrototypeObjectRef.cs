@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V403
           Dest = AutosarDataPrototypeSubtypesEnum.VARIABLE_DATA_PROTOTYPE;
         else if (value != null)
           Dest = AutosarDataPrototypeSubtypesEnum.AUTOSAR_DATA_PROTOTYPE;
-        else
+        else if (value != null)
           throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
