@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     // Any other non-null entity falls back to the generic BSW_MODULE_ENTITY value.
                     this.Dest = BswModuleEntitySubtypesEnum.BSW_MODULE_ENTITY;
                 }
-                else
+                else if ( value != null )
                 {
                     throw new AutosarArgumentOutOfRangeException( "Invalid type of target object: " + value.GetType().Name );
                 }
