@@ -332,8 +332,9 @@ namespace torneTec.DomainClasses.Autosar.V403
                 // wins first.
                 if (value is IPackageableElement) { this.Dest = CollectableElementSubtypesEnum.PACKAGEABLE_ELEMENT; return; }
                  // Reached only when the value matched none of the tests above. The message names
-                 // the runtime type of the value.
-                 throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                 // the runtime type of the value; a null value clears the reference and keeps Dest.
+                 if (value != null)
+                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 
