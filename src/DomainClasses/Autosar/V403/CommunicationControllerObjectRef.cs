@@ -68,8 +68,8 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 return null;
             }
             // The target is stored before the type check, so an unsupported type still replaces
-            // TargetAsReferrable before the exception; a null value reaches value.GetType() in the
-            // exception branch and throws there.
+            // TargetAsReferrable before the exception; a null value clears the reference and
+            // keeps Dest.
             set {
                 // setter part:
                 this.TargetAsReferrable = value;
@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 } else
                 if (value is TtcanCommunicationController) {
                     Dest = CommunicationControllerSubtypesEnum.TTCAN_COMMUNICATION_CONTROLLER;
-                } else {
+                } else if (value != null) {
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
