@@ -65,8 +65,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			{
 				// The reference is stored before the type check. An unsupported value therefore
 				// stays stored, and Dest keeps its old value, when the exception is thrown. A null
-				// value also reaches the throw, and calling GetType on it throws a
-				// NullReferenceException instead.
+				// value clears the reference and keeps Dest.
 				TargetAsReferrable = value as IAutosarReferrableObject;
 				if (value is EcucChoiceReferenceDef)
 				{
@@ -93,7 +92,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 					Dest = EcucAbstractReferenceDefSubtypesEnum.ECUC_SYMBOLIC_NAME_REFERENCE_DEF;
 					return;
 				}
-				throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+				if (value != null)
+					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 
