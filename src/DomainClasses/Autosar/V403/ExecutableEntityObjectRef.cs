@@ -85,8 +85,8 @@ namespace torneTec.DomainClasses.Autosar.V403
             }
             set
             {
-                // The target is stored before Dest is derived, so it has already changed when the
-                // null check below throws.
+                // The target is stored before Dest is derived; a null value clears the reference
+                // and keeps Dest.
                 TargetAsReferrable = value;
 
                 // Order matters: concrete classes are tested before the IBswModuleEntity
@@ -103,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = ExecutableEntitySubtypesEnum.RUNNABLE_ENTITY;
                 else if (value != null)
                     Dest = ExecutableEntitySubtypesEnum.EXECUTABLE_ENTITY;
-                else
+                else if (value != null)
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
