@@ -399,7 +399,7 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     Dest = FibexElementSubtypesEnum.XCP_PDU;
                 }
-                else
+                else if (value != null)
                 {
                     // A value of a type outside this list is rejected, after TargetAsReferrable
                     // has already been overwritten.
