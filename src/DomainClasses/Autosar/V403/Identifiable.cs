@@ -301,7 +301,7 @@ namespace torneTec.DomainClasses.Autosar.V403
          {
             // The target is stored before its type is checked, so an unsupported type leaves
             // TargetAsReferrable changed while Dest keeps its old value when the exception is
-            // thrown. A null value reaches the else branch and fails on value.GetType().
+            // thrown. A null value clears the reference and keeps Dest.
             TargetAsReferrable = value;
             if (value is ClientServerInterfaceMapping)
             {
@@ -319,7 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             {
                Dest = PortInterfaceMappingSubtypesEnum.VARIABLE_AND_PARAMETER_INTERFACE_MAPPING;
             }
-            else
+            else if (value != null)
             {
                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
