@@ -67,10 +67,10 @@ namespace torneTec.DomainClasses.Autosar.V403
                 {
                     this.Dest = LinFrameSubtypesEnum.LIN_UNCONDITIONAL_FRAME;
                 }
-                else
+                else if (value != null)
                 {
-                    // A null value matches no branch and reaches this line, where value.GetType()
-                    // throws a NullReferenceException rather than the range exception.
+                    // A null value clears the reference and keeps Dest; any other type is
+                    // rejected here.
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
