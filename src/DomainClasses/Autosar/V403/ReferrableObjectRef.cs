@@ -3132,10 +3132,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 					// unchanged.
 					if (!(value is IReferrable))
 					{
-						// Target cannot be cleared by assigning null. Null fails every is test
-						// above and also fails this one, and value.GetType() then throws on the
-						// null reference. By then TargetAsReferrable has already been set to null.
-						throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+						// Only null fails this test; it clears the reference and keeps Dest.
+						return;
 					}
 					this.Dest = ReferrableSubtypesEnum.REFERRABLE;
 				}
@@ -3160,7 +3158,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 			{
 				// The kind is recomputed from the value's runtime type by the setter's ordered
 				// checks. It is the first matching check, not necessarily the one named after this
-				// property. A null value throws, as it does for Target.
+				// property. A null value clears the reference, as it does for Target.
 				this.Target = value;
 			}
 		}
