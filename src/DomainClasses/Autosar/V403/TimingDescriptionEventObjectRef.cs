@@ -172,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 					// follows the type of the last assigned target.
 					Dest = TimingDescriptionEventSubtypesEnum.TIMING_DESCRIPTION_EVENT;
 				}
-				else
+				else if (value != null)
 				{
 					throw new Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 				}
