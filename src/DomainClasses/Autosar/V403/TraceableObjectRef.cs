@@ -203,9 +203,9 @@ namespace torneTec.DomainClasses.Autosar.V403
                     return;
                 }
 
-                // This line runs only when value is null, so GetType throws a
-                // NullReferenceException here, and the target has already been cleared above.
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                // Only a null value gets here; it clears the reference and keeps Dest.
+                if (value != null)
+                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }        
         
