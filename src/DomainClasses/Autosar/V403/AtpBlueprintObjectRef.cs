@@ -232,13 +232,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpBlueprintSubtypesEnum.AR_PACKAGE;
                     return;
                 }
-        		// The specific component classes listed further down are only reached if they do
-        		// not implement IAtomicSwComponentType. Otherwise this case takes them first.
-        		if (value is IAtomicSwComponentType)
-                {
-                    Dest = AtpBlueprintSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
-                    return;
-                }
         		if (value is BswModuleDescription)
                 {
                     Dest = AtpBlueprintSubtypesEnum.BSW_MODULE_DESCRIPTION;
@@ -334,14 +327,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpBlueprintSubtypesEnum.PARAMETER_SW_COMPONENT_TYPE;
                     return;
                 }
-        		// SenderReceiverInterface, TriggerInterface and the other interface classes below
-        		// only reach their own case if they are not IPortInterface. Otherwise this case
-        		// takes them.
-        		if (value is IPortInterface)
-                {
-                    Dest = AtpBlueprintSubtypesEnum.PORT_INTERFACE;
-                    return;
-                }
         		if (value is PortPrototypeBlueprint)
                 {
                     Dest = AtpBlueprintSubtypesEnum.PORT_PROTOTYPE_BLUEPRINT;
@@ -367,6 +352,12 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = AtpBlueprintSubtypesEnum.SERVICE_SW_COMPONENT_TYPE;
                     return;
                 }
+        		// This comes after the specific component classes, so they keep their own Dest.
+        		if (value is IAtomicSwComponentType)
+                {
+                    Dest = AtpBlueprintSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
+                    return;
+                }
         		if (value is SwBaseType)
                 {
                     Dest = AtpBlueprintSubtypesEnum.SW_BASE_TYPE;
@@ -382,6 +373,12 @@ namespace torneTec.DomainClasses.Autosar.V403
         		if (value is TriggerInterface)
                 {
                     Dest = AtpBlueprintSubtypesEnum.TRIGGER_INTERFACE;
+                    return;
+                }
+        		// This comes after the specific interface classes, so they keep their own Dest.
+        		if (value is IPortInterface)
+                {
+                    Dest = AtpBlueprintSubtypesEnum.PORT_INTERFACE;
                     return;
                 }
         		// This is the broadest case and the last fallback before rejection. Putting it
