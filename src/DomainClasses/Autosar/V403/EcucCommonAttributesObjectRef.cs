@@ -120,9 +120,9 @@ namespace torneTec.DomainClasses.Autosar.V403
                 else if (value is EcucIntegerParamDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_INTEGER_PARAM_DEF; }
                 else if (value is EcucLinkerSymbolDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_LINKER_SYMBOL_DEF; }
                 else if (value is EcucMultilineStringParamDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_MULTILINE_STRING_PARAM_DEF; }
+                else if (value is EcucStringParamDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_STRING_PARAM_DEF; }
                 else if (value is IEcucParameterDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_PARAMETER_DEF; }
                 else if (value is EcucReferenceDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_REFERENCE_DEF; }
-                else if (value is EcucStringParamDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_STRING_PARAM_DEF; }
                 else if (value is EcucSymbolicNameReferenceDef) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_SYMBOLIC_NAME_REFERENCE_DEF; }
                 else if (value != null) { Dest = EcucCommonAttributesSubtypesEnum.ECUC_COMMON_ATTRIBUTES; }
                 else { throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name)); }
