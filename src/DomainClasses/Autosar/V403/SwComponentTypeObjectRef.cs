@@ -81,8 +81,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = SwComponentTypeSubtypesEnum.COMPLEX_DEVICE_DRIVER_SW_COMPONENT_TYPE;
                 else if (value is AdaptiveApplicationSwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE;
-                else if (value is IAtomicSwComponentType)
-                    Dest = SwComponentTypeSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
                 else if (value is CompositionSwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.COMPOSITION_SW_COMPONENT_TYPE;
                 else if (value is EcuAbstractionSwComponentType)
@@ -97,6 +95,8 @@ namespace torneTec.DomainClasses.Autosar.V403
                     Dest = SwComponentTypeSubtypesEnum.SERVICE_PROXY_SW_COMPONENT_TYPE;
                 else if (value is ServiceSwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.SERVICE_SW_COMPONENT_TYPE;
+                else if (value is IAtomicSwComponentType)
+                    Dest = SwComponentTypeSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
                 else if (value is ISwComponentType)
                     Dest = SwComponentTypeSubtypesEnum.SW_COMPONENT_TYPE;
                 else
