@@ -98,11 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				// The checks run top to bottom and the first match wins, so an object that fits
 				// several types gets the kind of the earliest matching branch; moving a branch
 				// changes which DEST is written.
-				if (value is ITdEventBsw)
-				{
-					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_BSW;
-				}
-				else if (value is TdEventBswInternalBehavior)
+				if (value is TdEventBswInternalBehavior)
 				{
 					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_BSW_INTERNAL_BEHAVIOR;
 				}
@@ -114,17 +110,13 @@ namespace torneTec.DomainClasses.Autosar.V403
 				{
 					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_BSW_MODULE;
 				}
-				else if (value is ITdEventCom)
+				else if (value is ITdEventBsw)
 				{
-					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_COM;
+					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_BSW;
 				}
 				else if (value is TdEventComplex)
 				{
 					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_COMPLEX;
-				}
-				else if (value is ITdEventCycleStart)
-				{
-					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_CYCLE_START;
 				}
 				else if (value is TdEventFrame)
 				{
@@ -157,6 +149,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 				else if (value is TdEventTtCanCycleStart)
 				{
 					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_TT_CAN_CYCLE_START;
+				}
+				else if (value is ITdEventCycleStart)
+				{
+					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_CYCLE_START;
+				}
+				else if (value is ITdEventCom)
+				{
+					Dest = TimingDescriptionEventSubtypesEnum.TD_EVENT_COM;
 				}
 				else if (value is TdEventVariableDataPrototype)
 				{
