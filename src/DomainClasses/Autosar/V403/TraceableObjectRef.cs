@@ -139,13 +139,6 @@ namespace torneTec.DomainClasses.Autosar.V403
                     this.Dest = TraceableSubtypesEnum.CONCRETE_PATTERN_EVENT_TRIGGERING;
                     return;
                 }
-                // This interface test follows the concrete event-triggering classes, so only
-                // implementers that are not one of those get this DEST.
-                if(value is IEventTriggeringConstraint)
-                {
-                    this.Dest = TraceableSubtypesEnum.EVENT_TRIGGERING_CONSTRAINT;
-                    return;
-                }
                 if(value is ExecutionOrderConstraint)
                 {
                     this.Dest = TraceableSubtypesEnum.EXECUTION_ORDER_CONSTRAINT;
@@ -174,6 +167,13 @@ namespace torneTec.DomainClasses.Autosar.V403
                 if(value is SporadicEventTriggering)
                 {
                     this.Dest = TraceableSubtypesEnum.SPORADIC_EVENT_TRIGGERING;
+                    return;
+                }
+                // This interface test follows the concrete event-triggering classes, so only
+                // implementers that are not one of those get this DEST.
+                if(value is IEventTriggeringConstraint)
+                {
+                    this.Dest = TraceableSubtypesEnum.EVENT_TRIGGERING_CONSTRAINT;
                     return;
                 }
                 if(value is StructuredReq)
