@@ -183,6 +183,36 @@ namespace ARImpExp.Tests
         }
 
         [Fact]
+        public void AssigningNullToATargetClearsTheReference()
+        {
+            var root = Read(WriteFile(Arxml)).RootElement;
+            var required = (V403.RPortPrototype)root["Demo"]["Components"]["Controller"]["SpeedIn"];
+            Assert.NotNull(required.RequiredInterfaceTref.Target);
+
+            Assert.Null(Record.Exception(() => required.RequiredInterfaceTref.Target = null));
+            Assert.Equal(V403.PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE, required.RequiredInterfaceTref.Dest);
+
+            var clears = new Action[]
+            {
+                () => new V403.ApplicationDataTypeObjectRef().Target = null,
+                () => new V403.AtpBlueprintableObjectRef().Target = null,
+                () => new V403.AutosarDataTypeObjectRef().Target = null,
+                () => new V403.CommunicationClusterObjectRef().Target = null,
+                () => new V403.CommunicationConnectorObjectRef().Target = null,
+                () => new V403.FrameObjectRef().Target = null,
+                () => new V403.FrameTriggeringObjectRef().Target = null,
+                () => new V403.HwDescriptionEntityObjectRef().Target = null,
+                () => new V403.IdentifiableObjectRef().Target = null,
+                () => new V403.NmNodeObjectRef().Target = null,
+                () => new V403.PduObjectRef().Target = null,
+                () => new V403.PhysicalChannelObjectRef().Target = null,
+                () => new V403.PortPrototypeObjectRef().Target = null,
+                () => new V403.RteEventObjectRef().Target = null,
+            };
+            Assert.All(clears, clear => Assert.Null(Record.Exception(clear)));
+        }
+
+        [Fact]
         public void ElementOutOfOrderIsReportedWithItsPosition()
         {
             // CATEGORY before SHORT-NAME: the reader stops at the SHORT-NAME that follows.
