@@ -213,6 +213,34 @@ namespace ARImpExp.Tests
         }
 
         [Fact]
+        public void TargetOfAConcreteKindGetsItsOwnDest()
+        {
+            var blueprintable = new V403.AtpBlueprintableObjectRef();
+            blueprintable.Target = new V403.ServiceSwComponentType();
+            Assert.Equal(V403.AtpBlueprintableSubtypesEnum.SERVICE_SW_COMPONENT_TYPE, blueprintable.Dest);
+            blueprintable.Target = new V403.SenderReceiverInterface();
+            Assert.Equal(V403.AtpBlueprintableSubtypesEnum.SENDER_RECEIVER_INTERFACE, blueprintable.Dest);
+
+            var feature = new V403.AtpFeatureObjectRef();
+            feature.Target = new V403.VariableDataPrototype();
+            Assert.Equal(V403.AtpFeatureSubtypesEnum.VARIABLE_DATA_PROTOTYPE, feature.Dest);
+            feature.Target = new V403.PPortPrototype();
+            Assert.Equal(V403.AtpFeatureSubtypesEnum.P_PORT_PROTOTYPE, feature.Dest);
+            feature.Target = new V403.TimingEvent();
+            Assert.Equal(V403.AtpFeatureSubtypesEnum.TIMING_EVENT, feature.Dest);
+
+            var fibex = new V403.FibexElementObjectRef();
+            fibex.Target = new V403.ISignalIPdu();
+            Assert.Equal(V403.FibexElementSubtypesEnum.I_SIGNAL_I_PDU, fibex.Dest);
+            fibex.Target = new V403.UserDefinedIPdu();
+            Assert.Equal(V403.FibexElementSubtypesEnum.USER_DEFINED_I_PDU, fibex.Dest);
+            fibex.Target = new V403.XcpPdu();
+            Assert.Equal(V403.FibexElementSubtypesEnum.XCP_PDU, fibex.Dest);
+            fibex.Target = new V403.LinSporadicFrame();
+            Assert.Equal(V403.FibexElementSubtypesEnum.LIN_SPORADIC_FRAME, fibex.Dest);
+        }
+
+        [Fact]
         public void ElementOutOfOrderIsReportedWithItsPosition()
         {
             // CATEGORY before SHORT-NAME: the reader stops at the SHORT-NAME that follows.
