@@ -716,10 +716,14 @@ namespace torneTec.DomainClasses.Autosar.V403
                xmlReader.Read();
                while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "REVISION-LABEL") // optional is checked via ==
                {
-                  // Assumes each label holds text; ReadContentAsString then leaves the reader on
-                  // the label's closing tag.
-                  xmlReader.Read();
-                  string newRevisionLabel = xmlReader.ReadContentAsString();
+                  // A self-closing label reads as an empty string; otherwise ReadContentAsString
+                  // leaves the reader on the label's closing tag.
+                  string newRevisionLabel = string.Empty;
+                  if (!xmlReader.IsEmptyElement)
+                  {
+                     xmlReader.Read();
+                     newRevisionLabel = xmlReader.ReadContentAsString();
+                  }
                   this.RevisionLabels.Add(newRevisionLabel);
                   xmlReader.Read();
                }
