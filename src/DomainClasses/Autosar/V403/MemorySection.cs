@@ -540,9 +540,14 @@ namespace torneTec.DomainClasses.Autosar.V403
             xmlReader.Read();
             while (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "OPTION")
             {
-              // Moves into the OPTION content, reads its text, then steps past its end tag.
-              xmlReader.Read();
-              string item = xmlReader.ReadContentAsString();
+              // Moves into the OPTION content, reads its text, then steps past its end tag; an
+              // empty OPTION yields an empty string.
+              string item = string.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                item = xmlReader.ReadContentAsString();
+              }
               Options.Add(item);
               xmlReader.Read();
             }
