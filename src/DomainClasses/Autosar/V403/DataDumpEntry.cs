@@ -320,11 +320,14 @@ namespace torneTec.DomainClasses.Autosar.V403
 					xmlReader.Read();
 					while ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "BYTE-VALUE"))
 					{
-						xmlReader.Read();
-
 						// Reads the text and leaves the reader on the BYTE-VALUE end tag, which
-						// the next Read steps past.
-						string value = xmlReader.ReadContentAsString();
+						// the next Read steps past. A self-closing BYTE-VALUE reads as an empty string.
+						string value = string.Empty;
+						if (!xmlReader.IsEmptyElement)
+						{
+							xmlReader.Read();
+							value = xmlReader.ReadContentAsString();
+						}
 						this.ByteValues.Add(value);
 
 						xmlReader.Read();
