@@ -267,5 +267,56 @@ namespace ARImpExp.Tests
             var error = Assert.Throws<torneTec.DomainClasses.Autosar.Foundation.Validation.FatalValidationEventException>(() => document.ReadXmlFile());
             Assert.Contains("(line=4,col=4)", error.Message);
         }
+
+        private static T ReadElement<T>(T element, string xml) where T : IXmlFormat
+        {
+            using var reader = System.Xml.XmlReader.Create(new StringReader(xml), new System.Xml.XmlReaderSettings { IgnoreWhitespace = true });
+            reader.MoveToContent();
+            element.ReadFromXml(reader);
+            return element;
+        }
+
+        private static XElement WriteElement(IXmlFormat element, string name)
+        {
+            var text = new StringWriter();
+            using (var writer = System.Xml.XmlWriter.Create(text))
+            {
+                writer.WriteStartElement(name, "http://autosar.org/schema/r4.0");
+                element.WriteAsXml(writer);
+                writer.WriteEndElement();
+            }
+            return XElement.Parse(text.ToString());
+        }
+
+        [Fact]
+        public void EmptyListItemsAndBinaryLiteralsAreRead()
+        {
+            const string Ns = @" xmlns=""http://autosar.org/schema/r4.0""";
+            bool facetsOff = FoundationMain.DisableFacetChecking;
+            FoundationMain.DisableFacetChecking = false;
+            try
+            {
+                var method = ReadElement(new V403.SwAddrMethod(), "<SW-ADDR-METHOD" + Ns + "><SHORT-NAME>Near</SHORT-NAME><OPTIONS><OPTION/><OPTION>near</OPTION></OPTIONS></SW-ADDR-METHOD>");
+                Assert.Equal(new[] { "", "near" }, method.Options);
+                var section = ReadElement(new V403.MemorySection(), "<MEMORY-SECTION" + Ns + "><SHORT-NAME>Sec</SHORT-NAME><ALIGNMENT>0b1000</ALIGNMENT><OPTIONS><OPTION/></OPTIONS><SIZE>0b100</SIZE></MEMORY-SECTION>");
+                Assert.Equal(new[] { "" }, section.Options);
+                Assert.Equal("0b1000", section.Alignment);
+                Assert.Equal("0b100", section.Size);
+                var keyword = ReadElement(new V403.Keyword(), "<KEYWORD" + Ns + "><SHORT-NAME>Kw</SHORT-NAME><CLASSIFICATIONS><CLASSIFICATION/><CLASSIFICATION>A</CLASSIFICATION></CLASSIFICATIONS></KEYWORD>");
+                Assert.Equal(new[] { "", "A" }, keyword.Classifications);
+                var freeFormat = ReadElement(new V403.FreeFormat(), "<FREE-FORMAT" + Ns + "><POSITION-IN-TABLE>0b11</POSITION-IN-TABLE><BYTE-VALUES><BYTE-VALUE/><BYTE-VALUE>0xFF</BYTE-VALUE></BYTE-VALUES></FREE-FORMAT>");
+                Assert.Equal(new[] { "", "0xFF" }, freeFormat.ByteValues);
+                var dataDump = ReadElement(new V403.DataDumpEntry(), "<DATA-DUMP-ENTRY" + Ns + "><BYTE-VALUES><BYTE-VALUE/></BYTE-VALUES></DATA-DUMP-ENTRY>");
+                Assert.Equal(new[] { "" }, dataDump.ByteValues);
+                var artifact = ReadElement(new V403.AutosarEngineeringObject(), "<ARTIFACT-DESCRIPTOR" + Ns + "><SHORT-LABEL>Src</SHORT-LABEL><REVISION-LABELS><REVISION-LABEL/><REVISION-LABEL>1.0.0</REVISION-LABEL></REVISION-LABELS></ARTIFACT-DESCRIPTOR>");
+                Assert.Equal(new[] { "", "1.0.0" }, artifact.RevisionLabels);
+                var graphic = ReadElement(new V403.Graphic(), "<GRAPHIC" + Ns + "><REVISION-LABELS><REVISION-LABEL/></REVISION-LABELS></GRAPHIC>");
+                Assert.Equal(new[] { "" }, graphic.RevisionLabels);
+            }
+            finally
+            {
+                FoundationMain.DisableFacetChecking = facetsOff;
+            }
+        }
     }
 }
