@@ -318,5 +318,15 @@ namespace ARImpExp.Tests
                 FoundationMain.DisableFacetChecking = facetsOff;
             }
         }
+
+        [Fact]
+        public void FormulaWithoutGraphicAndVarRefArgumentAreWrittenBackUnchanged()
+        {
+            var formula = XElement.Parse(@"<ML-FORMULA xmlns=""http://autosar.org/schema/r4.0""><TEX-MATH><L-10 L=""EN"" xml:space=""preserve"">a+b</L-10></TEX-MATH></ML-FORMULA>");
+            Assert.Equal(formula.ToString(), WriteElement(ReadElement(new V403.MlFormula(), formula.ToString()), "ML-FORMULA").ToString());
+
+            var arguments = XElement.Parse(@"<SW-DATA-DEPENDENCY-ARGS xmlns=""http://autosar.org/schema/r4.0""><MC-DATA-INSTANCE-REF DEST=""MC-DATA-INSTANCE"">/Mc/A</MC-DATA-INSTANCE-REF><MC-DATA-INSTANCE-VAR-REF DEST=""MC-DATA-INSTANCE"">/Mc/B</MC-DATA-INSTANCE-VAR-REF></SW-DATA-DEPENDENCY-ARGS>");
+            Assert.Equal(arguments.ToString(), WriteElement(ReadElement(new V403.SwDataDependencyArgs(), arguments.ToString()), "SW-DATA-DEPENDENCY-ARGS").ToString());
+        }
     }
 }
