@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using torneTec.DomainClasses.Autosar.V403;
 using torneTec.TargetLink.ARImpExp.Messages;
@@ -28,9 +29,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       this.distanceOrShift = distanceOrShift;
       this.from = from;
       // Point count derived from the range: from 0, to 10, distance 2 gives (10 - 0) / 2 + 1 = 6.
-      // A zero distanceOrShift yields infinity or NaN rather than an exception, since this is
-      // double arithmetic.
-      max = ((to - from) / distanceOrShift) + 1;
+      // A zero distanceOrShift gives a single point, and a step that does not divide the range
+      // counts only the points that lie within it. The quotient is rounded first, so a decimal
+      // step such as 0.1 from 0 to 0.3 (2.9999999999999996) still gives 4 points.
+      max = distanceOrShift == 0 ? 1 : Math.Floor(Math.Round((to - from) / distanceOrShift, 9)) + 1;
     }
 
     /// <summary>
