@@ -110,6 +110,97 @@ namespace ARImpExp.Tests
             Assert.Contains(MessageServer.Messages.Skip(before), m => m.IsError && m.Code == 7080 && m.Text.Contains("/Demo/Missing"));
         }
 
+        [Fact]
+        public void ApplicationConstantOfAnApplicationAndAnImplementationTypedElementInitialisesBothComSpecs()
+        {
+            // One application constant is the init value of two receiver ports: one data element
+            // has the application type Speed, the other only an implementation type.
+            string port = @"            <R-PORT-PROTOTYPE>
+              <SHORT-NAME>{0}In</SHORT-NAME>
+              <REQUIRED-COM-SPECS>
+                <NONQUEUED-RECEIVER-COM-SPEC>
+                  <DATA-ELEMENT-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/{0}If/Value</DATA-ELEMENT-REF>
+                  <INIT-VALUE>
+                    <CONSTANT-REFERENCE>
+                      <CONSTANT-REF DEST=""CONSTANT-SPECIFICATION"">/Demo/SpeedInit</CONSTANT-REF>
+                    </CONSTANT-REFERENCE>
+                  </INIT-VALUE>
+                </NONQUEUED-RECEIVER-COM-SPEC>
+              </REQUIRED-COM-SPECS>
+              <REQUIRED-INTERFACE-TREF DEST=""SENDER-RECEIVER-INTERFACE"">/Demo/{0}If</REQUIRED-INTERFACE-TREF>
+            </R-PORT-PROTOTYPE>
+";
+            string arxml = TypeAndInterface + @"        <SW-BASE-TYPE>
+          <SHORT-NAME>uint8</SHORT-NAME>
+          <CATEGORY>FIXED_LENGTH</CATEGORY>
+          <BASE-TYPE-SIZE>8</BASE-TYPE-SIZE>
+          <BASE-TYPE-ENCODING>NONE</BASE-TYPE-ENCODING>
+        </SW-BASE-TYPE>
+        <IMPLEMENTATION-DATA-TYPE>
+          <SHORT-NAME>Raw</SHORT-NAME>
+          <CATEGORY>VALUE</CATEGORY>
+          <SW-DATA-DEF-PROPS>
+            <SW-DATA-DEF-PROPS-VARIANTS>
+              <SW-DATA-DEF-PROPS-CONDITIONAL>
+                <BASE-TYPE-REF DEST=""SW-BASE-TYPE"">/Demo/uint8</BASE-TYPE-REF>
+              </SW-DATA-DEF-PROPS-CONDITIONAL>
+            </SW-DATA-DEF-PROPS-VARIANTS>
+          </SW-DATA-DEF-PROPS>
+        </IMPLEMENTATION-DATA-TYPE>
+        <SENDER-RECEIVER-INTERFACE>
+          <SHORT-NAME>RawIf</SHORT-NAME>
+          <DATA-ELEMENTS>
+            <VARIABLE-DATA-PROTOTYPE>
+              <SHORT-NAME>Value</SHORT-NAME>
+              <TYPE-TREF DEST=""IMPLEMENTATION-DATA-TYPE"">/Demo/Raw</TYPE-TREF>
+            </VARIABLE-DATA-PROTOTYPE>
+          </DATA-ELEMENTS>
+        </SENDER-RECEIVER-INTERFACE>
+        <CONSTANT-SPECIFICATION>
+          <SHORT-NAME>SpeedInit</SHORT-NAME>
+          <VALUE-SPEC>
+            <APPLICATION-VALUE-SPECIFICATION>
+              <CATEGORY>VALUE</CATEGORY>
+              <SW-VALUE-CONT>
+                <SW-VALUES-PHYS>
+                  <V>3</V>
+                </SW-VALUES-PHYS>
+              </SW-VALUE-CONT>
+            </APPLICATION-VALUE-SPECIFICATION>
+          </VALUE-SPEC>
+        </CONSTANT-SPECIFICATION>
+        <APPLICATION-SW-COMPONENT-TYPE>
+          <SHORT-NAME>Controller</SHORT-NAME>
+          <PORTS>
+" + string.Format(port, "Speed") + string.Format(port, "Raw") + @"          </PORTS>
+        </APPLICATION-SW-COMPONENT-TYPE>
+      </ELEMENTS>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+            int before = MessageServer.Messages.Count;
+            var import = new Import();
+            try
+            {
+                Assert.True(import.RunImport(WriteFile("Shared.arxml", arxml), out string error), error);
+
+                DDRoot dd = DDServer.GetServer().Dictionary;
+                foreach (string name in new[] { "SpeedIn", "RawIn" })
+                {
+                    string initValue = string.Empty;
+                    dd.GetChildByPath("/Pool/Autosar/SoftwareComponents/Demo/Controller/Ports/" + name + "/DataReceiverComSpec", false).ReadRefPathFromDDK("InitValueRef", ref initValue);
+                    Assert.Contains("/Pool/Variables/Demo/SpeedInit", initValue);
+                }
+            }
+            finally
+            {
+                import.Shutdown();
+            }
+
+            Assert.DoesNotContain(MessageServer.Messages.Skip(before), m => m.IsError);
+        }
+
         private static string WriteFile(string name, string content)
         {
             string folder = Path.Combine(Path.GetTempPath(), "ImportTests-" + Guid.NewGuid().ToString("N"));
