@@ -201,6 +201,39 @@ namespace ARImpExp.Tests
             Assert.DoesNotContain(MessageServer.Messages.Skip(before), m => m.IsError);
         }
 
+        [Fact]
+        public void UnsupportedInitValueWarningNamesTheKindAndTheElement()
+        {
+            // The receiver com spec's init value refers to a constant with a reference value.
+            string arxml = Arxml
+                .Replace(@"<NUMERICAL-VALUE-SPECIFICATION>
+              <VALUE>0</VALUE>
+            </NUMERICAL-VALUE-SPECIFICATION>", @"<REFERENCE-VALUE-SPECIFICATION>
+              <REFERENCE-VALUE-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/SpeedIf/Value</REFERENCE-VALUE-REF>
+            </REFERENCE-VALUE-SPECIFICATION>")
+                .Replace(@"<SHORT-NAME>SpeedIn</SHORT-NAME>
+", @"<SHORT-NAME>SpeedIn</SHORT-NAME>
+              <REQUIRED-COM-SPECS>
+                <NONQUEUED-RECEIVER-COM-SPEC>
+                  <DATA-ELEMENT-REF DEST=""VARIABLE-DATA-PROTOTYPE"">/Demo/SpeedIf/Value</DATA-ELEMENT-REF>
+                  <INIT-VALUE>
+                    <CONSTANT-REFERENCE>
+                      <CONSTANT-REF DEST=""CONSTANT-SPECIFICATION"">/Demo/SpeedInit</CONSTANT-REF>
+                    </CONSTANT-REFERENCE>
+                  </INIT-VALUE>
+                </NONQUEUED-RECEIVER-COM-SPEC>
+              </REQUIRED-COM-SPECS>
+");
+            int before = MessageServer.Messages.Count;
+            var import = new Import();
+            import.RunImport(WriteFile("Reference.arxml", arxml), out _);
+            import.Shutdown();
+
+            // 7151: the kind of the value fills the kind's place, the com spec's element the element's.
+            Assert.Contains(MessageServer.Messages.Skip(before), m => m.Code == 7151
+                && m.Text == "The required reference path or destination kind ReferenceValueSpecification of element InitValue is currently unsupported.");
+        }
+
         private static string WriteFile(string name, string content)
         {
             string folder = Path.Combine(Path.GetTempPath(), "ImportTests-" + Guid.NewGuid().ToString("N"));
