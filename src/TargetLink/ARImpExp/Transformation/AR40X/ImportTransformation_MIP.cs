@@ -356,9 +356,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 }
 
                                 // The chain is resolved a second time with the other flag, and a
-                                // name containing "_least" makes the bit width scalable. The
-                                // result is used without a null check, unlike refObj.
-                                if (ResolveTypedefChainElement(firstSubElement, destObj, false).ShortName.Contains("_least"))
+                                // name containing "_least" makes the bit width scalable.
+                                if (ResolveTypedefChainElement(firstSubElement, destObj, false)?.ShortName.Contains("_least") == true)
                                 {
                                     destObj.SetBitWidthCategory(DDAPI.BitWidthCategoryEnum.scalable_bw);
                                 }
@@ -385,19 +384,22 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                         // When the resolved base type has no typedef yet, one is
                                         // created under handle 0, so its base type can still be
                                         // read.
-                                        var tfxBaseType = ImportDemandingServer.GetTypedef(baseType as V4xx.IImplementationDataType);
-                                        if (tfxBaseType == null)
+                                        if (baseType != null)
                                         {
-                                            tfxBaseType = ImportDemandingServer.CreateTypedef(baseType as V4xx.IImplementationDataType, 0);
-                                        }
+                                            var tfxBaseType = ImportDemandingServer.GetTypedef(baseType as V4xx.IImplementationDataType);
+                                            if (tfxBaseType == null)
+                                            {
+                                                tfxBaseType = ImportDemandingServer.CreateTypedef(baseType as V4xx.IImplementationDataType, 0);
+                                            }
 
-                                        // sl is only an initial value for the out parameter. The
-                                        // base type is applied only when GetBaseType returns 0.
-                                        DDAPI.BaseTypeEnum baseTypeEnum = DDAPI.BaseTypeEnum.sl;
-                                        result = tfxBaseType.GetBaseType(ref baseTypeEnum);
-                                        if (result == 0)
-                                        {
-                                            destObj.SetBaseType(baseTypeEnum);
+                                            // sl is only an initial value for the out parameter. The
+                                            // base type is applied only when GetBaseType returns 0.
+                                            DDAPI.BaseTypeEnum baseTypeEnum = DDAPI.BaseTypeEnum.sl;
+                                            result = tfxBaseType.GetBaseType(ref baseTypeEnum);
+                                            if (result == 0)
+                                            {
+                                                destObj.SetBaseType(baseTypeEnum);
+                                            }
                                         }
 
                                         ApplySwDataDefPropsForCategoryTypeReference(GetSwDataDefPropsConditional(refObj), destObj, refObj.ShortName, baseTypeName, true);
