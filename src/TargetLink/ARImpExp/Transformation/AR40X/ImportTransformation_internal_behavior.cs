@@ -740,8 +740,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       if(srcObj.DataTypeMappingRefs.Count > 0)
       {
         // Mapping references are written to numbered slots. The first resolved target goes to slot
-        // 0, and later ones go to slots 2, 3, and so on. Example: three valid refs land in slots
-        // 0, 2 and 3.
+        // 0, and later ones go to slots 1, 2, and so on. Example: three valid refs land in slots
+        // 0, 1 and 2.
         int index = 1;
         foreach(var item in srcObj.DataTypeMappingRefs)
         {
@@ -760,7 +760,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               }
               else
               {
-                destObj.SetDataTypeMappingSetRef(index, target.NormalizedPath);
+                destObj.SetDataTypeMappingSetRef(index - 1, target.NormalizedPath);
               }
               // The reference is written first and then checked, so a target outside the
               // component's context still stays set. It only raises a warning.
