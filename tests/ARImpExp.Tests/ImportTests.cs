@@ -110,6 +110,135 @@ namespace ARImpExp.Tests
             Assert.Contains(MessageServer.Messages.Skip(before), m => m.IsError && m.Code == 7080 && m.Text.Contains("/Demo/Missing"));
         }
 
+        /// <summary>
+        /// A tagged value placed after a nested SDG in its "edve:taggedStringValue" group: the SD
+        /// is taken over and removed from the admin data, without an index error (IE018).
+        /// </summary>
+        [Fact]
+        public void TaggedValueAfterNestedGroupIsImported()
+        {
+            const string Sdg = @"<ADMIN-DATA><SDGS><SDG GID=""edve:taggedStringValue""><SDG GID=""Nested""><SD GID=""Other"">x</SD></SDG><SD GID=""{0}"">{1}</SD></SDG></SDGS></ADMIN-DATA>";
+            string arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"">
+  <AR-PACKAGES>
+    <AR-PACKAGE>
+      <SHORT-NAME>TagVal</SHORT-NAME>
+      <ELEMENTS>
+        <APPLICATION-SW-COMPONENT-TYPE>
+          <SHORT-NAME>Swc</SHORT-NAME>
+          " + string.Format(Sdg, "AutoCreatedPIMNameTemplate", "$N_pim") + @"
+          <INTERNAL-BEHAVIORS>
+            <SWC-INTERNAL-BEHAVIOR>
+              <SHORT-NAME>Ib</SHORT-NAME>
+              <EXPLICIT-INTER-RUNNABLE-VARIABLES>
+                <VARIABLE-DATA-PROTOTYPE>
+                  <SHORT-NAME>Irv</SHORT-NAME>
+                  " + string.Format(Sdg, "SimulationValueDestination", "Dest") + @"
+                </VARIABLE-DATA-PROTOTYPE>
+              </EXPLICIT-INTER-RUNNABLE-VARIABLES>
+              <RUNNABLES>
+                <RUNNABLE-ENTITY>
+                  <SHORT-NAME>Run</SHORT-NAME>
+                  " + string.Format(Sdg, "NoRestartCode", "true") + @"
+                  <SYMBOL>Run</SYMBOL>
+                </RUNNABLE-ENTITY>
+              </RUNNABLES>
+            </SWC-INTERNAL-BEHAVIOR>
+          </INTERNAL-BEHAVIORS>
+        </APPLICATION-SW-COMPONENT-TYPE>
+      </ELEMENTS>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+            int before = MessageServer.Messages.Count;
+            var import = new Import();
+            try
+            {
+                Assert.True(import.RunImport(WriteFile("TagVal.arxml", arxml), out string error), error);
+
+                DDRoot dd = DDServer.GetServer().Dictionary;
+                const string Swc = "/Pool/Autosar/SoftwareComponents/TagVal/Swc";
+                Assert.Equal("$N_pim", ReadProperty(dd, Swc, "AutoCreatedPIMNameTemplate"));
+                Assert.Equal("Dest", ReadProperty(dd, Swc + "/InterRunnableVariables/Irv", "SimulationValueDestination"));
+                Assert.Equal("true", ReadProperty(dd, Swc + "/Runnables/Run", "NoRestartCode").ToLowerInvariant());
+            }
+            finally
+            {
+                import.Shutdown();
+            }
+
+            // 7000: internal error (IE018, the index did not fit the SD list)
+            Assert.DoesNotContain(MessageServer.Messages.Skip(before), m => m.Code == 7000);
+        }
+
+        /// <summary>
+        /// Array elements whose typedef chain ends in a reference to a missing type, for a one-
+        /// and a two-dimensional array: the missing reference is reported (7080) and the import
+        /// goes on instead of failing with a null reference (IE018).
+        /// </summary>
+        [Fact]
+        public void ArrayElementWithBrokenTypeChainIsReported()
+        {
+            const string Element = @"<IMPLEMENTATION-DATA-TYPE-ELEMENT><SHORT-NAME>E</SHORT-NAME><CATEGORY>TYPE_REFERENCE</CATEGORY><ARRAY-SIZE>3</ARRAY-SIZE><ARRAY-SIZE-SEMANTICS>FIXED-SIZE</ARRAY-SIZE-SEMANTICS>
+                <SW-DATA-DEF-PROPS><SW-DATA-DEF-PROPS-VARIANTS><SW-DATA-DEF-PROPS-CONDITIONAL>
+                  <IMPLEMENTATION-DATA-TYPE-REF DEST=""IMPLEMENTATION-DATA-TYPE"">/Chain/T1</IMPLEMENTATION-DATA-TYPE-REF>
+                </SW-DATA-DEF-PROPS-CONDITIONAL></SW-DATA-DEF-PROPS-VARIANTS></SW-DATA-DEF-PROPS></IMPLEMENTATION-DATA-TYPE-ELEMENT>";
+            const string TypeRef = @"<IMPLEMENTATION-DATA-TYPE><SHORT-NAME>{0}</SHORT-NAME><CATEGORY>TYPE_REFERENCE</CATEGORY>
+          <SW-DATA-DEF-PROPS><SW-DATA-DEF-PROPS-VARIANTS><SW-DATA-DEF-PROPS-CONDITIONAL>
+            <IMPLEMENTATION-DATA-TYPE-REF DEST=""IMPLEMENTATION-DATA-TYPE"">{1}</IMPLEMENTATION-DATA-TYPE-REF>
+          </SW-DATA-DEF-PROPS-CONDITIONAL></SW-DATA-DEF-PROPS-VARIANTS></SW-DATA-DEF-PROPS></IMPLEMENTATION-DATA-TYPE>";
+            string arxml = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<AUTOSAR xmlns=""http://autosar.org/schema/r4.0"">
+  <AR-PACKAGES>
+    <AR-PACKAGE>
+      <SHORT-NAME>Chain</SHORT-NAME>
+      <ELEMENTS>
+        " + string.Format(TypeRef, "T2", "/Chain/Missing") + @"
+        " + string.Format(TypeRef, "T1", "/Chain/T2") + @"
+        <IMPLEMENTATION-DATA-TYPE><SHORT-NAME>Arr</SHORT-NAME><CATEGORY>ARRAY</CATEGORY>
+          <SUB-ELEMENTS>" + Element + @"</SUB-ELEMENTS>
+        </IMPLEMENTATION-DATA-TYPE>
+        <IMPLEMENTATION-DATA-TYPE><SHORT-NAME>Arr2</SHORT-NAME><CATEGORY>ARRAY</CATEGORY>
+          <SUB-ELEMENTS>
+            <IMPLEMENTATION-DATA-TYPE-ELEMENT><SHORT-NAME>A</SHORT-NAME><CATEGORY>ARRAY</CATEGORY><ARRAY-SIZE>4</ARRAY-SIZE><ARRAY-SIZE-SEMANTICS>FIXED-SIZE</ARRAY-SIZE-SEMANTICS>
+              <SUB-ELEMENTS>" + Element + @"</SUB-ELEMENTS>
+            </IMPLEMENTATION-DATA-TYPE-ELEMENT>
+          </SUB-ELEMENTS>
+        </IMPLEMENTATION-DATA-TYPE>
+      </ELEMENTS>
+    </AR-PACKAGE>
+  </AR-PACKAGES>
+</AUTOSAR>
+";
+            int before = MessageServer.Messages.Count;
+            var import = new Import();
+            try
+            {
+                Assert.True(import.RunImport(WriteFile("Chain.arxml", arxml), out string error), error);
+                DDRoot dd = DDServer.GetServer().Dictionary;
+                Assert.True(dd.GetChildByPath("/Pool/Typedefs/Chain/Arr", false) != null);
+                Assert.True(dd.GetChildByPath("/Pool/Typedefs/Chain/Arr2", false) != null);
+            }
+            finally
+            {
+                import.Shutdown();
+            }
+
+            var messages = MessageServer.Messages.Skip(before).ToList();
+            Assert.DoesNotContain(messages, m => m.Code == 7000);
+            Assert.Contains(messages, m => m.IsError && m.Code == 7080 && m.Text.Contains("/Chain/Missing"));
+        }
+
+        private static string ReadProperty(DDRoot dd, string path, string property)
+        {
+            DDObject dsddObject = dd.GetChildByPath(path, false);
+            Assert.True(dsddObject != null, path + " is missing");
+            string value = string.Empty;
+            dsddObject.GetPropertyValue(property, ref value);
+            return value;
+        }
+
         [Fact]
         public void ApplicationConstantOfAnApplicationAndAnImplementationTypedElementInitialisesBothComSpecs()
         {
