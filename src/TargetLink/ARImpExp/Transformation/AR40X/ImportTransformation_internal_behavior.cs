@@ -48,20 +48,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 	    // exclusiveAreas
       if(srcObj.ExclusiveAreas.Count > 0)
       {
-        DDObject parent_daa3a8312b3d4b4a9d5db68b832eadb0;
-        ushort err_daa3a8312b3d4b4a9d5db68b832eadb0 = 0;
+        DDObject parent;
+        ushort err = 0;
         // Get-or-create pattern: a nonzero error code from the getter means the container does not
         // exist yet. It is then created and fetched again, and the second fetch overwrites the
         // error code.
-        parent_daa3a8312b3d4b4a9d5db68b832eadb0 = destObj.GetExclusiveAreas(ref err_daa3a8312b3d4b4a9d5db68b832eadb0);
-        if (err_daa3a8312b3d4b4a9d5db68b832eadb0 != 0)
+        parent = destObj.GetExclusiveAreas(ref err);
+        if (err != 0)
         {
-          err_daa3a8312b3d4b4a9d5db68b832eadb0 = destObj.CreateExclusiveAreas();
-          parent_daa3a8312b3d4b4a9d5db68b832eadb0 = destObj.GetExclusiveAreas(ref err_daa3a8312b3d4b4a9d5db68b832eadb0);
+          err = destObj.CreateExclusiveAreas();
+          parent = destObj.GetExclusiveAreas(ref err);
         }
         // Both branches create one exclusive area per source element through the server. The check
         // for existing children does not change what is imported.
-        if(parent_daa3a8312b3d4b4a9d5db68b832eadb0.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_EXCLUSIVEAREA, ref err_daa3a8312b3d4b4a9d5db68b832eadb0).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_EXCLUSIVEAREA, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.ExclusiveAreas)
@@ -69,7 +69,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             TargetLink.DDAPI.ExclusiveArea destChild = null;
             // A null result means the server produced no dictionary object for this element, and
             // its details are skipped.
-            destChild = ImportDemandingServer.CreateExclusiveArea(item, parent_daa3a8312b3d4b4a9d5db68b832eadb0.Handle);
+            destChild = ImportDemandingServer.CreateExclusiveArea(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ExclusiveArea(item, destChild);
@@ -81,7 +81,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.ExclusiveAreas)
           {
-            TargetLink.DDAPI.ExclusiveArea destChild = ImportDemandingServer.CreateExclusiveArea(item, parent_daa3a8312b3d4b4a9d5db68b832eadb0.Handle);
+            TargetLink.DDAPI.ExclusiveArea destChild = ImportDemandingServer.CreateExclusiveArea(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ExclusiveArea(item, destChild);
@@ -93,17 +93,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 	    // exclusiveAreaNestingOrders
       if(srcObj.ExclusiveAreaNestingOrders.Count > 0)
       {
-        DDObject parent_e8811734aba948f79aad2ae5bf1fa3e7;
-        ushort err_e8811734aba948f79aad2ae5bf1fa3e7 = 0;
+        DDObject parent;
+        ushort err = 0;
         // Same get-or-create pattern as for exclusive areas, applied to the nesting-order
         // container.
-        parent_e8811734aba948f79aad2ae5bf1fa3e7 = destObj.GetExclusiveAreaNestingOrders(ref err_e8811734aba948f79aad2ae5bf1fa3e7);
-        if (err_e8811734aba948f79aad2ae5bf1fa3e7 != 0)
+        parent = destObj.GetExclusiveAreaNestingOrders(ref err);
+        if (err != 0)
         {
-          err_e8811734aba948f79aad2ae5bf1fa3e7 = destObj.CreateExclusiveAreaNestingOrders();
-          parent_e8811734aba948f79aad2ae5bf1fa3e7 = destObj.GetExclusiveAreaNestingOrders(ref err_e8811734aba948f79aad2ae5bf1fa3e7);
+          err = destObj.CreateExclusiveAreaNestingOrders();
+          parent = destObj.GetExclusiveAreaNestingOrders(ref err);
         }
-        if(parent_e8811734aba948f79aad2ae5bf1fa3e7.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_EXCLUSIVEAREANESTORDER, ref err_e8811734aba948f79aad2ae5bf1fa3e7).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_EXCLUSIVEAREANESTORDER, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.ExclusiveAreaNestingOrders)
@@ -111,7 +111,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             TargetLink.DDAPI.ExclusiveAreaNestingOrder destChild = null;
             // Nesting orders are imported after the exclusive areas, so the areas already exist in
             // the dictionary when the orders are mapped.
-            destChild = ImportDemandingServer.CreateExclusiveAreaNestingOrder(item, parent_e8811734aba948f79aad2ae5bf1fa3e7.Handle);
+            destChild = ImportDemandingServer.CreateExclusiveAreaNestingOrder(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ExclusiveAreaNestingOrder(item, destChild);
@@ -123,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.ExclusiveAreaNestingOrders)
           {
-            TargetLink.DDAPI.ExclusiveAreaNestingOrder destChild = ImportDemandingServer.CreateExclusiveAreaNestingOrder(item, parent_e8811734aba948f79aad2ae5bf1fa3e7.Handle);
+            TargetLink.DDAPI.ExclusiveAreaNestingOrder destChild = ImportDemandingServer.CreateExclusiveAreaNestingOrder(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ExclusiveAreaNestingOrder(item, destChild);
@@ -135,23 +135,23 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // explicitInterRunnableVariables
       if(srcObj.ExplicitInterRunnableVariables.Count > 0)
       {
-        DDObject parent_eb14c5b659484a629c2a1b25831c54c7;
-        ushort err_eb14c5b659484a629c2a1b25831c54c7 = 0;
+        DDObject parent;
+        ushort err = 0;
         // Explicit and implicit inter-runnable variables share one InterRunnableVariables
         // container on the component.
-        parent_eb14c5b659484a629c2a1b25831c54c7 = destObj.GetInterRunnableVariables(ref err_eb14c5b659484a629c2a1b25831c54c7);
-        if (err_eb14c5b659484a629c2a1b25831c54c7 != 0)
+        parent = destObj.GetInterRunnableVariables(ref err);
+        if (err != 0)
         {
-          err_eb14c5b659484a629c2a1b25831c54c7 = destObj.CreateInterRunnableVariables();
-          parent_eb14c5b659484a629c2a1b25831c54c7 = destObj.GetInterRunnableVariables(ref err_eb14c5b659484a629c2a1b25831c54c7);
+          err = destObj.CreateInterRunnableVariables();
+          parent = destObj.GetInterRunnableVariables(ref err);
         }
-        if(parent_eb14c5b659484a629c2a1b25831c54c7.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INTERRUNNABLEVARIABLE, ref err_eb14c5b659484a629c2a1b25831c54c7).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INTERRUNNABLEVARIABLE, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.ExplicitInterRunnableVariables)
           {
             TargetLink.DDAPI.InterRunnableVariable destChild = null;
-            destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent_eb14c5b659484a629c2a1b25831c54c7.Handle);
+            destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent.Handle);
             if(destChild != null)
             {
               // Explicit variables go through the generic VariableDataPrototype mapping, the same
@@ -165,7 +165,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.ExplicitInterRunnableVariables)
           {
-            TargetLink.DDAPI.InterRunnableVariable destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent_eb14c5b659484a629c2a1b25831c54c7.Handle);
+            TargetLink.DDAPI.InterRunnableVariable destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_VariableDataPrototype(item, destChild);
@@ -177,24 +177,24 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // implicitInterRunnableVariables
       if(srcObj.ImplicitInterRunnableVariables.Count > 0)
       {
-        DDObject parent_57089e6d7ab34ce7834c67d37adc3338;
-        ushort err_57089e6d7ab34ce7834c67d37adc3338 = 0;
+        DDObject parent;
+        ushort err = 0;
         // The container was already created by the explicit block whenever explicit variables
         // exist, so here the getter normally succeeds. Creation happens only when the explicit
         // list was empty.
-        parent_57089e6d7ab34ce7834c67d37adc3338 = destObj.GetInterRunnableVariables(ref err_57089e6d7ab34ce7834c67d37adc3338);
-        if (err_57089e6d7ab34ce7834c67d37adc3338 != 0)
+        parent = destObj.GetInterRunnableVariables(ref err);
+        if (err != 0)
         {
-          err_57089e6d7ab34ce7834c67d37adc3338 = destObj.CreateInterRunnableVariables();
-          parent_57089e6d7ab34ce7834c67d37adc3338 = destObj.GetInterRunnableVariables(ref err_57089e6d7ab34ce7834c67d37adc3338);
+          err = destObj.CreateInterRunnableVariables();
+          parent = destObj.GetInterRunnableVariables(ref err);
         }
-        if(parent_57089e6d7ab34ce7834c67d37adc3338.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INTERRUNNABLEVARIABLE, ref err_57089e6d7ab34ce7834c67d37adc3338).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INTERRUNNABLEVARIABLE, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.ImplicitInterRunnableVariables)
           {
             TargetLink.DDAPI.InterRunnableVariable destChild = null;
-            destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent_57089e6d7ab34ce7834c67d37adc3338.Handle);
+            destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_VariableDataPrototype(item, destChild);
@@ -206,7 +206,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.ImplicitInterRunnableVariables)
           {
-            TargetLink.DDAPI.InterRunnableVariable destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent_57089e6d7ab34ce7834c67d37adc3338.Handle);
+            TargetLink.DDAPI.InterRunnableVariable destChild = ImportDemandingServer.CreateInterRunnableVariable(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_VariableDataPrototype(item, destChild);
@@ -218,22 +218,22 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // runnables
       if(srcObj.Runnables.Count > 0)
       {
-        DDObject parent_54b31d54dbff4af0a027912975a35fb1;
-        ushort err_54b31d54dbff4af0a027912975a35fb1 = 0;
+        DDObject parent;
+        ushort err = 0;
         // Runnables are imported in two passes over the same source list.
-        parent_54b31d54dbff4af0a027912975a35fb1 = destObj.GetRunnables(ref err_54b31d54dbff4af0a027912975a35fb1);
-        if (err_54b31d54dbff4af0a027912975a35fb1 != 0)
+        parent = destObj.GetRunnables(ref err);
+        if (err != 0)
         {
-          err_54b31d54dbff4af0a027912975a35fb1 = destObj.CreateRunnables();
-          parent_54b31d54dbff4af0a027912975a35fb1 = destObj.GetRunnables(ref err_54b31d54dbff4af0a027912975a35fb1);
+          err = destObj.CreateRunnables();
+          parent = destObj.GetRunnables(ref err);
         }
-        if(parent_54b31d54dbff4af0a027912975a35fb1.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RUNNABLE, ref err_54b31d54dbff4af0a027912975a35fb1).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RUNNABLE, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Runnables)
           {
             TargetLink.DDAPI.Runnable destChild = null;
-            destChild = ImportDemandingServer.CreateRunnable(item, parent_54b31d54dbff4af0a027912975a35fb1.Handle);
+            destChild = ImportDemandingServer.CreateRunnable(item, parent.Handle);
             if(destChild != null)
             {
               // The first pass creates every runnable and maps its own attributes.
@@ -255,7 +255,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Runnables)
           {
-            TargetLink.DDAPI.Runnable destChild = ImportDemandingServer.CreateRunnable(item, parent_54b31d54dbff4af0a027912975a35fb1.Handle);
+            TargetLink.DDAPI.Runnable destChild = ImportDemandingServer.CreateRunnable(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_RunnableEntity(item, destChild);
@@ -273,17 +273,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 	    // events
       if(srcObj.Events.Count > 0)
       {
-        DDObject parent_dd59a3b6a7854bd7b3c6d5f1383f9391;
-        ushort err_dd59a3b6a7854bd7b3c6d5f1383f9391 = 0;
+        DDObject parent;
+        ushort err = 0;
         // All event kinds share one RteEvents container. It is created once, before the per-kind
         // passes.
-        parent_dd59a3b6a7854bd7b3c6d5f1383f9391 = destObj.GetRteEvents(ref err_dd59a3b6a7854bd7b3c6d5f1383f9391);
-        if (err_dd59a3b6a7854bd7b3c6d5f1383f9391 != 0)
+        parent = destObj.GetRteEvents(ref err);
+        if (err != 0)
         {
-          err_dd59a3b6a7854bd7b3c6d5f1383f9391 = destObj.CreateRteEvents();
-          parent_dd59a3b6a7854bd7b3c6d5f1383f9391 = destObj.GetRteEvents(ref err_dd59a3b6a7854bd7b3c6d5f1383f9391);
+          err = destObj.CreateRteEvents();
+          parent = destObj.GetRteEvents(ref err);
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           // Events are imported one kind at a time, filtered from the source list by interface
@@ -294,7 +294,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             TargetLink.DDAPI.RteEvent destChild = null;
             // The server decides the concrete dictionary object for the event. A null result skips
             // the kind-specific mapping for that event.
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataWriteCompletedEvent(item, destChild);
@@ -306,7 +306,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataWriteCompletedEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataWriteCompletedEvent(item, destChild);
@@ -315,13 +315,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         // Each kind re-queries the shared container, so children added by the previous kinds count
         // as existing children here. Both branches still create one event per source element.
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataSendCompletedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataSendCompletedEvent(item, destChild);
@@ -333,20 +333,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataSendCompletedEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataSendCompletedEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceivedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataReceivedEvent(item, destChild);
@@ -358,20 +358,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceivedEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataReceivedEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceiveErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataReceiveErrorEvent(item, destChild);
@@ -383,20 +383,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IDataReceiveErrorEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_DataReceiveErrorEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IAsynchronousServerCallReturnsEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_AsynchronousServerCallReturnsEvent(item, destChild);
@@ -408,14 +408,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IAsynchronousServerCallReturnsEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_AsynchronousServerCallReturnsEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           // Events that refer to operations are imported after all runnables exist, so the
@@ -423,7 +423,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOperationInvokedEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_OperationInvokedEvent(item, destChild);
@@ -435,14 +435,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOperationInvokedEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_OperationInvokedEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           // Mode-switch events follow the data and operation events. This section keeps the same
@@ -450,7 +450,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwcModeSwitchEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_SwcModeSwitchEvent(item, destChild);
@@ -462,20 +462,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwcModeSwitchEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_SwcModeSwitchEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ModeSwitchedAckEvent(item, destChild);
@@ -487,14 +487,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IModeSwitchedAckEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_ModeSwitchedAckEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           // Timing, background and init events come after the port-related events. The order of
@@ -502,7 +502,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITimingEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_TimingEvent(item, destChild);
@@ -514,20 +514,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITimingEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_TimingEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IBackgroundEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_BackgroundEvent(item, destChild);
@@ -539,20 +539,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IBackgroundEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_BackgroundEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInitEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_InitEvent(item, destChild);
@@ -564,20 +564,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInitEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_InitEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITransformerHardErrorEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_TransformerHardErrorEvent(item, destChild);
@@ -589,14 +589,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ITransformerHardErrorEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_TransformerHardErrorEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           // OS task execution and internal trigger events are the last kinds handled. Internal
@@ -605,7 +605,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOsTaskExecutionEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_OsTaskExecutionEvent(item, destChild);
@@ -617,20 +617,20 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IOsTaskExecutionEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_OsTaskExecutionEvent(item, destChild);
             }
           }
         }
-        if(parent_dd59a3b6a7854bd7b3c6d5f1383f9391.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err_dd59a3b6a7854bd7b3c6d5f1383f9391).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_RTEEVENT, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInternalTriggerOccurredEvent>())
           {
             TargetLink.DDAPI.RteEvent destChild = null;
-            destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_InternalTriggerOccurredEvent(item, destChild);
@@ -642,7 +642,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.Events.GetSubcollection<torneTec.DomainClasses.Autosar.V403.IInternalTriggerOccurredEvent>())
           {
-            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent_dd59a3b6a7854bd7b3c6d5f1383f9391.Handle);
+            TargetLink.DDAPI.RteEvent destChild = ImportDemandingServer.CreateRteEvent(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_InternalTriggerOccurredEvent(item, destChild);
@@ -654,18 +654,18 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // includedDataTypeSets
       if(srcObj.IncludedDataTypeSets.Count > 0)
       {
-        DDObject parent_7217da6ac2c14421b8a5c0ae017a7bd4;
-        ushort err_7217da6ac2c14421b8a5c0ae017a7bd4 = 0;
-        parent_7217da6ac2c14421b8a5c0ae017a7bd4 = destObj.GetIncludedDataTypeSets(ref err_7217da6ac2c14421b8a5c0ae017a7bd4);
-        if (err_7217da6ac2c14421b8a5c0ae017a7bd4 != 0)
+        DDObject parent;
+        ushort err = 0;
+        parent = destObj.GetIncludedDataTypeSets(ref err);
+        if (err != 0)
         {
-          err_7217da6ac2c14421b8a5c0ae017a7bd4 = destObj.CreateIncludedDataTypeSets();
-          parent_7217da6ac2c14421b8a5c0ae017a7bd4 = destObj.GetIncludedDataTypeSets(ref err_7217da6ac2c14421b8a5c0ae017a7bd4);
+          err = destObj.CreateIncludedDataTypeSets();
+          parent = destObj.GetIncludedDataTypeSets(ref err);
         }
         // Unlike the sections above, data type sets are matched by position, with no server
         // lookup. The existing dictionary children are reused in order, and new ones are added
         // once those run out.
-        var ca = parent_7217da6ac2c14421b8a5c0ae017a7bd4.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INCLUDEDDATATYPESET, ref err_7217da6ac2c14421b8a5c0ae017a7bd4);
+        var ca = parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_INCLUDEDDATATYPESET, ref err);
         if(ca.Count > 0)
         {
           ushort ci = 0;
@@ -681,7 +681,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-              destChild = destObj.AddIncludedDataTypeSet(ref err_7217da6ac2c14421b8a5c0ae017a7bd4);
+              destChild = destObj.AddIncludedDataTypeSet(ref err);
             }
             AR2DD_IncludedDataTypeSet(item, destChild);
             ci++;
@@ -692,7 +692,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           foreach(var item in srcObj.IncludedDataTypeSets)
           {
             // With no existing children, every source set is appended as a new child.
-            TargetLink.DDAPI.IncludedDataTypeSet destChild = destObj.AddIncludedDataTypeSet(ref err_7217da6ac2c14421b8a5c0ae017a7bd4);
+            TargetLink.DDAPI.IncludedDataTypeSet destChild = destObj.AddIncludedDataTypeSet(ref err);
             AR2DD_IncludedDataTypeSet(item, destChild);
           }
         }
@@ -701,21 +701,21 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 	    // variationPointProxys
       if(srcObj.VariationPointProxys.Count > 0)
       {
-        DDObject parent_ec0876c6a4a64d3c95c2a142ed3380bb;
-        ushort err_ec0876c6a4a64d3c95c2a142ed3380bb = 0;
-        parent_ec0876c6a4a64d3c95c2a142ed3380bb = destObj.GetVariationPointProxies(ref err_ec0876c6a4a64d3c95c2a142ed3380bb);
-        if (err_ec0876c6a4a64d3c95c2a142ed3380bb != 0)
+        DDObject parent;
+        ushort err = 0;
+        parent = destObj.GetVariationPointProxies(ref err);
+        if (err != 0)
         {
-          err_ec0876c6a4a64d3c95c2a142ed3380bb = destObj.CreateVariationPointProxies();
-          parent_ec0876c6a4a64d3c95c2a142ed3380bb = destObj.GetVariationPointProxies(ref err_ec0876c6a4a64d3c95c2a142ed3380bb);
+          err = destObj.CreateVariationPointProxies();
+          parent = destObj.GetVariationPointProxies(ref err);
         }
-        if(parent_ec0876c6a4a64d3c95c2a142ed3380bb.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_VARIATIONPOINTPROXY, ref err_ec0876c6a4a64d3c95c2a142ed3380bb).Count > 0)
+        if(parent.GetChildrenByObjectKind(ObjectKindEnum._DD_KIND_VARIATIONPOINTPROXY, ref err).Count > 0)
         {
           ushort ci = 0;
           foreach(var item in srcObj.VariationPointProxys)
           {
             TargetLink.DDAPI.VariationPointProxy destChild = null;
-            destChild = ImportDemandingServer.CreateVariationPointProxy(item, parent_ec0876c6a4a64d3c95c2a142ed3380bb.Handle);
+            destChild = ImportDemandingServer.CreateVariationPointProxy(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_VariationPointProxy(item, destChild);
@@ -727,7 +727,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
           foreach(var item in srcObj.VariationPointProxys)
           {
-            TargetLink.DDAPI.VariationPointProxy destChild = ImportDemandingServer.CreateVariationPointProxy(item, parent_ec0876c6a4a64d3c95c2a142ed3380bb.Handle);
+            TargetLink.DDAPI.VariationPointProxy destChild = ImportDemandingServer.CreateVariationPointProxy(item, parent.Handle);
             if(destChild != null)
             {
               AR2DD_VariationPointProxy(item, destChild);
