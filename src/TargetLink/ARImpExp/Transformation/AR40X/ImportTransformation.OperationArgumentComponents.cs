@@ -339,7 +339,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // component.
                         if (sCategory != "ARRAY")
                         {
-                            //Part of AR-3146) => No array width in AUTOSAR => reset
+                            //No array width in AUTOSAR => reset
                             dsddObj.SetWidthToEmpty();
 
                             //Remove default value for composite (collective) data elements

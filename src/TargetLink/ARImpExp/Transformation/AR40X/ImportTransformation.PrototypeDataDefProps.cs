@@ -85,7 +85,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               }
             }
 
-            // BEGIN<0031> SRP05427, fixed point data types & bit fields
+            // fixed point data types & bit fields
 
             torneTec.TargetLink.DDAPI.Typedef dsddTypeDefOriginal = (torneTec.TargetLink.DDAPI.Typedef)this.ImportDemandingServer.GetTypedef(target);
             if (dsddTypeDefOriginal == null)
@@ -108,7 +108,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The break leaves the switch only. The array block below is skipped because the
             // category is not ARRAY, so the common code still runs.
             break; // we are ready now
-            // END<0031>
           }
 
         case Constants.AdtCategoryArray:
@@ -241,7 +240,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 "FIXED_SIZE").Submit();
             }
 
-            // BEGIN<0036> SR9199 add exception if ArraySize property is missing
+            // add exception if ArraySize property is missing
             if (subelement[0].ArraySize == null)
             {
               new ImportMissingAutosarElementPropertyMaybeInvalidErrorMessage(
@@ -255,7 +254,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               // This keeps the number of dimensions equal to the nesting depth.
               widthsBuffer.Add(1);
             }
-            // END-<0036>
             else
             {
               UInt32 widthx = 0;
@@ -351,7 +349,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               {
                 destObj.SetType(dsddTypedefOriginal.NormalizedPath);
 
-                // BEGIN<0032> SRP06320, nested Arrays with Referenced Type
+                // nested Arrays with Referenced Type
                 // extract width from referenced type and add to width; 
                 // otherwise array of arrays would only be one-dimensional
                 if (((IIdentifiable)targetDataTypeElement).Category == Constants.AdtCategoryArray)
@@ -389,7 +387,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 return;
             }
             break;
-            // END<0032>
 
           default:
             new torneTec.TargetLink.ARImpExp.Messages.ImportIdtElementUnsupportedCategoryErrorMessage(
@@ -403,7 +400,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
      
       // Code common to all categories
       
-      // BEGIN<0033> SR12359, translation of ADT.SwAddrMethodRef
+      // translation of ADT.SwAddrMethodRef
       if (swdpconditional != null)
       {
         ISwAddrMethod swAddrMethod;
@@ -413,7 +410,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           new torneTec.TargetLink.ARImpExp.Messages.ImportUnsupportedIDTElementWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName, "SwAddrMethod", swAddrMethod.ElementPath).Submit();
         }
       }
-      // END<0033>
 
       // delegate code
       if (swdpconditional != null)
