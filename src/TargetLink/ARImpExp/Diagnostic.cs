@@ -16,7 +16,7 @@ namespace torneTec.TargetLink.ARImpExp
         private static Diagnostic singleInstance;
 
         /// <summary>Object to access the tracelistener</summary>
-        private ImpExpTraceListener locaTraceListenerInstance;
+        private ImpExpTraceListener localTraceListenerInstance;
 
         /// <summary>A helper object for tracing messages.</summary>
         private StringBuilder localStringBuilder;
@@ -64,8 +64,8 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         internal ImpExpTraceListener TraceListener
         {
-            get { return locaTraceListenerInstance; }
-            set { locaTraceListenerInstance = value; }
+            get { return localTraceListenerInstance; }
+            set { localTraceListenerInstance = value; }
         }
 
         #endregion
@@ -100,7 +100,7 @@ namespace torneTec.TargetLink.ARImpExp
         {
             // Without a listener every Trace overload returns without formatting anything, which
             // keeps tracing cheap when no trace file is open.
-            if (locaTraceListenerInstance != null)
+            if (localTraceListenerInstance != null)
             {
                 localStringBuilder.Clear();
                 localStringBuilder.Append("[");
@@ -112,7 +112,7 @@ namespace torneTec.TargetLink.ARImpExp
                 localStringBuilder.AppendLine(exc.Message);
                 localStringBuilder.AppendLine(exc.StackTrace);
 
-                locaTraceListenerInstance.WriteLine(localStringBuilder.ToString());
+                localTraceListenerInstance.WriteLine(localStringBuilder.ToString());
             }
         }
 
@@ -123,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         internal void Trace(ArImpExpMessage msg)
         {
-            if (locaTraceListenerInstance != null)
+            if (localTraceListenerInstance != null)
             {
                 localStringBuilder.Clear();
                 localStringBuilder.Append("[");
@@ -145,7 +145,7 @@ namespace torneTec.TargetLink.ARImpExp
                     localStringBuilder.Append(")");
                 }
 
-                locaTraceListenerInstance.WriteLine(localStringBuilder.ToString());
+                localTraceListenerInstance.WriteLine(localStringBuilder.ToString());
             }
         }
 
@@ -156,7 +156,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         internal void Trace(string text)
         {
-            if (locaTraceListenerInstance != null)
+            if (localTraceListenerInstance != null)
             {
                 localStringBuilder.Clear();
                 localStringBuilder.Append("[");
@@ -165,7 +165,7 @@ namespace torneTec.TargetLink.ARImpExp
                 DetectCallStack(ref localStringBuilder);
                 localStringBuilder.Append(text);
 
-                locaTraceListenerInstance.WriteLine(localStringBuilder.ToString());
+                localTraceListenerInstance.WriteLine(localStringBuilder.ToString());
             }
         }
 
@@ -176,7 +176,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// </summary>
         internal void Trace(bool condition, string text)
         {
-            if (locaTraceListenerInstance != null)
+            if (localTraceListenerInstance != null)
             {
                 // The listener check comes first, so the condition argument has no effect when no
                 // trace file is open.
@@ -189,7 +189,7 @@ namespace torneTec.TargetLink.ARImpExp
                     DetectCallStack(ref localStringBuilder);
                     localStringBuilder.Append(text);
 
-                    locaTraceListenerInstance.WriteLine(localStringBuilder.ToString());
+                    localTraceListenerInstance.WriteLine(localStringBuilder.ToString());
                 }
             }
         }

@@ -725,14 +725,14 @@ namespace torneTec.TargetLink.ARImpExp.Messages
     /// <summary>
     /// %3 is a path relative to the parent element, not a full AUTOSAR path.
     /// </summary>
-    internal ImportMissingAutosarElementErrorMessage(string autosarParentElementTypeName, string autosarParenElementName, string autosarMissingElementRelativePath)
+    internal ImportMissingAutosarElementErrorMessage(string autosarParentElementTypeName, string autosarParentElementName, string autosarMissingElementRelativePath)
       : base(Severity.Error)
     {
       this.MessageCode = 7047;
       this.MessageText = "An error occurred while importing the following %1: %2. " +
         "The mandatory %3 element does not exist or is not specified correctly.";
       AddParameter(autosarParentElementTypeName);
-      AddParameter(autosarParenElementName);
+      AddParameter(autosarParentElementName);
       AddParameter(autosarMissingElementRelativePath);
       Prepare();
     }

@@ -32,12 +32,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
 
       // ret is zero on success; on failure or a null target, the input variable reference stays
       // null and is simply not written.
-      ApplicationDataType targetaDT = dsddApplicationDataType.GetApplicationDataTypeRefTarget(ref ret);
+      ApplicationDataType targetADT = dsddApplicationDataType.GetApplicationDataTypeRefTarget(ref ret);
       if (ret == 0)
       {
-        if (targetaDT != null)
+        if (targetADT != null)
         {
-          autosarApplicationDataTypeNormalized = demandingServer.DemandApplicationPrimitiveDataType(targetaDT);
+          autosarApplicationDataTypeNormalized = demandingServer.DemandApplicationPrimitiveDataType(targetADT);
         }
       }
 

@@ -17,7 +17,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 		/// <param name="Handle">the handle toe search for</param>
 		/// <param name="objectAutosar">object to add, if no object is stored for the handle yet</param>
 		/// <returns><see cref="IParameterAccess"/> or null</returns>
-		internal IParameterAccess DamandParamterAccessForCalibration(uint Handle, IAutosarObject objectAutosar)
+		internal IParameterAccess DemandParameterAccessForCalibration(uint Handle, IAutosarObject objectAutosar)
 		{
 			IParameterAccess parameterAccess = null;
 			

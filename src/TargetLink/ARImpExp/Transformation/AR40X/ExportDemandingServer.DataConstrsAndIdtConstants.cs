@@ -176,7 +176,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       return this.demandedAutosarObjects.Cast<KeyValuePair<uint, IAutosarObject>>().Where<KeyValuePair<uint, IAutosarObject>>((Func<KeyValuePair<uint, IAutosarObject>, bool>) (x => x.Value is IApplicationPrimitiveDataType)).Select<KeyValuePair<uint, IAutosarObject>, uint>((Func<KeyValuePair<uint, IAutosarObject>, uint>) (x => x.Key));
     }
 
-    internal IEnumerable<uint> GetListOfDemandedParamAcess()
+    internal IEnumerable<uint> GetListOfDemandedParamAccess()
     {
       return this.demandedAutosarParameterAccessObjects.Cast<KeyValuePair<uint, IAutosarObject>>().Where<KeyValuePair<uint, IAutosarObject>>((Func<KeyValuePair<uint, IAutosarObject>, bool>) (x => x.Value is IParameterAccess)).Select<KeyValuePair<uint, IAutosarObject>, uint>((Func<KeyValuePair<uint, IAutosarObject>, uint>) (x => x.Key));
     }

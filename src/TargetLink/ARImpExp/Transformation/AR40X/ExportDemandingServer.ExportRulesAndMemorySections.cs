@@ -552,7 +552,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             // One mapping set is kept per software component handle, and later calls return it
             // without looking up rules again.
-            if (createdAutoCretedDataTypeMappingSetDictionary.TryGetValue(dsddSoftwareComponent.Handle, out IDataTypeMappingSet createdElement))
+            if (createdAutoCreatedDataTypeMappingSetDictionary.TryGetValue(dsddSoftwareComponent.Handle, out IDataTypeMappingSet createdElement))
             {
                 return createdElement;
             }
@@ -635,7 +635,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                 // The set is cached only when it was actually created. A failed package demand is
                 // retried on the next call.
-                createdAutoCretedDataTypeMappingSetDictionary.Add(dsddSoftwareComponent.Handle, createdElement);
+                createdAutoCreatedDataTypeMappingSetDictionary.Add(dsddSoftwareComponent.Handle, createdElement);
             }
 
             return createdElement;

@@ -359,17 +359,17 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// component copy. The move happens only while the target group is still empty. A second
         /// request for a group that is already filled leaves both behaviors unchanged.
         /// </summary>
-        internal void EditIBVariablen(ISwcInternalBehavior masterInternalBehavior, ISwcInternalBehavior curentInternalBehavior, InternalBehaviorVariableTypeEnum variableType)
+        internal void EditIBVariablen(ISwcInternalBehavior masterInternalBehavior, ISwcInternalBehavior currentInternalBehavior, InternalBehaviorVariableTypeEnum variableType)
         {
             if (variableType == InternalBehaviorVariableTypeEnum.ArTypedPerInstanceMemories)
             {
-                if (curentInternalBehavior.ArTypedPerInstanceMemorys.Count == 0)
+                if (currentInternalBehavior.ArTypedPerInstanceMemorys.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.ArTypedPerInstanceMemorys)
                     {
                         // Every element is added to the target before the master is cleared. If
                         // the clear ran first, there would be nothing left to copy.
-                        curentInternalBehavior.ArTypedPerInstanceMemorys.Add(iv);
+                        currentInternalBehavior.ArTypedPerInstanceMemorys.Add(iv);
                     }
 
                     // The elements now belong to the target behavior. Clearing the master keeps
@@ -380,11 +380,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.ExplicitInterRunnableVariables)
             {
-                if (curentInternalBehavior.ExplicitInterRunnableVariables.Count == 0)
+                if (currentInternalBehavior.ExplicitInterRunnableVariables.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.ExplicitInterRunnableVariables)
                     {
-                        curentInternalBehavior.ExplicitInterRunnableVariables.Add(iv);
+                        currentInternalBehavior.ExplicitInterRunnableVariables.Add(iv);
                     }
 
                     masterInternalBehavior.ExplicitInterRunnableVariables.Clear();
@@ -392,11 +392,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.ImplicitInterRunnableVariables)
             {
-                if (curentInternalBehavior.ImplicitInterRunnableVariables.Count == 0)
+                if (currentInternalBehavior.ImplicitInterRunnableVariables.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.ImplicitInterRunnableVariables)
                     {
-                        curentInternalBehavior.ImplicitInterRunnableVariables.Add(iv);
+                        currentInternalBehavior.ImplicitInterRunnableVariables.Add(iv);
                     }
 
                     masterInternalBehavior.ImplicitInterRunnableVariables.Clear();
@@ -404,11 +404,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.PerInstanceParameters)
             {
-                if (curentInternalBehavior.PerInstanceParameters.Count == 0)
+                if (currentInternalBehavior.PerInstanceParameters.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.PerInstanceParameters)
                     {
-                        curentInternalBehavior.PerInstanceParameters.Add(iv);
+                        currentInternalBehavior.PerInstanceParameters.Add(iv);
                     }
 
                     masterInternalBehavior.PerInstanceParameters.Clear();
@@ -416,11 +416,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.SharedParameters)
             {
-                if (curentInternalBehavior.SharedParameters.Count == 0)
+                if (currentInternalBehavior.SharedParameters.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.SharedParameters)
                     {
-                        curentInternalBehavior.SharedParameters.Add(iv);
+                        currentInternalBehavior.SharedParameters.Add(iv);
                     }
 
                     masterInternalBehavior.SharedParameters.Clear();
@@ -428,11 +428,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.ConstantMemories)
             {
-                if (curentInternalBehavior.ConstantMemorys.Count == 0)
+                if (currentInternalBehavior.ConstantMemorys.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.ConstantMemorys)
                     {
-                        curentInternalBehavior.ConstantMemorys.Add(iv);
+                        currentInternalBehavior.ConstantMemorys.Add(iv);
                     }
 
                     masterInternalBehavior.ConstantMemorys.Clear();
@@ -440,11 +440,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (variableType == InternalBehaviorVariableTypeEnum.StaticMemories)
             {
-                if (curentInternalBehavior.StaticMemorys.Count == 0)
+                if (currentInternalBehavior.StaticMemorys.Count == 0)
                 {
                     foreach (var iv in masterInternalBehavior.StaticMemorys)
                     {
-                        curentInternalBehavior.StaticMemorys.Add(iv);
+                        currentInternalBehavior.StaticMemorys.Add(iv);
                     }
 
                     masterInternalBehavior.StaticMemorys.Clear();

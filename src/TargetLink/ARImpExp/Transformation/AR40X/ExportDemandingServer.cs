@@ -491,7 +491,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
         Dictionary<UInt32, AR4.ISwcImplementation> createdSwcImplementationDictionary = new Dictionary<UInt32, AR4.ISwcImplementation>();
         Dictionary<UInt32, AR4.IConstantSpecificationMappingSet> createdConstantSpecificationMappingSetDictionary = new Dictionary<UInt32, AR4.IConstantSpecificationMappingSet>();
-        Dictionary<UInt32, AR4.IDataTypeMappingSet> createdAutoCretedDataTypeMappingSetDictionary = new Dictionary<UInt32, AR4.IDataTypeMappingSet>();
+        Dictionary<UInt32, AR4.IDataTypeMappingSet> createdAutoCreatedDataTypeMappingSetDictionary = new Dictionary<UInt32, AR4.IDataTypeMappingSet>();
         /// <summary>
         /// Names of data constraints already used.
         /// </summary>

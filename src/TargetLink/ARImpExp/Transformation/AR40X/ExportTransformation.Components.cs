@@ -1458,11 +1458,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 return;
             }
-            ExportDemandingServer.DamandParamterAccessForCalibration(dsddAccess.Handle, access);
+            ExportDemandingServer.DemandParameterAccessForCalibration(dsddAccess.Handle, access);
             calData.Analyze(ExportDemandingServer, dsddRteFrameVariable, dsddAccess.Handle, parameter, dsddApplicationDataType);
             if (DemandAutosarDataType(dsddApplicationDataType, null) is IApplicationArrayDataType applicationArrayDataType)
             {
-                calData.Write(dsddAccess, ExportDemandingServer, dsddRteFrameVariable, ExportDemandingServer.DamandParamterAccessForCalibration(dsddAccess.Handle, null), applicationArrayDataType);
+                calData.Write(dsddAccess, ExportDemandingServer, dsddRteFrameVariable, ExportDemandingServer.DemandParameterAccessForCalibration(dsddAccess.Handle, null), applicationArrayDataType);
             }
         }
 

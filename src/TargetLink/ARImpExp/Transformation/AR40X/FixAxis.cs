@@ -88,10 +88,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         // settings already on the data type are kept.
         var swDataDefProps = (autosarApplicationArrayDataType.SwDataDefProps != null) ? autosarApplicationArrayDataType.SwDataDefProps : autosarApplicationArrayDataType.CreateSwDataDefProps();
         var swDataPropsConditional = (swDataDefProps.SwDataDefPropsVariants.Count > 0) ? swDataDefProps.SwDataDefPropsVariants[0] : swDataDefProps.SwDataDefPropsVariants.AddNew();
-        var x_swCalprmAxis = ((swDataPropsConditional.SwCalprmAxisSet != null) ? swDataPropsConditional.SwCalprmAxisSet : swDataPropsConditional.CreateSwCalprmAxisSet()).SwCalprmAxis.AddNew();
-        x_swCalprmAxis.SwAxisIndex = axisIndex.ToString(CultureInfo.InvariantCulture);
-        x_swCalprmAxis.Category = CalprmAxisCategoryEnum.FIX_AXIS;
-        var swAxisIndividual = ((SwCalprmAxis)x_swCalprmAxis).CreateChoiceItemAsSwAxisIndividual();
+        var swCalprmAxis = ((swDataPropsConditional.SwCalprmAxisSet != null) ? swDataPropsConditional.SwCalprmAxisSet : swDataPropsConditional.CreateSwCalprmAxisSet()).SwCalprmAxis.AddNew();
+        swCalprmAxis.SwAxisIndex = axisIndex.ToString(CultureInfo.InvariantCulture);
+        swCalprmAxis.Category = CalprmAxisCategoryEnum.FIX_AXIS;
+        var swAxisIndividual = ((SwCalprmAxis)swCalprmAxis).CreateChoiceItemAsSwAxisIndividual();
         // The minimum point count is always 0, and the maximum is the count derived in the
         // constructor.
         AutosarObjectExtensionMethods.SetValueAsString(swAxisIndividual.CreateSwMinAxisPoints(), "0");

@@ -43,12 +43,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             // The lookup path is the parent's DD path, then "/", then the short name. For example,
             // "/Pool/Comp" and "Acc" give "/Pool/Comp/Acc". The creating constructors take the
             // name and the parent handle separately, and they must resolve to this same path.
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -170,9 +170,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -272,9 +272,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -371,9 +371,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -466,9 +466,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -561,9 +561,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -659,9 +659,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 
@@ -759,9 +759,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 shortName = temp.ShortName;
             }
-            DDObject parentDDOject = new DDObject(parentHandle);
+            DDObject parentDDObject = new DDObject(parentHandle);
             StringBuilder path = new StringBuilder();
-            path.Append(parentDDOject.Path);
+            path.Append(parentDDObject.Path);
             path.Append("/");
             path.Append(shortName);
 

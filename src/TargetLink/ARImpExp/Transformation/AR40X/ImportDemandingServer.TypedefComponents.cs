@@ -60,10 +60,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
 
-            DDAPI.DDObject parentDDOBject = new DDAPI.DDObject(parentHandle);
+            DDAPI.DDObject parentDDObject = new DDAPI.DDObject(parentHandle);
 
             StringBuilder ddPath = new StringBuilder();
-            ddPath.Append(parentDDOBject.Path);
+            ddPath.Append(parentDDObject.Path);
             ddPath.Append("/");
             ddPath.Append(name);
 

@@ -356,7 +356,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // AR type: ServerArgumentImplPolicy TL type: EnumBase
             // IsOptional true, HasDefaultValue false
             //
-            MIP_TranslateServerAgumentImplPolicy(srcObj, destObj);
+            MIP_TranslateServerArgumentImplPolicy(srcObj, destObj);
 
             //
             // Translating AR property: DataType to HashedObjectRef to TL property: DataType

@@ -47,8 +47,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          torneTec.TargetLink.ARImpExp.Messages.ImportInvalidReferenceErrorMessage doomEvent = new Messages.ImportInvalidReferenceErrorMessage(destObj, "ProvidedInterfaceTref", srcObj.ProvidedInterfaceTref.TargetPath, "DiagnosticRoutineInterface", "DiagnosticRoutineInterfaceRef");
-          doomEvent.Submit();
+          torneTec.TargetLink.ARImpExp.Messages.ImportInvalidReferenceErrorMessage invalidReferenceMessage = new Messages.ImportInvalidReferenceErrorMessage(destObj, "ProvidedInterfaceTref", srcObj.ProvidedInterfaceTref.TargetPath, "DiagnosticRoutineInterface", "DiagnosticRoutineInterfaceRef");
+          invalidReferenceMessage.Submit();
         }
       }
 
@@ -67,8 +67,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         }
         else
         {
-          torneTec.TargetLink.ARImpExp.Messages.ImportInvalidReferenceErrorMessage doomEvent = new Messages.ImportInvalidReferenceErrorMessage(destObj, "ProvidedInterfaceTref", srcObj.ProvidedInterfaceTref.TargetPath, "DiagnosticDataIdentifierInterface", "DiagnosticDataIdentifierInterfaceRef");
-          doomEvent.Submit();
+          torneTec.TargetLink.ARImpExp.Messages.ImportInvalidReferenceErrorMessage invalidReferenceMessage = new Messages.ImportInvalidReferenceErrorMessage(destObj, "ProvidedInterfaceTref", srcObj.ProvidedInterfaceTref.TargetPath, "DiagnosticDataIdentifierInterface", "DiagnosticDataIdentifierInterfaceRef");
+          invalidReferenceMessage.Submit();
         }
       }
     }

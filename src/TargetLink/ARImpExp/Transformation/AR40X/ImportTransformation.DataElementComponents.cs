@@ -66,12 +66,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (dataType is IApplicationRecordDataType appRecordDataType)
             {
-                torneTec.TargetLink.DDAPI.ApplicationDataType appStruccType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
-                if (appStruccType != null)
+                torneTec.TargetLink.DDAPI.ApplicationDataType appStructType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
+                if (appStructType != null)
                 {
                     // The final false is passed for every destination here except Variable's
                     // record case, which passes true.
-                    this.SyncComponentsFromTypedefGeneric<ArEvent>(appStruccType, destObj, false);
+                    this.SyncComponentsFromTypedefGeneric<ArEvent>(appStructType, destObj, false);
                 }
             }
         }
@@ -127,10 +127,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (dataType is IApplicationRecordDataType appRecordDataType)
             {
-                torneTec.TargetLink.DDAPI.ApplicationDataType appStruccType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
-                if (appStruccType != null)
+                torneTec.TargetLink.DDAPI.ApplicationDataType appStructType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
+                if (appStructType != null)
                 {
-                    this.SyncComponentsFromTypedefGeneric<ArField>(appStruccType, destObj, false);
+                    this.SyncComponentsFromTypedefGeneric<ArField>(appStructType, destObj, false);
                 }
             }
         }
@@ -186,10 +186,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (dataType is IApplicationRecordDataType appRecordDataType)
             {
-                torneTec.TargetLink.DDAPI.ApplicationDataType appStruccType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
-                if (appStruccType != null)
+                torneTec.TargetLink.DDAPI.ApplicationDataType appStructType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
+                if (appStructType != null)
                 {
-                    this.SyncComponentsFromTypedefGeneric<PersistencyDataElement>(appStruccType, destObj, false);
+                    this.SyncComponentsFromTypedefGeneric<PersistencyDataElement>(appStructType, destObj, false);
                 }
             }
         }
@@ -367,10 +367,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (dataType is IApplicationRecordDataType appRecordDataType)
             {
-                torneTec.TargetLink.DDAPI.ApplicationDataType appStruccType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
-                if (appStruccType != null)
+                torneTec.TargetLink.DDAPI.ApplicationDataType appStructType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
+                if (appStructType != null)
                 {
-                    this.SyncComponentsFromTypedefGeneric(appStruccType, destObj, false);
+                    this.SyncComponentsFromTypedefGeneric(appStructType, destObj, false);
                 }
             }
         }
@@ -633,12 +633,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else if (dataType is IApplicationRecordDataType appRecordDataType)
             {
-                torneTec.TargetLink.DDAPI.ApplicationDataType appStruccType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
-                if (appStruccType != null)
+                torneTec.TargetLink.DDAPI.ApplicationDataType appStructType = this.ImportDemandingServer.GetApplicationDataType(dataType as IApplicationRecordDataType);
+                if (appStructType != null)
                 {
                     // Only the Variable record sync passes true here. The event, field,
                     // persistency and inter-runnable overloads pass false.
-                    this.SyncComponentsFromTypedefGeneric(appStruccType, destObj, true);
+                    this.SyncComponentsFromTypedefGeneric(appStructType, destObj, true);
                 }
             }
         }

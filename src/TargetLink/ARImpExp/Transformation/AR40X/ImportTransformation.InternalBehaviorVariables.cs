@@ -30,16 +30,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The container is created once per port, before any argument is added. It is created
             // even if every entry later turns out to have neither a value nor a type.
             dsddServerPort.CreatePortDefinedArguments();
-            foreach (var argValueot in autosarPortApiOption.PortArgValues)
+            foreach (var argValue in autosarPortApiOption.PortArgValues)
             {
                 bool valueAvailable = false;
                 bool typeAvailable = false;
                 double value = default;
                 torneTec.TargetLink.DDAPI.Typedef dsddType = null;
 
-                if (argValueot.Value != null)
+                if (argValue.Value != null)
                 {
-                    if (argValueot.Value is INumericalValueSpecification valSpec && valSpec.Value != null)
+                    if (argValue.Value is INumericalValueSpecification valSpec && valSpec.Value != null)
                     {
                         // The parse result goes into value only when it succeeds. If it fails, the
                         // argument can still be created if its type resolves.
@@ -48,7 +48,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             valueAvailable = true;
                         }
                     }
-                    else if (argValueot.Value is IConstantReference conRef && conRef.ConstantRef != null && conRef.ConstantRef.Target != null && conRef.ConstantRef.Target.ValueSpec != null)
+                    else if (argValue.Value is IConstantReference conRef && conRef.ConstantRef != null && conRef.ConstantRef.Target != null && conRef.ConstantRef.Target.ValueSpec != null)
                     {
                         // Only a constant whose ValueSpec is numerical yields a value; a constant
                         // with any other specification kind leaves valueAvailable false without a
@@ -61,7 +61,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     }
                 }
 
-                if (argValueot.ValueTypeTref != null && argValueot.ValueTypeTref.Target is IImplementationDataType implType)
+                if (argValue.ValueTypeTref != null && argValue.ValueTypeTref.Target is IImplementationDataType implType)
                 {
                     dsddType = this.ImportDemandingServer.GetTypedef(implType);
                     if (dsddType != null)

@@ -395,8 +395,8 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         List<string> indexNamesList = new List<string>();
         // Splitting on single spaces keeps empty entries, so "A  B" yields "A", "", "B".
-        string[] seperatedValue = srcObj.SwRecordLayoutVIndex.Split(' ');
-        foreach(string obj in seperatedValue)
+        string[] separatedValue = srcObj.SwRecordLayoutVIndex.Split(' ');
+        foreach(string obj in separatedValue)
         {
           indexNamesList.Add(obj);          
         }        
@@ -420,7 +420,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 	  /// <summary>
     /// Method for Namespace translation in ServiceInterface.
     /// </summary>
-    internal void MIP_TranslateServiceIntreafaceNamespace(AUTOSAR.IServiceInterface srcObj, DD.ServiceInterface destObj)
+    internal void MIP_TranslateServiceInterfaceNamespace(AUTOSAR.IServiceInterface srcObj, DD.ServiceInterface destObj)
     {
       // Namespaces are built from the symbol props together with the interface short name. If no
       // namespace is produced, no reference is set.

@@ -132,7 +132,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         //----------- PortArgumentValue per pAPIOption "InArgumentsValues" / InArgumentsValues_IO  
         //            PortArgumentsRef per pAPIOption "ArgumentsAndErrorRef" / IOArgumentsAndErrorRef -------------------
 
-        internal void MIP_TranslateServerAgumentImplPolicy(IArgumentDataPrototype srcObj, OperationArgument destObj)
+        internal void MIP_TranslateServerArgumentImplPolicy(IArgumentDataPrototype srcObj, OperationArgument destObj)
         {            
             if (srcObj.HasServerArgumentImplPolicy)
             {
@@ -325,10 +325,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         if (dsddBaseType != BaseTypeEnum._DD_RECORD)
                         {
                             ushort ddk_ret2 = 0;
-                            DDObject dsddSubChilddObjs = dsddObj.GetComponents(ref ddk_ret2);
-                            if (dsddSubChilddObjs != null && dsddSubChilddObjs.NumOfChildren > 0)
+                            DDObject dsddSubChildObjs = dsddObj.GetComponents(ref ddk_ret2);
+                            if (dsddSubChildObjs != null && dsddSubChildObjs.NumOfChildren > 0)
                             {
-                                dsddSubChilddObjs.Delete();
+                                dsddSubChildObjs.Delete();
                             }
                         }
 

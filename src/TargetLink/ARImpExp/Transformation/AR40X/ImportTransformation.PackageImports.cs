@@ -331,10 +331,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     Diagnostic.Service.Trace("Importing DiagnosticRoutineInterface " + diagnosticRoutineInterface.ShortName + " of package " + package.ShortName);
                     // Diagnostic routine interfaces use the same create, check for null, then map
                     // pattern as the other kinds.
-                    DD.DiagnosticRoutineInterface diagnosticRoutineInteraceElem = ImportDemandingServer.CreateDiagnosticRoutineInterface(diagnosticRoutineInterface, interfacesGroup.Handle);
-                    if (diagnosticRoutineInteraceElem != null)
+                    DD.DiagnosticRoutineInterface diagnosticRoutineInterfaceElem = ImportDemandingServer.CreateDiagnosticRoutineInterface(diagnosticRoutineInterface, interfacesGroup.Handle);
+                    if (diagnosticRoutineInterfaceElem != null)
                     {
-                        AR2DD_DiagnosticRoutineInterface(diagnosticRoutineInterface, diagnosticRoutineInteraceElem);
+                        AR2DD_DiagnosticRoutineInterface(diagnosticRoutineInterface, diagnosticRoutineInterfaceElem);
                         Diagnostic.Service.Trace("Imported  DiagnosticRoutineInterface " + diagnosticRoutineInterface.ShortName + " of package " + package.ShortName);
                     }
                 }
@@ -351,10 +351,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     Diagnostic.Service.Trace("Importing DiagnosticDataIdentifierInterface " + diagnosticDataIdentifierInterface.ShortName + " of package " + package.ShortName);
                     // Data identifier interfaces come last in this method; new interface kinds can
                     // be added in the same way with their own count guard and demand.
-                    DD.DiagnosticDataIdentifierInterface diagnosticDataIdentifierInteraceElem = ImportDemandingServer.CreateDiagnosticDataIdentifierInterface(diagnosticDataIdentifierInterface, interfacesGroup.Handle);
-                    if (diagnosticDataIdentifierInteraceElem != null)
+                    DD.DiagnosticDataIdentifierInterface diagnosticDataIdentifierInterfaceElem = ImportDemandingServer.CreateDiagnosticDataIdentifierInterface(diagnosticDataIdentifierInterface, interfacesGroup.Handle);
+                    if (diagnosticDataIdentifierInterfaceElem != null)
                     {
-                        AR2DD_DiagnosticDataIdentifierInterface(diagnosticDataIdentifierInterface, diagnosticDataIdentifierInteraceElem);
+                        AR2DD_DiagnosticDataIdentifierInterface(diagnosticDataIdentifierInterface, diagnosticDataIdentifierInterfaceElem);
                         Diagnostic.Service.Trace("Imported  DiagnosticDataIdentifierInterface " + diagnosticDataIdentifierInterface.ShortName + " of package " + package.ShortName);
                     }
                 }

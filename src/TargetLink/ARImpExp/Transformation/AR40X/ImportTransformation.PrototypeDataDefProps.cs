@@ -256,10 +256,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-              UInt32 widthx = 0;
-              if (UInt32TryParse(destObj, "Width", subelement[0].ArraySize, "Value", subelement[0].ArraySize.GetValueAsString(), out widthx, true))
+              UInt32 width = 0;
+              if (UInt32TryParse(destObj, "Width", subelement[0].ArraySize, "Value", subelement[0].ArraySize.GetValueAsString(), out width, true))
               {
-                widthsBuffer.Add(widthx);
+                widthsBuffer.Add(width);
               }
               else
               {

@@ -397,12 +397,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // linear search, so this pass is quadratic in the number of base types.
                 foreach (var package in PackageIterator(autosar.ArPackages))
                 {
-                    foreach (torneTec.DomainClasses.Autosar.V403.ISwBaseType basetye in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwBaseType>())
+                    foreach (torneTec.DomainClasses.Autosar.V403.ISwBaseType baseType in package.Elements.GetSubcollection<torneTec.DomainClasses.Autosar.V403.ISwBaseType>())
                     {
-                        if (NonClassicPlatformTypes.Contains(basetye) || ClassicPlatformTypes.Contains(basetye))
+                        if (NonClassicPlatformTypes.Contains(baseType) || ClassicPlatformTypes.Contains(baseType))
                             continue;
                         else
-                            NonClassicPlatformTypes.Add(basetye);
+                            NonClassicPlatformTypes.Add(baseType);
                     }
                 }
 

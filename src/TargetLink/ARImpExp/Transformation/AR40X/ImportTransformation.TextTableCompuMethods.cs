@@ -403,7 +403,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // strings.
                 if (null != compuScale.LowerLimit && !string.IsNullOrEmpty(compuScale.LowerLimit.ValueAsString))
                 {
-                    if (CheckifBitfieldValueisValid(compuScale.LowerLimit.ValueAsString))
+                    if (CheckIfBitfieldValueIsValid(compuScale.LowerLimit.ValueAsString))
                     {
                         symbolValues.Add(compuScale.LowerLimit.ValueAsString);
                     }
@@ -517,7 +517,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <summary>
         /// A bit-field value is valid when it parses as a 64-bit integer.
         /// </summary>
-        private bool CheckifBitfieldValueisValid(string bitfieldValue)
+        private bool CheckIfBitfieldValueIsValid(string bitfieldValue)
         {
             var intvalue = Int64TryParse(bitfieldValue);
             if (intvalue != null)

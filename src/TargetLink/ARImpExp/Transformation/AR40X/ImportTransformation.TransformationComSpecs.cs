@@ -282,7 +282,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (userDefinedTransformationComSpecNodes.Count > 0) //If userdefined transformation comspec already exists
                 {
                     ushort iter = 0;
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = null;
                         if (iter < userDefinedTransformationComSpecNodes.Count)
@@ -293,16 +293,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         {
                             userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
                         }
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                         iter++;
                     }
                 }
                 else
                 {
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                     }
                 }
             }
@@ -368,7 +368,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (userDefinedTransformationComSpecNodes.Count > 0) //If userdefined transformation comspec already exists
                 {
                     ushort iter = 0;
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = null;
                         if (iter < userDefinedTransformationComSpecNodes.Count)
@@ -379,16 +379,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         {
                             userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
                         }
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                         iter++;
                     }
                 }
                 else
                 {
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                     }
                 }
             }           
@@ -450,7 +450,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (userDefinedTransformationComSpecNodes.Count > 0) //If userdefined transformation comspec already exists
                 {
                     ushort iter = 0;
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = null;
                         if (iter < userDefinedTransformationComSpecNodes.Count)
@@ -461,16 +461,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         {
                             userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
                         }
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                         iter++;
                     }
                 }
                 else
                 {
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                     }
                 }
             }
@@ -529,7 +529,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (userDefinedTransformationComSpecNodes.Count > 0) //If userdefined transformation comspec already exists
                 {
                     ushort iter = 0;
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = null;
                         if (iter < userDefinedTransformationComSpecNodes.Count)
@@ -540,16 +540,16 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         {
                             userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
                         }
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                         iter++;
                     }
                 }
                 else
                 {
-                    foreach (IUserDefinedTransformationComSpecProps auser0DefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
+                    foreach (IUserDefinedTransformationComSpecProps aUserDefinedString in srcObj.TransformationComSpecPropss.GetSubcollection<IUserDefinedTransformationComSpecProps>())
                     {
                         UserDefinedTransformationComSpec userDefinedString = destObj.AddUserDefinedTransformationComSpec(ref count);
-                        AR2DD_UserDefinedTransformationComSpecProps(auser0DefinedString, userDefinedString);
+                        AR2DD_UserDefinedTransformationComSpecProps(aUserDefinedString, userDefinedString);
                     }
                 }
             }

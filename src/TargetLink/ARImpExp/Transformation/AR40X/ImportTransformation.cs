@@ -500,7 +500,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             // The namespace is translated after all child elements have been created.
-            MIP_TranslateServiceIntreafaceNamespace(srcObj, destObj);
+            MIP_TranslateServiceInterfaceNamespace(srcObj, destObj);
 
             //Translate admindata
             this.TranslateAdminData(srcObj, destObj);

@@ -107,13 +107,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             Diagnostic.Service.Trace("Importing ConstantSpecificationMappings");
             // 1. Constant Mappings
-            foreach (IConstantSpecificationMappingSetObjectRef constMapseit in
+            foreach (IConstantSpecificationMappingSetObjectRef constMapSetRef in
                 (srcObj as IInternalBehavior).ConstantValueMappingRefs)
             {
                 IConstantSpecificationMappingSet constMapTarget;
                 // When a mapping set reference does not resolve, TryGetTarget reports the missing
                 // target against destObj and the set is skipped rather than stopping the import.
-                if (constMapseit.TryGetTarget(out constMapTarget,
+                if (constMapSetRef.TryGetTarget(out constMapTarget,
                         AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, null))
                 {
                     foreach (IConstantSpecificationMapping constMapIt in constMapTarget.Mappings)
@@ -121,7 +121,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // The reference target is passed along with each mapping so the constant
                         // server knows which mapping set it came from.
                         ImportConstantServer.AddConstantSpecificationMapping(constMapIt,
-                            constMapseit.Target, destObj);
+                            constMapSetRef.Target, destObj);
                     }
                 }
             }

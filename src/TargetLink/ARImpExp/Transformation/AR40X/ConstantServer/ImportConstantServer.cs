@@ -672,12 +672,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
 
                 // The destination's application data type scaling is preferred. The typedef
                 // scaling is read only when no application type can be resolved without error.
-                ApplicationDataType _appliationDataType = dsddVariableDestination.GetApplicationDataTypeRefTarget(ref dsError);
+                ApplicationDataType _applicationDataType = dsddVariableDestination.GetApplicationDataTypeRefTarget(ref dsError);
 
                 // If not null -> only use ApplicationDataType if it exists
-                if (dsError == 0 && _appliationDataType != null)
+                if (dsError == 0 && _applicationDataType != null)
                 {
-                    scalingFromDestination = _appliationDataType.GetScaling();
+                    scalingFromDestination = _applicationDataType.GetScaling();
                 }
                 else
                 {
@@ -834,12 +834,12 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                 Scaling scalingFromDestination = null;
 
                 // The application data type scaling wins. Typedef scaling is only the fallback.
-                ApplicationDataType _appliationDataType = dsddVariableDestination.GetApplicationDataTypeRefTarget(ref dsError);
+                ApplicationDataType _applicationDataType = dsddVariableDestination.GetApplicationDataTypeRefTarget(ref dsError);
 
                 // If not null -> only use ApplicationDataType if it exists
-                if (dsError == 0 && _appliationDataType != null)
+                if (dsError == 0 && _applicationDataType != null)
                 {
-                    scalingFromDestination = _appliationDataType.GetScaling();
+                    scalingFromDestination = _applicationDataType.GetScaling();
                 }
                 else
                 {
@@ -1096,7 +1096,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
         {
             string _type = String.Empty;
 
-            INumericalValueSpecification rubi = valueSpecification as INumericalValueSpecification;
+            INumericalValueSpecification nvs = valueSpecification as INumericalValueSpecification;
             ITextValueSpecification tvs = valueSpecification as ITextValueSpecification;
             IApplicationValueSpecification avs = valueSpecification as IApplicationValueSpecification;
             IArrayValueSpecification avspp = valueSpecification as IArrayValueSpecification;
@@ -1106,7 +1106,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
             // Numerical and text values count as IDT and application values as ADT. Arrays and
             // records take the type of their first child, and references take the type of the
             // target's value.
-            if (rubi != null)
+            if (nvs != null)
             {
                 _type = "IDT";
             }
