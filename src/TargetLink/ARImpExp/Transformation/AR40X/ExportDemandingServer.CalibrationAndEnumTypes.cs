@@ -77,7 +77,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Without a parent no package can be resolved, so null is returned.
             if (srcObj.Parent != null)
             {
-                ExportPackageServer.GetPackagePathAndFileName(((DDObject)srcObj.Parent), out packagePath, out fileName);
+                ExportPackageServer.GetPackagePathAndFileName(srcObj.Parent, out packagePath, out fileName);
            
             // The file name is reused without its extension as the key for the demanded package.
             fileName = fileName.Replace(".arxml", string.Empty);

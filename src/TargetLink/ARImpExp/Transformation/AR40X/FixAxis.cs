@@ -91,7 +91,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         var swCalprmAxis = ((swDataPropsConditional.SwCalprmAxisSet != null) ? swDataPropsConditional.SwCalprmAxisSet : swDataPropsConditional.CreateSwCalprmAxisSet()).SwCalprmAxis.AddNew();
         swCalprmAxis.SwAxisIndex = axisIndex.ToString(CultureInfo.InvariantCulture);
         swCalprmAxis.Category = CalprmAxisCategoryEnum.FIX_AXIS;
-        var swAxisIndividual = ((SwCalprmAxis)swCalprmAxis).CreateChoiceItemAsSwAxisIndividual();
+        var swAxisIndividual = swCalprmAxis.CreateChoiceItemAsSwAxisIndividual();
         // The minimum point count is always 0, and the maximum is the count derived in the
         // constructor.
         AutosarObjectExtensionMethods.SetValueAsString(swAxisIndividual.CreateSwMinAxisPoints(), "0");

@@ -226,7 +226,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 ushort swSystemconstValueIndex = 0;
                 // Looks up the value children already present so that a re-import writes into them
                 // instead of duplicating them; the index is then passed on to each later add call.
-                var existingChildren = destObj.GetChildrenByObjectKind((DD.ObjectKindEnum)DD.ObjectKindEnum._DD_SWSYSTEMCONSTVALUE, ref swSystemconstValueIndex);
+                var existingChildren = destObj.GetChildrenByObjectKind(DD.ObjectKindEnum._DD_SWSYSTEMCONSTVALUE, ref swSystemconstValueIndex);
                 if (existingChildren.Count > 0)
                 {
                     // overwrite

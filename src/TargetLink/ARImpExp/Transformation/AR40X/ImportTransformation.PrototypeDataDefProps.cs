@@ -87,7 +87,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             // fixed point data types & bit fields
 
-            torneTec.TargetLink.DDAPI.Typedef dsddTypeDefOriginal = (torneTec.TargetLink.DDAPI.Typedef)this.ImportDemandingServer.GetTypedef(target);
+            torneTec.TargetLink.DDAPI.Typedef dsddTypeDefOriginal = this.ImportDemandingServer.GetTypedef(target);
             if (dsddTypeDefOriginal == null)
             {
               new torneTec.TargetLink.ARImpExp.Messages.InternalErrorOccuredErrorMessage("IE0062", "dsddTypeDefOriginal == null").Submit();
@@ -128,7 +128,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           ISwBaseType dsddBaseType;
           if (swdpconditional.BaseTypeRef.TryGetTarget(out dsddBaseType, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenTargetMissing, destObj, "Type"))
           {
-            TL.DDAPI.Typedef dsddTypedefOriginal = (TL.DDAPI.Typedef)this.ImportDemandingServer.GetTypedef(dsddBaseType);
+            TL.DDAPI.Typedef dsddTypedefOriginal = this.ImportDemandingServer.GetTypedef(dsddBaseType);
             if (dsddTypedefOriginal == null)
             {
               new torneTec.TargetLink.ARImpExp.Messages.InternalErrorOccuredErrorMessage("IE0068", "dsddTypedefOriginal == null").Submit();
@@ -305,7 +305,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               // DDArrayType.Type = $appl. datatype of last subelement;
               // ==> carefully & iteratively peel subelement at each loop and compile width()  
 
-              TL.DDAPI.Typedef dsddTypedefOriginal = (TL.DDAPI.Typedef)this.ImportDemandingServer.GetTypedef(dsddBaseTypeArray);
+              TL.DDAPI.Typedef dsddTypedefOriginal = this.ImportDemandingServer.GetTypedef(dsddBaseTypeArray);
               if (dsddTypedefOriginal == null)
               {
                 new torneTec.TargetLink.ARImpExp.Messages.InternalErrorOccuredErrorMessage("IE0064", "dsddTypedefOriginal == null").Submit();
@@ -340,7 +340,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
               // DDArrayType.Type = $appl. datatype of last subelement;
               // ==> carefully & iteratively peel subelement at each loop and compile width()  
 
-              TL.DDAPI.Typedef dsddTypedefOriginal = (TL.DDAPI.Typedef)this.ImportDemandingServer.GetTypedef(targetDataTypeElement);
+              TL.DDAPI.Typedef dsddTypedefOriginal = this.ImportDemandingServer.GetTypedef(targetDataTypeElement);
               if (dsddTypedefOriginal == null)
               {
                 new torneTec.TargetLink.ARImpExp.Messages.InternalErrorOccuredErrorMessage("IE0066", "dsddTypedefOriginal == null").Submit();
