@@ -175,8 +175,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// otherwise a error message will be submitted and false will be returned.</returns>
         internal bool CreateNewAutosarFile(string fileName, string autosarVersionString)
         {
-            IAutosarXmlDocument tempAutosarXmlDocument = FoundationMain.Factory.CreateXmlDocument(fileName);            
-            this.masterAutosarDocument = tempAutosarXmlDocument;
+            this.masterAutosarDocument = FoundationMain.Factory.CreateXmlDocument(fileName);
 
             // only the first number of the autosar string is necessary (could be read as: autosarVersionString.Substring(0, 1))
             // but its probably more future safe

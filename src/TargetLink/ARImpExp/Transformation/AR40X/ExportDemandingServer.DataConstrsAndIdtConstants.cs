@@ -265,8 +265,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             Rc = srcObj1.ConnectToDDObject(sValue, false);
             if (Rc == (ushort) 0)
             {
-              IConstantSpecification constantSpecification = this.DemandIdtConstantSpecification(srcObj1, addIdtConstSuffix);
-              return constantSpecification;
+              return this.DemandIdtConstantSpecification(srcObj1, addIdtConstSuffix);
             }
           }
         }
