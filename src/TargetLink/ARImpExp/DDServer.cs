@@ -188,21 +188,21 @@ namespace torneTec.TargetLink.ARImpExp
 
                     case ObjectKindEnum.OK_DDASMemorySectionDefinition: result = "/Pool/Autosar/SwAddrMethods"; break;
 
-                    case (ObjectKindEnum)284: result = "/Pool/Namespaces"; break;
+                    case ObjectKindEnum.DD_NAMESPACEGROUP: result = "/Pool/Namespaces"; break;
                     
-                    case (ObjectKindEnum)309: result = "/Pool/Autosar/SwAxisTypes"; break;
+                    case ObjectKindEnum.DD_SWAXISTYPEGROUP: result = "/Pool/Autosar/SwAxisTypes"; break;
 
-                    case (ObjectKindEnum)329: result = "/Pool/Autosar/ServiceInterfacePedigrees"; break;
+                    case ObjectKindEnum.DD_SERVICEINTERFACEPEDIGREEGROUP: result = "/Pool/Autosar/ServiceInterfacePedigrees"; break;
 
-                    case (ObjectKindEnum)365: result = "/Pool/Autosar/SwSystemconsts"; break;
+                    case ObjectKindEnum.DD_SWSYSTEMCONSTGROUP: result = "/Pool/Autosar/SwSystemconsts"; break;
 
-                    case (ObjectKindEnum)366: result = "/Pool/Autosar/SwSystemconstantValueSets"; break;
+                    case ObjectKindEnum.DD_SWSYSTEMCONSTANTVALUESETGROUP: result = "/Pool/Autosar/SwSystemconstantValueSets"; break;
 
-                    case (ObjectKindEnum)370: result = "/Pool/Autosar/PredefinedVariants"; break;
+                    case ObjectKindEnum.DD_PREDEFINEDVARIANTGROUP: result = "/Pool/Autosar/PredefinedVariants"; break;
 
-                    case (ObjectKindEnum)372: result = "/Pool/Autosar/EvaluatedVariantSets"; break;
+                    case ObjectKindEnum.DD_EVALUATEDVARIANTSETGROUP: result = "/Pool/Autosar/EvaluatedVariantSets"; break;
 
-                    case (ObjectKindEnum)362: result = "/Pool/Autosar/Executables"; break;
+                    case ObjectKindEnum.DD_EXECUTABLEGROUP: result = "/Pool/Autosar/Executables"; break;
 
                     default:
                         // An unknown kind is reported but not fatal; the result then holds only
