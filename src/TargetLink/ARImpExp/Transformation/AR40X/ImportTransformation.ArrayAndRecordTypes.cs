@@ -239,15 +239,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                     if (props.DataConstrRef.TryGetTarget<IDataConstr>(out IDataConstr tmpIDataConstr, dsddApplicationDataType, "Min' and 'Max", "DATA-CONSTR-REF"))
                     {
-                        double? minPhys, maxPhys;
-                        ExtractMinMaxFromDataConstrPreferPhysical(dsddApplicationDataType, autosarApplicationArrayDataType.ShortName, tmpIDataConstr, out minPhys, out maxPhys, scaling);
-                        if (maxPhys.HasValue)
-                        {
-                            sts = dsddApplicationDataType.SetMin(maxPhys.Value);
-                        }
+                        double? maxPhys, minPhys;
+                        ExtractMinMaxFromDataConstrPreferPhysical(dsddApplicationDataType, autosarApplicationArrayDataType.ShortName, tmpIDataConstr, out maxPhys, out minPhys, scaling);
                         if (minPhys.HasValue)
                         {
-                            sts = dsddApplicationDataType.SetMax(minPhys.Value);
+                            sts = dsddApplicationDataType.SetMin(minPhys.Value);
+                        }
+                        if (maxPhys.HasValue)
+                        {
+                            sts = dsddApplicationDataType.SetMax(maxPhys.Value);
                         }
                         // Every rule is visited, so when several rules give a constraint level the
                         // last one with "1" or "0" decides. Other values leave the level
@@ -323,15 +323,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
                         if (elemProps.DataConstrRef.TryGetTarget<IDataConstr>(out IDataConstr tmpIDataConstr, dsddApplicationDataType, "Min' and 'Max", "DATA-CONSTR-REF"))
                         {
-                            double? minPhys, maxPhys;
-                            ExtractMinMaxFromDataConstrPreferPhysical(dsddApplicationDataType, autosarApplicationArrayDataType.ShortName, tmpIDataConstr, out minPhys, out maxPhys, scaling);
-                            if (maxPhys.HasValue)
-                            {
-                                dsddApplicationDataType.SetMin(maxPhys.Value);
-                            }
+                            double? maxPhys, minPhys;
+                            ExtractMinMaxFromDataConstrPreferPhysical(dsddApplicationDataType, autosarApplicationArrayDataType.ShortName, tmpIDataConstr, out maxPhys, out minPhys, scaling);
                             if (minPhys.HasValue)
                             {
-                                dsddApplicationDataType.SetMax(minPhys.Value);
+                                dsddApplicationDataType.SetMin(minPhys.Value);
+                            }
+                            if (maxPhys.HasValue)
+                            {
+                                dsddApplicationDataType.SetMax(maxPhys.Value);
                             }
                             foreach (IDataConstrRule rule in tmpIDataConstr.DataConstrRules.Cast<IDataConstrRule>().Where(r => r != null))
                             {

@@ -168,7 +168,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // The min and max are passed through linearFunction, which is the identity unless
                 // a CompuMethod supplied a scaling, so their conversion depends on the scaling
                 // step running first.
-                ExtractMinMaxFromDataConstrPreferInternal(destObj, autosarElementShortName, autosarNotionalDataConstr, out double? minimum, out double? maximum, linearFunction, false);
+                ExtractMinMaxFromDataConstrPreferInternal(destObj, autosarElementShortName, autosarNotionalDataConstr, out double? maximum, out double? minimum, linearFunction, false);
 
                 bool constraintsMinMaxMatchBaseTypeConstraints = false;
                 // Both values must be present to compare them with the base type limits; with only
@@ -176,10 +176,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if ((!hasOwnScalings) && (minimum.HasValue && maximum.HasValue))
                 {
                     // Checking against basetype minmax is only important, when no scaling is available
-                    constraintsMinMaxMatchBaseTypeConstraints = CheckIfBaseTypeConstraints(maximum.Value, minimum.Value, baseTypeName);
+                    constraintsMinMaxMatchBaseTypeConstraints = CheckIfBaseTypeConstraints(minimum.Value, maximum.Value, baseTypeName);
                 }
 
-                if (maximum.HasValue && !constraintsMinMaxMatchBaseTypeConstraints)
+                if (minimum.HasValue && !constraintsMinMaxMatchBaseTypeConstraints)
                 {
                     if (!constraintsObjectExists)
                     {
@@ -190,9 +190,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // Both bounds are written only when they do not simply repeat the limits of
                     // baseTypeName; that check runs only without a CompuMethod, so with a scaling
                     // the bounds are always written when present.
-                    ddapierror = destObj.SetConstraintsMin(maximum.Value);
+                    ddapierror = destObj.SetConstraintsMin(minimum.Value);
                 }
-                if (minimum.HasValue && !constraintsMinMaxMatchBaseTypeConstraints)
+                if (maximum.HasValue && !constraintsMinMaxMatchBaseTypeConstraints)
                 {
                     if (!constraintsObjectExists)
                     {
@@ -200,7 +200,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         constraintsObjectExists = true;
                     }
 
-                    ddapierror = destObj.SetConstraintsMax(minimum.Value);
+                    ddapierror = destObj.SetConstraintsMax(maximum.Value);
                 }
 
                 // Null rules are skipped. Each rule with a level overwrites the previous one, so
