@@ -172,7 +172,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // only value types supported
                     if (resolvedType.Category != "VALUE")
                     {
-                        // self referencing Typedef (legacy workaround for #28665)
+                        // self referencing Typedef
                         if (srcObj != resolvedType)
                         {
                             ImportIdtUnsupportedCategoryErrorMessage msg = new ImportIdtUnsupportedCategoryErrorMessage(destObj, srcObj.ShortName, resolvedType.Category, "ImplementationDataType");
@@ -271,7 +271,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         }
                         else if (impDataType.ElementPath.Contains("_least"))
                         {
-                            // workaround for survived _least types #49783
+                            // workaround for survived _least types
                             // these types are beeing represented as typedefs as of
                             // bit width specification in InfoString
 
@@ -925,7 +925,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // name. A _least type is marked as having no C size.
                         if (ResolveTypedefChainElement(element, destObj, false)?.ShortName.Contains("_least") == true)
                         {
-                            // workaround for survived _least types #49783
+                            // workaround for survived _least types
                             // these types are beeing represented as typedefs as of
                             // bit width specification in InfoString
 
