@@ -143,13 +143,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                             break;
                                         //srcObj is ProvidedPort and Interface is DiagnosticRoutineInterface
                                         case PortInterfaceSubtypesEnum.DIAGNOSTIC_ROUTINE_INTERFACE:
-                                            DiagnosticProvidePort certificateProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
-                                            if (certificateProvidePort != null)
+                                            DiagnosticProvidePort diagnosticRoutineProvidePort = this.ImportDemandingServer.GetDiagnosticProvidePort(portPrototype);
+                                            if (diagnosticRoutineProvidePort != null)
                                             {
                                                 // This shares slot 17 with the diagnostic case
                                                 // above, so routine and data identifier references
                                                 // share one numbering.
-                                                destObj.SetDiagnosticProvidePortRef(curIndex[17] == 1 ? 0 : curIndex[17], certificateProvidePort.NormalizedPath);
+                                                destObj.SetDiagnosticProvidePortRef(curIndex[17] == 1 ? 0 : curIndex[17], diagnosticRoutineProvidePort.NormalizedPath);
                                                 curIndex[17] += 1;
                                             }
                                             break;
