@@ -354,11 +354,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     if (edveSdg.Gid == "edve:RunnableKind")
                     {
                         // Name and value read from these ISd elements
-                        foreach (ISd edvetness in edveSdg.ChoiceItems.GetSubcollection<ISd>())
+                        foreach (ISd sd in edveSdg.ChoiceItems.GetSubcollection<ISd>())
                         {
                             // Unrecognized values leave the kind untouched. If several entries
                             // match, the last recognized one wins.
-                            switch (edvetness.Value)
+                            switch (sd.Value)
                             {
                                 case "InitRunnable":
                                     destObj.SetKind(RunnableKindEnum.Initialization);
@@ -513,14 +513,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     // so only that entry is removed, not the whole group.
                     if (edveSdg.Gid == "edve:taggedStringValue")
                     {
-                        foreach (ISd edvetness in edveSdg.ChoiceItems.GetSubcollection<ISd>())
+                        foreach (ISd sd in edveSdg.ChoiceItems.GetSubcollection<ISd>())
                         {
-                            if (edvetness.Gid == "NoRestartCode")
+                            if (sd.Gid == "NoRestartCode")
                             {
                                 // Only the exact strings "true" and "false" change the setting.
                                 // Any other value leaves it as it is, but the entry is still
                                 // consumed.
-                                switch (edvetness.Value)
+                                switch (sd.Value)
                                 {
                                     case "true":
                                         destObj.SetNoRestartCode(true);
@@ -533,7 +533,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 sdgInt = srcObj.AdminData.Sdgs.IndexOf(edveSdg);
                                 // The group and entry positions are recorded so that removal can
                                 // happen after both loops have finished.
-                                sdInt = srcObj.AdminData.Sdgs[sdgInt].ChoiceItems.GetSubcollection<ISd>().IndexOf(edvetness);
+                                sdInt = srcObj.AdminData.Sdgs[sdgInt].ChoiceItems.GetSubcollection<ISd>().IndexOf(sd);
                                 hasEntry = true;
                                 break;
                             }
