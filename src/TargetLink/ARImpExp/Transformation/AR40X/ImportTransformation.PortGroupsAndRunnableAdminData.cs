@@ -13,7 +13,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// </summary>
     internal partial class ImportTransformation : IImportTransformation
     {
-        #region Novelty
+        #region Port group references and runnable symbol
         /// <summary>
         /// Translates the outer port references of an AUTOSAR port group into port references of the TL port group.
         /// </summary>
