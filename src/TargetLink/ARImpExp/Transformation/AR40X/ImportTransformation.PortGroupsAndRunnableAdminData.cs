@@ -33,7 +33,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // Dest tells which prototype subtype the reference points to. That decides which
                 // target type TryGetTarget is asked for and which interface reference is read.
-                switch ((PortPrototypeSubtypesEnum)outerPortRef.PortPrototypeRef.Dest)
+                switch (outerPortRef.PortPrototypeRef.Dest)
                 {
                     #region srcObj=PPortPrototype
                     // srcObj is PPortPrototype 
@@ -58,7 +58,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 {
                                     // Interface kinds not listed here are silently ignored for
                                     // this port.
-                                    switch ((PortInterfaceSubtypesEnum)portPrototype.ProvidedInterfaceTref.Dest)
+                                    switch (portPrototype.ProvidedInterfaceTref.Dest)
                                     {
                                         //srcObj is ProvidedPort and Interface is SenderReceiverInterface
                                         case PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE:
@@ -179,7 +179,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 }
                                 else
                                 {
-                                    switch ((PortInterfaceSubtypesEnum)portPrototype.RequiredInterfaceTref.Dest)
+                                    switch (portPrototype.RequiredInterfaceTref.Dest)
                                     {
                                         //srcObj is RequiredPort and Interface is SenderReceiverInterface
                                         case PortInterfaceSubtypesEnum.SENDER_RECEIVER_INTERFACE:
@@ -269,7 +269,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 {
                                     // PR ports map only NV data, sender-receiver and persistency
                                     // interfaces. Any other interface kind adds no reference.
-                                    switch ((PortInterfaceSubtypesEnum)prPortPrototype.ProvidedRequiredInterfaceTref.Dest)
+                                    switch (prPortPrototype.ProvidedRequiredInterfaceTref.Dest)
                                     {
                                         //srcObj is PRPort and Interface is NvDataInterface
                                         case PortInterfaceSubtypesEnum.NV_DATA_INTERFACE:
