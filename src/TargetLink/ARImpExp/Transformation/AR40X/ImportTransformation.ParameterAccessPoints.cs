@@ -145,21 +145,21 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                         // an empty axis set leaves the data dictionary untouched.
                         if (swDataDefProps.SwCalprmAxisSet?.SwCalprmAxis != null && swDataDefProps.SwCalprmAxisSet.SwCalprmAxis.Count > 0)
                         {
-                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet myobj;
-                            ushort myret = 0;
+                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet swCalprmAxisSet;
+                            ushort ddError = 0;
 
-                            myobj = ddObject.GetSwCalprmAxisSet(ref myret);
+                            swCalprmAxisSet = ddObject.GetSwCalprmAxisSet(ref ddError);
                             // A nonzero return code is taken to mean no axis set exists yet; the
                             // set is then created and fetched again, and the result code of the
                             // create is overwritten by the second fetch.
-                            if (myret != 0)
+                            if (ddError != 0)
                             {
-                                myret = ddObject.CreateSwCalprmAxisSet();
-                                myobj = ddObject.GetSwCalprmAxisSet(ref myret);
+                                ddError = ddObject.CreateSwCalprmAxisSet();
+                                swCalprmAxisSet = ddObject.GetSwCalprmAxisSet(ref ddError);
                             }
 
-                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, myobj);
-                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, myobj);
+                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
+                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
                         }
                     }
                 }
@@ -202,18 +202,18 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     {
                         if (swDataDefProps.SwCalprmAxisSet?.SwCalprmAxis != null && swDataDefProps.SwCalprmAxisSet.SwCalprmAxis.Count > 0)
                         {
-                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet myobj;
-                            ushort myret = 0;
+                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet swCalprmAxisSet;
+                            ushort ddError = 0;
 
-                            myobj = tlSharedVariableAccess.GetSwCalprmAxisSet(ref myret);
-                            if (myret != 0)
+                            swCalprmAxisSet = tlSharedVariableAccess.GetSwCalprmAxisSet(ref ddError);
+                            if (ddError != 0)
                             {
-                                myret = tlSharedVariableAccess.CreateSwCalprmAxisSet();
-                                myobj = tlSharedVariableAccess.GetSwCalprmAxisSet(ref myret);
+                                ddError = tlSharedVariableAccess.CreateSwCalprmAxisSet();
+                                swCalprmAxisSet = tlSharedVariableAccess.GetSwCalprmAxisSet(ref ddError);
                             }
 
-                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, myobj);
-                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, myobj);
+                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
+                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
                         }
                     }
                 }
@@ -256,18 +256,18 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     {
                         if (swDataDefProps.SwCalprmAxisSet?.SwCalprmAxis != null && swDataDefProps.SwCalprmAxisSet.SwCalprmAxis.Count > 0)
                         {
-                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet myobj;
-                            ushort myret = 0;
+                            torneTec.TargetLink.DDAPI.SwCalprmAxisSet swCalprmAxisSet;
+                            ushort ddError = 0;
 
-                            myobj = tlPerInstanceVariableAccess.GetSwCalprmAxisSet(ref myret);
-                            if (myret != 0)
+                            swCalprmAxisSet = tlPerInstanceVariableAccess.GetSwCalprmAxisSet(ref ddError);
+                            if (ddError != 0)
                             {
-                                myret = tlPerInstanceVariableAccess.CreateSwCalprmAxisSet();
-                                myobj = tlPerInstanceVariableAccess.GetSwCalprmAxisSet(ref myret);
+                                ddError = tlPerInstanceVariableAccess.CreateSwCalprmAxisSet();
+                                swCalprmAxisSet = tlPerInstanceVariableAccess.GetSwCalprmAxisSet(ref ddError);
                             }
 
-                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, myobj);
-                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, myobj);
+                            Translate_SwCalprmAxisSet(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
+                            Translate_AxisSwCalprmAxisTypeProps(swDataDefProps.SwCalprmAxisSet, swCalprmAxisSet);
                         }
                     }
                 }
