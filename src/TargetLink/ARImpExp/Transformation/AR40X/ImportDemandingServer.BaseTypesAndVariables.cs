@@ -346,13 +346,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// <returns>The corresponding TargetLink data type in case of success, otherwise null.</returns>
         internal Typedef DemandBaseType(BaseTypeEnum baseTypeEnum)
         {
-            ushort rvWord = 0;
+            ushort ddError = 0;
             string tlObjPathAbs = string.Empty;
 
             // Lookup existing
-            if (this.createdBaseTypes.TryGetValue(baseTypeEnum, out Typedef? tlTypdef))
+            if (this.createdBaseTypes.TryGetValue(baseTypeEnum, out Typedef? tlTypedef))
             {
-                return tlTypdef;
+                return tlTypedef;
             }
 
             // Generate new
@@ -369,9 +369,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // The table holds paths relative to the typedef area. They are made absolute
                 // before the typedef is opened or created.
                 tlObjPathAbs = DDServer.GetServer().ConvertRelative2AbsoluteDDPath(tlObjPath, ObjectKindEnum._RL_KIND_TYPEDEF);
-                tlTypdef = new Typedef(tlObjPathAbs, ref rvWord);
+                tlTypedef = new Typedef(tlObjPathAbs, ref ddError);
                 
-                if (rvWord != 0)
+                if (ddError != 0)
                 {
                     // Object not created
                     return null;
@@ -382,27 +382,27 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     bool exitLoop = false;
                     do
                     {
-                        Typedef obj = tlTypdef;
+                        Typedef obj = tlTypedef;
 
-                        if (rvWord != 0
+                        if (ddError != 0
                             || obj is null)
                         {
                             exitLoop = true;
                         }
-                        else if (obj.Handle == tlTypdef.Handle)
+                        else if (obj.Handle == tlTypedef.Handle)
                         {
                             exitLoop = true;
                         }
                         else
                         {
-                            tlTypdef = obj;
+                            tlTypedef = obj;
                         }
                     } while (!exitLoop);
 
                     // Only a typedef that opened successfully reaches the cache. Add throws if the
                     // key were already present, which the lookup at the top rules out.
-                    this.createdBaseTypes.Add(baseTypeEnum, tlTypdef);
-                    return tlTypdef;
+                    this.createdBaseTypes.Add(baseTypeEnum, tlTypedef);
+                    return tlTypedef;
                 }
             }
         }
