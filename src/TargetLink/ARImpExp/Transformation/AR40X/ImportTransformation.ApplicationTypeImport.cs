@@ -196,9 +196,9 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
                             {                               
                                 // A non-zero error number from the getter means no usable axis set
                                 // was returned.
-                                UInt16 errReportCreateNumewCalprmAxisSet = 0;
-                                var dsdd_swcapaxset = dsdd_apdt.GetSwCalprmAxisSet(ref errReportCreateNumewCalprmAxisSet);
-                                if (errReportCreateNumewCalprmAxisSet != 0) return;
+                                UInt16 ddError = 0;
+                                var dsdd_swcapaxset = dsdd_apdt.GetSwCalprmAxisSet(ref ddError);
+                                if (ddError != 0) return;
                                 Translate_AxisSwCalprmAxisTypeProps(prps.SwCalprmAxisSet, dsdd_swcapaxset);
                             }
                         }
