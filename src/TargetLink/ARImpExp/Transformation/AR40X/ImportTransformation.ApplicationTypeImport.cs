@@ -240,7 +240,7 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
                 return;
             }
 
-            foreach (var intenal in constraints.DataConstrRules
+            foreach (var internalConstrs in constraints.DataConstrRules
                 .Cast<IDataConstrRule>()
                 .Where(r => r.InternalConstrs != null)
                 .Select(r => r.InternalConstrs))
@@ -258,8 +258,8 @@ Diagnostic.Service.Trace("Imported  " + adtToRefHandleMethod.Count().ToString() 
 
                 ExtractEffectiveLimits(dsddObject,
                     "INTERNAL-CONSTRS",
-                    intenal.LowerLimit,
-                    intenal.UpperLimit,
+                    internalConstrs.LowerLimit,
+                    internalConstrs.UpperLimit,
                     internalToPhysicalScaling.Value,
                     out effPhysLower, out effPhysUpper);
                 return;
