@@ -52,15 +52,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // The grandparent must be a standard C++ data type, because the circular check
                 // below compares against it. Otherwise nothing more is set.
-                if (srcObj.ParentElement.ParentElement is IStdCppImplementationDataType actParnCpIdt == false)
+                if (srcObj.ParentElement.ParentElement is IStdCppImplementationDataType parentCppIdt == false)
                 {
                     return;
                 }
                 // An element whose type is the very data type that contains it would define that
                 // type in terms of itself, so it is reported and not linked.
-                if (implDataItem2 == actParnCpIdt)
+                if (implDataItem2 == parentCppIdt)
                 {
-                    new ImportIdtTypeCircularDependencyErrorMessage(destObj, actParnCpIdt.ShortName, srcObj.ShortName, implDataItem2.ShortName, "Type").Submit();
+                    new ImportIdtTypeCircularDependencyErrorMessage(destObj, parentCppIdt.ShortName, srcObj.ShortName, implDataItem2.ShortName, "Type").Submit();
                     return;
                 }
                 Typedef dsddTypeDefOriginal = ImportDemandingServer.GetTypedef(implDataItem2);
