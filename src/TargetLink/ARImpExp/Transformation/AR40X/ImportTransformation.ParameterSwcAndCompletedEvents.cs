@@ -368,9 +368,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
       // Invalid references are reported inside TryGetTarget. The else branch reports a variable
       // access for which no DataWriteAccess exists in the data dictionary.
-      if (AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out IVariableAccess veriableAccesstmp, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "DataWriteAccessRef", "EventSourceRef"))
+      if (AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out IVariableAccess variableAccess, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "DataWriteAccessRef", "EventSourceRef"))
       {
-        DataWriteAccess dataWriteAccessSpec = this.ImportDemandingServer.GetDataWriteAccess(veriableAccesstmp);
+        DataWriteAccess dataWriteAccessSpec = this.ImportDemandingServer.GetDataWriteAccess(variableAccess);
         if (dataWriteAccessSpec != null)
         {
           destObj.SetDataWriteAccessRef(dataWriteAccessSpec.NormalizedPath);
@@ -469,9 +469,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
       // Invalid references are reported inside TryGetTarget. The else branch reports a variable
       // access for which no DataSendPoint exists in the data dictionary.
-      if (AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out IVariableAccess veriableAccesstmp, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "DataSendPointRef", "EventSourceRef"))
+      if (AutosarObjectExtensionMethods.TryGetTarget(srcObj.EventSourceRef, out IVariableAccess variableAccess, AutosarObjectExtensionMethods.TryGetTargetRaiseErrorMessages.WhenReferenceInvalid, destObj, "DataSendPointRef", "EventSourceRef"))
       {
-        DataSendPoint dataSendPointSpec = this.ImportDemandingServer.GetDataSendPoint(veriableAccesstmp);
+        DataSendPoint dataSendPointSpec = this.ImportDemandingServer.GetDataSendPoint(variableAccess);
         if (dataSendPointSpec != null)
         {
           destObj.SetDataSendPointRef(dataSendPointSpec.NormalizedPath);
