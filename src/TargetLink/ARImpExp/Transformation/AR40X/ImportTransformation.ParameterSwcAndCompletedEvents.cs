@@ -68,7 +68,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
           if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.PARAMETER_INTERFACE)
           {
-            ProvideCalPrmPort port = (ProvideCalPrmPort)this.ImportDemandingServer.CreateProvideCalPrmPort(srcportObj, container.Handle);
+            ProvideCalPrmPort port = this.ImportDemandingServer.CreateProvideCalPrmPort(srcportObj, container.Handle);
             if (port == null)
             {
               continue;
@@ -79,7 +79,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
           if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.MODE_SWITCH_INTERFACE)
           {
-            ModeSenderPort port = (ModeSenderPort)this.ImportDemandingServer.CreateModeSenderPort(srcportObj, container.Handle);
+            ModeSenderPort port = this.ImportDemandingServer.CreateModeSenderPort(srcportObj, container.Handle);
             if (port == null)
             {
               continue;
@@ -90,7 +90,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
           if (srcportObj.ProvidedInterfaceTref.Dest == PortInterfaceSubtypesEnum.NV_DATA_INTERFACE)
           {
-            NvSenderPort port = (NvSenderPort)this.ImportDemandingServer.CreateNvSenderPort(srcportObj, container.Handle);
+            NvSenderPort port = this.ImportDemandingServer.CreateNvSenderPort(srcportObj, container.Handle);
             if (port == null)
             {
               continue;
