@@ -52,18 +52,18 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (dataReadAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_DATA_READ_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess dataReadAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
+                    foreach (IVariableAccess dataReadAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
                     {
                         // DataReadAccesss is walked here for ordinary read accesses and again
                         // further down for NV read accesses. This filter decides which of the two
                         // destination kinds each element belongs to.
-                        if (GetAccessTypeByObjectKind(dataReadAccesse, ObjectKindEnum._DDOBJECT_KIND_DATA_READ_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataReadAccess, ObjectKindEnum._DDOBJECT_KIND_DATA_READ_ACCESS))
                         {
                             DataReadAccess destObject = (DataReadAccess)null;
-                            destObject = ImportDemandingServer.CreateDataReadAccess(dataReadAccesse, dataReadAccesses.Handle);
+                            destObject = ImportDemandingServer.CreateDataReadAccess(dataReadAccess, dataReadAccesses.Handle);
                             if (destObject != null)
                             {
-                                AR2DD_VariableAccess(dataReadAccesse, destObject);
+                                AR2DD_VariableAccess(dataReadAccess, destObject);
                                 ++index;
                             }
                         }
@@ -71,13 +71,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess dataReadAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
+                    foreach (IVariableAccess dataReadAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataReadAccesse, ObjectKindEnum._DDOBJECT_KIND_DATA_READ_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataReadAccess, ObjectKindEnum._DDOBJECT_KIND_DATA_READ_ACCESS))
                         {
-                            DataReadAccess destObject = ImportDemandingServer.CreateDataReadAccess(dataReadAccesse, dataReadAccesses.Handle);
+                            DataReadAccess destObject = ImportDemandingServer.CreateDataReadAccess(dataReadAccess, dataReadAccesses.Handle);
                             if (destObject != null)
-                                AR2DD_VariableAccess(dataReadAccesse, destObject);
+                                AR2DD_VariableAccess(dataReadAccess, destObject);
                         }
                     }
                 }
@@ -178,15 +178,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (dataWriteAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_DATA_WRITE_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess dataWriteAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
+                    foreach (IVariableAccess dataWriteAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataWriteAccesse, ObjectKindEnum._DDOBJECT_KIND_DATA_WRITE_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataWriteAccess, ObjectKindEnum._DDOBJECT_KIND_DATA_WRITE_ACCESS))
                         {
                             DataWriteAccess destObject = (DataWriteAccess)null;
-                            destObject = ImportDemandingServer.CreateDataWriteAccess(dataWriteAccesse, dataWriteAccesses.Handle);
+                            destObject = ImportDemandingServer.CreateDataWriteAccess(dataWriteAccess, dataWriteAccesses.Handle);
                             if (destObject != null)
                             {
-                                AR2DD_VariableAccess(dataWriteAccesse, destObject);
+                                AR2DD_VariableAccess(dataWriteAccess, destObject);
                                 ++index;
                             }
                         }
@@ -194,13 +194,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess dataWriteAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
+                    foreach (IVariableAccess dataWriteAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataWriteAccesse, ObjectKindEnum._DDOBJECT_KIND_DATA_WRITE_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataWriteAccess, ObjectKindEnum._DDOBJECT_KIND_DATA_WRITE_ACCESS))
                         {
-                            DataWriteAccess destObject = ImportDemandingServer.CreateDataWriteAccess(dataWriteAccesse, dataWriteAccesses.Handle);
+                            DataWriteAccess destObject = ImportDemandingServer.CreateDataWriteAccess(dataWriteAccess, dataWriteAccesses.Handle);
                             if (destObject != null)
-                                AR2DD_VariableAccess(dataWriteAccesse, destObject);
+                                AR2DD_VariableAccess(dataWriteAccess, destObject);
                         }
                     }
                 }
@@ -467,15 +467,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (nvDataReadAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_NV_DATA_READ_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess dataReadAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
+                    foreach (IVariableAccess dataReadAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataReadAccesse, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_READ_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataReadAccess, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_READ_ACCESS))
                         {
                             NvDataReadAccess destObject = (NvDataReadAccess)null;
-                            destObject = ImportDemandingServer.CreateNvDataReadAccess(dataReadAccesse, nvDataReadAccesses.Handle);
+                            destObject = ImportDemandingServer.CreateNvDataReadAccess(dataReadAccess, nvDataReadAccesses.Handle);
                             if (destObject != null)
                             {
-                                AR2DD_VariableAccess(dataReadAccesse, destObject);
+                                AR2DD_VariableAccess(dataReadAccess, destObject);
                                 ++index;
                             }
                         }
@@ -483,13 +483,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess dataReadAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
+                    foreach (IVariableAccess dataReadAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataReadAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataReadAccesse, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_READ_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataReadAccess, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_READ_ACCESS))
                         {
-                            NvDataReadAccess destObject = ImportDemandingServer.CreateNvDataReadAccess(dataReadAccesse, nvDataReadAccesses.Handle);
+                            NvDataReadAccess destObject = ImportDemandingServer.CreateNvDataReadAccess(dataReadAccess, nvDataReadAccesses.Handle);
                             if (destObject != null)
-                                AR2DD_VariableAccess(dataReadAccesse, destObject);
+                                AR2DD_VariableAccess(dataReadAccess, destObject);
                         }
                     }
                 }
@@ -508,15 +508,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (nvDataWriteAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_NV_DATA_WRITE_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess dataWriteAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
+                    foreach (IVariableAccess dataWriteAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataWriteAccesse, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_WRITE_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataWriteAccess, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_WRITE_ACCESS))
                         {
                             NvDataWriteAccess destObject = (NvDataWriteAccess)null;
-                            destObject = ImportDemandingServer.CreateNvDataWriteAccess(dataWriteAccesse, nvDataWriteAccesses.Handle);
+                            destObject = ImportDemandingServer.CreateNvDataWriteAccess(dataWriteAccess, nvDataWriteAccesses.Handle);
                             if (destObject != null)
                             {
-                                AR2DD_VariableAccess(dataWriteAccesse, destObject);
+                                AR2DD_VariableAccess(dataWriteAccess, destObject);
                                 ++index;
                             }
                         }
@@ -524,13 +524,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess dataWriteAccesse in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
+                    foreach (IVariableAccess dataWriteAccess in (IEnumerable<IVariableAccess>)((IExecutableEntity)srcObj).DataWriteAccesss)
                     {
-                        if (GetAccessTypeByObjectKind(dataWriteAccesse, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_WRITE_ACCESS))
+                        if (GetAccessTypeByObjectKind(dataWriteAccess, ObjectKindEnum._DDOBJECT_KIND_NV_DATA_WRITE_ACCESS))
                         {
-                            NvDataWriteAccess destObject = ImportDemandingServer.CreateNvDataWriteAccess(dataWriteAccesse, nvDataWriteAccesses.Handle);
+                            NvDataWriteAccess destObject = ImportDemandingServer.CreateNvDataWriteAccess(dataWriteAccess, nvDataWriteAccesses.Handle);
                             if (destObject != null)
-                                AR2DD_VariableAccess(dataWriteAccesse, destObject);
+                                AR2DD_VariableAccess(dataWriteAccess, destObject);
                         }
                     }
                 }
