@@ -280,7 +280,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
             // Inter-runnable read accesses come from ReadLocalVariables, with no kind filter.
-            if (((IRunnableEntity)srcObj).ReadLocalVariables.Count > 0)
+            if (srcObj.ReadLocalVariables.Count > 0)
             {
                 ushort startIndex = 0;
                 DDObject runnableVariableReadAccesses = destObj.GetInterRunnableVariableReadAccesses(ref startIndex);
@@ -292,7 +292,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (runnableVariableReadAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_INTER_RUNNABLE_VARIABLE_READ_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess readLocalVariable in (IEnumerable<IVariableAccess>)((IRunnableEntity)srcObj).ReadLocalVariables)
+                    foreach (IVariableAccess readLocalVariable in (IEnumerable<IVariableAccess>)srcObj.ReadLocalVariables)
                     {
                         InterRunnableVariableReadAccess destObject = (InterRunnableVariableReadAccess)null;
                         destObject = ImportDemandingServer.CreateInterRunnableVariableReadAccess(readLocalVariable, runnableVariableReadAccesses.Handle);
@@ -305,7 +305,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess readLocalVariable in (IEnumerable<IVariableAccess>)((IRunnableEntity)srcObj).ReadLocalVariables)
+                    foreach (IVariableAccess readLocalVariable in (IEnumerable<IVariableAccess>)srcObj.ReadLocalVariables)
                     {
                         InterRunnableVariableReadAccess destObject = ImportDemandingServer.CreateInterRunnableVariableReadAccess(readLocalVariable, runnableVariableReadAccesses.Handle);
                         if (destObject != null)
@@ -314,7 +314,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
             // Inter-runnable write accesses come from WrittenLocalVariables, with no kind filter.
-            if (((IRunnableEntity)srcObj).WrittenLocalVariables.Count > 0)
+            if (srcObj.WrittenLocalVariables.Count > 0)
             {
                 ushort startIndex = 0;
                 DDObject runnableVariableWriteAccesses = destObj.GetInterRunnableVariableWriteAccesses(ref startIndex);
@@ -326,7 +326,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (runnableVariableWriteAccesses.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_INTER_RUNNABLE_VARIABLE_WRITE_ACCESS, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IVariableAccess writtenLocalVariable in (IEnumerable<IVariableAccess>)((IRunnableEntity)srcObj).WrittenLocalVariables)
+                    foreach (IVariableAccess writtenLocalVariable in (IEnumerable<IVariableAccess>)srcObj.WrittenLocalVariables)
                     {
                         InterRunnableVariableWriteAccess destObject = (InterRunnableVariableWriteAccess)null;
                         destObject = ImportDemandingServer.CreateInterRunnableVariableWriteAccess(writtenLocalVariable, runnableVariableWriteAccesses.Handle);
@@ -339,7 +339,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IVariableAccess writtenLocalVariable in (IEnumerable<IVariableAccess>)((IRunnableEntity)srcObj).WrittenLocalVariables)
+                    foreach (IVariableAccess writtenLocalVariable in (IEnumerable<IVariableAccess>)srcObj.WrittenLocalVariables)
                     {
                         InterRunnableVariableWriteAccess destObject = ImportDemandingServer.CreateInterRunnableVariableWriteAccess(writtenLocalVariable, runnableVariableWriteAccesses.Handle);
                         if (destObject != null)
@@ -349,7 +349,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // The count is taken from the synchronous subset of ServerCallPoints, while the loops
             // walk SynchronousServerCallPoints.
-            if (((IRunnableEntity)srcObj).ServerCallPoints.GetSubcollection<ISynchronousServerCallPoint>().Count > (ushort)0)
+            if (srcObj.ServerCallPoints.GetSubcollection<ISynchronousServerCallPoint>().Count > (ushort)0)
             {
                 ushort startIndex = 0;
                 DDObject callPoints = destObj.GetSynchronousServerCallPoints(ref startIndex);
@@ -363,7 +363,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     ushort index = 0;
                     // Each synchronous call point is created under the container handle and then
                     // filled by its own translator.
-                    foreach (ISynchronousServerCallPoint serverCallPoint in (IEnumerable<ISynchronousServerCallPoint>)((IRunnableEntity)srcObj).SynchronousServerCallPoints)
+                    foreach (ISynchronousServerCallPoint serverCallPoint in srcObj.SynchronousServerCallPoints)
                     {
                         SynchronousServerCallPoint destObject = (SynchronousServerCallPoint)null;
                         destObject = ImportDemandingServer.CreateSynchronousServerCallPoint(serverCallPoint, callPoints.Handle);
@@ -376,7 +376,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (ISynchronousServerCallPoint serverCallPoint in (IEnumerable<ISynchronousServerCallPoint>)((IRunnableEntity)srcObj).SynchronousServerCallPoints)
+                    foreach (ISynchronousServerCallPoint serverCallPoint in srcObj.SynchronousServerCallPoints)
                     {
                         SynchronousServerCallPoint destObject = ImportDemandingServer.CreateSynchronousServerCallPoint(serverCallPoint, callPoints.Handle);
                         if (destObject != null)
@@ -386,7 +386,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             // The count is taken from the asynchronous subset of ServerCallPoints, while the loops
             // walk AsynchronousServerCallPoints.
-            if (((IRunnableEntity)srcObj).ServerCallPoints.GetSubcollection<IAsynchronousServerCallPoint>().Count > (ushort)0)
+            if (srcObj.ServerCallPoints.GetSubcollection<IAsynchronousServerCallPoint>().Count > (ushort)0)
             {
                 ushort startIndex = 0;
                 DDObject callPoints = destObj.GetAsynchronousServerCallPoints(ref startIndex);
@@ -398,7 +398,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (callPoints.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_ASYNCHRONOUS_SERVER_CALL_POINT, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IAsynchronousServerCallPoint serverCallPoint in (IEnumerable<IAsynchronousServerCallPoint>)((IRunnableEntity)srcObj).AsynchronousServerCallPoints)
+                    foreach (IAsynchronousServerCallPoint serverCallPoint in srcObj.AsynchronousServerCallPoints)
                     {
                         AsynchronousServerCallPoint destObject = (AsynchronousServerCallPoint)null;
                         destObject = ImportDemandingServer.CreateAsynchronousServerCallPoint(serverCallPoint, callPoints.Handle);
@@ -411,7 +411,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IAsynchronousServerCallPoint serverCallPoint in (IEnumerable<IAsynchronousServerCallPoint>)((IRunnableEntity)srcObj).AsynchronousServerCallPoints)
+                    foreach (IAsynchronousServerCallPoint serverCallPoint in srcObj.AsynchronousServerCallPoints)
                     {
                         AsynchronousServerCallPoint destObject = ImportDemandingServer.CreateAsynchronousServerCallPoint(serverCallPoint, callPoints.Handle);
                         if (destObject != null)
@@ -420,7 +420,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
             }
             // Internal triggering points are created only when the source has at least one.
-            if (((IRunnableEntity)srcObj).InternalTriggeringPoints.Count > 0)
+            if (srcObj.InternalTriggeringPoints.Count > 0)
             {
                 ushort startIndex = 0;
                 DDObject internalTriggeringPoints = destObj.GetInternalTriggeringPoints(ref startIndex);
@@ -432,7 +432,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 if (internalTriggeringPoints.GetChildrenByObjectKind(ObjectKindEnum._DDOBJECT_KIND_INTERNAL_TRIGGERING_POINT, ref startIndex).Count > 0)
                 {
                     ushort index = 0;
-                    foreach (IInternalTriggeringPoint internalTriggeringPoint in (IEnumerable<IInternalTriggeringPoint>)((IRunnableEntity)srcObj).InternalTriggeringPoints)
+                    foreach (IInternalTriggeringPoint internalTriggeringPoint in (IEnumerable<IInternalTriggeringPoint>)srcObj.InternalTriggeringPoints)
                     {
                         InternalTriggeringPoint destObject = (InternalTriggeringPoint)null;
                         destObject = ImportDemandingServer.CreateInternalTriggeringPoint(internalTriggeringPoint, internalTriggeringPoints.Handle);
@@ -445,7 +445,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 }
                 else
                 {
-                    foreach (IInternalTriggeringPoint internalTriggeringPoint in (IEnumerable<IInternalTriggeringPoint>)((IRunnableEntity)srcObj).InternalTriggeringPoints)
+                    foreach (IInternalTriggeringPoint internalTriggeringPoint in (IEnumerable<IInternalTriggeringPoint>)srcObj.InternalTriggeringPoints)
                     {
                         InternalTriggeringPoint destObject = ImportDemandingServer.CreateInternalTriggeringPoint(internalTriggeringPoint, internalTriggeringPoints.Handle);
                         if (destObject != null)
