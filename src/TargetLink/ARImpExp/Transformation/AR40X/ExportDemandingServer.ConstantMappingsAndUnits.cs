@@ -682,7 +682,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     }
 
     internal IModeErrorBehavior CreateModeErrorBehavior(DDAPI.ModeErrorBehavior dataDictionaryObject,
-                                                        IModeDeclarationGroup parentObject, bool isModeMangerError)
+                                                        IModeDeclarationGroup parentObject, bool isModeManagerError)
     {
       IModeErrorBehavior modeErrorBehavior = null;
 
@@ -694,7 +694,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       }
       else
       {
-        if (isModeMangerError)
+        if (isModeManagerError)
         {
           modeErrorBehavior = parentObject.CreateModeManagerErrorBehavior();
         }
