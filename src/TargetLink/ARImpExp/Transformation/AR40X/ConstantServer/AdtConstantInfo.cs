@@ -731,9 +731,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                 DDObject existingModule = moduleGroup.GetChildByPath(baseModulePath + '/' + path, false);
                 if (existingModule != null)
                 {
-                    Module existinModule = new Module(existingModule.Handle);
-                    existinModule.SetModuleInfoCodeGenerationBasis(CodeGenerationBasisEnum.CodeGenerationBasis_Other);
-                    destVariable.SetModuleRef(existinModule.NormalizedPath);
+                    Module reusedModule = new Module(existingModule.Handle);
+                    reusedModule.SetModuleInfoCodeGenerationBasis(CodeGenerationBasisEnum.CodeGenerationBasis_Other);
+                    destVariable.SetModuleRef(reusedModule.NormalizedPath);
                 }
                 else
                 {
