@@ -597,7 +597,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
 
             ApplicationDataTypeKindEnum kind = 0;
             applicationDataType.GetApplicationDataTypeKind(ref kind);
-            bool isStrucFromCategory = false;
+            bool isStructFromCategory = false;
             if (kind == ApplicationDataTypeKindEnum.APPTYPE_UNKNOWN && typedef != null)
             {
                 string appTypeCategory = string.Empty;
@@ -610,13 +610,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                         typedef.GetBaseType(ref baseType);
                         if (baseType == BaseTypeEnum.BaseType_Structure)
                         {
-                            isStrucFromCategory = true;
+                            isStructFromCategory = true;
                         }
                     }
                 }
             }
 
-            if (kind == ApplicationDataTypeKindEnum.APPTYPE_STRUCTURE || isStrucFromCategory)
+            if (kind == ApplicationDataTypeKindEnum.APPTYPE_STRUCTURE || isStructFromCategory)
             {
                 return DefaultValueServer.GetServer().ConstantVariableStructClass;
             }
