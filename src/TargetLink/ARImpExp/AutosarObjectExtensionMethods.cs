@@ -2145,7 +2145,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// failure is reported with the bare file name and rethrown. The global namespace URLs are
         /// set before the root element is written and are always reset in finally.
         /// </summary>
-        internal static void WriteXmlTransformFile(this IAutosarXmlDocument autosaXmlDocument)
+        internal static void WriteXmlTransformFile(this IAutosarXmlDocument autosarXmlDocument)
         {
             XmlWriter writer = null;
             XmlTextWriter writerText = null;
@@ -2157,9 +2157,9 @@ namespace torneTec.TargetLink.ARImpExp
                 {
                     // FileMode.Create truncates any existing file before anything is written, so a
                     // failure partway through leaves a partial file.
-                    using (FileStream fileStream = new FileStream(autosaXmlDocument.XmlFile, FileMode.Create, FileAccess.Write))
+                    using (FileStream fileStream = new FileStream(autosarXmlDocument.XmlFile, FileMode.Create, FileAccess.Write))
                     {
-                        writerText = new XmlTextWriter(fileStream, autosaXmlDocument.SchemaDescriptor.XmlEncoding);
+                        writerText = new XmlTextWriter(fileStream, autosarXmlDocument.SchemaDescriptor.XmlEncoding);
 
                         writerText.Formatting = Formatting.Indented;
                         writerText.Indentation = 2;
@@ -2168,33 +2168,33 @@ namespace torneTec.TargetLink.ARImpExp
                         writerText.WriteStartDocument();
 
                         // write comments
-                        foreach (string comment in autosaXmlDocument.Comments)
+                        foreach (string comment in autosarXmlDocument.Comments)
                         {
                             writerText.WriteComment(comment);
                         }
 
                         // write processing instructions
-                        foreach (KeyValuePair<string, string> instruction in autosaXmlDocument.ProcessingInstructions)
+                        foreach (KeyValuePair<string, string> instruction in autosarXmlDocument.ProcessingInstructions)
                         {
                             writerText.WriteProcessingInstruction(instruction.Key, instruction.Value);
                         }
 
-                        autosaXmlDocument.SchemaDescriptor.SetGlobalNamespaceUrls();
+                        autosarXmlDocument.SchemaDescriptor.SetGlobalNamespaceUrls();
 
                         writerText.WriteStartElement(
-                            autosaXmlDocument.SchemaDescriptor.NamespacePrefix,
+                            autosarXmlDocument.SchemaDescriptor.NamespacePrefix,
                             SchemaManager.RootElementName,
-                            autosaXmlDocument.SchemaDescriptor.NamespaceUrl);
+                            autosarXmlDocument.SchemaDescriptor.NamespaceUrl);
 
                         // A namespace gives xsi:schemaLocation as "namespace schemaFile". Without
                         // a namespace, the schema file goes into xsi:noNamespaceSchemaLocation
                         // instead.
-                        if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.NamespaceUrl))
+                        if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.NamespaceUrl))
                         {
-                            string value = autosaXmlDocument.SchemaDescriptor.NamespaceUrl;
-                            if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.SchemaFile))
+                            string value = autosarXmlDocument.SchemaDescriptor.NamespaceUrl;
+                            if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.SchemaFile))
                             {
-                                value = value + " " + autosaXmlDocument.SchemaDescriptor.SchemaFile;
+                                value = value + " " + autosarXmlDocument.SchemaDescriptor.SchemaFile;
                             }
                             writerText.WriteAttributeString(
                                 "xsi",
@@ -2202,16 +2202,16 @@ namespace torneTec.TargetLink.ARImpExp
                                 "http://www.w3.org/2001/XMLSchema-instance",
                                 value);
                         }
-                        else if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.SchemaFile))
+                        else if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.SchemaFile))
                         {
                             writerText.WriteAttributeString(
                                 "xsi",
                                 "noNamespaceSchemaLocation",
                                 "http://www.w3.org/2001/XMLSchema-instance",
-                                autosaXmlDocument.SchemaDescriptor.SchemaFile);
+                                autosarXmlDocument.SchemaDescriptor.SchemaFile);
                         }
 
-                        autosaXmlDocument.RootElement.WriteAsXml(writerText);
+                        autosarXmlDocument.RootElement.WriteAsXml(writerText);
 
                         writerText.WriteEndElement();
 
@@ -2226,7 +2226,7 @@ namespace torneTec.TargetLink.ARImpExp
                     XmlWriterSettings settings = new XmlWriterSettings();
                     settings.OmitXmlDeclaration = false;
                     settings.Indent = true;
-                    settings.Encoding = autosaXmlDocument.SchemaDescriptor.XmlEncoding;
+                    settings.Encoding = autosarXmlDocument.SchemaDescriptor.XmlEncoding;
 
                     if (!File.Exists(customXsltFileName))
                     {
@@ -2239,30 +2239,30 @@ namespace torneTec.TargetLink.ARImpExp
 
                     // write comments
                     writer.WriteStartDocument();
-                    foreach (string comment in autosaXmlDocument.Comments)
+                    foreach (string comment in autosarXmlDocument.Comments)
                     {
                         writer.WriteComment(comment);
                     }
 
                     // write processing instructions
-                    foreach (KeyValuePair<string, string> instruction in autosaXmlDocument.ProcessingInstructions)
+                    foreach (KeyValuePair<string, string> instruction in autosarXmlDocument.ProcessingInstructions)
                     {
                         writer.WriteProcessingInstruction(instruction.Key, instruction.Value);
                     }
 
-                    autosaXmlDocument.SchemaDescriptor.SetGlobalNamespaceUrls();
+                    autosarXmlDocument.SchemaDescriptor.SetGlobalNamespaceUrls();
 
                     writer.WriteStartElement(
-                        autosaXmlDocument.SchemaDescriptor.NamespacePrefix,
+                        autosarXmlDocument.SchemaDescriptor.NamespacePrefix,
                         SchemaManager.RootElementName,
-                        autosaXmlDocument.SchemaDescriptor.NamespaceUrl);
+                        autosarXmlDocument.SchemaDescriptor.NamespaceUrl);
 
-                    if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.NamespaceUrl))
+                    if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.NamespaceUrl))
                     {
-                        string value = autosaXmlDocument.SchemaDescriptor.NamespaceUrl;
-                        if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.SchemaFile))
+                        string value = autosarXmlDocument.SchemaDescriptor.NamespaceUrl;
+                        if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.SchemaFile))
                         {
-                            value = value + " " + autosaXmlDocument.SchemaDescriptor.SchemaFile;
+                            value = value + " " + autosarXmlDocument.SchemaDescriptor.SchemaFile;
                         }
                         writer.WriteAttributeString(
                             "xsi",
@@ -2270,16 +2270,16 @@ namespace torneTec.TargetLink.ARImpExp
                             "http://www.w3.org/2001/XMLSchema-instance",
                             value);
                     }
-                    else if (!string.IsNullOrEmpty(autosaXmlDocument.SchemaDescriptor.SchemaFile))
+                    else if (!string.IsNullOrEmpty(autosarXmlDocument.SchemaDescriptor.SchemaFile))
                     {
                         writer.WriteAttributeString(
                             "xsi",
                             "noNamespaceSchemaLocation",
                             "http://www.w3.org/2001/XMLSchema-instance",
-                            autosaXmlDocument.SchemaDescriptor.SchemaFile);
+                            autosarXmlDocument.SchemaDescriptor.SchemaFile);
                     }
 
-                    autosaXmlDocument.RootElement.WriteAsXml(writer);
+                    autosarXmlDocument.RootElement.WriteAsXml(writer);
 
                     //close xml elements and don't write filestream
                     writer.WriteEndElement();
@@ -2299,7 +2299,7 @@ namespace torneTec.TargetLink.ARImpExp
 
                     // The target file is only opened after the stylesheet has loaded, so a
                     // stylesheet error does not leave the output file truncated.
-                    writer = XmlWriter.Create(autosaXmlDocument.XmlFile, settings);
+                    writer = XmlWriter.Create(autosarXmlDocument.XmlFile, settings);
                     xslCompiledTransform.Transform(intermediateResultAsXml, null, writer);
 
                     writer.Flush();
@@ -2311,7 +2311,7 @@ namespace torneTec.TargetLink.ARImpExp
             }
             catch (Exception exc)
             {
-                string fileName = autosaXmlDocument.XmlFile;
+                string fileName = autosarXmlDocument.XmlFile;
                 // Only the part after the last slash or backslash goes into the message.
                 if (fileName.Replace('\\', '/').LastIndexOf("/") != -1)
                 {
@@ -2328,7 +2328,7 @@ namespace torneTec.TargetLink.ARImpExp
                 {
                     writer.Close();
                 }
-                autosaXmlDocument.SchemaDescriptor.ResetGlobalNamespaceUrls();
+                autosarXmlDocument.SchemaDescriptor.ResetGlobalNamespaceUrls();
             }
         }
 
@@ -2376,7 +2376,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// Schema warnings are passed to the validator, except the empty-choice minOccurs warning,
         /// which is ignored. Errors throw a FormatException with the line and column.
         /// </summary>
-        internal static void SchemaValidationCallback(this IAutosarXmlDocument autosaXmlDocument,
+        internal static void SchemaValidationCallback(this IAutosarXmlDocument autosarXmlDocument,
             object sender, System.Xml.Schema.ValidationEventArgs args)
         {
             if (args.Severity == XmlSeverityType.Warning)
@@ -2385,15 +2385,15 @@ namespace torneTec.TargetLink.ARImpExp
                 {
                     return;
                 }
-                autosaXmlDocument.Validator.SubmitMessage(sender,
+                autosarXmlDocument.Validator.SubmitMessage(sender,
                     DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreateValidationStartedEventArgs(
-                        autosaXmlDocument.SchemaDescriptor.SchemaFile));
+                        autosarXmlDocument.SchemaDescriptor.SchemaFile));
             }
             else
             {
                 throw new FormatException(string.Format(
                     "Error while compiling XML schema {0} (line={1},col={2}):" + Environment.NewLine + "{3}",
-                    autosaXmlDocument.XmlFile, args.Exception.LineNumber, args.Exception.LinePosition, args.Message));
+                    autosarXmlDocument.XmlFile, args.Exception.LineNumber, args.Exception.LinePosition, args.Message));
             }
         }
 
@@ -2401,20 +2401,20 @@ namespace torneTec.TargetLink.ARImpExp
         /// Warnings go to the validator, and errors throw a FormatException. Unlike the schema
         /// callback, no warning is filtered out here.
         /// </summary>
-        internal static void XmlFileValidationCallback(this IAutosarXmlDocument autosaXmlDocument,
+        internal static void XmlFileValidationCallback(this IAutosarXmlDocument autosarXmlDocument,
             object sender, System.Xml.Schema.ValidationEventArgs args)
         {
             if (args.Severity == XmlSeverityType.Warning)
             {
-                autosaXmlDocument.Validator.SubmitMessage(sender,
+                autosarXmlDocument.Validator.SubmitMessage(sender,
                     DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreateValidationStartedEventArgs(
-                        autosaXmlDocument.SchemaDescriptor.SchemaFile));
+                        autosarXmlDocument.SchemaDescriptor.SchemaFile));
             }
             else
             {
                 throw new FormatException(string.Format(
                     "Error while reading XML file {0} (line={1},col={2}):" + Environment.NewLine + "{3}",
-                    autosaXmlDocument.XmlFile, args.Exception.LineNumber, args.Exception.LinePosition, args.Message));
+                    autosarXmlDocument.XmlFile, args.Exception.LineNumber, args.Exception.LinePosition, args.Message));
             }
 
         }
