@@ -369,13 +369,13 @@ namespace torneTec.TargetLink.ARImpExp
         /// or by its type name if none does. List members carry a 1-based index, so the second
         /// entry of a list reads NAME[2].
         /// </summary>
-        internal static string GetRelativePathToParentReferrableElement(this IAutosarObjectBase autosarElement, string additonalElementName)
+        internal static string GetRelativePathToParentReferrableElement(this IAutosarObjectBase autosarElement, string additionalElementName)
         {
             if (autosarElement == null)
             {
-                if (!string.IsNullOrEmpty(additonalElementName))
+                if (!string.IsNullOrEmpty(additionalElementName))
                 {
-                    return GetAutosarPath(additonalElementName);
+                    return GetAutosarPath(additionalElementName);
                 }
                 else
                 {
@@ -436,9 +436,9 @@ namespace torneTec.TargetLink.ARImpExp
 
             path = path.Trim('/');
 
-            if (!string.IsNullOrEmpty(additonalElementName))
+            if (!string.IsNullOrEmpty(additionalElementName))
             {
-                return GetAutosarPath(path) + "/" + GetAutosarPath(additonalElementName);
+                return GetAutosarPath(path) + "/" + GetAutosarPath(additionalElementName);
             }
             else
             {

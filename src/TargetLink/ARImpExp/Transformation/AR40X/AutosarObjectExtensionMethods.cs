@@ -326,13 +326,13 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
     /// "SW-DATA-DEF-PROPS/SW-DATA-DEF-PROPS-VARIANTS[1]/COMPU-METHOD-REF". The referrable ancestor
     /// itself is not part of the path. A given additional name is appended as the last segment.
     /// </summary>
-    internal static string GetRelativePathToParentReferrableElement(IAutosarObjectBase autosarElement, string additonalElementName)
+    internal static string GetRelativePathToParentReferrableElement(IAutosarObjectBase autosarElement, string additionalElementName)
     {
       if (autosarElement == null)
       {
-        if (!string.IsNullOrEmpty(additonalElementName))
+        if (!string.IsNullOrEmpty(additionalElementName))
         {
-          return GetAutosarPath(additonalElementName);
+          return GetAutosarPath(additionalElementName);
         }
 
         return string.Empty;
@@ -412,9 +412,9 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // Trimming removes the "/" left at the end by the first pass.
       autosarRelativePath = autosarRelativePath.Trim(new char[] { '/' });
 
-      if (!string.IsNullOrEmpty(additonalElementName))
+      if (!string.IsNullOrEmpty(additionalElementName))
       {
-        return GetAutosarPath(autosarRelativePath) + "/" + GetAutosarPath(additonalElementName);
+        return GetAutosarPath(autosarRelativePath) + "/" + GetAutosarPath(additionalElementName);
       }
 
       return GetAutosarPath(autosarRelativePath);
