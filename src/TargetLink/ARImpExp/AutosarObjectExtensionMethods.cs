@@ -1924,8 +1924,8 @@ namespace torneTec.TargetLink.ARImpExp
             {
                 foreach (ARVersion::IRecordValueSpecification_Field field in recordValueSpecification.Fields)
                 {
-                    ARVersion::IConstantSpecification_ValueSpec nestedVaueSpecification = (ARVersion::IConstantSpecification_ValueSpec)field;
-                    constantType |= nestedVaueSpecification.ConstantType();
+                    ARVersion::IConstantSpecification_ValueSpec nestedValueSpecification = (ARVersion::IConstantSpecification_ValueSpec)field;
+                    constantType |= nestedValueSpecification.ConstantType();
                 }
                 return constantType;
             }
@@ -1933,8 +1933,8 @@ namespace torneTec.TargetLink.ARImpExp
             ARVersion::IConstantReference constantReference = autosarValueSpec as ARVersion::IConstantReference;
             if (constantReference != null && constantReference.ConstantRef != null && constantReference.ConstantRef.Target != null)
             {
-                ARVersion::IConstantSpecification_ValueSpec nestedVaueSpecification = constantReference.ConstantRef.Target.ValueSpec;
-                constantType |= nestedVaueSpecification.ConstantType();
+                ARVersion::IConstantSpecification_ValueSpec nestedValueSpecification = constantReference.ConstantRef.Target.ValueSpec;
+                constantType |= nestedValueSpecification.ConstantType();
                 return constantType;
             }
 
