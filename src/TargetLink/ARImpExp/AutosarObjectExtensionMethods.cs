@@ -1168,7 +1168,7 @@ namespace torneTec.TargetLink.ARImpExp
         /// target, are skipped without any message.
         /// </summary>
         internal static double[] Values1D(this ARVersion::IArrayValueSpecification autosarArrayValueSpecification,
-            double lsb, double offset, DDObject dsddObject, uint[] dsddObjectsWidths, bool riseWarning, Scaling dsddScaling)
+            double lsb, double offset, DDObject dsddObject, uint[] dsddObjectsWidths, bool raiseWarning, Scaling dsddScaling)
         {
             if (autosarArrayValueSpecification == null) return new double[0];
 
