@@ -1564,15 +1564,15 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
             }
         }
 
-        //--- DemanNamespaceGroup -------------------------------------------------------------
-        internal NamespaceGroup DemanNamespaceGroup( String groupName )
+        //--- DemandNamespaceGroup -------------------------------------------------------------
+        internal NamespaceGroup DemandNamespaceGroup( String groupName )
         {
             string groupPath = string.Empty;
             // The plain name is prefixed with "/" to form a package path. This lets the mapping
             // treat it like an element path.
             groupPath = NamespacePackageMapping.DemandGroup( "/" + groupName );
-            // Unlike DemandNamespaceGroup, this method has no parent fallback and writes no
-            // GroupInfo.
+            // Unlike the DemandNamespaceGroup overload for a package, this one has no parent
+            // fallback and writes no GroupInfo.
             NamespaceGroup groupFile = NamespaceGroupServer.DemandGroup( groupPath );
 
             if ( groupFile == null )

@@ -876,7 +876,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 string namespaceGroupName = groupName;
 
                 //create a namespace group
-                NamespaceGroup newNamespaceGroup = ImportPackageServer.DemanNamespaceGroup(namespaceGroupName);
+                NamespaceGroup newNamespaceGroup = ImportPackageServer.DemandNamespaceGroup(namespaceGroupName);
 
                 List<uint> testList = newNamespaceGroup.GetChildrenByObjectKind(ObjectKindEnum.OkNamespace, ref ddapiRetVal);
                 int counter = 0;
@@ -885,7 +885,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 while (testList.Count > 0)
                 {
                     counter++;
-                    newNamespaceGroup = ImportPackageServer.DemanNamespaceGroup(namespaceGroupName + "_" + counter.ToString());
+                    newNamespaceGroup = ImportPackageServer.DemandNamespaceGroup(namespaceGroupName + "_" + counter.ToString());
                     testList = newNamespaceGroup.GetChildrenByObjectKind(ObjectKindEnum.OkNamespace, ref ddapiRetVal);
                 }
 
