@@ -38,12 +38,12 @@ namespace torneTec.TargetLink.ARImpExp.Messages
     /// <summary>
     /// A non-package element was demanded a second time for the same Data Dictionary object; the second demand is ignored.
     /// </summary>
-    internal class IrgnoreDemandForNonPackageElement : ArImpExpMessage
+    internal class IgnoreDemandForNonPackageElement : ArImpExpMessage
     {
         /// <summary>Constructor</summary>
         /// <param name="dsddObject">The Data Dictionary object this message belongs to.</param>
         /// <param name="objectName">The name of the Data Dictionary object.</param>
-        internal IrgnoreDemandForNonPackageElement(DDObject dsddObject, string objectName)
+        internal IgnoreDemandForNonPackageElement(DDObject dsddObject, string objectName)
             : base(Severity.Warning, dsddObject)
         {
             MessageCode = 7001;

@@ -44,7 +44,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Callers need the matching Get method to reach that element.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -87,7 +87,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IModeSwitchPoint result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -128,7 +128,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IWaitPoint result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -164,7 +164,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAsynchronousServerCallResultPoint result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -200,7 +200,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ISynchronousServerCallPoint result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -241,7 +241,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAsynchronousServerCallPoint result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -279,7 +279,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IDataFilter result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -299,7 +299,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IDataFilter result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -337,7 +337,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ISwcInternalBehavior result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -375,7 +375,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IIncludedDataTypeSet result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -410,7 +410,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ICompositeNetworkRepresentation result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -445,7 +445,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IExecutableEntityActivationReason result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -480,7 +480,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IField result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -516,7 +516,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IPersistencyDataElement result = null;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out var autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

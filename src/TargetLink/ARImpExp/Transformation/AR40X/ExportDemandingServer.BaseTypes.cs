@@ -63,7 +63,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // The earlier ARObject found can be ignored, as within Autosar an object can not be modeled to be placed in
         // more than one package, but in the ASCET model all ASCET shared objects was exported into one Autosar package.
-        new Messages.IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new Messages.IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -121,7 +121,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // The earlier ARObject found can be ignored, as within Autosar an object can not be modeled to be placed in
         // more than one package, but in the ASCET model all ASCET shared objects was exported into one Autosar package.
-        new Messages.IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new Messages.IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -176,7 +176,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // The earlier ARObject found can be ignored, as within Autosar an object can not be modeled to be placed in
         // more than one package, but in the ASCET model all ASCET shared objects was exported into one Autosar package.
-        new Messages.IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new Messages.IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -227,7 +227,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       {
         // The earlier ARObject found can be ignored, as within Autosar an object can not be modeled to be placed in
         // more than one package, but in the ASCET model all ASCET shared objects was exported into one Autosar package.
-        new Messages.IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new Messages.IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {

@@ -32,7 +32,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // Asking again for an already exported handle does not fail. It reports an ignore
                 // message and returns null, so callers must check for null before filling in the
                 // result.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -87,7 +87,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // exported, whatever it was exported as, is skipped.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -132,7 +132,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // message. The queued com spec created first stays the only one.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -175,7 +175,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A server com spec is created once per handle. Repeated demands return null.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -219,7 +219,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Client com specs follow the once-per-handle rule through the same shared table.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -263,7 +263,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // message.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -308,7 +308,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // message.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -350,7 +350,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An NvReceiverComSpec maps to an NvRequireComSpec, once per handle.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -393,7 +393,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An NvSenderComSpec maps to an NvProvideComSpec, once per handle.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -436,7 +436,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A CalPrmComSpec maps to a ParameterRequireComSpec, once per handle.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -479,7 +479,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // An EventReceiverComSpec maps to a QueuedReceiverComSpec, once per handle.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -523,7 +523,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // once per handle.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -567,7 +567,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // already registered as anything stops a second element from being created.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -623,7 +623,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // separate Get overload for it in this class.
             if(this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject exportedObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

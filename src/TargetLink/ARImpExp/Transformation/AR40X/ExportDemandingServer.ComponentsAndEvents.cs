@@ -104,7 +104,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -129,7 +129,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -171,7 +171,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -211,7 +211,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -253,7 +253,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -288,7 +288,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -323,7 +323,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -358,7 +358,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -393,7 +393,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -428,7 +428,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -463,7 +463,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {
@@ -499,7 +499,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
          IAutosarObject arObject;
          if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out arObject))
          {
-            new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+            new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
          }
          else
          {

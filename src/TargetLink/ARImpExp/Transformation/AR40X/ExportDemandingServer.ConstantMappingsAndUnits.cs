@@ -690,7 +690,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // object.
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject alreadyModeErrorBehavior))
       {
-        new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -716,7 +716,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // reported.
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject alreadyEndToEndTransformationComSpec))
       {
-        new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {

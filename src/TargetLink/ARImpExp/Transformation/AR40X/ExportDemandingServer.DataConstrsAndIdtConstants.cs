@@ -235,7 +235,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       // null.
       if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
       {
-        new IrgnoreDemandForNonPackageElement((DDObject) dataDictionaryObject, ((DDObject) dataDictionaryObject).Name).Submit();
+        new IgnoreDemandForNonPackageElement((DDObject) dataDictionaryObject, ((DDObject) dataDictionaryObject).Name).Submit();
       }
       else
       {

@@ -50,7 +50,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         // A repeated demand keeps the first element and only reports it. This method then returns
         // null, so callers must treat null as "already created elsewhere" and fetch the existing
         // object through the matching Get method if they need it.
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -100,7 +100,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableDataPrototype variableDataPrototype = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -136,7 +136,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableDataPrototype variableDataPrototype = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -174,7 +174,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IParameterDataPrototype parameterDataPrototype = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -212,7 +212,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IParameterDataPrototype parameterDataPrototype = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -255,7 +255,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -291,7 +291,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -323,7 +323,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -355,7 +355,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -387,7 +387,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -419,7 +419,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -451,7 +451,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -483,7 +483,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {
@@ -519,7 +519,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       IVariableAccess variableAccess = null;
       if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out _))
       {
-        _ = new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+        _ = new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
       }
       else
       {

@@ -105,7 +105,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // destinationCollection.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -170,7 +170,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A duplicate create returns null after the message, so the caller must not fill
                 // in a result it did not get.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -223,7 +223,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -407,7 +407,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // matters.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -495,7 +495,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -550,7 +550,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -638,7 +638,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -691,7 +691,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -744,7 +744,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -802,7 +802,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

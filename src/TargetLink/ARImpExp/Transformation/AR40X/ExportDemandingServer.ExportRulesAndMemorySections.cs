@@ -34,7 +34,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // message and returns null, so callers must handle null.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject value))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -54,7 +54,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // entry.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject value))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -71,7 +71,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // already used on another port is skipped here.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject value))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -90,7 +90,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // dereference it without checking.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject value))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -107,7 +107,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // handle.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject value))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {

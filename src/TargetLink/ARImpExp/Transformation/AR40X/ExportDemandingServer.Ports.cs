@@ -39,7 +39,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A repeat demand is reported and execution continues; no exception is thrown and
                 // the collection is left unchanged.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -84,7 +84,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -122,7 +122,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -157,7 +157,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -188,7 +188,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -219,7 +219,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -250,7 +250,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -281,7 +281,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -312,7 +312,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -347,7 +347,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -380,7 +380,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -411,7 +411,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return portPrototype;
         }
@@ -449,7 +449,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return dataPrototype;
         }
@@ -488,7 +488,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
             else
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             return dataPrototype;
         }

@@ -83,7 +83,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A second create request for the same handle is not an error: a message is submitted
             // and null is returned, so the caller must not use the result without a null check.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // Unlike package elements, this group is added to the caller's collection, so its
@@ -122,7 +122,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A repeated create is reported and returns null. The first created element stays the
             // only one registered for this handle.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // Only registered here; the caller is responsible for filling the content, because
@@ -180,7 +180,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Handles are shared across all element kinds in one dictionary, so a handle used
             // earlier by any Create or Demand method also lands in this branch.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // Only identity data is translated via TranslateIdentifiable. The full content of
@@ -298,7 +298,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // A duplicate creation of an axis parameter type only produces a message, so the
             // returned null signals "already created" to the caller.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // The element is added to the caller's collection, typically a collection
@@ -334,7 +334,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // The same handle may be created only once. Later calls return null and submit a
             // message, with no second ComSpec added.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // The new ComSpec is registered but not transformed here. The local is named
@@ -392,7 +392,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Prototypes are created inside the caller's composition collection. A repeat request
             // reports and yields null rather than moving or duplicating the prototype.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 swComponentPrototype = destinationCollection.AddNew();
@@ -426,7 +426,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // All three connector kinds share the same connectors collection type. Each handle is
             // still created only once across kinds, since the cache is keyed by handle only.
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // The connector is registered and given its identity here. Port references can
@@ -462,7 +462,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             IDelegationSwConnector delegationSwConnector = null;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // The same pattern as the assembly connectors: add to the composition's
@@ -496,7 +496,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         {
             IPassThroughSwConnector passThroughSwConnector = null;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject autosarObject))
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             else
             {
                 // A pass-through connector is added to the same connectors collection. The caller

@@ -25,7 +25,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // The existing entry is neither returned nor checked for type, so callers must
                 // handle a null result on a repeated create.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -79,7 +79,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -123,7 +123,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -166,7 +166,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -208,7 +208,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -381,7 +381,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -424,7 +424,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -466,7 +466,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -508,7 +508,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -550,7 +550,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -592,7 +592,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             IAutosarObject autosarObject;
             if (this.DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out autosarObject))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

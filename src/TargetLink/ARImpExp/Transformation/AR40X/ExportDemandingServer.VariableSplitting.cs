@@ -472,7 +472,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A repeated demand adds nothing to the destination and only submits a message
                 // naming the object.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -504,7 +504,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A repeated demand adds nothing to the destination and only submits a message
                 // naming the object.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -537,7 +537,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 // A repeated demand adds nothing to the destination and only submits a message
                 // naming the object.
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

@@ -23,7 +23,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // under one kind of parent is reported as a duplicate under the other.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -47,7 +47,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -91,7 +91,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -111,7 +111,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -154,7 +154,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -288,7 +288,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -382,7 +382,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {
@@ -427,7 +427,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
 
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out IAutosarObject arObjectCandidate))
             {
-                new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
+                new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name).Submit();
             }
             else
             {

@@ -300,7 +300,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // reported and null is returned, so callers must handle a null result.
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out lookedUpObject))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -347,7 +347,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             DomainClasses.Autosar.Foundation.IAutosarObject lookedUpObject;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out lookedUpObject))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -389,7 +389,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             DomainClasses.Autosar.Foundation.IAutosarObject lookedUpObject;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out lookedUpObject))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
@@ -431,7 +431,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             DomainClasses.Autosar.Foundation.IAutosarObject lookedUpObject;
             if (DemandedARObjects.TryGetValue(dataDictionaryObject.Handle, out lookedUpObject))
             {
-                (new IrgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
+                (new IgnoreDemandForNonPackageElement(dataDictionaryObject, dataDictionaryObject.Name)).Submit();
             }
             else
             {
