@@ -69,7 +69,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 // is reported as an internal error.
                 if (dsddTypeDefOriginal == null)
                 {
-                    if (implDataItem2.Category == "VALUE" && stdCppPlatfromTypesPath.Contains(implDataItem2.ShortName) == false)
+                    if (implDataItem2.Category == "VALUE" && stdCppPlatformTypesPath.Contains(implDataItem2.ShortName) == false)
                     {
                         new ImportInvalidSwBaseTypeErrorMessage(implDataItem2.ShortName).Submit();
                     }

@@ -277,7 +277,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// These are exact package paths. A comparison against them only matches the same spelling
         /// and case, with a leading slash and no trailing slash.
         /// </summary>
-        private string[] stdCppPlatfromTypesPath =
+        private string[] stdCppPlatformTypesPath =
             { "/AUTOSAR/StdTypes/bool", "/AUTOSAR/StdTypes/float", "/AUTOSAR/StdTypes/double",
               "/AUTOSAR/StdTypes/int8_t", "/AUTOSAR/StdTypes/int16_t", "/AUTOSAR/StdTypes/int32_t", "/AUTOSAR/StdTypes/int64_t",
               "/AUTOSAR/StdTypes/uint8_t", "/AUTOSAR/StdTypes/uint16_t", "/AUTOSAR/StdTypes/uint32_t", "/AUTOSAR/StdTypes/uint64_t"
