@@ -20,7 +20,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// sees it. The dictionaries are filled, never cleared, and a key that is already present
         /// keeps its first value.
         /// </summary>
-        internal void FillAdaminDataDictForComSpecsPrPorts(AR.IAdminData adminData, ref Dictionary<string, string> simulationValueDestinationDictP, ref Dictionary<string, string> simulationValueSourceDictP, ref Dictionary<string, string> simulationValueDestinationDictR, ref Dictionary<string, string> simulationValueSourceDictR)
+        internal void FillAdminDataDictForComSpecsPrPorts(AR.IAdminData adminData, ref Dictionary<string, string> simulationValueDestinationDictP, ref Dictionary<string, string> simulationValueSourceDictP, ref Dictionary<string, string> simulationValueDestinationDictR, ref Dictionary<string, string> simulationValueSourceDictR)
         {
             Boolean isSimulationValueProcessed = false;
             int sdgIdx = -1;

@@ -324,7 +324,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             Dictionary<string, string> sdvSrcDictDataSender = new Dictionary<string, string>();
             Dictionary<string, string> sdvDestDictDataReceiver = new Dictionary<string, string>();
             Dictionary<string, string> sdvSrcDictDataReceiver = new Dictionary<string, string>();
-            FillAdaminDataDictForComSpecsPrPorts(srcObj.AdminData, ref sdvDestDictDataSender, ref sdvSrcDictDataSender, ref sdvDestDictDataReceiver, ref sdvSrcDictDataReceiver);
+            FillAdminDataDictForComSpecsPrPorts(srcObj.AdminData, ref sdvDestDictDataSender, ref sdvSrcDictDataSender, ref sdvDestDictDataReceiver, ref sdvSrcDictDataReceiver);
             // Returns only when all four dictionaries are empty. If any one holds entries, both
             // com spec lists are queried.
             if (sdvDestDictDataSender.Count == 0 && sdvSrcDictDataSender.Count == 0 && sdvDestDictDataReceiver.Count == 0 && sdvSrcDictDataReceiver.Count == 0)
@@ -380,7 +380,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             Dictionary<string, string> sdvSrcDictDataSender = new Dictionary<string, string>();
             Dictionary<string, string> sdvDestDictDataReceiver = new Dictionary<string, string>();
             Dictionary<string, string> sdvSrcDictDataReceiver = new Dictionary<string, string>();
-            FillAdaminDataDictForComSpecsPrPorts(srcObj.AdminData, ref sdvDestDictDataSender, ref sdvSrcDictDataSender, ref sdvDestDictDataReceiver, ref sdvSrcDictDataReceiver);
+            FillAdminDataDictForComSpecsPrPorts(srcObj.AdminData, ref sdvDestDictDataSender, ref sdvSrcDictDataSender, ref sdvDestDictDataReceiver, ref sdvSrcDictDataReceiver);
             if (sdvDestDictDataSender.Count == 0 && sdvSrcDictDataSender.Count == 0 && sdvDestDictDataReceiver.Count == 0 && sdvSrcDictDataReceiver.Count == 0)
                 return;
             var ndscList = destObj.GetNvSenderComSpec(ref retval);
