@@ -144,7 +144,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             Dictionary<string, string> sdvSrcDict = new Dictionary<string, string>();
             // This call removes the matching SDGs from srcObj.AdminData, so a repeated call on the
             // same port finds no values and returns early.
-            FillAdaminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
+            FillAdminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
             // Returning here skips querying the port when there is nothing to apply.
             if (sdvDestDict.Count == 0 && sdvSrcDict.Count == 0)
                 return;
@@ -205,7 +205,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort retval = 0;
             Dictionary<string, string> sdvDestDict = new Dictionary<string, string>();
             Dictionary<string, string> sdvSrcDict = new Dictionary<string, string>();
-            FillAdaminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
+            FillAdminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
             if (sdvDestDict.Count == 0 && sdvSrcDict.Count == 0)
                 return;
             var drcList = destObj.GetDataReceiverComSpec(ref retval);
@@ -256,7 +256,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort retval = 0;
             Dictionary<string, string> sdvDestDict = new Dictionary<string, string>();
             Dictionary<string, string> sdvSrcDict = new Dictionary<string, string>();
-            FillAdaminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
+            FillAdminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
             if (sdvDestDict.Count == 0 && sdvSrcDict.Count == 0)
                 return;
             
@@ -288,7 +288,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort retval = 0;
             Dictionary<string, string> sdvDestDict = new Dictionary<string, string>();
             Dictionary<string, string> sdvSrcDict = new Dictionary<string, string>();
-            FillAdaminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
+            FillAdminDataDictForComSpecs(srcObj.AdminData, ref sdvDestDict, ref sdvSrcDict);
             if (sdvDestDict.Count == 0 && sdvSrcDict.Count == 0)
                 return;
             
@@ -428,7 +428,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// removes that SDG from adminData. Each SD's Gid becomes the key and its Value the value.
         /// A null adminData or empty Sdgs leaves both dictionaries unchanged.
         /// </summary>
-        internal void FillAdaminDataDictForComSpecs(IAdminData adminData, ref Dictionary<string, string> simulationValueDestinationDict, ref Dictionary<string, string> simulationValueSourceDict)
+        internal void FillAdminDataDictForComSpecs(IAdminData adminData, ref Dictionary<string, string> simulationValueDestinationDict, ref Dictionary<string, string> simulationValueSourceDict)
         {
             bool isSimulationvalueDestinationDone = false;
             int adminDataIndex = -1;
