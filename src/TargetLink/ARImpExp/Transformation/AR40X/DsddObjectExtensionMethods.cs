@@ -1351,7 +1351,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     dsddVariable.GetClass(ref className2);
                     // The class is derived only for variables that may be overwritten; otherwise
                     // newClassName stays empty and the child keeps its class.
-                    if (ImportTransformation.CheckIfVariableShouldBeOverwriten(dsddVariable.NormalizedPath))
+                    if (ImportTransformation.CheckIfVariableShouldBeOverwritten(dsddVariable.NormalizedPath))
                     {
                         // EndsWith allows the stored class name to be the last part of the
                         // configured class path.

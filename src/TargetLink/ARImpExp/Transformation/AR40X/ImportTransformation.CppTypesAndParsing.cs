@@ -610,7 +610,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// strategy is Keep. New variables, and all variables under any other strategy, are
         /// overwritten.
         /// </summary>
-        internal static bool CheckIfVariableShouldBeOverwriten(string dsddObjectNormalizedPath)
+        internal static bool CheckIfVariableShouldBeOverwritten(string dsddObjectNormalizedPath)
         {
             if (existingVariablesBeforeImport.Contains(dsddObjectNormalizedPath) == true && Options.GetOptions().ImportStrategy == Options.ArxmlArDataImportStrategy.Keep)
             {

@@ -654,7 +654,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 case IBVariableKind.ConstantM:
                     // Constant and static memories keep their existing class and name template
                     // when the variable was recorded as existing before import.
-                    if (CheckIfVariableShouldBeOverwriten(dsddVariable.NormalizedPath) == true)
+                    if (CheckIfVariableShouldBeOverwritten(dsddVariable.NormalizedPath) == true)
                     {
                         dsddVariable.SetClass(this.DefaultValueServer.ConstantMemoryVariableClass);
                         dsddVariable.SetNameTemplate(this.DefaultValueServer.StandardNameTemplate);
@@ -662,7 +662,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                     break;
 
                 case IBVariableKind.SaticM:
-                    if (CheckIfVariableShouldBeOverwriten(dsddVariable.NormalizedPath) == true)
+                    if (CheckIfVariableShouldBeOverwritten(dsddVariable.NormalizedPath) == true)
                     {
                         dsddVariable.SetClass(this.DefaultValueServer.StaticMemoryVariableClass);
                         dsddVariable.SetNameTemplate(this.DefaultValueServer.StandardNameTemplate);

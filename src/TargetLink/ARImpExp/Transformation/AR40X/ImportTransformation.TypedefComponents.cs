@@ -157,7 +157,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // ConstantVariableComponentClass, static memory and constant memory keep their own
             // class, and anything else, including an empty parentClass, falls back to
             // ConstantCalVariableComponentClass.
-            if (CheckIfVariableShouldBeOverwriten(((DDObject)dsddVarToSetType).NormalizedPath))
+            if (CheckIfVariableShouldBeOverwritten(((DDObject)dsddVarToSetType).NormalizedPath))
             {
               if (!string.IsNullOrEmpty(parentClass) &&
                 (this.DefaultValueServer.PimVariableClass.EndsWith(parentClass) || this.DefaultValueServer.ConstantVariableComponentClass.EndsWith(parentClass)))
@@ -289,7 +289,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // This uses the same suffix mapping as GetComponentsFromTypeDefNew, but the parent
             // class is read from destObj, so an unset Class property selects the calibration
             // fallback.
-            if (CheckIfVariableShouldBeOverwriten(dsddVarToSetType.NormalizedPath))
+            if (CheckIfVariableShouldBeOverwritten(dsddVarToSetType.NormalizedPath))
             {
               if (!string.IsNullOrEmpty(className) &&
                 (this.DefaultValueServer.PimVariableClass.EndsWith(className) || this.DefaultValueServer.ConstantVariableComponentClass.EndsWith(className)))
