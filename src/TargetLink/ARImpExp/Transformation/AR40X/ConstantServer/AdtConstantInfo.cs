@@ -202,7 +202,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                     idtValSpec = IdtConstantInfo.AutosarConstantSpecification.ValueSpec;
                 }
 
-                transferValueSpecificationErrorMessages = DsddObject4Constant.TransferValueSpecification(adtConstantDefinitions[0].DsddApplicationDataType, adtConstantDefinitions[0].DsddTypedef, AutosarConstantSpecification.ValueSpec, this.GetVariablClassFromType(adtConstantDefinitions[0].DsddApplicationDataType, adtConstantDefinitions[0].DsddTypedef, false), AutosarConstantSpecification.ShortName, idtValSpec);
+                transferValueSpecificationErrorMessages = DsddObject4Constant.TransferValueSpecification(adtConstantDefinitions[0].DsddApplicationDataType, adtConstantDefinitions[0].DsddTypedef, AutosarConstantSpecification.ValueSpec, this.GetVariableClassFromType(adtConstantDefinitions[0].DsddApplicationDataType, adtConstantDefinitions[0].DsddTypedef, false), AutosarConstantSpecification.ShortName, idtValSpec);
 
                 if (DsddObject4Constant.IsArrayOfStruct(ref diag))
                 {
@@ -256,7 +256,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
                     }
 
                     DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] transferValueSpecificationErrorMessages = new DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[0];
-                    transferValueSpecificationErrorMessages = newVariable.TransferValueSpecification(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, AutosarConstantSpecification.ValueSpec, this.GetVariablClassFromType(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, false), AutosarConstantSpecification.ShortName, idtValSpec);
+                    transferValueSpecificationErrorMessages = newVariable.TransferValueSpecification(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, AutosarConstantSpecification.ValueSpec, this.GetVariableClassFromType(constDefinition.DsddApplicationDataType, constDefinition.DsddTypedef, false), AutosarConstantSpecification.ShortName, idtValSpec);
 
                     if (newVariable.IsArrayOfStruct(ref diag))
                     {
@@ -631,7 +631,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
         /// The first source is the typedef when useTypedefFirst is set, and the application type
         /// otherwise. Every call in this file passes false, so the application type comes first.
         /// </summary>
-        internal string GetVariablClassFromType(ApplicationDataType applicationDataType, Typedef typedef, bool useTypedefFirst)
+        internal string GetVariableClassFromType(ApplicationDataType applicationDataType, Typedef typedef, bool useTypedefFirst)
         {
             string className = DefaultValueServer.GetServer().DefaultVariableClass;
 

@@ -216,7 +216,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
       // usage refers to it directly, with no copies made.
       if (uniqueConstObjectDefList.Count == 1)
       {
-        DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] errorMessages = this.DsddObject4Constant.TransferValueSpecification(uniqueConstObjectDefList[0].DsddTypedef4Variable, uniqueConstObjectDefList[0].DsddAdt4Variable, (IValueSpecification)this.AutosarConstantSpecification.ValueSpec, GetVariablClassFromType(uniqueConstObjectDefList[0].DsddAdt4Variable, uniqueConstObjectDefList[0].DsddTypedef4Variable, true), this.AutosarConstantSpecification.ShortName, -1, false);
+        DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] errorMessages = this.DsddObject4Constant.TransferValueSpecification(uniqueConstObjectDefList[0].DsddTypedef4Variable, uniqueConstObjectDefList[0].DsddAdt4Variable, (IValueSpecification)this.AutosarConstantSpecification.ValueSpec, GetVariableClassFromType(uniqueConstObjectDefList[0].DsddAdt4Variable, uniqueConstObjectDefList[0].DsddTypedef4Variable, true), this.AutosarConstantSpecification.ShortName, -1, false);
         bool constantIsArrayOfStruct = false;
         // An array-of-struct may be detected either on the object itself or through its referenced
         // application type; either one triggers the transform.
@@ -284,7 +284,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X.ConstantServer
           continue;
         }
 
-        DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] errorMessages = variable4Constant.TransferValueSpecification(uniqueConstObjectDef.DsddTypedef4Variable, uniqueConstObjectDef.DsddAdt4Variable, (IValueSpecification)this.AutosarConstantSpecification.ValueSpec, GetVariablClassFromType(uniqueConstObjectDef.DsddAdt4Variable, uniqueConstObjectDef.DsddTypedef4Variable, true), this.AutosarConstantSpecification.ShortName, -1, false);
+        DsddObjectExtensionMethods.TransferValueSpecificationErrorMessage[] errorMessages = variable4Constant.TransferValueSpecification(uniqueConstObjectDef.DsddTypedef4Variable, uniqueConstObjectDef.DsddAdt4Variable, (IValueSpecification)this.AutosarConstantSpecification.ValueSpec, GetVariableClassFromType(uniqueConstObjectDef.DsddAdt4Variable, uniqueConstObjectDef.DsddTypedef4Variable, true), this.AutosarConstantSpecification.ShortName, -1, false);
         if (variable4Constant.IsArrayOfStruct(ref arrayErrFlag))
         {
           variable4Constant.TransformArrayOfStructValuesIfEqual();
