@@ -54,13 +54,13 @@ namespace torneTec.TargetLink.ARImpExp.Messages
   /// <summary>
   /// Message to report unsupported ARRAY category ImplementationDataTypeElement.
   /// </summary>
-  internal class ImportDataTypeArrayWithMutlipleElementsWarningMessage : ArImpExpMessage
+  internal class ImportDataTypeArrayWithMultipleElementsWarningMessage : ArImpExpMessage
   {
     /// <summary>
     /// The message is a warning and not an error because import continues with the first
     /// subelement.
     /// </summary>
-    internal ImportDataTypeArrayWithMutlipleElementsWarningMessage(string dataType, string dataTypeName)
+    internal ImportDataTypeArrayWithMultipleElementsWarningMessage(string dataType, string dataTypeName)
       : base(Severity.Warning)
     {
       this.MessageCode = 7028;
@@ -76,7 +76,7 @@ namespace torneTec.TargetLink.ARImpExp.Messages
 
       Prepare();
     }
-    internal ImportDataTypeArrayWithMutlipleElementsWarningMessage(DDObject dsddObject, string dataType, string dataTypeName)
+    internal ImportDataTypeArrayWithMultipleElementsWarningMessage(DDObject dsddObject, string dataType, string dataTypeName)
       : base(Severity.Warning, dsddObject)
     {
       this.MessageCode = 7028;

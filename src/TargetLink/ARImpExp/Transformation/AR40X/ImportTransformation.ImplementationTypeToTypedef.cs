@@ -477,7 +477,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 break;
 
                             default:
-                                ImportDataTypeArrayWithMutlipleElementsWarningMessage withMultipleMsg = new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName);
+                                ImportDataTypeArrayWithMultipleElementsWarningMessage withMultipleMsg = new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName);
                                 withMultipleMsg.Submit();
                                 break;
                         }
@@ -828,7 +828,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 break;
 
                             default:
-                                ImportDataTypeArrayWithMutlipleElementsWarningMessage multipleElementsMsg = new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName);
+                                ImportDataTypeArrayWithMultipleElementsWarningMessage multipleElementsMsg = new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName);
                                 multipleElementsMsg.Submit();
                                 break;
                         }

@@ -214,7 +214,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
           
           if (subelement.Count > 1)
           {
-            new ImportDataTypeArrayWithMutlipleElementsWarningMessage(
+            new ImportDataTypeArrayWithMultipleElementsWarningMessage(
               destObj, 
               srcObj.GetType().Name, 
               handlingInfo).Submit();

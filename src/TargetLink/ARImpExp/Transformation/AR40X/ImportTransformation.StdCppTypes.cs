@@ -203,7 +203,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 break;
 
                             default:
-                                new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
+                                new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
                                 break;
                         }
 
@@ -388,7 +388,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                                 break;
 
                             default:
-                                new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
+                                new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
                                 break;
                         }
 

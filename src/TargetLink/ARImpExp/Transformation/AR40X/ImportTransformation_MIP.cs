@@ -55,7 +55,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             break;
                         default:
                             // warning
-                            new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
+                            new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
                             break;
                     }
 
@@ -323,7 +323,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             break;
                         default:
                             // warning
-                            new ImportDataTypeArrayWithMutlipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
+                            new ImportDataTypeArrayWithMultipleElementsWarningMessage(destObj, srcObj.GetType().Name, srcObj.ShortName).Submit();
                             break;
                     }
 
