@@ -297,9 +297,9 @@ internal ExportUnsupportedAdaptiveAutosarVersionErrorMessage (DDObject dsddObjec
 /// Warning 7190. %3 comes last in the text with no closing period, so the list of supported values
 /// ends the message.
 /// </summary>
-internal class ImportValueNotSuportedWarningMessage : ArImpExpMessage
+internal class ImportValueNotSupportedWarningMessage : ArImpExpMessage
 {
-internal ImportValueNotSuportedWarningMessage (String elementName,String value, String supportedValues) : base (Severity.Warning) 
+internal ImportValueNotSupportedWarningMessage (String elementName,String value, String supportedValues) : base (Severity.Warning) 
  {  
      MessageCode = 7190;
      MessageText = "The imported %1 AUTOSAR element has the value '%2'. Could not generate code for this value. Supported values: %3" ;
@@ -309,7 +309,7 @@ internal ImportValueNotSuportedWarningMessage (String elementName,String value, 
      Prepare();
  }
 
-internal ImportValueNotSuportedWarningMessage (DDObject dsddObject, String elementName,String value, String supportedValues) : base (Severity.Warning, dsddObject) 
+internal ImportValueNotSupportedWarningMessage (DDObject dsddObject, String elementName,String value, String supportedValues) : base (Severity.Warning, dsddObject) 
  {  
      MessageCode = 7190;
      MessageText = "The imported %1 AUTOSAR element has the value '%2'. Could not generate code for this value. Supported values: %3" ;

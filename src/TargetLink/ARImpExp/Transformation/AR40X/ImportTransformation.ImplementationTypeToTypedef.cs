@@ -540,7 +540,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                             else if (originalSubelem.ArrayImplPolicy == ArArrayImplPolicyEnum.PAYLOAD_AS_POINTER_TO_ARRAY)
                             {
                                 destObj.SetArrayImplPolicy(DdArrayImplPolicyEnum.PAYLOAD_AS_POINTER_TO_ARRAY);
-                                ImportValueNotSuportedWarningMessage msg = new ImportValueNotSuportedWarningMessage(
+                                ImportValueNotSupportedWarningMessage msg = new ImportValueNotSupportedWarningMessage(
                                     destObj,
                                     "ARRAY-IMPL-POLICY",
                                     "PAYLOAD_AS_POINTER_TO_ARRAY",
