@@ -414,14 +414,14 @@ namespace torneTec.TargetLink.ARImpExp
         /// The package path for Classic platform types
         /// </summary>
         [DDPropertyNameForDefaultValueAttribute("PacakgeForClassicPlatformTypes")]
-        private string pacakgeForClassicPlatformTypes = "AUTOSAR_Platform/ImplementationDataTypes";
+        private string packageForClassicPlatformTypes = "AUTOSAR_Platform/ImplementationDataTypes";
       
 
         /// <summary>
         /// The package path for Adaptive platform types
         /// </summary>
         [DDPropertyNameForDefaultValueAttribute("PacakgeForAdaptivePlatformTypes")]
-        private string pacakgeForAdaptivePlatformTypes = "AUTOSAR/StdTypes";
+        private string packageForAdaptivePlatformTypes = "AUTOSAR/StdTypes";
 
         /// <summary>
         /// The filename for Classic platform types 
@@ -1148,26 +1148,26 @@ namespace torneTec.TargetLink.ARImpExp
         }
 
         /// <summary>
-        /// Property for private field pacakgeForClassicPlatformTypes
-        /// <see cref="pacakgeForClassicPlatformTypes"/>
+        /// Property for private field packageForClassicPlatformTypes
+        /// <see cref="packageForClassicPlatformTypes"/>
         /// </summary>
-        internal string PacakgeForClassicPlatformTypes
+        internal string PackageForClassicPlatformTypes
         {
             get
             {
-                return this.pacakgeForClassicPlatformTypes;
+                return this.packageForClassicPlatformTypes;
             }
         }
 
         /// <summary>
-        /// Property for private field pacakgeForAdaptivePlatformTypes
-        /// <see cref="pacakgeForAdaptivePlatformTypes"/>
+        /// Property for private field packageForAdaptivePlatformTypes
+        /// <see cref="packageForAdaptivePlatformTypes"/>
         /// </summary>
-        internal string PacakgeForAdaptivePlatformTypes
+        internal string PackageForAdaptivePlatformTypes
         {
             get
             {
-                return this.pacakgeForAdaptivePlatformTypes;
+                return this.packageForAdaptivePlatformTypes;
             }
         }
 

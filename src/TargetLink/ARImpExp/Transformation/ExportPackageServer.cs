@@ -536,7 +536,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation
             if (!foundPackage)
             {
                 packagePathList.Clear();
-                string packagePath = Options.GetOptions().IsExportAdaptive ? DefaultValueServer.GetServer().PacakgeForAdaptivePlatformTypes : DefaultValueServer.GetServer().PacakgeForClassicPlatformTypes;
+                string packagePath = Options.GetOptions().IsExportAdaptive ? DefaultValueServer.GetServer().PackageForAdaptivePlatformTypes : DefaultValueServer.GetServer().PackageForClassicPlatformTypes;
                 string[] packageList = packagePath.Split('/');
                 string packageNameList = string.Empty;
                 bool isFirstValue = false;
