@@ -36,7 +36,7 @@ namespace torneTec.TargetLink.ARImpExp
 
             #endregion
 
-            #region Constuctor
+            #region Constructor
 
             internal DDPropertyNameForDefaultValueAttribute(String propertyName)
             {
@@ -47,7 +47,7 @@ namespace torneTec.TargetLink.ARImpExp
 
         #endregion
 
-        #region Default properties extraced from Data Dictionary
+        #region Default properties extracted from Data Dictionary
 
         /// <summary>
         /// The propety strings of base types, EACH property string is a collection of the basic properties of the coding of one same base type
@@ -1252,7 +1252,7 @@ namespace torneTec.TargetLink.ARImpExp
         }
         #endregion
 
-        #region Default properties extraced from Data Dictionary
+        #region Default properties extracted from Data Dictionary
 
         /// <summary>
         /// Property for private field exportCalibrationData
