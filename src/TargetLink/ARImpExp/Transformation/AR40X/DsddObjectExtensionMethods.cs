@@ -1059,7 +1059,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             string name = string.Empty;
             // Every property is copied only if its read succeeds and the value is not empty;
             // anything else leaves the target property unchanged.
-            if (dsddObject4Constant.GetName(ref name) == (ushort)DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(name))
+            if (dsddObject4Constant.GetName(ref name) == DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(name))
             {
                 dsddObject4Variable.SetInitConstantName(name);
             }
@@ -1076,14 +1076,14 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             string groupInfoPackage = string.Empty;
             DDAPI.VariableGroup dsddVariableGroup = new DDAPI.VariableGroup();
             dsddVariableGroup.ConnectToDDObject(dsddObject4Constant.Parent.Handle);
-            if (dsddVariableGroup.GetGroupInfoPackage(ref groupInfoPackage) == (ushort)DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(groupInfoPackage))
+            if (dsddVariableGroup.GetGroupInfoPackage(ref groupInfoPackage) == DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(groupInfoPackage))
             {
                 dsddObject4Variable.SetInitConstantPackage(groupInfoPackage);
             }
 
             //FileName
             string groupInfoAutosarFileName = string.Empty;
-            if (dsddVariableGroup.GetGroupInfoAutosarFileName(ref groupInfoAutosarFileName) == (ushort)DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(groupInfoAutosarFileName))
+            if (dsddVariableGroup.GetGroupInfoAutosarFileName(ref groupInfoAutosarFileName) == DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(groupInfoAutosarFileName))
             {
                 // The AUTOSAR file name is stored only when the SaveFileNames option is on.
                 if (Options.GetOptions().SaveFileNames)
@@ -1093,7 +1093,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             }
 
             string uuid = string.Empty;
-            if (dsddObject4Constant.GetUuid(ref uuid) == (ushort)DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(uuid))
+            if (dsddObject4Constant.GetUuid(ref uuid) == DDAPI.ErrorCode.RET_NO_ERROR && !string.IsNullOrEmpty(uuid))
             {
                 dsddObject4Variable.SetInitConstantUuid(uuid);
             }
@@ -3607,7 +3607,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort ret = 0;
             List<DDAPI.NvDataElement> childNvDataElements = new List<DDAPI.NvDataElement>();
             DDAPI.DDObject components = dsddNvDataElement.GetComponents(ref ret);
-            if (components != null && ret == (ushort)DDAPI.ErrorCode.RET_NO_ERROR)
+            if (components != null && ret == DDAPI.ErrorCode.RET_NO_ERROR)
             {
                 foreach (DDAPI.NvDataElement childComponent in new DDAPI.ChildObjectIterator<DDAPI.NvDataElement>(components))
                 {
@@ -3687,7 +3687,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort ret = 0;
             List<DDAPI.InterRunnableVariable> childInterRunnableVariables = new List<DDAPI.InterRunnableVariable>();
             DDAPI.DDObject components = dsddInterRunnableVariable.GetComponents(ref ret);
-            if (components != null && ret == (ushort)DDAPI.ErrorCode.RET_NO_ERROR)
+            if (components != null && ret == DDAPI.ErrorCode.RET_NO_ERROR)
             {
                 foreach (DDAPI.InterRunnableVariable childComponent in new DDAPI.ChildObjectIterator<DDAPI.InterRunnableVariable>(components))
                 {
@@ -3767,7 +3767,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort ret = 0;
             List<DDAPI.ArEvent> childArEvents = new List<DDAPI.ArEvent>();
             DDAPI.DDObject components = dsddArEvent.GetComponents(ref ret);
-            if (components != null && ret == (ushort)DDAPI.ErrorCode.RET_NO_ERROR)
+            if (components != null && ret == DDAPI.ErrorCode.RET_NO_ERROR)
             {
                 foreach (DDAPI.ArEvent childComponent in new DDAPI.ChildObjectIterator<DDAPI.ArEvent>(components))
                 {
@@ -3847,7 +3847,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort ret = 0;
             List<DDAPI.ArField> childArFields = new List<DDAPI.ArField>();
             DDAPI.DDObject components = dsddField.GetComponents(ref ret);
-            if (components != null && ret == (ushort)DDAPI.ErrorCode.RET_NO_ERROR)
+            if (components != null && ret == DDAPI.ErrorCode.RET_NO_ERROR)
             {
                 foreach (DDAPI.ArField childComponent in new DDAPI.ChildObjectIterator<DDAPI.ArField>(components))
                 {
@@ -3927,7 +3927,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             ushort ret = 0;
             List<DDAPI.PersistencyDataElement> childPersistencyDataElements = new List<DDAPI.PersistencyDataElement>();
             DDAPI.DDObject components = dsddPersistencyDataElement.GetComponents(ref ret);
-            if (components != null && ret == (ushort)DDAPI.ErrorCode.RET_NO_ERROR)
+            if (components != null && ret == DDAPI.ErrorCode.RET_NO_ERROR)
             {
                 foreach (DDAPI.PersistencyDataElement childComponent in new DDAPI.ChildObjectIterator<DDAPI.PersistencyDataElement>(components))
                 {
