@@ -9,11 +9,11 @@ namespace torneTec.TargetLink.ARImpExp.Messages
         /// Code 7167 warning. %1 is the invalid name and %2 the replacement name, added in that
         /// order.
         /// </summary>
-        internal ExportShortnameInvalidWarningMessage(string pacakgeName, string newPackageName) : base(Severity.Warning)
+        internal ExportShortnameInvalidWarningMessage(string packageName, string newPackageName) : base(Severity.Warning)
         {
             MessageCode = 7167;
             MessageText = "Found a SHORT-NAME element whose name is not a valid AUTOSAR package name: %1. Renaming the SHORT-NAME element '%2'.";
-            AddParameter(pacakgeName);
+            AddParameter(packageName);
             AddParameter(newPackageName);
             // Prepare is called after both names have been added.
             Prepare();
@@ -21,11 +21,11 @@ namespace torneTec.TargetLink.ARImpExp.Messages
         /// <summary>
         /// Overload tied to a DD object. Keep it matched with the first constructor.
         /// </summary>
-        internal ExportShortnameInvalidWarningMessage(DDAPI.DDObject dsddObject, string pacakgeName, string newPackageName) : base(Severity.Warning, dsddObject)
+        internal ExportShortnameInvalidWarningMessage(DDAPI.DDObject dsddObject, string packageName, string newPackageName) : base(Severity.Warning, dsddObject)
         {
             MessageCode = 7167;
             MessageText = "Found a SHORT-NAME element whose name is not a valid AUTOSAR package name: %1. Renaming the SHORT-NAME element '%2'.";
-            AddParameter(pacakgeName);
+            AddParameter(packageName);
             AddParameter(newPackageName);
             Prepare();
         }
