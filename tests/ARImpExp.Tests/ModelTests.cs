@@ -320,6 +320,46 @@ namespace ARImpExp.Tests
         }
 
         [Fact]
+        public void AttributesOfDocumentationElementsAndUrlsAreWrittenBackUnchanged()
+        {
+            const string Ns = @" xmlns=""http://autosar.org/schema/r4.0""";
+            var written = new (IXmlFormat Element, string Xml)[]
+            {
+                (new V403.Chapter(), @"<CHAPTER SI=""s"" BREAK=""BREAK"" HELP-ENTRY=""h""" + Ns + @"><SHORT-NAME>Ch</SHORT-NAME></CHAPTER>"),
+                (new V403.Topic1(), @"<TOPIC-1 VIEW=""v""" + Ns + @"><SHORT-NAME>To</SHORT-NAME></TOPIC-1>"),
+                (new V403.TraceableText(), @"<TRACEABLE-TEXT SI=""s""" + Ns + @"><SHORT-NAME>Tt</SHORT-NAME></TRACEABLE-TEXT>"),
+                (new V403.StructuredReq(), @"<STRUCTURED-REQ SI=""s""" + Ns + @"><SHORT-NAME>Req</SHORT-NAME></STRUCTURED-REQ>"),
+                (new V403.DefItem(), @"<DEF-ITEM HELP-ENTRY=""h""" + Ns + @"><SHORT-NAME>Di</SHORT-NAME></DEF-ITEM>"),
+                (new V403.Url(), @"<URL MIME-TYPE=""text/html""" + Ns + @">http://localhost/doc</URL>"),
+            };
+            foreach (var (element, xml) in written)
+            {
+                var expected = XElement.Parse(xml);
+                Assert.Equal(expected.ToString(), WriteElement(ReadElement(element, xml), expected.Name.LocalName).ToString());
+            }
+        }
+
+        [Fact]
+        public void ASubcollectionOfAChoiceIsIndexedByItsOwnItems()
+        {
+            var containers = new V403.EcucModuleDef_ContainersCollection(null);
+            containers.Add(new V403.EcucChoiceContainerDef { ShortName = "Choice" });
+            containers.Add(new V403.EcucParamConfContainerDef { ShortName = "General" });
+            containers.Add(new V403.EcucParamConfContainerDef { ShortName = "Channel" });
+
+            var paramConf = containers.EcucParamConfContainerDefs;
+            var names = new List<string>();
+            for (int i = 0; i < paramConf.Count; i++)
+            {
+                names.Add(paramConf[i].ShortName);
+            }
+            Assert.Equal(new[] { "General", "Channel" }, names);
+            Assert.Equal(1, paramConf.IndexOf(paramConf[1]));
+            paramConf.RemoveAt(0);
+            Assert.Equal(new[] { "Choice", "Channel" }, containers.Cast<V403.IIdentifiable>().Select(container => container.ShortName));
+        }
+
+        [Fact]
         public void FormulaWithoutGraphicAndVarRefArgumentAreWrittenBackUnchanged()
         {
             var formula = XElement.Parse(@"<ML-FORMULA xmlns=""http://autosar.org/schema/r4.0""><TEX-MATH><L-10 L=""EN"" xml:space=""preserve"">a+b</L-10></TEX-MATH></ML-FORMULA>");

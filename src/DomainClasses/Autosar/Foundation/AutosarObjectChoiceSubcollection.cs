@@ -84,10 +84,9 @@ namespace torneTec.DomainClasses.Autosar.Foundation
         /// </summary>
         public virtual TSub this[int index]
         {
-            // The index refers to the whole choice collection rather than to the TSub subset; an
-            // item of another type yields null.
-            get { return ChoiceCollection[index] as TSub; }
-            set { ChoiceCollection[index] = value; }
+            // The index counts only the TSub items, as Count does.
+            get { return System.Linq.Enumerable.ElementAt((IEnumerable<TSub>)this, index); }
+            set { ChoiceCollection[ChoiceCollection.IndexOf(this[index])] = value; }
         }
 
         /// <seealso cref="IAutosarObjectCollection{TSub}.Clear" />
@@ -122,7 +121,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
         /// <seealso cref="IAutosarObjectCollection{TSub}.IndexOf" />
         public int IndexOf(IAutosarObjectBase item)
         {
-            return ChoiceCollection.IndexOf(item);
+            return System.Linq.Enumerable.ToList((IEnumerable<TSub>)this).IndexOf(item as TSub);
         }
 
         /// <seealso cref="IAutosarObjectCollection{TSub}.Remove" />
@@ -134,8 +133,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
         /// <seealso cref="IAutosarObjectCollection{TSub}.RemoveAt" />
         public void RemoveAt(int index)
         {
-            // The index is a position in the full choice collection.
-            ChoiceCollection.RemoveAt(index);
+            ChoiceCollection.Remove(this[index]);
         }
 
         /// <summary>

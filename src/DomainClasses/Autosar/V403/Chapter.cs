@@ -262,10 +262,9 @@ namespace torneTec.DomainClasses.Autosar.V403
 
 		public override void WriteAsXml(XmlWriter xmlWriter)
 		{
-			// The base class writes the shared attributes and the leading children (short name,
-			// long name, desc, category, admin data and the like). This method only adds what
-			// belongs to Chapter, so the base call has to come first.
-			base.WriteAsXml(xmlWriter);
+			// Chapter's attributes come first: the base class writes the shared attributes and then
+			// the leading children (short name, long name, desc, category, admin data and the like),
+			// and no attribute may follow a child.
 			if(this.Si != null)
 			{
 				xmlWriter.WriteStartAttribute("SI");
@@ -301,6 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V403
 				xmlWriter.WriteString(this.HelpEntry);
 				xmlWriter.WriteEndAttribute();
 			}
+			base.WriteAsXml(xmlWriter);
             if (ChoiceItems.Count > 0)
             {
                 // Items are matched by type in this chain. A type that has no branch is skipped

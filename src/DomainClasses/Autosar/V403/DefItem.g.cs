@@ -182,8 +182,6 @@ namespace torneTec.DomainClasses.Autosar.V403
         
         public override void WriteAsXml(XmlWriter xmlWriter)
         {
-            base.WriteAsXml(xmlWriter);
-
             
     if (this.Si != null)
     {
@@ -215,6 +213,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         xmlWriter.WriteString(this.HelpEntry);
         xmlWriter.WriteEndAttribute();
     }
+            base.WriteAsXml(xmlWriter);
     if (this.LongName != null)
     {
         xmlWriter.WriteStartElement("LONG-NAME", XmlFormatHelpers.NamespaceUrl);

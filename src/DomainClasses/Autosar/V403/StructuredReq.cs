@@ -440,8 +440,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         /// order matches the order ReadFromXml expects, so written output can be read back.
         /// </summary>
         public override void WriteAsXml(XmlWriter xmlWriter) {
-            base.WriteAsXml(xmlWriter);
-            // A null string attribute is left out entirely. An empty string is still written, as
+            // The base, which writes SHORT-NAME, is called after the attributes. A null string attribute is left out entirely. An empty string is still written, as
             // an attribute with no value.
             if ((this.Si != null)) {
                 xmlWriter.WriteStartAttribute("SI");
@@ -465,6 +464,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 xmlWriter.WriteString(this.KeepWithPrevious.ToString().Replace("_", "-"));
                 xmlWriter.WriteEndAttribute();
             }
+            base.WriteAsXml(xmlWriter);
             if ((this.LongName != null)) {
                 xmlWriter.WriteStartElement("LONG-NAME", XmlFormatHelpers.NamespaceUrl);
                 this.LongName.WriteAsXml(xmlWriter);

@@ -282,9 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V403
     public override void WriteAsXml(XmlWriter xmlWriter)
     {
       // The base writes its own attributes and leading child elements. The attributes below must
-      // still be written before any child element, or XmlWriter throws.
-      base.WriteAsXml(xmlWriter);
-
+      // be written before any child element, or XmlWriter throws, so the base call follows them.
       if (Si != null)
       {
         xmlWriter.WriteStartAttribute("SI");
@@ -321,6 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         xmlWriter.WriteString(HelpEntry);
         xmlWriter.WriteEndAttribute();
       }
+      base.WriteAsXml(xmlWriter);
 
       // Items are written in collection order, using the element name for each type. An item whose
       // type is not listed here is skipped without any error.

@@ -241,9 +241,8 @@ namespace torneTec.DomainClasses.Autosar.V403
     #region XML support
     public override void WriteAsXml(XmlWriter xmlWriter)
     {
-      // The base writes its attributes first; every attribute here must also come before the first
-      // child element, so LONG-NAME and later elements follow them.
-      base.WriteAsXml(xmlWriter);
+      // Every attribute here must come before the first child element, so the base, which writes
+      // its attributes and SHORT-NAME, is called after them, and LONG-NAME and later elements follow.
       if(Si != null)
       {
         xmlWriter.WriteStartAttribute("SI");
@@ -269,6 +268,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         xmlWriter.WriteString(KeepWithPrevious.ToString().Replace("_", "-"));
         xmlWriter.WriteEndAttribute();
       }
+      base.WriteAsXml(xmlWriter);
 
       if(LongName != null){
         xmlWriter.WriteStartElement("LONG-NAME", XmlFormatHelpers.NamespaceUrl);

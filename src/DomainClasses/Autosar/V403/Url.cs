@@ -29,9 +29,8 @@ namespace torneTec.DomainClasses.Autosar.V403
 
       public override void WriteAsXml(XmlWriter xmlWriter)
       {
-         // Attributes must be written before any text content, but the base call writes the text
-         // first, so the attribute comes after it here.
-         base.WriteAsXml(xmlWriter);
+         // Attributes must be written before any text content, and the base call writes the text,
+         // so the attribute comes first here.
          // A null MimeType emits no attribute, so reading it back gives null again.
          if (this.MimeType != null)
          {
@@ -39,6 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V403
             xmlWriter.WriteString(this.MimeType);
             xmlWriter.WriteEndAttribute();
          }
+         base.WriteAsXml(xmlWriter);
       }
 
       /// <summary>
