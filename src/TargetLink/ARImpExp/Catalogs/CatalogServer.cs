@@ -104,7 +104,7 @@ namespace torneTec.TargetLink.ARImpExp.Catalogs
                     // The loop climbs from the component's parent to the nearest enclosing
                     // subsystem object. The AUTOSAR files are registered against that subsystem.
                     DDObject parent = actualSWC.Parent;
-                    while (parent != null && parent.ObjectKind != ObjectKindEnum.DDBSubsystem)
+                    while (parent != null && parent.ObjectKind != ObjectKindEnum.DDKIND_SUBSYSTEM)
                     {
                         parent = parent.Parent;
                     }
