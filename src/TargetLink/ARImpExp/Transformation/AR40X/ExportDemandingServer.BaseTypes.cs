@@ -493,19 +493,19 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         return returnSwBaseType;
       }
 
+      // read properties from TL platform type
+      if (!this.DefaultValueServer.BaseTypeProperties.ContainsKey(baseTypeEnum))
+      {
+        new Messages.ExportDataTypeUnsupportedBaseTypeErrorMessage(dsddTypedef.Name, baseTypeEnum.ToString()).Submit();
+        return null;
+      }
+
       //Read Type TL6.x style
       Typedef resolvedTypedef = this.GetTargetLinkBaseType(baseTypeEnum, isLeastType); 
 
       // GetTargetLinkBaseType has already submitted an error in this case.
       if (resolvedTypedef == null)
       {
-        return null;
-      }
-
-      // read properties from TL platform type
-      if (!this.DefaultValueServer.BaseTypeProperties.ContainsKey(baseTypeEnum))
-      {
-        new Messages.ExportDataTypeUnsupportedBaseTypeErrorMessage(dsddTypedef.Name, baseTypeEnum.ToString()).Submit();
         return null;
       }
 
