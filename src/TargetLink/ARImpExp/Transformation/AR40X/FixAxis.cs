@@ -138,9 +138,6 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       var offsetSwGenericAxisParamType = demandingServer.GetAxisParamType(autosarApplicationArrayDataType, ExportDemandingServer.LinearAxisTypes.Offset);
       foreach (var swGenericAxisParam in autosarSwAxisGeneric.SwGenericAxisParams)
       {
-        // hasDistance is reset for every parameter, so its value after the loop reflects only the
-        // last parameter.
-        hasDistance = false;
         if (swGenericAxisParam.SwGenericAxisParamTypeRef != null && swGenericAxisParam.SwGenericAxisParamTypeRef.Target != null && swGenericAxisParam.SwGenericAxisParamTypeRef.Target == distanceSwGenericAxisParamType)
         {
           // A parameter without values is skipped, not treated as a mismatch.
@@ -212,7 +209,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
       }
 
       // For an arbitrary axis the result is different unless Shift and Offset both matched, and
-      // then it depends on hasDistance as left by the last parameter. The non-arbitrary branch
+      // then it depends on whether a Distance parameter matched. The non-arbitrary branch
       // mirrors this with Distance and Shift swapped.
       if (this.isArbitrary)
       {
