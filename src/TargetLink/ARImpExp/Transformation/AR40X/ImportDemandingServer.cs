@@ -241,7 +241,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 // Registration happens only on success. Dictionary.Add throws if the same source
                 // element is created twice, so each AUTOSAR element must be passed to one Create
@@ -349,7 +349,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 DemandedDDObjects.Add(srcObj, newDDObj);
             }
@@ -450,7 +450,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 DemandedDDObjects.Add(srcObj, newDDObj);
             }
@@ -552,7 +552,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 DemandedDDObjects.Add(srcObj, newDDObj);
             }
@@ -653,7 +653,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 DemandedDDObjects.Add(srcObj, newDDObj);
             }
@@ -755,7 +755,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 newDDObj = null;
             }
-            else
+            else if (srcObj != null)
             {
                 DemandedDDObjects.Add(srcObj, newDDObj);
             }
