@@ -37,7 +37,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
         /// any data-dictionary call fails. Despite the name, it does not register the result in
         /// DemandedDDObjects, unlike CreateSwGenericAxisParam.
         /// </summary>
-        internal TypedefComponent CreateTypedefComponentWithoutDemand(IStdCppImplementationDataType srcObj, uint parentHandle)
+        internal TypedefComponent CreateTypedefComponentWithoutDemand(ICppImplementationDataTypeElement srcObj, uint parentHandle)
         {
             ushort err = 0;
             TypedefComponent subTypedef = null;
@@ -51,7 +51,7 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             {
                 name =
                     String.Format(
-                        DefaultValueServer.GetServer().NameTemplateDefaultShortName, "StdCppImplementationDataType",
+                        DefaultValueServer.GetServer().NameTemplateDefaultShortName, "CppImplementationDataTypeElement",
                         Guid.NewGuid().ToString().Replace('-', '_'));
             }
             else

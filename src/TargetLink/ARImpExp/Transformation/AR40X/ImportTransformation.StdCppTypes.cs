@@ -538,10 +538,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
                 int subIndex = 0;
                 foreach (ICppImplementationDataTypeElement subElement in srcObj.SubElements)
                 {
-                    // Unlike the STRUCTURE case, components are made from the parent struct
-                    // without demanding the element types, and the per-element data is filled in
-                    // by AR2DD afterwards.
-                    TypedefComponent typedefComponent = ImportDemandingServer.CreateTypedefComponentWithoutDemand(srcObj, components.Handle);
+                    // Unlike the STRUCTURE case, components are made from the sub-elements without
+                    // demanding the element types, and the per-element data is filled in by AR2DD
+                    // afterwards.
+                    TypedefComponent typedefComponent = ImportDemandingServer.CreateTypedefComponentWithoutDemand(subElement, components.Handle);
                     typedefComponent.SetChildIdx(subIndex);
                     subIndex++;
                     AR2DD_CppImplementationDataTypeElement(subElement, typedefComponent);
