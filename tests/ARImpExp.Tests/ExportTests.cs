@@ -266,8 +266,10 @@ namespace ARImpExp.Tests
             Assert.Equal("Arr_T_El", Assert.Single(array.SubElements).ShortName);
         }
 
-        [Fact]
-        public void AParameterAccessToALookupTableIsExportedWithItsAxis()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // the function values are a component of a structured frame variable without keywords
+        public void AParameterAccessToALookupTableIsExportedWithItsAxis(bool valuesInAComponent)
         {
             ImportClassic(CalibrationFile);
 
@@ -302,9 +304,13 @@ namespace ARImpExp.Tests
                 // The frame variable as a DD file holds it (its keywords are a list).
                 var frame = new Variable("Rte_Tab", subsystem.Handle, out error, true);
                 string frameFile = Path.Combine(Directory.CreateTempSubdirectory("dd").FullName, "frame.ddjson");
-                File.WriteAllText(frameFile, "{ \"name\": \"Rte_Tab\", \"properties\": { \"Keywords\": [ \"FNC_VALUES\" ], "
-                    + "\"ApplicationDataTypeRef\": { \"ref\": \"//DD0/Pool/Autosar/ApplicationDataTypes/Cal/Adt/Tab\" } }, "
-                    + "\"children\": [ { \"name\": \"BlockVariableRefs\", \"kind\": \"OBJKIND_PACKAGE\", \"properties\": { \"BlockVariableRef\": { \"ref\": \"" + table.Path + "\" } } } ] }");
+                string values = "\"Keywords\": [ \"FNC_VALUES\" ] }, "
+                    + "\"children\": [ { \"name\": \"BlockVariableRefs\", \"kind\": \"OBJKIND_PACKAGE\", \"properties\": { \"BlockVariableRef\": { \"ref\": \"" + table.Path + "\" } } } ] }";
+                File.WriteAllText(frameFile, "{ \"name\": \"Rte_Tab\", \"properties\": { "
+                    + "\"ApplicationDataTypeRef\": { \"ref\": \"//DD0/Pool/Autosar/ApplicationDataTypes/Cal/Adt/Tab\" }, "
+                    + (valuesInAComponent
+                        ? "\"Keywords\": [] }, \"children\": [ { \"name\": \"Components\", \"kind\": \"OBJKIND_PACKAGE\", \"children\": [ { \"name\": \"Values\", \"kind\": \"DD_VARIABLE\", \"properties\": { " + values + " ] } ] }"
+                        : values));
                 uint frameHandle = frame.Handle;
                 new DataDictionary(0).AutoLoad(frameFile, ref frameHandle);
                 accessPoint.WriteRefPath2DDK("RteFrameVariableRef", frame.Path, 0);

@@ -24,10 +24,10 @@ namespace torneTec.TargetLink.ARImpExp.Transformation {
 
 			// check for variable itself
 			err = dsddRteFrameVariable.GetKeywords(ref dict);
-			// Only the first keyword decides the handling; a failed lookup or an empty keyword
-			// list falls through to the null return.
-			if (err == (int)ErrorConstants.DD_SUCCESS && dict != null && dict.Count > 0) {
-				switch (dict[0]) {
+			// Only the first keyword decides the handling; a failed lookup falls through to the
+			// null return, and an empty keyword list goes on to the components.
+			if (err == (int)ErrorConstants.DD_SUCCESS && dict != null) {
+				switch (dict.Count > 0 ? dict[0] : null) {
 					case "FNC_VALUES":
 						// The variable itself carries the lookup values, so it is handed on as the
 						// data source.

@@ -30,11 +30,11 @@ namespace torneTec.TargetLink.ARImpExp.Transformation.AR40X
             // Only the first keyword decides the kind of calibration data. Any keywords after it
             // are ignored.
             List<string> keywords = new List<string>();
-            // A nonzero return code, a null list or an empty list all mean the kind cannot be
-            // determined, and null is returned.
-            if (dsddRteFrameVariable.GetKeywords(ref keywords) == 0 && keywords != null && keywords.Count > 0)
+            // A nonzero return code or a null list means the kind cannot be determined, and null
+            // is returned. An empty list is searched through the components.
+            if (dsddRteFrameVariable.GetKeywords(ref keywords) == 0 && keywords != null)
             {
-                string keyword = keywords[0];
+                string keyword = keywords.Count > 0 ? keywords[0] : null;
                 switch (keyword)
                 {
                     case "FNC_VALUES":
