@@ -238,6 +238,13 @@ namespace ARImpExp.Tests
             Assert.Equal(V403.FibexElementSubtypesEnum.XCP_PDU, fibex.Dest);
             fibex.Target = new V403.LinSporadicFrame();
             Assert.Equal(V403.FibexElementSubtypesEnum.LIN_SPORADIC_FRAME, fibex.Dest);
+
+            // A target of no kind of the reference is refused and leaves the reference as it was.
+            var controller = new V403.CommunicationControllerObjectRef();
+            var master = new V403.LinMaster();
+            controller.Target = master;
+            Assert.Throws<AutosarArgumentOutOfRangeException>(() => controller.Target = new V403.ISignal());
+            Assert.Same(master, controller.Target);
         }
 
         [Fact]

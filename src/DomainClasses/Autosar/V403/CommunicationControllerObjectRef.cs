@@ -67,12 +67,10 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 }
                 return null;
             }
-            // The target is stored before the type check, so an unsupported type still replaces
-            // TargetAsReferrable before the exception; a null value clears the reference and
-            // keeps Dest.
+            // The target is stored after the type check, so an unsupported type leaves the
+            // reference as it was; a null value clears the reference and keeps Dest.
             set {
                 // setter part:
-                this.TargetAsReferrable = value;
                 if (value is CanCommunicationController) {
                     Dest = CommunicationControllerSubtypesEnum.CAN_COMMUNICATION_CONTROLLER;
                 } else
@@ -93,6 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V403 {
                 } else if (value != null) {
                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
+                this.TargetAsReferrable = value;
             }
         }
 
