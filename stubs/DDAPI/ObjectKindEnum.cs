@@ -260,7 +260,6 @@ namespace torneTec.TargetLink.DDAPI
         DDKIND_MODULE = 88,
         /// <summary>Subsystem.</summary>
         DDKIND_SUBSYSTEM = 89,
-        DDBSubsystem = DDKIND_SUBSYSTEM,
         /// <summary>Namespace.</summary>
         OkNamespace = 90,
         /// <summary>NamespaceGroup.</summary>

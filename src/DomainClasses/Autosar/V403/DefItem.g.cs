@@ -213,7 +213,7 @@ namespace torneTec.DomainClasses.Autosar.V403
         xmlWriter.WriteString(this.HelpEntry);
         xmlWriter.WriteEndAttribute();
     }
-            base.WriteAsXml(xmlWriter);
+    base.WriteAsXml(xmlWriter);
     if (this.LongName != null)
     {
         xmlWriter.WriteStartElement("LONG-NAME", XmlFormatHelpers.NamespaceUrl);

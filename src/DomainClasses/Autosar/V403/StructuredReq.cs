@@ -440,8 +440,9 @@ namespace torneTec.DomainClasses.Autosar.V403 {
         /// order matches the order ReadFromXml expects, so written output can be read back.
         /// </summary>
         public override void WriteAsXml(XmlWriter xmlWriter) {
-            // The base, which writes SHORT-NAME, is called after the attributes. A null string attribute is left out entirely. An empty string is still written, as
-            // an attribute with no value.
+            // The base, which writes SHORT-NAME, is called after the attributes. A null string
+            // attribute is left out entirely. An empty string is still written, as an attribute
+            // with no value.
             if ((this.Si != null)) {
                 xmlWriter.WriteStartAttribute("SI");
                 xmlWriter.WriteString(this.Si);
