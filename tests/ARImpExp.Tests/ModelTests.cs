@@ -199,6 +199,7 @@ namespace ARImpExp.Tests
                 () => new V403.AutosarDataTypeObjectRef().Target = null,
                 () => new V403.CommunicationClusterObjectRef().Target = null,
                 () => new V403.CommunicationConnectorObjectRef().Target = null,
+                () => new V403.FibexElementObjectRef().Target = null,
                 () => new V403.FrameObjectRef().Target = null,
                 () => new V403.FrameTriggeringObjectRef().Target = null,
                 () => new V403.HwDescriptionEntityObjectRef().Target = null,
